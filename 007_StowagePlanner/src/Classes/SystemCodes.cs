@@ -1,0 +1,9 @@
+namespace StowagePlanner.Classes
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class SystemCodes
+    {
+    }
+}
