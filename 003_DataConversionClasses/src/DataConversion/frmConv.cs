@@ -1438,27 +1438,8 @@ namespace DataConversion
                         this.prbLanecode.Value += 1;
                         try
                         {
-                            System.IO.FileInfo flaneCode = new System.IO.FileInfo(fileName[i]);
-                            string[] sSplit = fileName[i].Split('\\');
-                            String tail = sSplit[sSplit.Length - 1];
-                            string[] tmp = tail.Split('.');
-                            // Only names with exactly one dot and the expected base name, matched
-                            // case-insensitively, are handled. Other files are skipped without
-                            // counting as failures.
-                            if (tmp.Length == 2 && tmp[0].ToUpper().Equals("CASPCODE"))
-                            {                                
-                                string filename="";
-                                for (int j = 0; j < sSplit.Length - 1; j++)
-                                {
-                                    filename = filename + sSplit[j] + "\\";
-                                }
-                                // The file is copied, not moved. The original stays, the extension
-                                // is kept, and an existing target in the same folder is
-                                // overwritten.
-                                flaneCode.CopyTo(filename + "LANECODE." + tmp[1], true);
-
+                            if (CopyLaneCode(fileName[i]))
                                 iCode++;
-                            }
                         }
                         catch (Exception)
                         { 
@@ -1479,6 +1460,33 @@ namespace DataConversion
                     Cursor.Current = Cursors.Default;
                 }
             }
+        }
+
+        /// <summary>Copies one CASPCODE.<route> file to LANECODE.<route> in its folder; false for other names.</summary>
+        private bool CopyLaneCode(string file)
+        {
+            System.IO.FileInfo flaneCode = new System.IO.FileInfo(file);
+            string[] sSplit = file.Split('\\', '/');
+            String tail = sSplit[sSplit.Length - 1];
+            string[] tmp = tail.Split('.');
+            // Only names with exactly one dot and the expected base name, matched
+            // case-insensitively, are handled. Other files are skipped without
+            // counting as failures.
+            if (tmp.Length == 2 && tmp[0].ToUpper().Equals("CASPCODE"))
+            {                                
+                string filename="";
+                for (int j = 0; j < sSplit.Length - 1; j++)
+                {
+                    filename = filename + sSplit[j] + "\\";
+                }
+                // The file is copied, not moved. The original stays, the extension
+                // is kept, and an existing target in the same folder is
+                // overwritten.
+                flaneCode.CopyTo(filename + "LANECODE." + tmp[1], true);
+
+                return true;
+            }
+            return false;
         }
 
         #region Windows Form 디자이너에서 생성한 코드

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+
+// A temporary data root laid out as the programs expect: <root>\ICON, MDB, INI, Imdg ... copied from
+// the repository's DataRoot, and the working directory set to <root>\Exe Files\Files\Files before any
+// program static (which resolves ..\..\..\ against the working directory) is touched.
+public static class TestRoot
+{
+    public static readonly string Root;
+    public static readonly string RunFolder;
+
+    static TestRoot()
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "DataRoot"))) dir = Path.GetDirectoryName(dir);
+        string source = Path.Combine(dir, "DataRoot");
+        Root = Path.Combine(Path.GetTempPath(), "suite-test-" + Guid.NewGuid().ToString("N"));
+        foreach (string d in Directory.GetDirectories(source, "*", SearchOption.AllDirectories))
+            if (!d.Substring(source.Length).StartsWith(Path.DirectorySeparatorChar + "Exe Files"))
+                Directory.CreateDirectory(Root + d.Substring(source.Length));
+        foreach (string f in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            if (!f.Substring(source.Length).StartsWith(Path.DirectorySeparatorChar + "Exe Files"))
+                File.Copy(f, Root + f.Substring(source.Length));
+        RunFolder = Path.Combine(Root, "Exe Files", "Files", "Files");
+        Directory.CreateDirectory(RunFolder);
+        Directory.SetCurrentDirectory(RunFolder);
+    }
+
+    /// <summary>Makes sure the root exists and returns the path of a folder under it.</summary>
+    public static string Dir(string name)
+    {
+        string d = Path.Combine(Root, name);
+        Directory.CreateDirectory(d);
+        return d;
+    }
+}
