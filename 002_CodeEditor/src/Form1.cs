@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using CodeEditor.Classes;
 using CodeEditor.Forms;
 using CodeEditor.Forms.Codes;
-using CodeEditor.Class;
 
 namespace CodeEditor
 {
@@ -578,7 +577,7 @@ namespace CodeEditor
                     this.Text = " Setup Code - " + strarr[strarr.Length - 1];
                     // The title and the printed "Codes File" line are set before the file is read.
                     // They show the name even if reading the file fails.
-                    CodeEditor.Classes.CaspFileReader.readCode(sFilename, ref Program.gCode);
+                    new CaspFileReader().readCode(sFilename, ref Program.gCode);
 
                     break;
 
@@ -590,7 +589,7 @@ namespace CodeEditor
                     if (Program.gCode == null || Program.sFilename.Equals(null)
                         || DialogResult.Yes != MessageBox.Show("Are you sure to Save this file?", "Question", MessageBoxButtons.YesNo))
                         break;
-                    CodeEditor.Classes.CaspFileWriter.WriteCode(Program.sFilename, Program.gCode);
+                    new StowagePlanner.Classes.CaspFileWriter().WriteCode(Program.sFilename, Program.gCode);
 
                     break;
 
@@ -606,7 +605,7 @@ namespace CodeEditor
                      
                     g_sCodeName = strLanecodeArr[strLanecodeArr.Length - 1];
 
-                    CodeEditor.Classes.CaspFileWriter.WriteCode(sLanecodeFileName, Program.gCode);                   
+                    new StowagePlanner.Classes.CaspFileWriter().WriteCode(sLanecodeFileName, Program.gCode);                   
 
                     break;
 

@@ -15,7 +15,7 @@ namespace ShipEditor
         /// <summary>
         /// Drawing mode for the bay grid, starting in View so a fresh session does not edit cells.
         /// </summary>
-        public enum dmodeConst { View, Draw, Erase }
+        public enum dmodeConst { View, Draw, Erase, None = View }
         public static dmodeConst dmode = dmodeConst.View;
 
         public enum hmodeConst { NoDraw, Draw}
@@ -24,18 +24,18 @@ namespace ShipEditor
         /// <summary>
         /// Which cell attribute a Draw operation applies; Slot is the default.
         /// </summary>
-        public enum cellmodeConst { Slot, Reefer, High, Guide, Empty, Across, TwinDeck, Danger, Move , FortyFive}
+        public enum cellmodeConst { Slot, All = Slot, Reefer, High, Guide, Empty, Across, TwinDeck, Danger, Move , FortyFive}
         public static cellmodeConst cellmode = cellmodeConst.Slot;
 
         public enum cmodeConst { Copy, NoCopy };
         public static cmodeConst cmode = cmodeConst.NoCopy;
 
-        public enum syncromodeConst { Hatch, Bay };
+        public enum syncromodeConst { Hatch, Bay, Ship = Hatch };
         public static syncromodeConst syncromode = syncromodeConst.Hatch;
 
-        public enum hcvrmodeConst { Open, Folding }
+        public enum hcvrmodeConst { Open, Folding, H = Open }
 
-        public enum viewtypemodeConst { AllBay, JobBay };
+        public enum viewtypemodeConst { AllBay, JobBay, Normal = AllBay };
 
         public enum cvrDesigndmodeconst { View, Draw, Erase, Trimming }
 
@@ -53,6 +53,12 @@ namespace ShipEditor
         static public cmodeConst holdnomode = cmodeConst.NoCopy;
 
         static public cmodeConst hatchmode = cmodeConst.NoCopy;
+        // picBay pastes a part when its mode is Draw, i.e. when its Copy toggle is on
+        public static class deckModeConst { public const cmodeConst Draw = cmodeConst.Copy; }
+        public static class decknoModeConst { public const cmodeConst Draw = cmodeConst.Copy; }
+        public static class holdModeConst { public const cmodeConst Draw = cmodeConst.Copy; }
+        public static class holdnoModeConst { public const cmodeConst Draw = cmodeConst.Copy; }
+        public static class hatchModeConst { public const cmodeConst Draw = cmodeConst.Copy; }
 
         static public viewtypemodeConst viewtypemode = viewtypemodeConst.AllBay;
 
@@ -195,6 +201,7 @@ namespace ShipEditor
         /// sits three levels below the folder that holds ICON.
         /// </summary>
         static public string ICON_SHIP_EDITOR_PATH = System.IO.Path.GetFullPath(@"..\..\..\ICON\Ship Editor.ico");//Icon
+        static public string ICON_MELVOTIX_PATH = ICON_SHIP_EDITOR_PATH;
         
         /// <summary>
         /// 해당 애플리케이션의 주 진입점입니다.

@@ -81,7 +81,7 @@ namespace ShipEditor
         /// </summary>
         private void ultraToolbarsManager_ToolClick(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
         {
-            ShipEditor.Classes.USBLock usbLock = new Classes.USBLock();
+            USBLock usbLock = new USBLock();
             // A new USBLock is built and queried on each click, so removing the key takes effect
             // on the next click, not only at start-up.
             if (!usbLock.getUSBLock())

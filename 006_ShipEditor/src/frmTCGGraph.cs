@@ -859,9 +859,10 @@ namespace ShipEditor
 			proPos = Program.gShip.fLoa - Program.gFrame[0].fDist;
 			xValC = startX + (appPos - zeroFrDis) * fCont;
 			xValT = startX + (proPos - zeroFrDis) * fCont;
+			int i, j;
 			if (cboDeckHold.SelectedIndex == 0)
 			{
-				for (int j = Program.gShip.iNoBays - 1; j >= 0; j--)
+				for (j = Program.gShip.iNoBays - 1; j >= 0; j--)
 				{
 					if (Program.gBay[j].dRowInf[0].fTcg >= minTCG)
 					{
@@ -875,7 +876,7 @@ namespace ShipEditor
 			}
 			else
 			{
-				for (int j = Program.gShip.iNoBays - 1; j >= 0; j--)
+				for (j = Program.gShip.iNoBays - 1; j >= 0; j--)
 				{
 					if (Program.gBay[j].hRowInf[0].fTcg >= minTCG)
 					{
@@ -899,7 +900,6 @@ namespace ShipEditor
 			// labels every 10 m.
 			int num = (int)((proPos - appPos) / 10);
 			float a = 0, b = 0;
-			int i, j;
 			// a is the first multiple of 10 at or after (int)appPos, and b the first multiple of
 			// 5; 12.7 gives a = 20 and b = 15. Each search ends within 10 or 5 steps, and a
 			// negative start works too, since the remainder still reaches 0.

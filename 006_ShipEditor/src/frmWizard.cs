@@ -418,8 +418,8 @@ namespace ShipEditor
             Program.newBay.hCell = new ShipEditor.Classes.CellInfo[Program.newShip.iHMaxRows, Program.newShip.iHMaxTiers];
             Program.newBay.dRowInf = new ShipEditor.Classes.DeckRowInfo[Program.newShip.iDMaxRows];
             Program.newBay.hRowInf = new ShipEditor.Classes.HoldRowInfo[Program.newShip.iHMaxRows + 1];
-            Program.newBay.dTierInf = new ShipEditor.Classes.TierInfo[Program.newShip.iDMaxTiers];
-            Program.newBay.hTierInf = new ShipEditor.Classes.TierInfo[Program.newShip.iHMaxTiers];
+            Program.newBay.dTierInf = new TierInfo[Program.newShip.iDMaxTiers];
+            Program.newBay.hTierInf = new TierInfo[Program.newShip.iHMaxTiers];
 
             // Deck rows are numbered from the highest even number down, then through the odd
             // numbers going up. With 5 rows (an odd count) the order is 04, 02, 00, 01, 03. With 4
@@ -489,7 +489,7 @@ namespace ShipEditor
                 // pass is the one that stays.
                 for (int j = 0; j < Program.newShip.iDMaxTiers; j++)
                 {
-                    Program.newBay.dTierInf[j] = new ShipEditor.Classes.TierInfo();
+                    Program.newBay.dTierInf[j] = new TierInfo();
                     Program.newBay.dCell[i, j] = new ShipEditor.Classes.CellInfo();
 
                     if (j == 0)
@@ -566,7 +566,7 @@ namespace ShipEditor
             }
             for (int j = 0; j < Program.newShip.iHMaxTiers; j++)
             {
-                Program.newBay.hTierInf[j] = new ShipEditor.Classes.TierInfo();
+                Program.newBay.hTierInf[j] = new TierInfo();
             }
             // Each hold tier gets the number 2(j + 1): 02, 04, 06, 08, then 10, 12 ... Only the
             // first four need the leading zero. The numbers are set inside the row loop, and

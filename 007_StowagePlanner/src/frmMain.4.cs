@@ -15,7 +15,6 @@ using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinStatusBar;
 
-using StowagePlanner.Dac;
 using StowagePlanner.Classes;
 using StowagePlanner.Properties;
 using StowagePlanner.Controls;

@@ -138,7 +138,7 @@ namespace StowagePlanner
 					rkRegistryKey.SetValue("RecentFile" + nRowCount.ToString(), hsResult["PreRoute"].ToString() + "|" + hsResult["PreFile"].ToString());
 				}
 				////			Reload
-				((ListTool)Program.gFrmMain.utmStability.Tools ["Prefiles"]).ListToolItems.Clear();
+				((ListTool)Program.gFrmMain.utmStability.Tools ["PreFiles"]).ListToolItems.Clear();
 
 				rkRegistryKey = Registry.CurrentUser.CreateSubKey("Software\\VB and VBA Program Settings\\\\HiStow\\\\Recent Files");
 

@@ -34,3 +34,17 @@ public static class TestRoot
         return d;
     }
 }
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute { }
+}
+
+static class TestRootInit
+{
+    // Mono may run a program's static initialisers as soon as a test method that touches them is
+    // compiled, so the working directory is set when the test assembly loads.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void Init() { string root = TestRoot.Root; }
+}

@@ -9,7 +9,7 @@ namespace DataEditor.Classes
     // .inp 파일 처리를 위한 class
 
     #region class CaspFileReader
-    class CaspFileReader
+    partial class CaspFileReader
     {
 
         /// <summary>
@@ -17,7 +17,7 @@ namespace DataEditor.Classes
         /// </summary>
         /// <param name="fileName"></param>
         /// <param name="cn"></param>
-        public void readPlan(string fileName, ref List<Cntr> cn, ref VoyageDescription vd)
+        public bool readPlan(string fileName, ref List<Cntr> cn, ref VoyageDescription vd)
         {
             try
             {
@@ -56,6 +56,7 @@ namespace DataEditor.Classes
                             data.Substring(80, 4).Trim();
                             vd.ComVoyage = data.Substring(85, 12).Trim();
                             vd.PortVoyage = data.Substring(98, 12).Trim();
+                            readRoute(data, vd);
                         }
                         else if (data.Substring(0, 4) == "$600")
                         {
@@ -318,6 +319,7 @@ namespace DataEditor.Classes
                                 }
                             }
 
+                            placeCntr(cn[i]);
                             i++;
                         }
                     }
@@ -328,7 +330,9 @@ namespace DataEditor.Classes
                 // Any failure stops reading at that line; containers already added stay in cn and
                 // vd keeps what it had.
                 MessageBox.Show(e.Message, "Error");
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -336,7 +340,7 @@ namespace DataEditor.Classes
         /// </summary>
         /// <param name="fileName"></param>
         /// <param name="cd"></param>
-        public void readCode(string fileName, ref Codes cd)
+        public bool readCode(string fileName, ref Codes cd)
         {
             try
             {
@@ -460,9 +464,15 @@ namespace DataEditor.Classes
             {
                 // Any read failure leaves cd with whatever blocks were filled before the error.
                 MessageBox.Show(e.Message);
+                return false;
             }
+            return true;
         }
         #region private method
+
+        // Filled in by the stowage planner: the header route and the bay cell of each unit.
+        partial void readRoute(string data, VoyageDescription vd);
+        partial void placeCntr(Cntr c);
 
         private bool setIdx(Cntr c)
         {

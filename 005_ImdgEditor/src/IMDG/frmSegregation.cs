@@ -50,7 +50,7 @@ namespace ImdgEditor.IMDG
             this.g_hClassMap.Add("7", 15);
             this.g_hClassMap.Add("8", 16);
             this.g_hClassMap.Add("9", 17);
-            ImdgEditor.Class.ClassSegregation[] imdgSegregationClass = Program.cSegregationClass;
+            ImdgEditor.Class.SegregationClass[] imdgSegregationClass = Program.cSegregationClass;
 
             // The data is a flat 21 × 21 array read as i * 21 + j, so Program.cSegregationClass
             // needs at least 441 entries.

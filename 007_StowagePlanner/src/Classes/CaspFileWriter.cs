@@ -8,6 +8,7 @@ namespace StowagePlanner.Classes
 {
     class CaspFileWriter
     {
+        #if !CODE_WRITER_ONLY // 002 CodeEditor links this file for WriteCode only
         public bool writePlan(string fileName, List<Cntr> cn, VoyageDescription vd) 
         {
             try
@@ -1326,6 +1327,7 @@ namespace StowagePlanner.Classes
             return false;
         }
 
+#endif
         /// <summary>
         /// Writes the code tables in a fixed order with fixed counts: 60 ports, 32 operators, 32
         /// container prefixes, 32 delivery codes, 50 rotation entries, a 10x12 size/type grid,

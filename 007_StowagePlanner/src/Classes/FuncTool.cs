@@ -2660,7 +2660,7 @@ namespace StowagePlanner.Classes
             int tidx = c.tidx;
             // Maps Deck to 1 and everything else to 0 before casting back, so the enum's numeric
             // values must match this order.
-            int dhidx = c.dhidx == HoldDeck.Deck ? 1 : 0;
+            int dhidx = c.dhidx == 0 ? 1 : 0;
 
             return IsCellExist(bidx, ridx, tidx, (HoldDeck)dhidx);
         }
@@ -3760,7 +3760,7 @@ namespace StowagePlanner.Classes
                                 {
                                     if (c.bidx >= 0 && c.ridx >= 0 && c.tidx >= 0)
                                     {
-                                        if (c.dhidx == HoldDeck.Deck)
+                                        if (c.dhidx == 0)
                                         {
                                             Program.gBay[c.bidx].DCell[c.ridx, c.tidx].OverStowage = true;
                                         }
@@ -3841,7 +3841,7 @@ namespace StowagePlanner.Classes
                                         Cntr c = lstIrrCntr[i];
                                         if (c.bidx >= 0 && c.ridx >= 0 && c.tidx >= 0)
                                         {
-                                            if (c.dhidx == HoldDeck.Deck)
+                                            if (c.dhidx == 0)
                                             {
                                                 Program.gBay[c.bidx].DCell[c.ridx, c.tidx].OverStowage = true;
                                             }

@@ -8,8 +8,6 @@ using Infragistics.Win;
 
 using StowagePlanner.Classes;
 using StowagePlanner.Forms;
-using StowagePlanner.UDControl;
-using StowagePlanner.IO;
 namespace StowagePlanner.Classes
 {
     #region Enumeration
@@ -98,7 +96,7 @@ namespace StowagePlanner.Classes
 
     public enum GetColorMode { Port, Operator, WeightClass, DeliveryType, Destination }
 
-    public enum LashingCalculationMode { Actual, Percentage }
+    public enum LashingCalculationMode { Actual, Percentage, ISO }
     public enum WaterLineMode
     {
         Summer,

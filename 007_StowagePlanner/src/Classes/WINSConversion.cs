@@ -16,7 +16,7 @@ namespace StowagePlanner.Classes
       /// back unchanged when it is empty or not in the code table, so unknown ports pass through as
       /// given.
       /// </summary>
-      private string GetPortFullName(string p_sPOL, StowagePlanner.Codes p_Code)
+      private string GetPortFullName(string p_sPOL, StowagePlanner.Classes.Codes p_Code)
       {
         string sReturn = p_sPOL;
         if (p_sPOL != "")
@@ -32,7 +32,7 @@ namespace StowagePlanner.Classes
         }
         return sReturn;
       }
-      public bool WriteWINSFormat(string fileName, List<StowagePlanner.Cntr> cn, StowagePlanner.VoyageDescription vd, StowagePlanner.Codes tmpCode)
+      public bool WriteWINSFormat(string fileName, List<StowagePlanner.Classes.Cntr> cn, StowagePlanner.Classes.VoyageDescription vd, StowagePlanner.Classes.Codes tmpCode)
         {
             string sVoyage = "";
             string sPOL = "";
@@ -52,7 +52,7 @@ namespace StowagePlanner.Classes
 
             for (int i = 0; i < cn.Count; i++)
             {
-                StowagePlanner.Cntr c = cn[i];
+                StowagePlanner.Classes.Cntr c = cn[i];
                 string sTemperature = "";
                 string sRemark = "";
                 string sBKInfo = "";
@@ -251,7 +251,7 @@ namespace StowagePlanner.Classes
         /// are taken from each line, so the last line's values win. A line that fails to parse
         /// reports the error and returns false, keeping the containers already added.
         /// </summary>
-        public bool ReadWINSFormat(string fileName, ref List<StowagePlanner.Cntr> cn, ref StowagePlanner.VoyageDescription vd)
+        public bool ReadWINSFormat(string fileName, ref List<StowagePlanner.Classes.Cntr> cn, ref StowagePlanner.Classes.VoyageDescription vd)
         {
             bool bOper = true;
             string sPOL = "";
@@ -266,7 +266,7 @@ namespace StowagePlanner.Classes
                   while (!sr.EndOfStream)
                   {
                       sLine = sr.ReadLine();
-                      Cntr item = new StowagePlanner.Cntr();
+                      Cntr item = new StowagePlanner.Classes.Cntr();
                       vd.Voyage = sLine.Substring(0, 8).Trim();
                       vd.DeparturePort = sLine.Substring(8, 5).Trim();
 
@@ -363,10 +363,10 @@ namespace StowagePlanner.Classes
                       int idxTemp = 264;
                       if (sTemp != "" && float.Parse(sTemp) > 0)
                       {
-                          item.lstIMDG = new List<StowagePlanner.AddIMDGInfo>();
+                          item.lstIMDG = new List<StowagePlanner.Classes.AddIMDGInfo>();
                           for (int j = 0; j < 100; j++)
                           {
-                              StowagePlanner.AddIMDGInfo dg = new StowagePlanner.AddIMDGInfo();
+                              StowagePlanner.Classes.AddIMDGInfo dg = new StowagePlanner.Classes.AddIMDGInfo();
                               dg.NetWeight = 0;
                               dg.DGClass = "";
                               dg.UNNo = "";
@@ -586,7 +586,7 @@ namespace StowagePlanner.Classes
                         System.Windows.Forms.MessageBox.Show("Vessel Define File is not exist!", "Exclamation", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return false;
                     }
-                    StowagePlanner.Tank[] stowTank = null;
+                    StowagePlanner.Classes.Tank[] stowTank = null;
 
                     DataRead dr = new DataRead(vifInfo.FullName, ref stowTank);
 

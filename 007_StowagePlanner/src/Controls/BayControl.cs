@@ -1069,7 +1069,7 @@ namespace StowagePlanner.Controls
                         int bidx = c.bidx;
                         int ridx = c.ridx - i;
                         int tidx = c.tidx;
-                        int dhindx = c.dhidx == HoldDeck.Deck ? 1 : 0;
+                        int dhindx = c.dhidx == 0 ? 1 : 0;
                         if (IsOverSlotDrawable(bidx, ridx, tidx, (HoldDeck)dhindx) == true)
                         {
                             r.X -= cw;
@@ -1085,7 +1085,7 @@ namespace StowagePlanner.Controls
                         int bidx = c.bidx;
                         int ridx = c.ridx + i;
                         int tidx = c.tidx;
-                        int dhindx = c.dhidx == HoldDeck.Deck ? 1 : 0;
+                        int dhindx = c.dhidx == 0 ? 1 : 0;
                         if (IsOverSlotDrawable(bidx, ridx, tidx, (HoldDeck)dhindx) == true)
                         {
                             r.Width += cw;
@@ -1100,7 +1100,7 @@ namespace StowagePlanner.Controls
                         int bidx = c.bidx;
                         int ridx = c.ridx;
                         int tidx = c.tidx + i;
-                        int dhindx = c.dhidx == HoldDeck.Deck ? 1 : 0;
+                        int dhindx = c.dhidx == 0 ? 1 : 0;
                         if (IsOverSlotDrawable(bidx, ridx, tidx, (HoldDeck)dhindx) == true)
                         {
                             r.Y -= ch;
@@ -1205,7 +1205,7 @@ namespace StowagePlanner.Controls
             if (zm > 125)
             {
                 //OverStowage
-                if (c.dhidx == HoldDeck.Deck)
+                if (c.dhidx == 0)
                 {
                     if (Program.gBay[c.bidx].DCell[c.ridx, c.tidx].OverStowage == true)
                     {

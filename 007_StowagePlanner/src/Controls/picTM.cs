@@ -329,7 +329,7 @@ namespace StowagePlanner.Controls
 
             else if (GraphMode == 2)    //  Tankage plan
             {
-                float MAX_VOL = GraphHgt / Program.gGeneral.VWidth * 0.9f ;     // 0.9f는 여분 ( x축 양쪽의 10% 여분을 둘 것임 ) 
+                float MAX_VOL = (float)(GraphHgt / Program.gGeneral.VWidth * 0.9f );     // 0.9f는 여분 ( x축 양쪽의 10% 여분을 둘 것임 ) 
 
                 float[] x1 = new float[Program.gGeneral.NoTanks] ;      // single tank 용
                 float[] x2 = new float[Program.gGeneral.NoTanks];

@@ -104,30 +104,30 @@ namespace StowagePlanner.Controls
                 {
                     if (Program.gFrmTM.maxTMvalue <= Program.gFrmTM.maxHeelingvalue)
                     {
-                        vGridY = GraphHgt / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F);
-                        vGridX = GraphWid / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F);
-                        quater = (Program.gFrmTM.maxHeelingvalue * 1.10F) / 4;
+                        vGridY = (float)(GraphHgt / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F));
+                        vGridX = (float)(GraphWid / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F));
+                        quater = (float)((Program.gFrmTM.maxHeelingvalue * 1.10F) / 4);
                     }
                     else
                     {
-                        vGridY = GraphHgt / 2 / (Program.gFrmTM.maxTMvalue * 1.10F);
-                        vGridX = GraphWid / 2 / (Program.gFrmTM.maxTMvalue * 1.10F);
-                        quater = (Program.gFrmTM.maxTMvalue * 1.10F) / 4;
+                        vGridY = (float)(GraphHgt / 2 / (Program.gFrmTM.maxTMvalue * 1.10F));
+                        vGridX = (float)(GraphWid / 2 / (Program.gFrmTM.maxTMvalue * 1.10F));
+                        quater = (float)((Program.gFrmTM.maxTMvalue * 1.10F) / 4);
                     }
                 }
                 else
                 {
                     if (max <= Program.gFrmTM.maxHeelingvalue)
                     {
-                        vGridY = GraphHgt / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F);
-                        vGridX = GraphWid / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F);
-                        quater = (Program.gFrmTM.maxHeelingvalue * 1.10F) / 4;
+                        vGridY = (float)(GraphHgt / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F));
+                        vGridX = (float)(GraphWid / 2 / (Program.gFrmTM.maxHeelingvalue * 1.10F));
+                        quater = (float)((Program.gFrmTM.maxHeelingvalue * 1.10F) / 4);
                     }
                     else
                     {
-                        vGridY = GraphHgt / 2 / (Program.gFrmTM.maxTMvalue * 1.10F);
-                        vGridX = GraphWid / 2 / (Program.gFrmTM.maxTMvalue * 1.10F);
-                        quater = (Program.gFrmTM.maxTMvalue * 1.10F) / 4;
+                        vGridY = (float)(GraphHgt / 2 / (Program.gFrmTM.maxTMvalue * 1.10F));
+                        vGridX = (float)(GraphWid / 2 / (Program.gFrmTM.maxTMvalue * 1.10F));
+                        quater = (float)((Program.gFrmTM.maxTMvalue * 1.10F) / 4);
                     }
                 }
 
@@ -292,7 +292,7 @@ namespace StowagePlanner.Controls
                     case 2: //Tank
                         // Vertical scale for tank breadth, using 90% of the height over the vessel
                         // width.
-                        float vGridH = GraphHgt / Program.gGeneral.VWidth * 0.9f;
+                        float vGridH = (float)(GraphHgt / Program.gGeneral.VWidth * 0.9f);
                         float[] iTmpX = new float[Program.gGeneral.NoTanks];
                         float[] jTmpX = new float[Program.gGeneral.NoTanks];
                         float[] iTmp = new float[Program.gGeneral.NoTanks];
@@ -310,18 +310,18 @@ namespace StowagePlanner.Controls
                             TmpX[i] = jTmpX[i] - iTmpX[i];
                             // MidPrt and MidStb are read as percentages of the plot, so their
                             // difference gives the tank's breadth on screen.
-                            TmpMidH[i] = GraphHgt * (Program.gTank[i].MidPrt - Program.gTank[i].MidStb) * 0.01F;  // 실제 탱크 폭
+                            TmpMidH[i] = (float)(GraphHgt * (Program.gTank[i].MidPrt - Program.gTank[i].MidStb) * 0.01F);  // 실제 탱크 폭
                             // Despite the array name, this is the fill fraction: VolumeP rounded
                             // to a whole percent, then divided by 100. For example, 62.4 becomes
                             // 0.62.
                             TankDensity[i] = 0.01F * (float)Math.Round(Program.gTank[i].VolumeP, 0); //Volume percent
                             TmpAirH[i] = (1 - TankDensity[i]) * TmpMidH[i];
                             //G Render
-                            float x1 = AngleX + GraphWid * (50 - Program.gTank[i].MidPrt) * 0.01F;
+                            float x1 = (float)(AngleX + GraphWid * (50 - Program.gTank[i].MidPrt) * 0.01F);
                             // The tank's x2 sets the top edge and x1–x2 sets the height, on the
                             // same length scale as the frames.
                             float x2 = (AngleY) + (GraphHgt - jTmpX[i] * iGridY);
-                            float x3 = GraphWid * (Program.gTank[i].MidPrt - Program.gTank[i].MidStb) * 0.01F;
+                            float x3 = (float)(GraphWid * (Program.gTank[i].MidPrt - Program.gTank[i].MidStb) * 0.01F);
                             float x4 = (jTmpX[i] - iTmpX[i]) * iGridY;
                             // x5 is the empty part above the liquid. For example, if x4 = 100 at
                             // 0.62 full, x5 = 38 and the green fill covers the lower 62 px.

@@ -1295,7 +1295,7 @@ namespace StowagePlanner.Forms
 
                     // The bitmap is placed at the page origin at its own resolution. Content is
                     // not scaled to fit the PDF page.
-                    XImage ximg = XImage.FromGdiPlusImage(myBitmap);
+                    System.IO.MemoryStream ms = new System.IO.MemoryStream(); myBitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png); XImage ximg = XImage.FromStream(ms);
                     XGraphics xg = XGraphics.FromPdfPage(m_page);
                     xg.DrawImage(ximg, 0, 0);
                 document.Save(ResultPath);

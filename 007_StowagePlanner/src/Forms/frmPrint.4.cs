@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using StowagePlanner.Controls;
-using StowagePlanner.Model;
 using StowagePlanner;
 
 namespace StowagePlanner.Forms

@@ -444,7 +444,7 @@ namespace StowagePlanner.Forms
 			// clicks.
 			this.alCntr = new ArrayList();
 
-			string curBay = ((TextBoxTool)Program.gFrmMain.utmStability.Tools["BAY"]).Text;
+			string curBay = ((ComboBoxTool)Program.gFrmMain.utmStability.Tools["BAY"]).Text;
 
 			for (int i = 0; i < Program.gCntr.Count; i++)
 			{

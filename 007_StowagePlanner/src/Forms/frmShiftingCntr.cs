@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using StowagePlanner.Classes;
-using StowagePlanner.Classes.Function;
-using StowagePlanner.Classes.Plan;
 
 
 namespace StowagePlanner.Forms

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using StowagePlanner;
 using StowagePlanner.Classes;
-using StowagePlanner.Classes.PLAN;
 
 namespace StowagePlanner.Forms
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
-using StowagePlanner.Messages;
 using StowagePlanner.Classes;
 
 namespace StowagePlanner.Forms
