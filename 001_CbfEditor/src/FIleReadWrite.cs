@@ -299,7 +299,7 @@ namespace CbfEditor
             {
                 sLine = "11";
                 sLine += Program.gGeneral.VCode;
-                sLine += Program.gGeneral.VoyageNo.PadRight(11, ' ');
+                sLine += Program.gGeneral.VoyageNo.PadRight(12, ' ');
                 sLine += Program.gGeneral.POL.PadRight(3, ' ');
                 sLine += Program.gGeneral.RouteCode.PadRight(3, ' ');
                 sLine += Program.gGeneral.DateMsg.PadRight(8, ' ');
@@ -386,10 +386,8 @@ namespace CbfEditor
                                 == Program.gCode.PortRotationCode[i].ToString())
                             {
                                 sLine = "47";
-                                // ID is written without padding, so its width is whatever the
-                                // stored string holds.
-                                sLine += hash["ID"].ToString();
-                                sLine += hash["OPR"].ToString().PadRight(2, ' ');//2
+                                sLine += hash["ID"].ToString().PadRight(2, ' ');//2
+                                sLine += hash["OPR"].ToString().PadRight(3, ' ');//3
                                 sLine += hash["POR"].ToString().PadRight(5, ' ');//5
                                 sLine += hash["POD"].ToString().PadRight(3, ' ');//3
                                 sLine += hash["POD2"].ToString().PadRight(3, ' ');//3

@@ -38,6 +38,7 @@ namespace CbfEditor
         {
             preView = _preView;
             bCurrent = _bCurrent;
+            intPage = 0;
 
             PrintDocument pdoc = new PrintDocument();
             pdoc.DocumentName ="CBF Print";
@@ -60,6 +61,7 @@ namespace CbfEditor
 
             // Print is called only when not previewing.
             if (!preView)pdoc.Print();
+            else new System.Windows.Forms.PrintPreviewDialog() { Document = pdoc }.ShowDialog();
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ namespace CbfEditor
 		private System.Windows.Forms.TextBox tbxPOL;
 		private System.Windows.Forms.TextBox tbxFile;
 		private System.Windows.Forms.TextBox tbxRoute;
+		private string sCbfFolder = "";
 
 		protected override void Dispose( bool disposing )
 		{
@@ -472,6 +473,7 @@ namespace CbfEditor
 									if (Program.gFileRW.FileRead(ofile.FileName))
 									{
 										tbxFile.Text = ofile.SafeFileName;
+										sCbfFolder = System.IO.Path.GetDirectoryName(ofile.FileName);
 										tbxRoute.Text = Program.gGeneral.RouteCode;
 										tbxPOL.Text = Program.gGeneral.POL;
 										tbxPOL.BackColor = Function.PortColor(Program.gGeneral.POL, 0, Color.Gray);
@@ -495,9 +497,9 @@ namespace CbfEditor
 						if (Program.gFileRW == null)
 							Program.gFileRW = new FileReadWrite();
 				
-						// The target path is Program.filePath with the name shown in tbxFile
-						// appended to it.
-						if (Program.gFileRW.FileWrite(Program.filePath + tbxFile.Text, Program.filePath))
+						// The target path is the folder the file was loaded from with the name
+						// shown in tbxFile (after Save As, tbxFile holds the full path).
+						if (Program.gFileRW.FileWrite(System.IO.Path.Combine(sCbfFolder, tbxFile.Text), Program.filePath))
 							MessageBox.Show("Save File OK.");
 
 						Cursor.Current = Cursors.Default;

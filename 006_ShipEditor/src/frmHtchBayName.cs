@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -255,6 +256,12 @@ namespace ShipEditor{
 			for(int i=0; i<alBayinfo.Count; i++){
 				Program.gBay[i]=((BayInfo)((BayInfo)alBayinfo[i]).Clone());
 			}
+			// DataSave writes one IMDG record pair per bay, so the table follows the new bay count;
+			// records past the old count start with 30 empty codes, as the wizard makes them.
+			IMDGInfo[,] imdg=new IMDGInfo[2, alBayinfo.Count];
+			for(int n=0; n<2; n++) for(int i=0; i<alBayinfo.Count; i++)
+				imdg[n, i]=(Program.gImgdInfo!=null && i<Program.gImgdInfo.GetLength(1)) ? Program.gImgdInfo[n, i] : new IMDGInfo{ iNoImdg=30, imdgCode=new string[30].Select(x=>"").ToArray() };
+			Program.gImgdInfo=imdg;
 
 			Program.gShip.iNoHatches=alHatchInfo.Count;
 			Program.gHatch=new HatchInfo[alHatchInfo.Count];

@@ -49,15 +49,16 @@ namespace ShipEditor
         /// Reloads the hull images and rebuilds all data from Program.gShip and Program.gBay. The
         /// order matters: tier counts first, then the cell and bay copies, then the sizes that
         /// setImage reads. Image.FromFile throws if an image is missing under Program.filePath and
-        /// keeps the file locked while the image is in use.
+        /// keeps the file locked while the image is in use. GetFullPath gives GDI+ the path in the
+        /// host's own form.
         /// </summary>
         public void setInit()
         {
             string filePath = Program.filePath; 
-            picRight.Image = Image.FromFile(filePath + "\\Image\\ShipRight.png"); 
-            picLeft.Image = Image.FromFile(filePath + "\\Image\\ShipLeft.png"); 
-            picBottom.Image = Image.FromFile(filePath + "\\Image\\ShipCenterBottom.png"); 
-            picCenter.Image= Image.FromFile(filePath + "\\Image\\ShipCenterTop.png"); 
+            picRight.Image = Image.FromFile(System.IO.Path.GetFullPath(filePath + "\\Image\\ShipRight.png")); 
+            picLeft.Image = Image.FromFile(System.IO.Path.GetFullPath(filePath + "\\Image\\ShipLeft.png")); 
+            picBottom.Image = Image.FromFile(System.IO.Path.GetFullPath(filePath + "\\Image\\ShipCenterBottom.png")); 
+            picCenter.Image= Image.FromFile(System.IO.Path.GetFullPath(filePath + "\\Image\\ShipCenterTop.png")); 
 
             this.Text = "Vessel Side View - " + Program.gShip.sVCode;
             btnLeft.Visible = false;

@@ -105,7 +105,7 @@ namespace StowagePlanner
         public static frmTM gFrmTM = null;
         public static frmPrint gFrmPrint = null;
         public static frmWind gFrmWind = null;
-        public static frmVisibility gFrmVisibility = null;
+        public static frmVisibilityView gFrmVisibility = null;
         public static frmVisibilityView gFrmVisibilityView = null;
         public static frmLashingPattern gFrmLashPattern = null;
         public static frmLashingPatternNew gFrmLashPatternNew = null;
@@ -120,15 +120,15 @@ namespace StowagePlanner
         public static frmBayView gFrmBayView = null;
         public static frmVesselView gFrmVesselView = null;
         public static frmCntrDtlInfo gFrmCntrDtlInfo = null;
-        public static frmCntrDetail gFrmCntrDetail = null;
+        public static frmCntrDtlInfo gFrmCntrDetail { get { return gFrmCntrDtlInfo; } set { gFrmCntrDtlInfo = value; } }
         public static frmLoadingSummary gFrmLoadingSummary = null;
         public static frmIMDGMap gFrmIMDGMap = null;
-        public static frmIMDGSummary gFrmIMDGSummary = null;
+        public static frmIMDGList gFrmIMDGSummary = null;
         public static frmDraftSummary gFrmDraftSummay = null;
         public static frmShiftingCntr gFrmShift = null;
         public static frmIrregularStowage gFrmIrr = null;
         public static frmCntrBkgForecast gFrmCntrBkgForecast = null;
-        public static frmLongHatchArrangement_Movement gFrmLongHatchArrangement = null;
+        public static frmLongHatchArrangement gFrmLongHatchArrangement = null;
         public static frmOBLPlan gFrmOblPlan = null;
         public static frmIMDGList gFrmIMDGList = null;
         public static frmOOGCount gFrmOOGCount = null;

@@ -665,7 +665,7 @@ namespace StowagePlanner
 
 							if(Program.gGeneral != null)
 							{
-								Program.CheckLoadForm<frmLongHatchArrangement_Movement> ();
+								Program.CheckLoadForm<frmLongHatchArrangement> ();
 							}
 
 							break;
@@ -674,7 +674,7 @@ namespace StowagePlanner
 
 							if(Program.gGeneral != null)
 							{
-								Program.CheckLoadForm<frmVisibility> ();
+								Program.CheckLoadForm<frmVisibilityView> ();
 							}
 
 							break;

@@ -400,8 +400,7 @@ namespace StowagePlanner
                     stateButton.Checked = true;
                     break;
 
-                // ExactBay maps to the WithinCell tool. ExactBayRow and ExactBayTier both map to
-                // the same ExactBayTier tool, so the toolbar cannot tell those two values apart.
+                // ExactBay maps to the WithinCell tool; ExactBayRow and ExactBayTier to their own tools.
                 case CheckStateButtonMode.ShiftingCategory:
                     switch (Program.gOption.ShiftingCategory)
                     {
@@ -410,7 +409,7 @@ namespace StowagePlanner
                             break;
 
                         case ShiftingCategory.ExactBayRow:
-                            stateButton = (StateButtonTool)utmStability.Tools["ExactBayTier"];
+                            stateButton = (StateButtonTool)utmStability.Tools["ExactBayRow"];
                             break;
 
                         case ShiftingCategory.ExactBayTier:

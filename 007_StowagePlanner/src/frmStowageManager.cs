@@ -485,6 +485,7 @@ namespace StowagePlanner
 
         private void frmStowage_Load(object sender, EventArgs e)
         {
+            Program.gFrmStowage = this;
 
             // The same key is used for loading and saving, so the stored window position and size
             // round-trip between sessions.

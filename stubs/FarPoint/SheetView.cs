@@ -331,7 +331,7 @@ namespace FarPoint.Win.Spread
             {
                 foreach (var si in sortInfo)
                 {
-                    int d = (si.Comparer ?? Comparer.Default).Compare(data.Find(a.r, si.Index)?.val, data.Find(b.r, si.Index)?.val);
+                    int d = (si.Comparer ?? Comparer.Default).Compare(SortKey(a.r, si.Index), SortKey(b.r, si.Index));
                     if (d != 0) return si.Ascending ? d : -d;
                 }
                 return a.r.CompareTo(b.r);
@@ -339,6 +339,14 @@ namespace FarPoint.Win.Spread
             for (int i = 0; i < count; i++) rows.list[row + i] = part[i].Row;
             rows.dirty = true; Dirty();
             if (table != null) { loading = true; for (int r = row; r < row + count && r < table.Rows.Count; r++) for (int c = 0; c < table.Columns.Count; c++) table.Rows[r][c] = data.Find(r, c)?.val ?? DBNull.Value; loading = false; }
+        }
+
+        // A general cell holds typed numbers as numbers (and blank as no value), so they sort by value.
+        object SortKey(int r, int c)
+        {
+            var v = data.Find(r, c)?.val;
+            if (!(v is string t) || !(data.TypeAt(r, c) is GeneralCellType)) return v;
+            return t.Length == 0 ? null : double.TryParse(t, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out var d) ? (object)d : t;
         }
 
         // Clipboard: tab-separated text of the first selection (or the active cell).

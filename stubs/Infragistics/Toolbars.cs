@@ -157,7 +157,7 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>Drop-down list of ValueList items; a changed selection raises ToolValueChanged.</summary>
     public class ComboBoxTool : ToolBase
     {
-        int index = -1; string text;
+        int index = -1; string text = "";
         public ComboBoxTool(string key) : base(key) { ValueList.ValueListItems.Changed += () => { if (index >= Items.Count) index = -1; Changed(); }; }
         ComboBoxTool R => (ComboBoxTool)Root;
         internal ValueListItemsCollection Items => R.ValueList.ValueListItems;
@@ -182,7 +182,7 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>Text box; typed text raises ToolValueChanged.</summary>
     public class TextBoxTool : ToolBase
     {
-        string text; Appearance edit;
+        string text = ""; Appearance edit;
         public TextBoxTool(string key) : base(key) { }
         TextBoxTool R => (TextBoxTool)Root;
         public string Text { get => R.text; set => R.Set(value); }
@@ -325,7 +325,9 @@ namespace Infragistics.Win.UltraWinToolbars
             foreach (var row in bars.GroupBy(t => t.DockedRow).OrderBy(g => g.Key))
             {
                 var items = row.OrderBy(t => t.DockedColumn).ToList();
-                int along = 0, thick = items.Max(t => Horizontal ? t.strip.PreferredSize.Height : t.strip.PreferredSize.Width);
+                // Mono's MenuStrip.PreferredSize grows with its own height when AutoSize is off, so a menu bar
+                // takes the height of its tallest item.
+                int along = 0, thick = items.Max(t => Horizontal ? (t.strip is MenuStrip ms && ms.Items.Count > 0 ? ms.Items.Cast<ToolStripItem>().Max(i => i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical) + ms.Padding.Vertical : t.strip.PreferredSize.Height) : t.strip.PreferredSize.Width);
                 foreach (var t in items)
                 {
                     bool fill = t.IsMainMenuBar || t.Settings.FillEntireRow == DefaultableBoolean.True || manager.ToolbarSettings.FillEntireRow == DefaultableBoolean.True;
@@ -401,7 +403,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (filter == null) Application.AddMessageFilter(filter = new ShortcutFilter());
             var form = DockWithinContainer;
             if (form == null) return;
-            foreach (var tb in Toolbars.list.Where(t => t.strip != null)) { tb.strip.Items.Clear(); tb.strip.Parent = null; tb.strip = null; }
+            foreach (var tb in Toolbars.list.Where(t => t.strip != null)) { Drop(tb.strip.Items); tb.strip.Dispose(); tb.strip = null; }
             foreach (var tb in Toolbars.list)
             {
                 var pos = tb.DockedPosition == DockedPosition.Floating ? DockedPosition.Top : tb.DockedPosition;
@@ -428,7 +430,9 @@ namespace Infragistics.Win.UltraWinToolbars
             foreach (var t in tools.list)
             {
                 if (t.InstanceProps.IsFirstInGroup && items.Count > 0) items.Add(new GroupSeparator { tool = t });
-                foreach (var it in Items(t, menu)) items.Add(it);
+                // Mono's finalizer of a strip item left undisposed (a form whose constructor failed) disposes its
+                // hosted control off the UI thread and ends the process, so the items are freed only by Dispose.
+                foreach (var it in Items(t, menu)) { GC.SuppressFinalize(it); items.Add(it); }
             }
         }
 
@@ -463,7 +467,9 @@ namespace Infragistics.Win.UltraWinToolbars
                 case ControlContainerTool cc:
                     cc.control = cc.control ?? DockWithinContainer.Controls.Find(cc.ControlName ?? "", true).FirstOrDefault();
                     if (cc.control == null) return new ToolStripItem[0];
-                    item = new ToolStripControlHost(cc.control); break;
+                    var panel = new HostPanel { Size = cc.control.Size };
+                    cc.control.Location = Point.Empty; panel.Controls.Add(cc.control);
+                    item = new ToolStripControlHost(panel); break;
                 case LabelTool _:
                     item = new ToolStripLabel(); item.Click += (s, e) => RaiseToolClick(root, null); break;
                 default:
@@ -481,7 +487,7 @@ namespace Infragistics.Win.UltraWinToolbars
             var d = menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
             d.Tag = t;
             fill(d);
-            d.DropDownOpening += (s, e) => { d.DropDownItems.Clear(); fill(d); Sync(d.DropDownItems); };
+            d.DropDownOpening += (s, e) => { Drop(d.DropDownItems); fill(d); Sync(d.DropDownItems); };
             return d;
         }
 
@@ -519,7 +525,7 @@ namespace Infragistics.Win.UltraWinToolbars
             sp.AppearancesSmall.app?.ApplyTo(it);
             if (it is ToolStripControlHost host)
             {
-                if (width > 0) { host.AutoSize = false; host.Width = width; }
+                if (width > 0) { host.AutoSize = false; host.Width = width; if (host.Control is HostPanel hp && hp.Controls.Count > 0) hp.Controls[0].Width = width; }
                 if (it is ToolStripComboBox cb && root is ComboBoxTool c)
                 {
                     var texts = c.Items.list.Select(i => i.DisplayText ?? "").ToArray();
@@ -603,6 +609,22 @@ namespace Infragistics.Win.UltraWinToolbars
                         if (t != null) { mg.Click(t); return true; }
                     }
                 return false;
+            }
+        }
+
+        /// <summary>Holds a ControlContainerTool's control, which belongs to the form and outlives the strip item.</summary>
+        class HostPanel : Panel { public override Size GetPreferredSize(Size proposed) => Controls.Count > 0 ? Controls[0].Size : Size; }
+
+        /// <summary>Removes and disposes strip items, first taking the form's hosted controls out of them.</summary>
+        static void Drop(ToolStripItemCollection items)
+        {
+            var old = items.Cast<ToolStripItem>().ToList();
+            items.Clear();
+            foreach (var it in old)
+            {
+                if (it is ToolStripControlHost h && h.Control is HostPanel p) p.Controls.Clear();
+                if (it is ToolStripDropDownItem d) Drop(d.DropDownItems);
+                it.Dispose();
             }
         }
 

@@ -103,7 +103,7 @@ namespace Infragistics.Win
 
         internal void ApplyTo(Control c)
         {
-            if (Has("BackColor")) c.BackColor = BackColor;
+            if (Has("BackColor")) try { c.BackColor = BackColor; } catch (ArgumentException) { } // a transparent colour on a control without it
             if (Has("ForeColor")) c.ForeColor = ForeColor;
             if (Has("ImageBackground")) { c.BackgroundImage = ImageBackground; c.BackgroundImageLayout = ImageBackgroundStyle == ImageBackgroundStyle.Centered ? ImageLayout.Center : ImageLayout.Stretch; }
             var f = GetFont(c.Font); if (f != null) c.Font = f;
@@ -239,7 +239,7 @@ namespace Infragistics.Win.UltraWinTabs
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-    public enum KeyState { CapsLock, NumLock, ScrollLock, Insert }
+    public enum KeyState { NumLock, CapsLock, ScrollLock, Insert }
     public enum KeyStateDisplayStyle { Default, AlwaysDisplay }
     public enum PanelStyle { Text, AutoStatusText, Button, Control, Date, KeyState, Time }
 

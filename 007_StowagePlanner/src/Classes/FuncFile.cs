@@ -218,6 +218,7 @@ namespace StowagePlanner.Classes
             // Load Route
             CaspFileReader reader = new CaspFileReader();
             Program.gOption.FilenameCode = strRouteFile;
+            Program.gRoute = RouteCode;
 
             return reader.readCode(strRouteFile, ref Program.gCode);
         }

@@ -15,39 +15,14 @@ namespace StowagePlanner.Forms
     public class frmPartner : Form { }
     public class frmOprCode : Form { }
     public class FrmPortCode : Form { }
-    public class frmVoyageDescription : Form { }
-    public class frmFind : Form { }
-    public class frmFindContainerNo : Form { }
     public class frmLoadLineCheck : Form { }
     public class frmAutoSave : Form { }
     public class frmAvgWgtPOD : Form { }
     public class frmConfiguration : Form { }
-    public class frmWeightCls : Form { }
-    public class frmShiftingCategory : Form { }
-    public class frmHandlingInstruction : Form { }
-    public class frmFixOptionalCntr : Form { public void setRefresh() { } }
-    public class frmScanView : Form
-    {
-        public Controls.transPanel[] pnlTrans = new Controls.transPanel[0];
-        public frmScanView(int[] idx) { }
-        public void RefreshForm() { }
-        public void allDispose() { }
-        public void bayViewInitJobBay(int[] idx) { }
-    }
-    public class frmHatch : Form { public frmHatch(int idx) { } }
-    public class frmBay : Form
-    {
-        public frmBay(int bidx) { }
-        public void RefreshForm() { }
-        public void setAddBay(int bidx) { }
-    }
-    public class frmCntrDetail : Form { public void RefreshForm(int bidx, int ridx, int tidx, HoldDeck dh) { } }
-    public class frmLongHatchArrangement_Movement : Form { public void setRefresh(bool b) { } }
     public class frmPrintSuezPanama : Form { }
     public class frmPrintLoadingSummary : Form { }
     public class frmPrintLonghatchArrangement : Form { }
     public class frmPrintTransitLandingCargo : Form { }
-    public class frmIMDG : Form { }
     public class frmGZ : Form
     {
         public double MinGoM = 0;
@@ -56,19 +31,9 @@ namespace StowagePlanner.Forms
     }
     public class frmDisp : Form { public void RefreshForm() { } }
     public class frmDraftSummary : Form { public void RefreshForm() { } }
-    public class frmIMDGMap : Form { public void RefreshForm() { } }
-    public class frmIMDGList : Form { public void RefreshForm() { } }
-    public class frmVisibilityView : Form { public void RefreshForm() { } }
-    public class frmOBLPlan : Form
-    {
-        public void RefreshForm() { }
-        public ListBox.SelectedIndexCollection GetSelectedIndices() { return new ListBox.SelectedIndexCollection(new ListBox()); }
-    }
     public class frmWind : Form { }
     public class frmAvgVcgofCntr : Form { }
     public class frmSeaWaterDensity : Form { }
-    public class frmVisibility : Form { }
-    public class frmIMDGSummary : Form { }
     public class frmLashingGraph : Form { public void RefreshForm() { } }
     public class frmLashingPattern : Form
     {

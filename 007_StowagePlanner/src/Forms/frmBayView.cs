@@ -95,7 +95,7 @@ namespace StowagePlanner.Forms
                 // The detail window is created once and reused, parented to the main MDI form.
                 if (Program.gFrmCntrDetail == null)
                 {
-                    Program.gFrmCntrDetail = new Forms.frmCntrDetail();
+                    Program.gFrmCntrDetail = new Forms.frmCntrDtlInfo();
                     Program.gFrmCntrDetail.MdiParent = Program.gFrmMain;
                 }
                 // Places the detail window against this window's right edge, aligned with its top.

@@ -52,6 +52,7 @@ namespace StowagePlanner.Forms
         private void frmLongHatchArrangement_Load(object sender, EventArgs e)
         {
             cbxSize.SelectedIndex = 0;
+            Program.gFrmLongHatchArrangement = this;
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace CodeEditor.Forms.Codes
             string s = Convert.ToString(grdCode.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             double d;
             if (iWidth[e.ColumnIndex] > 0)
-                SetValue(e.RowIndex, e.ColumnIndex, s.Trim());
+                SetValue(e.RowIndex, e.ColumnIndex, s.Trim().Length > iWidth[e.ColumnIndex] ? s.Trim().Substring(0, iWidth[e.ColumnIndex]) : s.Trim());
             else if (double.TryParse(s, out d) && Math.Abs(d * 10) <= short.MaxValue)
                 SetValue(e.RowIndex, e.ColumnIndex, (int)Math.Round(d * 10));
             // The file keeps the weight as a 2-byte integer: anything else goes back to the stored value.

@@ -58,6 +58,7 @@ namespace DataEditor.Forms.Tool
                         g_iRow = r;
                         g_iCol = c;
                         p_sheet.SetActiveCell(r, c);
+                        p_sheet.ContainingViews[0].Owner.ShowActiveCell(VerticalPosition.Nearest, HorizontalPosition.Nearest);
                         p_sheet.ClearSelection();
                         p_sheet.AddSelection(r, c, 1, 1);
                         return true;

@@ -1,0 +1,156 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using CbfEditor;
+using Xunit;
+
+public class CbfEditorTests
+{
+    static string F(string s, int w) => s.PadRight(w);
+    static string Gen(string opr, string pod, string tpsz, string wgg, string qty, string wgt, string temp) =>
+        "46" + F(opr, 3) + F("KRPUS", 5) + F(pod, 3) + F("", 3) + F("", 5) + F(tpsz, 4) + F(wgg, 1) + F(qty, 4) + F(wgt, 5) + "F" + F(temp, 5) + F("", 25) + "C";
+
+    // A forecast of vessel ABCD as FileWrite writes it: three ports, general, reefer and AK/BB bookings, remarks.
+    public static readonly string[] Cbf = {
+        "11ABCD" + F("V001E", 12) + "PUSAEX20261201" + F("202612051200", 12) + "F03" + "6.20",
+        "12PUSSHARTM",
+        "13PUS01",
+        Gen("HMM", "RTM", "GP20", "H", "10", "200", ""),
+        Gen("MSC", "SHA", "RF40", "M", "2", "280", "-180"),
+        "47" + "01" + "HMM" + F("KRPUS", 5) + "RTM" + F("", 3) + F("NLRTM", 5) + "FR40" + "300" + F("10", 4) + F("0", 4) + F("5", 4) + F("5", 4) + F("20", 4) + F("", 4),
+        "98PUS01",
+        "13SHA02",
+        Gen("HMM", "RTM", "GP40", "L", "4", "150", ""),
+        "98SHA02",
+        "13RTM03",
+        "98RTM03",
+        "80FIRST REMARK",
+        "80SECOND REMARK",
+        "9903" };
+
+    static string MakeData()
+    {
+        File.WriteAllText(Path.Combine(TestRoot.Dir("SHIP"), "ABCD.vif"), "\"6.20\",\"ABCD\",\"SAMPLE VESSEL\",\"CALL1\"\r\n");
+        var w = new BinaryWriter(File.Create(Path.Combine(TestRoot.Dir("CODE"), "LANECODE.AEX")));
+        void C(string s, int n) => w.Write(Encoding.ASCII.GetBytes(s.PadRight(n)));
+        C("CASP CODE V6.20", 17); w.Write(new byte[] { 13, 10, 26 });
+        string[] ports = { "PUS", "SHA", "RTM" };
+        for (int i = 0; i < 60; i++) { C("", 7); C(i < 3 ? ports[i] : "", 3); C(i < 3 ? ports[i] + " PORT" : "", 17); w.Write(0); w.Write(i == 0 ? 255 : 0xFFFFFF); }
+        for (int i = 0; i < 32; i++) { C(i == 0 ? "HMM" : "", 16); w.Write(0); w.Write(0xFFFFFF); C("", 3); }
+        w.Close();
+        string cbf = Path.Combine(TestRoot.Dir(Path.Combine("Data", "ABCD")), "ABCD.cbf");
+        File.WriteAllLines(cbf, Cbf);
+        return cbf;
+    }
+
+    static object Get(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    static void Click(object o, string name) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+
+    // File > Vessel: frmOpen through CheckLoadForm, as utbmMain_ToolClick opens it behind the USB check.
+    static string SelectVessel()
+    {
+        string cbf = MakeData();
+        Program.gFrmMain = new frmMain();
+        Program.gFrmMain.Show();
+        Form open = frmMain.CheckLoadForm<frmOpen>();
+        ((ListBox)Get(open, "lvNew")).SelectedItem = "ABCD";
+        ((ListBox)Get(open, "lvRoute")).SelectedItem = "AEX";
+        Click(open, "btnOpen_Click");
+        return cbf;
+    }
+
+    [Fact]
+    public void SelectsVesselAndLane()
+    {
+        SelectVessel();
+        Assert.Equal("ABCD", ((TextBox)Get(Program.gFrmMain, "tbxVslCode")).Text);
+        Assert.Equal("AEX", ((TextBox)Get(Program.gFrmMain, "tbxRoute")).Text);
+        Assert.Equal("SAMPLE VESSEL", Program.gGeneral.VName);
+        Assert.Equal("SHA", Program.gCode.PortCode[1].CodeBody);
+    }
+
+    [Fact]
+    public void LoadsCbfAndSavesItBackEqual()
+    {
+        string cbf = SelectVessel();
+        Assert.True(new FileReadWrite().FileRead(cbf));
+        Assert.Equal("V001E       ", Program.gGeneral.VoyageNo);
+        Assert.Equal("202612051200", Program.gGeneral.ETA);
+        Assert.Equal(3, Program.gGeneral.alGen.Count);
+        Assert.Equal("FR40", ((Hashtable)Program.gGeneral.alSpc[0])["TPSZ"]);
+        Assert.Equal("RTM", Program.gCode.PortRotationCode[2]);
+        Assert.Equal(Color.Red.ToArgb(), Function.PortColor(Program.gGeneral.POL, 0, Color.Gray).ToArgb());
+        string copy = Path.Combine(Path.GetDirectoryName(cbf), "COPY.cbf");
+        Assert.True(new FileReadWrite().FileWrite(copy, ""));
+        Assert.Equal(Cbf, File.ReadAllLines(copy));
+    }
+
+    [Fact]
+    public void EditsHeaderRemarksRotationConfigAndShowsSlots()
+    {
+        string cbf = SelectVessel();
+        new FileReadWrite().FileRead(cbf);
+        Form general = frmMain.CheckLoadForm<frmGeneral>();
+        ((TextBox[])Get(general, "tbxField"))[0].Text = "V002W";
+        Click(general, "btnOK_Click");
+        Form remarks = frmMain.CheckLoadForm<frmRemarks>();
+        ((TextBox)Get(remarks, "tbxRemark")).Text = "ONLY REMARK";
+        Click(remarks, "btnOK_Click");
+        Form rotation = frmMain.CheckLoadForm<frmPortRotation>();
+        ((DataGridView)Get(rotation, "grdRotation"))[0, 3].Value = "hamburg";
+        Form config = frmMain.CheckLoadForm<frmConfig>();
+        ((RadioButton)Get(config, "rdoWgg3")).Checked = true;
+        Click(config, "btnOK_Click");
+        Assert.Equal(Program.WgtCls.Wgg_3, Program.WggMode);
+        DataGridView slots = (DataGridView)Get(frmMain.CheckLoadForm<frmSlotAllocation>(), "grdSlot");
+        Assert.Equal(new object[] { "PUS", "HMM", "RTM", 10, 1, 12 }, slots.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+        new FileReadWrite().FileWrite(cbf, "");
+        string[] saved = File.ReadAllLines(cbf);
+        Assert.StartsWith("11ABCDV002W       PUS", saved[0]);
+        Assert.Equal("12PUSSHARTMHAM", saved[1]);
+        Assert.Contains("80ONLY REMARK", saved);
+        Assert.DoesNotContain("80FIRST REMARK", saved);
+    }
+
+    [Fact]
+    public void CbfDetailFiltersAddsDeletesAndStores()
+    {
+        new FileReadWrite().FileRead(SelectVessel());
+        frmCBFdetails details = (frmCBFdetails)frmMain.CheckLoadForm<frmCBFdetails>();
+        var sheet = (FarPoint.Win.Spread.SheetView)Get(details, "spsGeneral");
+        Assert.Equal(new[] { true, true, false }, Enumerable.Range(0, 3).Select(i => sheet.Rows[i].Visible));
+        ((ComboBox)Get(details, "cmbPort")).SelectedIndex = 1;  // SHA
+        Assert.Equal(new[] { false, false, true }, Enumerable.Range(0, 3).Select(i => sheet.Rows[i].Visible));
+        Assert.Equal("-18.0C", sheet.Cells[1, 11].Text);  // "Use Actual Temperature" is on
+        ((CheckBox)Get(details, "cbxActTemp")).Checked = false;
+        Assert.Equal("-180C", sheet.Cells[1, 11].Text);
+        ((CheckBox)Get(details, "cbxShowAll")).Checked = false;
+        Assert.False(sheet.Columns[15].Visible);
+        Click(details, "btnAdd_Click");
+        Assert.Equal("SHA", ((Hashtable)Program.gGeneral.alGen[3])["PORT"]);
+        sheet.ActiveRowIndex = 0;
+        Click(details, "btnDelete_Click");
+        sheet.Cells[0, 8].Text = "7";
+        Click(details, "btnClose_Click");
+        Assert.Equal(3, Program.gGeneral.alGen.Count);
+        Assert.Equal("7", ((Hashtable)Program.gGeneral.alGen[0])["QTY"]);
+        Assert.Null(Program.gFrmCBFdetails);
+    }
+
+    [Fact]
+    public void PrintsOnePagePerPortEveryTime()
+    {
+        new FileReadWrite().FileRead(SelectVessel());
+        PrintCBF print = new PrintCBF();
+        print.PrintFile(false, false);
+        print.PrintFile(false, false);  // the reused gPrint of File > Print
+        Assert.Equal(3, (int)Get(print, "intPage"));
+        print.PrintFile(false, true);
+        Assert.Equal(1, (int)Get(print, "intPage"));
+    }
+}

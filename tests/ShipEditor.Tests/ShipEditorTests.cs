@@ -1,0 +1,182 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
+using ShipEditor;
+using ShipEditor.Classes;
+using Xunit;
+
+// Jobs of 006 ShipEditor tried behind its USB check: frmMain is created as Main does, and each job's
+// code is called as frmMain's tool handler would (the handler itself first asks the dongle).
+public class ShipEditorTests
+{
+    static readonly string Ship = TestRoot.Dir("SHIP");
+    static ShipEditorTests() { Program.frm = new frmMain(); Program.frm.Show(); }
+
+    static object F(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            if (f != null) return f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+    static object Call(object o, string name, params object[] a) =>
+        o.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, a);
+    static void Tool(Form f, string manager, string handler, string key)
+    {
+        var m = (UltraToolbarsManager)F(f, manager);
+        Call(f, handler, m, new ToolClickEventArgs(m.Tools[key], null));
+    }
+    static string Vif(string code) => Path.Combine(Ship, code + ".vif");
+
+    // New (wizard, both pages) then Save As: the vessel every other test opens.
+    static void NewVessel(string code)
+    {
+        var w = Program.frmwizard = new frmWizard { MdiParent = Program.frm };
+        w.Show();
+        string[] fields = { "txtsVCodeNew", code, "txtsVNameNew", "TEST", "txtiDMaxRows", "3", "txtiDMaxTiers", "2", "txtiHMaxRows", "2",
+            "txtiHMaxTiers", "2", "txtiNoHatchs", "2", "txtiBgHatch", "1", "txtfLoa", "100", "txtfLbp", "95", "txtfVWidth", "20" };
+        for (int i = 0; i < fields.Length; i += 2) ((TextBox)F(w, fields[i])).Text = fields[i + 1];
+        w.NextClick();
+        w.NextClick();
+        var s = new frmSaveas();
+        ((TextBox)F(s, "txtsVCode")).Text = code;
+        Program.frmsaveas = s;
+        s.Saveas();
+    }
+
+    static void Open(string code)
+    {
+        var o = new frmOpen { MdiParent = Program.frm };
+        o.Show();
+        ((Label)F(o, "lblOpen")).Text = code;
+        o.Open();
+    }
+
+    // Save as frmMain's btnSave does it once Program.VCode is known.
+    static void Save()
+    {
+        Program.frmsaveas = new frmSaveas();
+        Program.frmsaveas.Saveasyesno = "No";
+        new DataSave(Program.filePath + "SHIP\\" + Program.VCode + ".vif");
+    }
+
+    [Fact]
+    public void NewSaveAsOpenSaveReadsBackEqual()
+    {
+        NewVessel("NEWA");
+        Assert.Equal("NEWA", Program.VCode);
+        Assert.Equal(new[] { "2", "4", "2", "2", "4", "2" }, Program.gBay.Select(b => b.sSize));
+        byte[] first = File.ReadAllBytes(Vif("NEWA"));
+        Open("NEWA");
+        Assert.Equal(6, Program.gShip.iNoBays);
+        Save();
+        Assert.Equal(first, File.ReadAllBytes(Vif("NEWA")));
+    }
+
+    [Fact]
+    public void CopyNewRenamesAndDeleteRemovesFile()
+    {
+        NewVessel("SRCA");
+        var c = new frmCopyNew { MdiParent = Program.frm };
+        c.Show();
+        ((TextBox)F(c, "txtsVCodeCopy")).Text = "CPYA";
+        ((TextBox)F(c, "txtsVNameCopy")).Text = "COPY";
+        Program.frmcopynew = c;
+        ((ListView)F(c, "lvCopy")).Items.Cast<ListViewItem>().First(i => i.Text == "SRCA").Focused = true;
+        c.CopyNew();
+        Assert.Equal("CPYA", Program.gShip.sVCode);
+        var d = new frmDel { MdiParent = Program.frm };
+        d.Show();
+        ((Label)F(d, "lblDel")).Text = "SRCA";
+        d.Del();
+        Assert.False(File.Exists(Vif("SRCA")));
+    }
+
+    [Fact]
+    public void BayEditorDrawsEraseAndPastesIntoSavedFile()
+    {
+        NewVessel("BAYA");
+        Program.frmvessel = new frmVessel { MdiParent = Program.frm };
+        Program.frmvessel.Show();
+        picBay bay = Program.frmvessel.bayView[0];
+        Program.cellmode = Program.cellmodeConst.Slot;      // Draw Slot Allocation, as frmVessel sets it
+        bay.bayDDrawCell(0, 1, 1);
+        Program.cellmode = Program.cellmodeConst.Reefer;
+        bay.bayDDrawCell(0, 1, 1);
+        Assert.Equal(" ", Program.gBay[0].dCell[1, 1].sSlot);
+        Assert.Equal(" ", Program.gBay[0].dCell[1, 1].sReefer);
+        // Bay copy / paste with the deck-cell copy box ticked
+        ((CheckBox)F(Program.frmvessel, "chkDeck")).Checked = true;
+        ToolStripMenuItem copy = new ToolStripMenuItem { Name = "mnuBayCopy" }, paste = new ToolStripMenuItem { Name = "mnuBayPaste" };
+        Call(bay, "ctxPopupBay_ItemClicked", bay, new ToolStripItemClickedEventArgs(copy));
+        Call(Program.frmvessel.bayView[2], "ctxPopupBay_ItemClicked", bay, new ToolStripItemClickedEventArgs(paste));
+        Assert.Equal(" ", Program.gBay[2].dCell[1, 1].sReefer);
+        Save();
+        Open("BAYA");
+        Assert.Equal(" ", Program.gBay[2].dCell[1, 1].sReefer);
+        Assert.Equal("X", Program.gBay[1].dCell[1, 1].sReefer);
+    }
+
+    [Fact]
+    public void ModifyBaySizeChangesSavedSize()
+    {
+        NewVessel("SIZA");
+        var f = new frmModifyBay();
+        var sheet = ((FarPoint.Win.Spread.FpSpread)F(f, "fpsBaySize")).Sheets[0];
+        Assert.Equal("40", sheet.Cells[1, 1].Text);
+        sheet.Cells[1, 1].Text = "20";
+        Assert.Equal("2", Program.gBay[1].sSize);
+    }
+
+    [Fact]
+    public void CoverSetAddCheckDelete()
+    {
+        NewVessel("CVSA");
+        var f = new frmCoverSet { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "utmCoverSet", "utmCoverSet_ToolClick", "btnAdd");
+        Assert.Equal(1, Program.gCoverStat.iNoCoverSet);
+        f.fpsCoverSet.Cells[0, 5].Text = "05";      // from bay 05 to bay 01: backwards
+        Tool(f, "utmCoverSet", "utmCoverSet_ToolClick", "btnCheck");
+        Assert.Equal(System.Drawing.Color.Red, f.fpsCoverSet.Cells[0, 5].BackColor);
+        Tool(f, "utmCoverSet", "utmCoverSet_ToolClick", "btnDel");
+        Assert.Equal(0, Program.gCoverStat.iNoCoverSet);
+    }
+
+    [Fact]
+    public void HatchBayNumberingAppendsHatchAndSaves()
+    {
+        NewVessel("HBNA");
+        var f = new frmHtchBayName { MdiParent = Program.frm };
+        f.Show();
+        ((RadioButton)F(f, "rdoHatch")).Checked = true;
+        f.appendHatch();
+        f.setUpdata();
+        Assert.Equal(3, Program.gShip.iNoHatches);
+        Assert.Equal(9, Program.gShip.iNoBays);
+        Save();
+        Open("HBNA");
+        Assert.Equal("11", Program.gBay[8].sBayNo);
+    }
+
+    [Theory]
+    [InlineData("frmStackWgtDeckTable", "fpsStkWgtD")]
+    [InlineData("frmStackWgtHoldTable", "fpsStkWgtH")]
+    [InlineData("frmHtchCvrClrTable", "fpsHtchCvrClr")]
+    public void RowTableEditIsSaved(string form, string grid)
+    {
+        NewVessel("ROWA");
+        var f = (Form)Activator.CreateInstance(typeof(frmMain).Assembly.GetType("ShipEditor." + form));
+        ((FarPoint.Win.Spread.FpSpread)F(f, grid)).Sheets[0].Cells[4, 1].Text = "123.5";
+        Save();
+        Open("ROWA");
+        float v = form == "frmStackWgtDeckTable" ? Program.gBay[4].dRowInf[1].fStkWgt
+            : form == "frmStackWgtHoldTable" ? Program.gBay[4].hRowInf[2].fStkWgt : Program.gBay[4].hRowInf[2].fHclear;
+        Assert.Equal(123.5f, v);
+    }
+}
