@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using DataEditor.Classes;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.CellType;
 
 namespace DataEditor
 {
@@ -100,10 +99,6 @@ namespace DataEditor
             for (int i = 0; i < p_lstCntr.Count; i++)
             {
                 DataEditorFunction.SetCntrInfoSpread(p_sheet, p_lstCntr[i], lstIMDGInfo, i);
-                ComboBoxCellType vgmRemark = new ComboBoxCellType();
-                vgmRemark.Items = p_lstCntr[i].lstVgmRemark.ToArray();
-                p_sheet.Cells[i, (int)SpreadCols.SpreadColumns.VGMRemark].CellType = vgmRemark;
-                p_sheet.Cells[i, (int)SpreadCols.SpreadColumns.VGMRemark].Text = (vgmRemark.Items.Length > 0) ? vgmRemark.Items[0] : "";
                 DataEditorFunction.SetIMDGCellLock(i, p_sheet.Cells[i, (int)SpreadCols.SpreadColumns.IMDG_INDEX].Text == "", p_sheet);
                 for (int c = 0; c < p_sheet.ColumnCount; c++)
                 {

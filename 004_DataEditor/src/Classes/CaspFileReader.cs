@@ -332,6 +332,7 @@ namespace DataEditor.Classes
                 MessageBox.Show(e.Message, "Error");
                 return false;
             }
+            planRead(cn);
             return true;
         }
 
@@ -470,9 +471,11 @@ namespace DataEditor.Classes
         }
         #region private method
 
-        // Filled in by the stowage planner: the header route and the bay cell of each unit.
+        // Filled in by the stowage planner: the header route, the bay cell of each unit and the units
+        // of the values it keeps in other units.
         partial void readRoute(string data, VoyageDescription vd);
         partial void placeCntr(Cntr c);
+        partial void planRead(List<Cntr> cn);
 
         private bool setIdx(Cntr c)
         {

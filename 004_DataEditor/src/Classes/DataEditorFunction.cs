@@ -679,6 +679,11 @@ namespace DataEditor.Classes
                 p_sheet.Cells[iRow, 72].Text = "X";
             }
             p_sheet.Cells[iRow, 74].Text = p_lstCntr.VgmRemarkRNo;
+            // The VGM remark lines are the items of the combo in column 73, which MakeCntrClass reads back.
+            ComboBoxCellType vgmRemark = new ComboBoxCellType();
+            vgmRemark.Items = p_lstCntr.lstVgmRemark.ToArray();
+            p_sheet.Cells[iRow, 73].CellType = vgmRemark;
+            p_sheet.Cells[iRow, 73].Text = (vgmRemark.Items.Length > 0) ? vgmRemark.Items[0] : "";
         }
 
         /// <summary>

@@ -52,6 +52,17 @@ namespace DataEditor.Classes
             }
         }
 
+        /// <summary>
+        /// The IMDG net weight is kept in tons; the file holds it in kilograms
+        /// (CaspFileWriter.writePlan writes NetWeight * 1000).
+        /// </summary>
+        partial void planRead(List<Cntr> cn)
+        {
+            foreach (Cntr c in cn)
+                if (c.lstIMDG != null)
+                    foreach (AddIMDGInfo d in c.lstIMDG) d.NetWeight = d.NetWeight / 1000;
+        }
+
         public bool readPlan_Test(string fileName, ref List<Cntr> cn, ref VoyageDescription vd)
         {
             return readPlan(fileName, ref cn, ref vd);

@@ -15,50 +15,17 @@ namespace StowagePlanner.Forms
     public class frmPartner : Form { }
     public class frmOprCode : Form { }
     public class FrmPortCode : Form { }
-    public class frmLoadLineCheck : Form { }
-    public class frmAutoSave : Form { }
-    public class frmAvgWgtPOD : Form { }
-    public class frmConfiguration : Form { }
     public class frmPrintSuezPanama : Form { }
     public class frmPrintLoadingSummary : Form { }
     public class frmPrintLonghatchArrangement : Form { }
     public class frmPrintTransitLandingCargo : Form { }
-    public class frmGZ : Form
-    {
-        public double MinGoM = 0;
-        public void RefreshForm() { }
-        public double interpolation(double x) { return 0; }
-    }
-    public class frmDisp : Form { public void RefreshForm() { } }
-    public class frmDraftSummary : Form { public void RefreshForm() { } }
-    public class frmWind : Form { }
-    public class frmAvgVcgofCntr : Form { }
-    public class frmSeaWaterDensity : Form { }
-    public class frmLashingGraph : Form { public void RefreshForm() { } }
-    public class frmLashingPattern : Form
-    {
-        public ComboBox cboBayNo = new ComboBox();
-        public ComboBox cboLashFA = new ComboBox();
-        public int bayNo = 0;
-    }
-    public class frmLashingGear : Form { }
-    public class frmAddIMDG : Form { public frmAddIMDG(int bidx, int ridx, int tidx, HoldDeck dh) { } }
-    public class frmSpecialRemark : Form { public frmSpecialRemark(int bidx, int ridx, int tidx, HoldDeck dh) { } }
-    public class frmFRbundleAndBreakBulk : Form { public frmFRbundleAndBreakBulk(int bidx, int ridx, int tidx, HoldDeck dh) { } }
     public class frmWaitWindow : Form { }
-    public class frmMessageBox : Form
-    {
-        public Action<UserDialogResult> setAnswer;
-        public frmMessageBox(string msg, string caption, bool b1, bool b2, bool b3, bool b4) { }
-    }
     public class frmSelectBaplieVer : Form
     {
         public string baplieVersion = "";
         public bool baplieCRLFflag = false;
     }
     public class frmSenderRegister : Form { }
-    public class frmSetShortcut : Form { }
-
     // The missing part of frmInquiryContainers (its search) and of frmPrint (the summary page).
     public partial class frmInquiryContainers
     {

@@ -45,6 +45,7 @@ namespace StowagePlanner.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Location = new System.Drawing.Point(40, 120);
             this.Text = "Status";
+            this.Load += new System.EventHandler(this.frmStatus_Activated);
             this.Activated += new System.EventHandler(this.frmStatus_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmStatus_FormClosed);
             this.ResumeLayout(false);
