@@ -207,7 +207,7 @@ namespace ShipEditor
             // frmBulkheadGraph
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1028, 537);
             this.Controls.Add(this.frmBulkheadGraph_Fill_Panel);
             this.Controls.Add(this._frmBulkheadGraph_Toolbars_Dock_Area_Left);

@@ -633,7 +633,7 @@ namespace ShipEditor
 			// frmFloodAngleGraph
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(815, 516);
 			this.Controls.Add(this.frmFloodAngleGraph_Fill_Panel);
 			this.Controls.Add(this._frmFloodAngleGraph_Toolbars_Dock_Area_Left);

@@ -878,7 +878,7 @@ namespace ShipEditor
             // frmFrameSpaceGraph
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(964, 592);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this._frmFrameSpaceGraph_Toolbars_Dock_Area_Left);

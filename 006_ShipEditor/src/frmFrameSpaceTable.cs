@@ -76,11 +76,11 @@ namespace ShipEditor
                         break;
                     case 2:
                         Program.gFrame[e.Row].iNoBonj = int.Parse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text);
-                        // Changing the Bonjean count replaces both arrays with zero-filled ones of
-                        // the new length, so that frame's earlier draft and area values are
-                        // dropped.
-                        Program.gFrame[e.Row].fDraft = new float[Program.gFrame[e.Row].iNoBonj];
-                        Program.gFrame[e.Row].fArea = new float[Program.gFrame[e.Row].iNoBonj];
+                        // Changing the Bonjean count resizes both arrays; new entries are zero. Add,
+                        // Insert and Del refill the grid with this handler attached, so an unchanged
+                        // count keeps the frame's draft and area values.
+                        Array.Resize(ref Program.gFrame[e.Row].fDraft, Program.gFrame[e.Row].iNoBonj);
+                        Array.Resize(ref Program.gFrame[e.Row].fArea, Program.gFrame[e.Row].iNoBonj);
                         // The tree is rebuilt so that a frame whose count becomes 0 loses its
                         // child node and one that becomes positive gains one.
                         nodeAdd();

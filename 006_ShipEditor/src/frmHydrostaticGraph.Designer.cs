@@ -296,7 +296,7 @@ namespace ShipEditor
             // frmHydrostaticGraph
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(913, 645);
             this.Controls.Add(this.frmHydrostaticGraph_Fill_Panel);
             this.Controls.Add(this._frmHydrostaticGraph_Toolbars_Dock_Area_Left);

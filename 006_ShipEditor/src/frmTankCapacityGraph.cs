@@ -2667,6 +2667,11 @@ namespace ShipEditor
             this.ultraTree1.Size = new System.Drawing.Size(248, 568);
             this.ultraTree1.TabIndex = 1;
             this.ultraTree1.AfterActivate += new Infragistics.Win.UltraWinTree.AfterNodeChangedEventHandler(this.ultraTree1_AfterActivate);
+            // The root that nodeAdd hangs the tank nodes under.
+            Infragistics.Win.UltraWinTree.UltraTreeNode ultraTreeNode1 = new Infragistics.Win.UltraWinTree.UltraTreeNode();
+            ultraTreeNode1.Key = "frmTank";
+            ultraTreeNode1.Text = "Tank Capacity Graph";
+            this.ultraTree1.Nodes.AddRange(new Infragistics.Win.UltraWinTree.UltraTreeNode[] { ultraTreeNode1 });
             // 
             // splitContainer1
             // 
@@ -2798,7 +2803,7 @@ namespace ShipEditor
             // frmTankCapacityGraph
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1187, 594);
             this.Name = "frmTankCapacityGraph";
             this.Text = "Tank Capacity Graph";

@@ -365,7 +365,7 @@ namespace StowagePlanner
 								break;
 							}
 
-							showScreen = System.Diagnostics.Process.Start(strFilePath);
+							showScreen = System.Diagnostics.Process.Start(strFilePath.Replace(@"\", System.IO.Path.DirectorySeparatorChar.ToString()));
 
 							break;
 

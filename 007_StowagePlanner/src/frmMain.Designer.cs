@@ -1793,7 +1793,6 @@ namespace StowagePlanner
             this.Controls.Add(this._frmMain_Toolbars_Dock_Area_Bottom);
             this.Controls.Add(this._frmMain_Toolbars_Dock_Area_Top);
             this.IsMdiContainer = true;
-            this.KeyPreview = true;
             this.Name = "frmMain";
             this.Text = "Stowage Planner";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

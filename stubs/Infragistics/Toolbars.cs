@@ -132,10 +132,10 @@ namespace Infragistics.Win.UltraWinToolbars
         public StateButtonTool(string key) : base(key) { }
         public StateButtonTool(string key, string optionSetKey) : base(key) { OptionSetKey = optionSetKey; }
         public string OptionSetKey { get; set; }
-        public bool Checked { get => ((StateButtonTool)Root).isChecked; set => ((StateButtonTool)Root).SetChecked(value); }
+        public bool Checked { get => ((StateButtonTool)Root).isChecked; set => ((StateButtonTool)Root).SetChecked(value, this); }
         internal bool IsChecked => ((StateButtonTool)Root).isChecked;
 
-        void SetChecked(bool value)
+        void SetChecked(bool value, ToolBase from)
         {
             if (isChecked == value) return;
             isChecked = value;
@@ -143,14 +143,14 @@ namespace Infragistics.Win.UltraWinToolbars
                 foreach (var s in Manager.Tools.list.OfType<StateButtonTool>())
                     if (s != this && string.Equals(s.OptionSetKey, OptionSetKey, StringComparison.OrdinalIgnoreCase)) s.isChecked = false;
             Changed();
-            Manager?.RaiseToolClick(this, null);
+            Manager?.RaiseToolClick(from, null);
         }
 
         internal void Click()
         {
-            bool allowAllUp = string.IsNullOrEmpty(OptionSetKey) || (Manager?.OptionSets.Find(OptionSetKey)?.AllowAllUp ?? true);
-            if (isChecked && !allowAllUp) Manager?.RaiseToolClick(this, null);
-            else SetChecked(!isChecked);
+            var r = (StateButtonTool)Root; bool allowAllUp = string.IsNullOrEmpty(r.OptionSetKey) || (Manager?.OptionSets.Find(r.OptionSetKey)?.AllowAllUp ?? true);
+            if (r.isChecked && !allowAllUp) Manager?.RaiseToolClick(this, null);
+            else r.SetChecked(!r.isChecked, this);
         }
     }
 
@@ -162,20 +162,20 @@ namespace Infragistics.Win.UltraWinToolbars
         ComboBoxTool R => (ComboBoxTool)Root;
         internal ValueListItemsCollection Items => R.ValueList.ValueListItems;
         public ValueList ValueList { get; } = new ValueList();
-        public int SelectedIndex { get => R.index; set => R.Set(value, null); }
+        public int SelectedIndex { get => R.index; set => R.Set(value, null, this); }
         public object SelectedItem => SelectedIndex >= 0 && SelectedIndex < Items.Count ? Items[SelectedIndex] : null;
         public string Text
         {
             get => SelectedItem?.ToString() ?? R.text;
-            set => R.Set(Items.list.FindIndex(i => i.DisplayText == value), value);
+            set => R.Set(Items.list.FindIndex(i => i.DisplayText == value), value, this);
         }
-        internal void Set(int i, string t)
+        internal void Set(int i, string t, ToolBase from)
         {
             if (i >= Items.Count) i = -1;
             if (i == index && t == text) return;
             index = i; text = t;
             Changed();
-            Manager?.RaiseValueChanged(this);
+            Manager?.RaiseValueChanged(from);
         }
     }
 
@@ -185,14 +185,14 @@ namespace Infragistics.Win.UltraWinToolbars
         string text = ""; Appearance edit;
         public TextBoxTool(string key) : base(key) { }
         TextBoxTool R => (TextBoxTool)Root;
-        public string Text { get => R.text; set => R.Set(value); }
+        public string Text { get => R.text; set => R.Set(value, this); }
         public Appearance EditAppearance => R.edit ?? (R.edit = Appearance.Attach(null, new Appearance(), R.Changed));
-        internal void Set(string t)
+        internal void Set(string t, ToolBase from)
         {
             if (t == text) return;
             text = t;
             Changed();
-            Manager?.RaiseValueChanged(this);
+            Manager?.RaiseValueChanged(from);
         }
     }
 
@@ -392,7 +392,7 @@ namespace Infragistics.Win.UltraWinToolbars
         }
         internal void RaiseValueChanged(ToolBase tool) { if (!syncing) ToolValueChanged?.Invoke(this, new ToolEventArgs(tool)); }
 
-        void Click(ToolBase root) { if (root is StateButtonTool sb) sb.Click(); else RaiseToolClick(root, null); }
+        void Click(ToolBase t) { if (t is StateButtonTool sb) sb.Click(); else RaiseToolClick(t, null); }
 
         protected override void Dispose(bool disposing) { live.Remove(this); base.Dispose(disposing); }
 
@@ -446,7 +446,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 case PopupMenuTool p:
                     return new[] { Popup(t, menu, d => Fill(d.DropDownItems, p.Tools, true)) };
                 case ListTool l when menu:
-                    return l.ListToolItems.Cast<ListToolItem>().Select(li => (ToolStripItem)new ToolStripMenuItem(li.Text, null, (s, e) => RaiseToolClick(l, li)));
+                    return l.ListToolItems.Cast<ListToolItem>().Select(li => (ToolStripItem)new ToolStripMenuItem(li.Text, null, (s, e) => RaiseToolClick(t, li)));
                 case ListTool l:
                     return new[] { Popup(t, false, d => d.DropDownItems.AddRange(Items(t, true).ToArray())) };
                 case MdiWindowListTool _ when menu:
@@ -458,11 +458,11 @@ namespace Infragistics.Win.UltraWinToolbars
                     return new[] { Popup(t, menu, d => { }) };
                 case ComboBoxTool c:
                     var cb = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-                    cb.SelectedIndexChanged += (s, e) => { if (!syncing) c.SelectedIndex = cb.SelectedIndex; };
+                    cb.SelectedIndexChanged += (s, e) => { if (!syncing) ((ComboBoxTool)t).SelectedIndex = cb.SelectedIndex; };
                     item = cb; break;
                 case TextBoxTool x:
                     var tx = new ToolStripTextBox();
-                    tx.TextChanged += (s, e) => { if (!syncing) x.Text = tx.Text; };
+                    tx.TextChanged += (s, e) => { if (!syncing) ((TextBoxTool)t).Text = tx.Text; };
                     item = tx; break;
                 case ControlContainerTool cc:
                     cc.control = cc.control ?? DockWithinContainer.Controls.Find(cc.ControlName ?? "", true).FirstOrDefault();
@@ -471,10 +471,10 @@ namespace Infragistics.Win.UltraWinToolbars
                     cc.control.Location = Point.Empty; panel.Controls.Add(cc.control);
                     item = new ToolStripControlHost(panel); break;
                 case LabelTool _:
-                    item = new ToolStripLabel(); item.Click += (s, e) => RaiseToolClick(root, null); break;
+                    item = new ToolStripLabel(); item.Click += (s, e) => RaiseToolClick(t, null); break;
                 default:
                     item = menu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
-                    item.Click += (s, e) => Click(root);
+                    item.Click += (s, e) => Click(t);
                     break;
             }
             item.Tag = t;

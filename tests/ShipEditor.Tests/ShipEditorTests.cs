@@ -179,4 +179,89 @@ public class ShipEditorTests
             : form == "frmStackWgtHoldTable" ? Program.gBay[4].hRowInf[2].fStkWgt : Program.gBay[4].hRowInf[2].fHclear;
         Assert.Equal(123.5f, v);
     }
+
+    static FarPoint.Win.Spread.SheetView Sheet(Form f, string grid) => ((FarPoint.Win.Spread.FpSpread)F(f, grid)).Sheets[0];
+
+    [Fact]
+    public void FrameTableNewAndChecksListPlantedFaults()
+    {
+        NewVessel("FRMA");
+        var f = Program.frmFrSpcTab = new frmFrameSpaceTable { MdiParent = Program.frm };
+        f.Show();
+        Call(f, "clickNew", 0f, 100f, 10f);
+        Assert.Equal(11, Program.gShip.iNoFrame);
+        for (int i = 0; i < 11; i++) Sheet(f, "fpsFrmSpcTab").Cells[i, 1].Text = (i == 4 ? 5 : i * 10).ToString();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnCheckData");
+        Assert.Equal(new object[] { "5: Fr=(40)  Dist=5Dist Error" }, Program.arrErrWin.ToArray());
+        Sheet(f, "fpsFrmSpcTab").Cells[0, 2].Text = "1";         // one bonjean row at frame 0
+        Program.gFrame[0].fArea[0] = 12.5f;
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");   // refills the grid
+        Assert.Equal(12, Program.gShip.iNoFrame);
+        Assert.Equal(12.5f, Program.gFrame[0].fArea[0]);
+        // Bay table check: the wizard's bays stand on frame 0, so LCG 0 + LBP/2 lies outside them
+        var b = new frmBasicTable { MdiParent = Program.frm };
+        b.Show();
+        Tool(b, "utmBasic", "utmBasic_ToolClick", "btnCheckData");
+        Assert.StartsWith("(1) : Bay No=01 Size=20", Program.arrErrWin[0].ToString());
+        Save();
+        Open("FRMA");
+        Assert.Equal(5f, Program.gFrame[4].fDist);
+    }
+
+    [Fact]
+    public void TcgDeckCheckListsPlantedFault()
+    {
+        NewVessel("TCGA");
+        Open("TCGA");       // the wizard's bays share one row array until the vessel is read back
+        var f = new frmTCGDeckTable { MdiParent = Program.frm };
+        f.Show();
+        Sheet(f, "fpsTCGD").Cells[3, 1].Text = "2.5";          // bay 05: row 1 above row 0
+        Tool(f, "utmTCGDeck", "utmTCGDeck_ToolClick", "btnCheckData");
+        Assert.Equal(new object[] { "bay No. = (05) TCG Error" }, Program.arrErrWin.ToArray());
+    }
+
+    [Fact]
+    public void HydrostaticAddAndAutoTpcAreSaved()
+    {
+        NewVessel("HYDA");
+        var f = new frmHydrostaticTable { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
+        string[] cells = { "5", "10000", "6", "10120" };
+        for (int i = 0; i < 4; i++) Sheet(f, "fpsHydro").Cells[i / 2, i % 2].Text = cells[i];
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAutoTPC");
+        Save();
+        Open("HYDA");
+        Assert.Equal(2, Program.gShip.iNoHydro);
+        Assert.Equal(1.2f, Program.gHydro[0].fTpc, 3);
+        Assert.Equal(1.2f, Program.gHydro[1].fTpc, 3);
+    }
+
+    [Fact]
+    public void GeneralParticularsEditLandsInShip()
+    {
+        NewVessel("GENA");
+        var f = new frmGeneralParticulars { MdiParent = Program.frm };
+        f.Show();
+        ((TextBox)F(f, "txtLOA")).Text = "123.5";
+        Assert.Equal(123.5f, Program.gShip.fLoa);
+    }
+
+    [Fact]
+    public void TankAddSoundingAndAutoMaxima()
+    {
+        NewVessel("TNKA");
+        var f = new frmTankCapacityTable { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
+        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
+        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        Sheet(f, "fpsTnkCapTab").Cells[2, 3].Text = "3.5";    // sounding row 2, VCG
+        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("Main")));
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAuto");
+        Save();
+        Open("TNKA");
+        Assert.Equal(3.5f, Program.gTank[0].fMxVcg);
+    }
 }

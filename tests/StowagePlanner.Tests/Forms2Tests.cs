@@ -1,0 +1,234 @@
+using System;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
+using Microsoft.Win32;
+using StowagePlanner;
+using StowagePlanner.Classes;
+using StowagePlanner.Forms;
+using Xunit;
+
+// The tests share the program's statics (Program.g*), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Issue 13-15 jobs of the stowage planner's dialogs and views, behind the USB check, on the vessel,
+// plan and tanks of StowagePlannerTests (set up by its static constructor, loaded by its OpenAndLoad).
+public class Forms2Tests
+{
+    static void Load()
+    {
+        FieldInfo plan = typeof(StowagePlannerTests).GetField("Plan", BindingFlags.NonPublic | BindingFlags.Static);
+        typeof(StowagePlannerTests).GetMethod("OpenAndLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { plan.GetValue(null) });
+        Program.gProfile.POL = Program.gProfile.POD = Program.gProfile.POD2 = Program.gProfile.Opr = "";
+    }
+
+    static T Field<T>(object o, string name) =>
+        (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+    static void Call(object o, string name, params object[] args) =>
+        o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+    static void Ok(Form f) => Call(f, "btnOK_Click", f, EventArgs.Empty);
+
+    [Fact]
+    public void ProfileDialogsSetTheProfileAndItsToolbarButton()
+    {
+        Load();
+        frmWeightCls w = new frmWeightCls();
+        Field<RadioButton[]>(w, "rbtn")[(int)WeightClass.Heavy].Checked = true;
+        Ok(w);
+        Assert.Equal("H", Program.gProfile.WGG);
+        Assert.Equal("H", ((TextBoxTool)Program.gFrmMain.utmStability.Tools["sts_WGT"]).Text);
+        frmShiftingCategory s = new frmShiftingCategory();
+        Field<RadioButton[]>(s, "rbtn")[(int)ShiftingCategory.ExactBayRow].Checked = true;
+        Ok(s);
+        Assert.True(((StateButtonTool)Program.gFrmMain.utmStability.Tools["ExactBayRow"]).Checked);
+    }
+
+    [Fact]
+    public void FindMarksTheCellsOfMatchingUnits()
+    {
+        Load();
+        frmFind f = new frmFind();
+        Field<TextBox[]>(f, "tbx")[1].Text = "LAX";
+        Assert.Equal(2, f.FindContainers());
+        Cntr c = Program.gCntr.Single(x => x.Cno == "HDMU5678904");
+        Assert.True(Program.gBay[c.bidx].DCell[c.ridx, c.tidx].Checked);
+        Cntr hold = Program.gCntr.Single(x => x.Cno == "HDMU3456782");
+        Assert.False(Program.gBay[hold.bidx].HCell[hold.ridx, hold.tidx].Checked);
+    }
+
+    [Fact]
+    public void FindContainerNoMarksItsCellAndRejectsAWrongCheckDigit()
+    {
+        Load();
+        frmFindContainerNo f = new frmFindContainerNo();
+        Cntr c = (Cntr)typeof(frmFindContainerNo).GetMethod("FindContainer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { "HDMU3456782" });
+        Assert.True(Program.gBay[c.bidx].HCell[c.ridx, c.tidx].Checked);
+        Assert.False(Program.gFuncTool.IsCorrectCntrNo("HDMU3456783"));
+    }
+
+    [Fact]
+    public void VoyageDescriptionEditsThePlanHeader()
+    {
+        Load();
+        frmVoyageDescription f = new frmVoyageDescription();
+        Field<TextBox[]>(f, "tbx")[1].Text = "0002W";
+        Ok(f);
+        Assert.Equal("0002W", Program.gVoyageDescription.Voyage);
+        Assert.Equal("0002W", ((TextBoxTool)Program.gFrmMain.utmStability.Tools["Voyage"]).Text);
+    }
+
+    [Fact]
+    public void CellDialogsEditTheUnitInTheCell()
+    {
+        Load();
+        Cntr c = Program.gCntr.Single(x => x.Cno == "HDMU1234560");
+        frmFRbundleAndBreakBulk fr = new frmFRbundleAndBreakBulk(c.bidx, c.ridx, c.tidx, HoldDeck.Deck);
+        Field<TextBox[]>(fr, "tbx")[0].Text = "HDMU6789015";
+        Ok(fr);
+        Assert.Equal("HDMU6789015", c.BundleCno1);
+        frmAddIMDG dg = new frmAddIMDG(c.bidx, c.ridx, c.tidx, HoldDeck.Deck);
+        TextBox[] t = Field<TextBox[]>(dg, "tbx");
+        t[0].Text = "8"; t[1].Text = "1830"; t[2].Text = "2.5";
+        Call(dg, "btnAdd_Click", dg, EventArgs.Empty);
+        Assert.Equal(2.5f, c.lstIMDG.Single().NetWeight);
+    }
+
+    [Fact]
+    public void ImdgCountCountsUnitsByPodAndClass()
+    {
+        Load();
+        var count = (System.Collections.Generic.SortedDictionary<string, int>)typeof(frmIMDGList).GetMethod("CountIMDG", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        Assert.Equal(1, count["LAX|3"]);
+        Assert.Equal(1, count["LAX|TOTAL"]);
+    }
+
+    [Fact]
+    public void StabilityFormsShowTheComputedCondition()
+    {
+        Load();
+        frmDisp d = new frmDisp();
+        d.RefreshForm();
+        ListView lv = (ListView)d.Controls[0];
+        Assert.Equal("101.000", lv.Items[3].SubItems[1].Text);
+        Assert.Equal(Program.gStability.Disp.DspWgt.ToString("#,##0.000"), lv.Items[4].SubItems[1].Text);
+        // minimum GoM of the vessel's table (5000 t: 0.5 m, 25000 t: 0.3 m) at 15000 t
+        Assert.Equal(0.4, new frmGZ().interpolation(15000), 6);
+    }
+
+    [Fact]
+    public void SeaWaterDensityAndContainerVcgChangeTheCondition()
+    {
+        Load();
+        double draft = Program.gStability.Disp.DraftAP + Program.gStability.Disp.DraftFP;
+        double vcg = Program.gStability.Disp.DspVcg;
+        frmSeaWaterDensity sw = new frmSeaWaterDensity();
+        Field<TextBox[]>(sw, "tbx")[0].Text = "1.000";
+        Ok(sw);
+        frmAvgVcgofCntr v = new frmAvgVcgofCntr();
+        Field<TextBox[]>(v, "tbx")[0].Text = "60";
+        Ok(v);
+        Program.gStability.CalcStability();
+        Assert.True(Program.gStability.Disp.DraftAP + Program.gStability.Disp.DraftFP > draft);
+        Assert.True(Program.gStability.Disp.DspVcg > vcg);
+        Program.gStability.fSeaWaterDensity = 1.025f;
+        Program.gStability.fCntrVcgPercent = 45;
+    }
+
+    [Fact]
+    public void LoadLineAllowsTropicalDraftAbove()
+    {
+        Load();
+        double s = Program.gGeneral.VMaxDraft;
+        Assert.Equal(s / 48, (double)typeof(frmLoadLineCheck).GetMethod("AllowedDraft", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 2 }) - s, 6);
+    }
+
+    [Fact]
+    public void AverageWeightByPodIsKeptInTenths()
+    {
+        Load();
+        Program.gProfile.POL = "PUS";
+        frmAvgWgtPOD f = new frmAvgWgtPOD();
+        DataGridView g = (DataGridView)f.Controls[0];
+        DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "SHA");
+        row.Cells[1].Value = "15.5";
+        Ok(f);
+        int pol = Array.FindIndex(Program.gCode.PortCode, p => p.CodeBody == "PUS");
+        Assert.Equal(155, Program.gCode.AverageWeightCode[pol, (int)row.Tag, 0]);
+    }
+
+    [Fact]
+    public void ConfigurationAndShortcutsAreStored()
+    {
+        Load();
+        frmConfiguration f = new frmConfiguration();
+        Field<CheckBox[]>(f, "cbx").Single(c => c.Text == "CheckOverSlot").Checked = false;
+        Ok(f);
+        RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\VB and VBA Program Settings\\\\HiStow\\\\Configuration");
+        Assert.Equal('0', ((string)rk.GetValue("LoadRestriction"))[4]);
+        Program.gFrmMain.utmStability.Tools["Find"].SharedProps.Shortcut = Shortcut.F5;
+        Program.gFunction.SaveShortcutXml(Program.gFrmMain.utmStability);
+        Program.gFrmMain.utmStability.Tools["Find"].SharedProps.Shortcut = Shortcut.None;
+        new frmSetShortcut();
+        Assert.Equal(Shortcut.F5, Program.gFrmMain.utmStability.Tools["Find"].SharedProps.Shortcut);
+    }
+
+    [Fact]
+    public void PartnerCodesFeedTheExport()
+    {
+        Load();
+        frmPartner p = new frmPartner();
+        Field<ListBox>(p, "lstPartner").SelectedItem = "ZALRORO";
+        Field<TextBox>(p, "tbxNew").Text = "TESTP";
+        Call(p, "btnAdd_Click", p, EventArgs.Empty);
+        frmOprCode.Sql("UPDATE TB_OPRCODE SET TMNL = ? WHERE PARTNER = ? AND CASP = ?", "HDM", "TESTP", "MAE");
+        Program.gSelPartner = "TESTP";
+        Assert.Equal("HDM", new MDB().getOprCode("MAE"));
+        frmSenderRegister s = new frmSenderRegister();
+        Field<TextBox[]>(s, "tbx")[0].Text = "SENDER01";
+        Ok(s);
+        string edi = Path.Combine(Path.GetTempPath(), "f2test.EDI");
+        Program.gFuncFile.SaveEdiFile_Ver15(edi, "", true);
+        Assert.Contains("SENDER01", File.ReadAllText(edi));
+    }
+
+    [Fact]
+    public void InquirySearchesByTheKeysAndSummarises()
+    {
+        Load();
+        frmInquiryContainers f = new frmInquiryContainers();
+        Field<CheckBox>(f, "cbxCargo_RF").Checked = true;
+        Call(f, "btnSearch_Click", f, EventArgs.Empty);
+        Assert.Equal("HDMU2345671", Field<System.Collections.Generic.List<Cntr>>(f, "alCntr").Single().Cno);
+        Assert.Equal("1", Field<Label>(f, "lblRF").Text);
+    }
+
+    [Fact]
+    public void TransitAndLandingCargoAreCountedAtThePort()
+    {
+        Load();
+        var sum = (System.Collections.Generic.SortedDictionary<string, float[]>)typeof(frmPrintTransitLandingCargo).GetMethod("Count", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "SHA" });
+        Assert.Equal(2, sum["L|SHA"].Take(6).Sum());
+        Assert.Equal(2, sum["T|LAX"].Take(6).Sum());
+    }
+
+    [Fact]
+    public void StabilityPrintoutBeginsWithTheFourSummaryPages()
+    {
+        Load();
+        Program.gFrmSFBM = new frmSFBM();
+        Program.gFrmTM = new frmTM();
+        frmPrint f = new frmPrint();
+        foreach (string c in new[] { "chbGZ", "chbWind", "chbSFBM", "chbTM" }) Field<CheckBox>(f, c).Checked = false;
+        PrintDocument pd = new PrintDocument();
+        PreviewPrintController preview = new PreviewPrintController();
+        pd.PrintController = preview;
+        pd.PrintPage += (s, e) => typeof(frmPrint).GetMethod("PrintPageEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { s, e });
+        pd.Print();
+        Assert.Equal(4, preview.GetPreviewPageInfo().Length);
+    }
+}
