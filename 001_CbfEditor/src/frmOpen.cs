@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace CbfEditor
 {
     /// <summary>
-    /// Picks a vessel (its SHIP\&lt;code&gt;.vif) and a lane (the extension of a CODE\LANECODE file),
-    /// then reads both and shows them on the info toolbar.
+    /// Picks a vessel (its SHIP\&lt;code&gt;.vif) and a lane (the extension of a LANECODE file in Code\,
+    /// where FileReadWrite.readGeneral reads it), then reads both and shows them on the info toolbar.
     /// </summary>
     public class frmOpen : Form
     {
@@ -36,8 +36,8 @@ namespace CbfEditor
             if (Directory.Exists(Program.filePath + "SHIP\\"))
                 foreach (FileInfo fi in new DirectoryInfo(Program.filePath + "SHIP\\").GetFiles("*.vif"))
                     lvNew.Items.Add(Path.GetFileNameWithoutExtension(fi.Name));
-            if (Directory.Exists(Program.filePath + "CODE\\"))
-                foreach (FileInfo fi in new DirectoryInfo(Program.filePath + "CODE\\").GetFiles("LANECODE.*"))
+            if (Directory.Exists(Program.filePath + "Code\\"))
+                foreach (FileInfo fi in new DirectoryInfo(Program.filePath + "Code\\").GetFiles("LANECODE.*"))
                     lvRoute.Items.Add(fi.Extension.Substring(1).ToUpper());
         }
 

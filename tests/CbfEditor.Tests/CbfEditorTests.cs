@@ -36,7 +36,7 @@ public class CbfEditorTests
     static string MakeData()
     {
         File.WriteAllText(Path.Combine(TestRoot.Dir("SHIP"), "ABCD.vif"), "\"6.20\",\"ABCD\",\"SAMPLE VESSEL\",\"CALL1\"\r\n");
-        var w = new BinaryWriter(File.Create(Path.Combine(TestRoot.Dir("CODE"), "LANECODE.AEX")));
+        var w = new BinaryWriter(File.Create(Path.Combine(TestRoot.Dir("Code"), "LANECODE.AEX")));
         void C(string s, int n) => w.Write(Encoding.ASCII.GetBytes(s.PadRight(n)));
         C("CASP CODE V6.20", 17); w.Write(new byte[] { 13, 10, 26 });
         string[] ports = { "PUS", "SHA", "RTM" };

@@ -123,7 +123,7 @@ public class ShipEditorTests
     }
 
     [Fact]
-    public void ModifyBaySizeChangesSavedSize()
+    public void ModifyBaySizeChangesBaySize()
     {
         NewVessel("SIZA");
         var f = new frmModifyBay();

@@ -72,7 +72,7 @@ public class StowagePlannerTests
         Call(Program.gFrmMain, "frmMain_Load", Program.gFrmMain, EventArgs.Empty);
         ok.Stop();
         Assert.True(Program.gFrmMain.IsMdiContainer);
-        Assert.Contains("IMDG : " + File.GetLastWriteTime(Program.gOption.DirectoryImdgDB + "IMDG2k.mdb").ToString("yy/M/d"), Caption("Version"));
+        Assert.Contains("IMDG : " + File.GetLastWriteTime(Program.gOption.DirectoryImdgDB + "IMDG2k.mdb").ToString("yy'/'M'/'d"), Caption("Version"));
         Assert.False(Program.gFrmMain.utmStability.Toolbars["utbOption"].Visible);
     }
 
