@@ -13,7 +13,7 @@ public class CbfEditorTests
 {
     static string F(string s, int w) => s.PadRight(w);
     static string Gen(string opr, string pod, string tpsz, string wgg, string qty, string wgt, string temp) =>
-        "46" + F(opr, 3) + F("KRPUS", 5) + F(pod, 3) + F("", 3) + F("", 5) + F(tpsz, 4) + F(wgg, 1) + F(qty, 4) + F(wgt, 5) + "F" + F(temp, 5) + F("", 25) + "C";
+        "46" + F(opr, 3) + F("KRPUS", 5) + F(pod, 3) + F("", 3) + F("", 5) + F(tpsz, 4) + F(wgg, 1) + F(qty, 4) + F(wgt, 5) + "F" + F(temp, 5) + F("", 29) + "C";
 
     // A forecast of vessel ABCD as FileWrite writes it: three ports, general, reefer and AK/BB bookings, remarks.
     public static readonly string[] Cbf = {
