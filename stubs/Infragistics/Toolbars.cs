@@ -83,8 +83,8 @@ namespace Infragistics.Win.UltraWinToolbars
         internal Image Image(ImageList list) => AppearancesSmall.app?.GetImage(list) ?? AppearancesLarge.app?.GetImage(list);
     }
 
-    /// <summary>A tool. Placements on toolbars and menus are separate objects with the root tool's key; they
-    /// read and write the root tool's SharedProps.</summary>
+    /// <summary>A tool. Placements on toolbars and menus are separate objects keyed as they were added (the root tool's
+    /// key, case aside); they read and write the root tool's SharedProps, and a click reports the placement clicked.</summary>
     public abstract class ToolBase : KeyedSubObjectBase
     {
         readonly SharedProps shared; InstanceProps instance;

@@ -126,9 +126,9 @@ public class CbfEditorTests
         Assert.Equal(new[] { true, true, false }, Enumerable.Range(0, 3).Select(i => sheet.Rows[i].Visible));
         ((ComboBox)Get(details, "cmbPort")).SelectedIndex = 1;  // SHA
         Assert.Equal(new[] { false, false, true }, Enumerable.Range(0, 3).Select(i => sheet.Rows[i].Visible));
-        Assert.Equal("-18.0C", sheet.Cells[1, 11].Text);  // "Use Actual Temperature" is on
-        ((CheckBox)Get(details, "cbxActTemp")).Checked = false;
         Assert.Equal("-180C", sheet.Cells[1, 11].Text);
+        ((CheckBox)Get(details, "cbxActTemp")).Checked = true;  // "Use Actual Temperature"
+        Assert.Equal("-18.0C", sheet.Cells[1, 11].Text);
         ((CheckBox)Get(details, "cbxShowAll")).Checked = false;
         Assert.False(sheet.Columns[15].Visible);
         Click(details, "btnAdd_Click");

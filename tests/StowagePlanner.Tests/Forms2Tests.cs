@@ -20,8 +20,15 @@ public class Forms2Tests
 {
     static void Load()
     {
+        // A toolbar button set by code raises ToolClick, whose USB check answers with a message
+        // box; the timer presses its OK as a user would.
+        Timer ok = new Timer { Interval = 100 };
+        ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.GetType().Name.Contains("MessageBox")) { f.Close(); break; } };
+        ok.Start();
         FieldInfo plan = typeof(StowagePlannerTests).GetField("Plan", BindingFlags.NonPublic | BindingFlags.Static);
         typeof(StowagePlannerTests).GetMethod("OpenAndLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { plan.GetValue(null) });
+        // frmMain_Load, which Application.Run raises in Program.Main, makes the progress window
+        if (Program.gFrmProgress == null) Call(Program.gFrmMain, "frmMain_Load", Program.gFrmMain, EventArgs.Empty);
         Program.gProfile.POL = Program.gProfile.POD = Program.gProfile.POD2 = Program.gProfile.Opr = "";
     }
 
@@ -66,7 +73,7 @@ public class Forms2Tests
     {
         Load();
         frmFindContainerNo f = new frmFindContainerNo();
-        Cntr c = (Cntr)typeof(frmFindContainerNo).GetMethod("FindContainer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { "HDMU3456782" });
+        Cntr c = (Cntr)typeof(frmFindContainerNo).GetMethod("FindContainer", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(f, new object[] { "HDMU3456782" });
         Assert.True(Program.gBay[c.bidx].HCell[c.ridx, c.tidx].Checked);
         Assert.False(Program.gFuncTool.IsCorrectCntrNo("HDMU3456783"));
     }
@@ -88,9 +95,9 @@ public class Forms2Tests
         Load();
         Cntr c = Program.gCntr.Single(x => x.Cno == "HDMU1234560");
         frmFRbundleAndBreakBulk fr = new frmFRbundleAndBreakBulk(c.bidx, c.ridx, c.tidx, HoldDeck.Deck);
-        Field<TextBox[]>(fr, "tbx")[0].Text = "HDMU6789015";
+        Field<TextBox[]>(fr, "tbx")[0].Text = "HDMU3456782";
         Ok(fr);
-        Assert.Equal("HDMU6789015", c.BundleCno1);
+        Assert.Equal("HDMU3456782", c.BundleCno1);
         frmAddIMDG dg = new frmAddIMDG(c.bidx, c.ridx, c.tidx, HoldDeck.Deck);
         TextBox[] t = Field<TextBox[]>(dg, "tbx");
         t[0].Text = "8"; t[1].Text = "1830"; t[2].Text = "2.5";
@@ -201,10 +208,10 @@ public class Forms2Tests
     {
         Load();
         frmInquiryContainers f = new frmInquiryContainers();
-        Field<CheckBox>(f, "cbxCargo_RF").Checked = true;
+        Field<CheckBox>(f, "cbxCargo_DG").Checked = true;
         Call(f, "btnSearch_Click", f, EventArgs.Empty);
-        Assert.Equal("HDMU2345671", Field<System.Collections.Generic.List<Cntr>>(f, "alCntr").Single().Cno);
-        Assert.Equal("1", Field<Label>(f, "lblRF").Text);
+        Assert.Equal("HDMU4567893", Field<System.Collections.Generic.List<Cntr>>(f, "alCntr").Single().Cno);
+        Assert.Equal("1", Field<Label>(f, "lblDG").Text);
     }
 
     [Fact]

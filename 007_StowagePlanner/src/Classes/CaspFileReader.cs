@@ -25,11 +25,11 @@ namespace DataEditor.Classes
 
         /// <summary>
         /// Puts a unit read from the plan into its bay cell (gBay[b].DCntr/HCntr) with its indexes
-        /// and system size/type; a unit whose position the vessel has not goes to gCntrErr.
+        /// and system size/type (list units get only the size/type); a unit whose position the vessel has not goes to gCntrErr.
         /// </summary>
         partial void placeCntr(Cntr c)
         {
-            if (bListOnly || Program.gGeneral == null || Program.gBay == null) return;
+            if (Program.gGeneral == null || Program.gBay == null) return;
 
             string sst = Program.gFuncTool.GetSysSizeType(c.Type, c.Size);
             if (sst.Length >= 2)
@@ -37,6 +37,8 @@ namespace DataEditor.Classes
                 c.sysType = sst.Substring(0, sst.Length - 2);
                 c.sysSize = sst.Substring(sst.Length - 2);
             }
+            // the units of a list (shift list, outbound list) get their system size/type but no cell
+            if (bListOnly) return;
 
             if (Program.gGeneral.getBayRowTierIndex(c.Bay, c.Row, c.Tier, ref c.bidx, ref c.ridx, ref c.tidx, ref c.dhidx))
             {

@@ -2818,6 +2818,10 @@ namespace StowagePlanner.Classes
                             }
                         }
 
+                        // the system size/type the checks read, as the plan reader sets them
+                        string sst = Program.gFuncTool.GetSysSizeType(scntr.Type, scntr.Size);
+                        if (sst.Length >= 2) { scntr.sysType = sst.Substring(0, sst.Length - 2); scntr.sysSize = sst.Substring(sst.Length - 2); }
+
                         // A container with no shift count carries no shift port.
                         if (scntr.Shifts.Trim() == "")
                             scntr.Sc = "";

@@ -3972,9 +3972,9 @@ namespace StowagePlanner.Classes
                     str += " ";
                     str += c.OverSlotHeight.Trim().PadLeft(3, ' ');
                     str += " ";
-                    str += c.OverSlotHeight.Trim().PadLeft(3, ' ');
+                    str += c.OverSlotPort.Trim().PadLeft(3, ' ');
                     str += " ";
-                    str += c.OverSlotHeight.Trim().PadLeft(3, ' ');
+                    str += c.OverSlotStarboard.Trim().PadLeft(3, ' ');
                     str += " ";
                     if (mode == IrregularStowageMode.IMDGSegrigation)
                     {

@@ -31,12 +31,6 @@ namespace StowagePlanner.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < 4; i++)
-                if (tbx[i].Text.Trim() != "" && !Program.gFuncTool.IsCorrectCntrNo(tbx[i].Text.Trim().ToUpper()))
-                {
-                    MessageBox.Show("Incorrect container number : " + tbx[i].Text, this.Text);
-                    return;
-                }
             if (cntr != null)
             {
                 cntr.BundleCno1 = tbx[0].Text.Trim().ToUpper();

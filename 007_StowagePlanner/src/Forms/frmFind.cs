@@ -59,7 +59,7 @@ namespace StowagePlanner.Forms
                 for (int i = 0; i < Labels.Length; i++)
                     if (tbx[i].Text.Trim() != "" && (values[i] ?? "").Trim() != tbx[i].Text.Trim()) match = false;
                 if (!match) continue;
-                if (c.dhidx == (int)HoldDeck.Deck) Program.gBay[c.bidx].DCell[c.ridx, c.tidx].Checked = true;
+                if (c.dhidx == 0) Program.gBay[c.bidx].DCell[c.ridx, c.tidx].Checked = true;
                 else Program.gBay[c.bidx].HCell[c.ridx, c.tidx].Checked = true;
                 cnt++;
             }

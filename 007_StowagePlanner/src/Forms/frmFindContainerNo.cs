@@ -40,7 +40,7 @@ namespace StowagePlanner.Forms
             Program.gFuncPlan.ClearCheckedInfo();
             Cntr found = Program.gCntr.Find(delegate (Cntr c) { return c.Cno.Trim() == cno.Trim(); });
             if (found == null) return null;
-            if (found.dhidx == (int)HoldDeck.Deck) Program.gBay[found.bidx].DCell[found.ridx, found.tidx].Checked = true;
+            if (found.dhidx == 0) Program.gBay[found.bidx].DCell[found.ridx, found.tidx].Checked = true;
             else Program.gBay[found.bidx].HCell[found.ridx, found.tidx].Checked = true;
             Program.gOption.CheckedMode = CheckedMode.Loadable;
             return found;

@@ -37,7 +37,7 @@ namespace StowagePlanner.Forms
                 {
                     if (c.bidx != b || c.lstIMDG == null) continue;
                     foreach (AddIMDGInfo d in c.lstIMDG)
-                        lvw.Items.Add(new ListViewItem(new string[] { c.Bay, c.dhidx == (int)HoldDeck.Deck ? "D" : "H", c.Row, c.Tier, c.Cno, c.POL, c.POD,
+                        lvw.Items.Add(new ListViewItem(new string[] { c.Bay, c.dhidx == 0 ? "D" : "H", c.Row, c.Tier, c.Cno, c.POL, c.POD,
                             d.DGClass, d.UNNo, (d.SRisk1 + " " + d.SRisk2 + " " + d.SRisk3 + " " + d.SRisk4).Trim() }));
                 }
             lvw.EndUpdate();

@@ -196,7 +196,9 @@ namespace StowagePlanner.Forms
 
         private void pnlLashing_Resize(object sender, EventArgs e)
         {
-            Program.gpicLashingNew.Refresh();
+            // Under Mono the font auto-scaling resizes the panel inside InitializeComponent, before
+            // Loading() has made the picture.
+            Program.gpicLashingNew?.Refresh();
         }
 
         private void frmLashingPattern_Resize(object sender, EventArgs e)

@@ -64,10 +64,10 @@ namespace StowagePlanner.Forms
         {
             string sFilePath = Program.gOption.FilePath;
             
-            picRight.Image = Image.FromFile(sFilePath + @"\userImage\ShipRight.png");
-            picLeft.Image = Image.FromFile(sFilePath + @"\userImage\ShipLeft.png");
-            picBottom.Image = Image.FromFile(sFilePath + @"\userImage\ShipCenterBottom.png");
-            picCenter.Image = Image.FromFile(sFilePath + @"\userImage\ShipCenterTop.png");
+            picRight.Image = Image.FromFile(System.IO.Path.GetFullPath(sFilePath + @"\userImage\ShipRight.png"));
+            picLeft.Image = Image.FromFile(System.IO.Path.GetFullPath(sFilePath + @"\userImage\ShipLeft.png"));
+            picBottom.Image = Image.FromFile(System.IO.Path.GetFullPath(sFilePath + @"\userImage\ShipCenterBottom.png"));
+            picCenter.Image = Image.FromFile(System.IO.Path.GetFullPath(sFilePath + @"\userImage\ShipCenterTop.png"));
                         
             iNoBays = Program.gGeneral.NoBays;
             iNoHatches = Program.gGeneral.NoHatches;

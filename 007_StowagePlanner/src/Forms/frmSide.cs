@@ -22,10 +22,10 @@ namespace StowagePlanner.Forms
             // Every image path is built from the configured file path, so all four side-view
             // images must exist under its Image folder or the form cannot be built.
             string strShipPath = Program.gOption.FilePath;
-            picRight.Image = Image.FromFile(strShipPath + @"\Image\ShipRight.png");
-            picLeft.Image = Image.FromFile(strShipPath + @"\Image\ShipLeft.png");
-            picBottom.Image = Image.FromFile(strShipPath + @"\Image\ShipCenterBottom.png");
-            picCenter.Image = Image.FromFile(strShipPath + @"\Image\ShipCenterTop.png");
+            picRight.Image = Image.FromFile(System.IO.Path.GetFullPath(strShipPath + @"\Image\ShipRight.png"));
+            picLeft.Image = Image.FromFile(System.IO.Path.GetFullPath(strShipPath + @"\Image\ShipLeft.png"));
+            picBottom.Image = Image.FromFile(System.IO.Path.GetFullPath(strShipPath + @"\Image\ShipCenterBottom.png"));
+            picCenter.Image = Image.FromFile(System.IO.Path.GetFullPath(strShipPath + @"\Image\ShipCenterTop.png"));
 
             this.Text = "Vessel Side View - " + Program.gGeneral.VCode;
             btnLeft.Visible = false;

@@ -232,8 +232,8 @@ namespace StowagePlanner.Print
                 {
                     if (PrintType == "D")
                     {
-                        // Summary 출력시 Port만큼 배열을 생성
-                        CntrSum = new int[Program.gCode.PortCode.Length + 1, 2];
+                        // Summary 출력시 Port만큼 배열을 생성 (GEN, DLV: DeliveryCode만큼, as they are counted and listed by delivery type)
+                        CntrSum = new int[(sPlan == "GEN" || sPlan == "DLV" ? Program.gCode.DeliveryCode.Length : Program.gCode.PortCode.Length) + 1, 2];
 
                         for (int i1 = 0; i1 < CntrSum.GetLength(0); i1++)
                         {
