@@ -15,15 +15,25 @@ public static class TestRoot
         while (!Directory.Exists(Path.Combine(dir, "DataRoot"))) dir = Path.GetDirectoryName(dir);
         string source = Path.Combine(dir, "DataRoot");
         Root = Path.Combine(Path.GetTempPath(), "suite-test-" + Guid.NewGuid().ToString("N"));
-        foreach (string d in Directory.GetDirectories(source, "*", SearchOption.AllDirectories))
-            if (!d.Substring(source.Length).StartsWith(Path.DirectorySeparatorChar + "Exe Files"))
-                Directory.CreateDirectory(Root + d.Substring(source.Length));
-        foreach (string f in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            if (!f.Substring(source.Length).StartsWith(Path.DirectorySeparatorChar + "Exe Files"))
-                File.Copy(f, Root + f.Substring(source.Length));
+        Copy(source, Root);
         RunFolder = Path.Combine(Root, "Exe Files", "Files", "Files");
         Directory.CreateDirectory(RunFolder);
         Directory.SetCurrentDirectory(RunFolder);
+    }
+
+    [System.Runtime.InteropServices.DllImport("libc")]
+    static extern int symlink(string target, string link);
+
+    // Copies the data root but the run folder; the folder links (Code -> CODE ...) are made again.
+    static void Copy(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        foreach (string d in Directory.GetDirectories(from))
+            if ((File.GetAttributes(d) & FileAttributes.ReparsePoint) != 0)
+                symlink(Path.GetFileName(d).ToUpper(), Path.Combine(to, Path.GetFileName(d)));
+            else if (Path.GetFileName(d) != "Exe Files")
+                Copy(d, Path.Combine(to, Path.GetFileName(d)));
     }
 
     /// <summary>Makes sure the root exists and returns the path of a folder under it.</summary>

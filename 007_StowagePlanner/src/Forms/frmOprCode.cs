@@ -57,6 +57,7 @@ namespace StowagePlanner.Forms
                 MessageBox.Show("Saved.", frm.Text);
             };
             if (cboPartner.Items.Contains(Program.gSelPartner)) cboPartner.SelectedItem = Program.gSelPartner;
+            else if (cboPartner.Items.Count > 0) cboPartner.SelectedIndex = 0;
         }
 
         /// <summary>The partners named in the operator and port code tables.</summary>

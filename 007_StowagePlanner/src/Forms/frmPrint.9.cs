@@ -18,6 +18,9 @@ namespace StowagePlanner.Forms
         {
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
+            // NoClip: text is laid out in its cell, not cut to it (Mono's print surface drops clipped text).
+            StringFormat sfCell = new StringFormat(sf);
+            sfCell.FormatFlags |= StringFormatFlags.NoClip;
             firstY = 200;
             if (currentPage == 0)
             {
@@ -65,11 +68,11 @@ namespace StowagePlanner.Forms
             void SumRow(int row, string name, string cuM, string wgt, string lcg, string vcg, string tcg, string fsm)
             {
                 int y = PrintStartY + (int)((firstY + 15 * row) * PrintDefY);
-                g.DrawString(name, FontE, Brushes.Black, new Rectangle(PrintStartX, y, (int)(230 * PrintDefX), (int)(15 * PrintDefY)), sf);
+                g.DrawString(name, FontE, Brushes.Black, new Rectangle(PrintStartX, y, (int)(230 * PrintDefX), (int)(15 * PrintDefY)), sfCell);
                 string[] cells = { cuM, wgt, lcg, vcg, tcg, fsm };
                 int[] xs = { 384, 538, 692, 769, 846, 923 };
                 for (int k = 0; k < cells.Length; k++)
-                    g.DrawString(cells[k], FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(xs[k] * PrintDefX), y, (int)(77 * PrintDefX), (int)(15 * PrintDefY)), sf);
+                    g.DrawString(cells[k], FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(xs[k] * PrintDefX), y, (int)(77 * PrintDefX), (int)(15 * PrintDefY)), sfCell);
                 if (row == 0 || row == 1)
                     g.DrawLine(Pens.Black, PrintStartX, PrintStartY + (int)((firstY + 15 * row) * PrintDefY), PrintStartX + 1000 * PrintDefX, PrintStartY + (int)((firstY + 15 * row) * PrintDefY));
             }

@@ -1,0 +1,187 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using FarPoint.Win.Spread;
+using StowagePlanner;
+using StowagePlanner.Classes;
+using StowagePlanner.Forms;
+using Xunit;
+
+// Issue 14 jobs 2-4 and the strength part of job 1, behind the USB check, on vessel HSTL (Data/HSTL.*):
+// HSTV's hull with five deck tiers, every frame in the frame table, stacking limits of 90 t (deck) and
+// 120 t (hold), a lashing file, and a plan with one planted fault for each irregular-stowage check
+// (a 96 t stack, a reefer and a 45' unit where the cells do not allow them, class 3 beside class 5.1,
+// an over-height flat rack with a unit on top and port over-width, a full hold stack with a high cube
+// under a cover of no clearance, a wrong check digit, a duplicate number, type "ZZ", a LAX unit over a
+// SHA unit) and an empty hold cell with no reefer plug (bay 01 row 04 tier 02).
+public class ChecksTests
+{
+    static readonly string Plan;
+
+    static ChecksTests()
+    {
+        // Program.Main's set-up after the USB check, as the issue-12 tests do it
+        RuntimeHelpers.RunClassConstructor(typeof(StowagePlannerTests).TypeHandle);
+        string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+        File.Copy(Path.Combine(data, "HSTL.vif"), Path.Combine(TestRoot.Dir("SHIP"), "HSTL.vif"), true);
+        File.Copy(Path.Combine(data, "HSTL.lsh"), Path.Combine(TestRoot.Dir(Path.Combine("SHIP", "LASHING")), "HSTL.lsh"), true);
+        string dir = TestRoot.Dir(Path.Combine("DATA", "HSTL"));
+        foreach (string ext in new[] { "asc", "tks" })
+            File.Copy(Path.Combine(data, "HSTL_0001E." + ext), Path.Combine(dir, "HSTL_0001E." + ext), true);
+        Plan = Path.Combine(dir, "HSTL_0001E.asc");
+    }
+
+    static void Load()
+    {
+        using (frmOpen open = new frmOpen())
+        {
+            Program.gFrmOpen = open;
+            Assert.True(Program.gFuncFile.LoadVesselAndRoute("HSTL", "AEX"));
+        }
+        Assert.True(Program.gFuncFile.LoadStowagePlan(Plan));
+        Assert.True(Program.gFuncFile.LoadTankData(Path.ChangeExtension(Plan, "tks")));
+        Program.gFrmMain.RefreshStability();
+        Program.gFuncPlan.ClearOccupyInfo(); // as the LoadStowagePlan key goes on
+        Program.gFuncPlan.SetOccupyInfo();
+        Program.gFuncPlan.SetStackingWeight();
+        Program.gProfile.POL = Program.gProfile.POD = Program.gProfile.POD2 = Program.gProfile.Opr = "";
+        Program.gOption.LashingCalculationMode = LashingCalculationMode.Percentage;
+        Program.gLashing.bayNo = 1; // bay 02 picked in the BAY combo
+        // The MDI children load when shown in the shown main window; its Load sets toolbar state
+        // buttons, whose USB check answers with a message box, which the user closes.
+        Timer ok = Answer(DialogResult.OK);
+        Program.gFrmMain.Show();
+        ok.Stop();
+    }
+
+    static T Field<T>(object o, string name) =>
+        (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+    static void Click(Form f, string button) =>
+        f.GetType().GetMethod(button + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+
+    // The user's answer to every message box that comes up while the timer runs.
+    static Timer Answer(DialogResult r)
+    {
+        Timer t = new Timer { Interval = 100 };
+        t.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.GetType().Name.Contains("MessageBox")) { f.DialogResult = r; break; } };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void LashingForcesFollowTheGearLimitsInPercentAndActualValue()
+    {
+        Load();
+        // Lash_Pattern_New; its sheet row 17 is the shear force of tier 1, column 3 the stack of row 03 (3 x 32 t)
+        Program.gFrmLashPatternNew = new frmLashingPatternNew();
+        Program.gFrmLashPatternNew.RefreshForm();
+        Cell shear = Field<FpSpread>(Program.gFrmLashPatternNew, "fpsLashingCalc").Sheets[0].Cells[3 * 5 + 2, 3];
+        double before = double.Parse(shear.Text);
+        // Lash_Gears: the shear limit of the container doubled
+        frmLashingGear g = new frmLashingGear();
+        float sf = Program.gLashing.SF20;
+        Field<TextBox[]>(g, "tbx")[16].Text = (2 * sf).ToString();
+        Click(g, "btnOK");
+        Assert.Equal(before / 2, double.Parse(shear.Text), 0);
+        // Lash_ActValue: the force itself, in t
+        Program.gOption.LashingCalculationMode = LashingCalculationMode.Actual;
+        Program.gFrmLashPatternNew.RefreshForm();
+        Assert.Equal(before / 2, Math.Round(double.Parse(shear.Text) / (2 * sf) * 100), 0);
+        Program.gFrmLashPatternNew.Close();
+        Program.gFrmLashPatternNew = null;
+    }
+
+    [Fact]
+    public void LashingPatternIsSavedToAndReadFromLsh()
+    {
+        Load();
+        Assert.Equal(2, Program.gFrmMain.FLashing[1, 3, 2]); // long rods of HSTL.lsh
+        string file = Path.Combine(TestRoot.Dir("SHIP"), "LASHING", "copy.lsh");
+        new LashingSave(file); // the Save button with the name the dialog returns
+        Program.gFrmMain.FLashing[1, 3, 2] = 0;
+        Program.gLashing.SwlL = 1;
+        new LashingRead(file); // the Load button
+        Assert.Equal(2, Program.gFrmMain.FLashing[1, 3, 2]);
+        Assert.Equal(230000f, Program.gLashing.SwlL);
+    }
+
+    [Fact]
+    public void EachIrregularStowageCheckListsItsPlantedFault()
+    {
+        Load();
+        Program.gProfile.POD = "SHA"; // the over-stowage check wants POL or POD
+        var expected = new (IrregularStowageMode Mode, string Cell)[] {
+            (IrregularStowageMode.StackingWeight, "020386"), (IrregularStowageMode.ReeferReceptacle, "030182"),
+            (IrregularStowageMode.IMDGSegrigation, "010282"), (IrregularStowageMode.VoidSpace, "030102"),
+            (IrregularStowageMode.OverSlotted, "020482"), (IrregularStowageMode.HatchCoverClearance, "030306"),
+            (IrregularStowageMode.CellGuideClearance, "020482"), (IrregularStowageMode.OverStowage, "020284"),
+            (IrregularStowageMode.IncorrectContainerNo, "030482"), (IrregularStowageMode.DuplicateContainerNo, "030282"),
+            (IrregularStowageMode.ContainerSizeType, "030382"), (IrregularStowageMode.ZBContainer, "020484"),
+            (IrregularStowageMode.LashingForce, "020382") };
+        Timer no = Answer(DialogResult.No); // "display them on bay plan?" -> No: list them
+        foreach (var x in expected)
+        {
+            Assert.True(Program.gFuncTool.CheckIrregularStowage(x.Mode) > 0, x.Mode.ToString());
+            string[] lines = Field<ListBox>(Program.gFrmIrr, "lbxList").Items.Cast<string>().ToArray();
+            Assert.Contains(lines, l => l.StartsWith(x.Cell));
+            if (x.Mode == IrregularStowageMode.OverSlotted) // the columns OSH OSP OSS: over-slot height only
+                Assert.EndsWith("FR40   1         ", lines.Single());
+        }
+        no.Stop();
+        Program.gFrmIrr.Close();
+    }
+
+    [Fact]
+    public void FindersSkipCellsTheVesselDoesNotAllow()
+    {
+        Load();
+        CellInfo noPlug = Program.gBay[0].HCell[0, 0];
+        Program.gFuncPlan.ClearCheckedInfo();
+        int space = Program.gFuncTool.FindLoadablePosition(LoadablePositionMode.Space);
+        Assert.True(noPlug.Checked);
+        Program.gFuncPlan.ClearCheckedInfo();
+        Assert.Equal(space - 1, Program.gFuncTool.FindLoadablePosition(LoadablePositionMode.Reefer));
+        Assert.False(noPlug.Checked);
+    }
+
+    [Fact]
+    public void SummariesAddUpTheUnitsAndWeightsOfThePlan()
+    {
+        Load();
+        Program.gProfile.POL = "PUS";
+        Form ls = Program.CheckLoadForm<frmLoadingSummary>();
+        // LAX: one 20', five 40', one 45' = 7 units, 13 TEU
+        string lax = Field<ListBox>(ls, "lbxPort").Items.Cast<string>().Single(l => l.StartsWith("LAX"));
+        Assert.Equal(new[] { "1(", "0)", "0(", "0)", "5(", "0)", "0(", "0)", "1(", "0)", "7(", "0)", "13(", "0)" }, lax.Substring(3).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+        ls.Close();
+        // cargo weight: tier 82 of bay 02 holds 20.5 + 25 + 22 + 32 t
+        Form cw = Program.CheckLoadForm<frmCargoWeight>();
+        SheetView sh = Field<SheetView>(cw, "spsList");
+        int col = Enumerable.Range(0, sh.ColumnCount).First(c => sh.ColumnHeader.Cells[1, c].Text == "02");
+        int row = Enumerable.Range(0, sh.RowCount).First(r => sh.RowHeader.Cells[r, 0].Text == "82");
+        Assert.Equal("99.5", sh.Cells[row, col].Text);
+        cw.Close();
+        // OOG count, then its list of the flat racks of HMM
+        Form oog = Program.CheckLoadForm<frmOOGCount>();
+        oog.GetType().GetMethod("spdSpread_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oog, new object[] { oog, new CellClickEventArgs(1, 2, MouseButtons.Left, false, false) });
+        Assert.StartsWith("020482", Field<ListBox>(Program.gFrmOOGList, "lbxList").Items.Cast<string>().Single());
+        Program.gFrmOOGList.Close();
+        oog.Close();
+    }
+
+    [Fact]
+    public void StrengthFollowsTheCargoMomentsAndTheBulkheadLimits()
+    {
+        Load();
+        // all bays lie forward of frame 100: the heeling moment there is the cargo's transverse moment
+        double tmt = Program.gCntr.Sum(c => c.Wgt * (c.dhidx == 0 ? Program.gBay[c.bidx].DRowInf[c.ridx].Tcg : Program.gBay[c.bidx].HRowInf[c.ridx].Tcg));
+        Assert.Equal(tmt, Program.gStability.dHeel[100], 3);
+        // the SF readout: the largest shear force at the bulkheads (frames 50, 100, 150) over the 3000 t limit
+        double sf = new[] { 50, 100, 150 }.Max(f => Math.Abs(Program.gStability.SFBM[f].SF) / 3000 * 100);
+        Assert.Equal(Math.Round(sf) + "%", Program.gFrmMain.utmStability.Tools["inSF"].SharedProps.Caption);
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using StowagePlanner;
+using StowagePlanner.Classes;
+using StowagePlanner.Forms;
+using Xunit;
+
+// Issue 15 jobs of the stowage planner behind its USB check: the stability printout on the
+// cups-pdf printer, the BAPLIE and MOVINS exchange and the partner code tables, on the plan of
+// StowagePlannerTests (set up by its static constructor, loaded by its OpenAndLoad).
+public class PrintEdiTests
+{
+    static void Load()
+    {
+        FieldInfo plan = typeof(StowagePlannerTests).GetField("Plan", BindingFlags.NonPublic | BindingFlags.Static);
+        typeof(StowagePlannerTests).GetMethod("OpenAndLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { plan.GetValue(null) });
+        Program.gSelPartner = "ZALRORO";
+        if (Program.gFrmProgress == null) Program.gFrmProgress = new frmProgressBar(); // as frmMain_Load makes it
+        // the sender form every export shows before writing (sets gSndID, gCarrier, gSndPort)
+        frmSenderRegister s = new frmSenderRegister();
+        Call(s, "btnOK_Click", s, EventArgs.Empty);
+    }
+
+    static object Call(object o, string name, params object[] args) =>
+        o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+
+    // The user's OK on the common dialog (print) or message box the code opens.
+    static Timer Answer()
+    {
+        Timer ok = new Timer { Interval = 200 };
+        ok.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("MessageBox"))
+                {
+                    foreach (Control c in f.Controls)
+                        if (c is Button && c.Text.Replace("&", "") == "OK") { ((Button)c).PerformClick(); return; }
+                    f.DialogResult = DialogResult.OK;
+                    return;
+                }
+        };
+        ok.Start();
+        return ok;
+    }
+
+    static string Units(List<Cntr> cn) =>
+        string.Join(";", cn.Where(c => c.Cno != "").OrderBy(c => c.Cno).Select(c => c.Bay + c.Row + c.Tier + c.Cno + c.Opr + c.POL + c.POD + c.Type + c.Size + c.Wgt + c.FullEmpty + c.Temperature));
+
+    [Fact]
+    public void StabilitySummaryPrintsItsPagesOnThePdfPrinter()
+    {
+        Load();
+        string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        Directory.CreateDirectory(dir);
+        DateTime start = DateTime.Now.AddSeconds(-1);
+        // the prtStabilitySummary key, then Print and OK in the printer dialog
+        Program.gFrmSFBM = new frmSFBM();
+        Program.gFrmTM = new frmTM();
+        frmPrint f = new frmPrint();
+        Program.printDialog.PrinterSettings.PrinterName = "PDF";
+        Timer ok = Answer();
+        Call(f, "btnPrint_Click_1", f, EventArgs.Empty);
+        ok.Stop();
+        // summary (4 pages), GZ, wind, SF/BM and torsion, one page each
+        string pdf = null;
+        for (int i = 0; i < 60 && pdf == null; i++)
+        {
+            System.Threading.Thread.Sleep(500);
+            pdf = Directory.GetFiles(dir, "*.pdf").Where(p => File.GetLastWriteTime(p) > start)
+                .FirstOrDefault(p => Regex.Matches(File.ReadAllText(p), @"/Type\s*/Page[^s]").Count == 8);
+        }
+        Assert.NotNull(pdf);
+    }
+
+    [Fact]
+    public void BaplieExportReadsBackIntoTheSamePlan()
+    {
+        Load();
+        string before = Units(Program.gCntr);
+        string edi = Path.Combine(TestRoot.Root, "plan15.EDI");
+        Program.gFuncFile.SaveEdiFile_Ver15(edi, "", true);
+        Assert.StartsWith("UNB+UNOA:1", File.ReadAllText(edi));
+        Call(Program.gFuncFile, "ConvertEdiToAscFile_Ver15", edi, "");
+        Assert.Empty(Program.gDiffSztp);
+        string asc = Path.Combine(TestRoot.Root, "plan15.asc");
+        new CaspFileWriter().writeEDI1toPlan(asc, Program.gCntrEDI, Program.gVoyageDescription);
+        Assert.True(Program.gFuncFile.LoadStowagePlan(asc));
+        Assert.Equal(before, Units(Program.gCntr));
+    }
+
+    [Fact]
+    public void UnknownIsoCodeIsListedAndRegistered()
+    {
+        Load();
+        string edi = Path.Combine(TestRoot.Root, "plan20.EDI");
+        Program.gFuncFile.SaveEdiFile_Ver20(edi, "", true);
+        File.WriteAllText(edi, File.ReadAllText(edi).Replace("+HDMU3456782+22G1+", "+HDMU3456782+22K9+"));
+        Call(Program.gFuncFile, "ConvertEdiToAscFile_Ver20", edi, "");
+        Assert.Equal(new[] { "22K9" }, Program.gDiffSztp.ToArray());
+        frmTpSzErrorList2 err = new frmTpSzErrorList2("2");
+        Call(err, "frmTpSzErrorList2_Load", err, EventArgs.Empty);
+        // the user types the plan's type and size beside the code
+        object sheet = typeof(frmTpSzErrorList2).GetField("tpSzList_Sheet1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(err);
+        object cells = sheet.GetType().GetProperty("Cells").GetValue(sheet);
+        object cell = cells.GetType().GetProperty("Item", new[] { typeof(int), typeof(int) }).GetValue(cells, new object[] { 0, 1 });
+        cell.GetType().GetProperty("Text").SetValue(cell, "DC20");
+        Call(err, "replaceAll_Click", err, EventArgs.Empty);
+        Assert.Equal("DC", Program.gCntrEDI.Single(c => c.Cno == "HDMU3456782").Type);
+        DataTable dt = frmOprCode.Sql("SELECT CNTR_TYP, CNTR_SIZ, STATUS FROM huni_cntr_tp WHERE ISO_COD = ?", "22K9");
+        Assert.Equal("DC|20|2", string.Join("|", dt.Rows[0].ItemArray));
+    }
+
+    [Fact]
+    public void MovinsExportReadsBackIntoThePlan()
+    {
+        Load();
+        string before = Units(Program.gCntr);
+        string edi = Path.Combine(TestRoot.Root, "movins.EDI");
+        Call(Program.gFuncFile, "SaveMovinsFile", edi, "");
+        Assert.Contains("+MOVINS:", File.ReadAllText(edi));
+        Call(Program.gFuncFile, "ConvertMovinsEdiToAscFile", edi, "");
+        Assert.Equal(before, Units(Program.gCntrEDI));
+    }
+
+    [Fact]
+    public void ChangedPortCodeIsUsedByTheExport()
+    {
+        Load();
+        // Port Codes: partner ZALRORO, SHA changed to CNSGH in the grid, Save
+        FrmPortCode f = new FrmPortCode();
+        ComboBox partner = f.Controls.OfType<ComboBox>().Single();
+        partner.SelectedItem = "ZALRORO";
+        DataTable dt = (DataTable)f.Controls.OfType<DataGridView>().Single().DataSource;
+        dt.Select("CASP = 'SHA'")[0]["UNLO"] = "SGH";
+        Timer ok = Answer();
+        f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+        ok.Stop();
+        string edi = Path.Combine(TestRoot.Root, "ports.EDI");
+        Program.gFuncFile.SaveEdiFile_Ver20(edi, "", true);
+        Assert.Contains("LOC+11+CNSGH'", File.ReadAllText(edi));
+        frmOprCode.Sql("UPDATE TB_PORTCODE SET UNLO = ? WHERE PARTNER = ? AND CASP = ?", "SHA", "ZALRORO", "SHA");
+    }
+}
