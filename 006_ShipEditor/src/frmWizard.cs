@@ -267,14 +267,18 @@ namespace ShipEditor
                     for (int i = 0; i < Program.newShip.iNoBays; i++)
                     {
                         // Each bay starts as a clone of the template made in Define. Its cell
-                        // grids are then replaced with new arrays and filled cell by cell, so no
-                        // bay keeps the template's grid arrays.
+                        // grids and row/tier arrays are then replaced with new arrays and filled, so no
+                        // bay keeps the template's arrays.
                         Program.gBay[i] = (ShipEditor.Classes.BayInfo)Program.newBay.Clone();
 
                         Program.gBay[i].dCell = new ShipEditor.Classes.CellInfo[Program.newShip.iDMaxRows, Program.newShip.iDMaxTiers];
                         Program.gBay[i].hCell = new ShipEditor.Classes.CellInfo[Program.newShip.iHMaxRows, Program.newShip.iHMaxTiers];
                         Program.gBay[i].sUserNo = "";
                         Program.gBay[i].sSize = "2";
+                        Program.gBay[i].hRowInf = Array.ConvertAll(Program.newBay.hRowInf, r => (ShipEditor.Classes.HoldRowInfo)r?.Clone());
+                        Program.gBay[i].dRowInf = Array.ConvertAll(Program.newBay.dRowInf, r => (ShipEditor.Classes.DeckRowInfo)r?.Clone());
+                        Program.gBay[i].hTierInf = Array.ConvertAll(Program.newBay.hTierInf, t => (TierInfo)t?.Clone());
+                        Program.gBay[i].dTierInf = Array.ConvertAll(Program.newBay.dTierInf, t => (TierInfo)t?.Clone());
 
                         for (int m = 0; m < Program.newShip.iDMaxRows; m++)
                         {

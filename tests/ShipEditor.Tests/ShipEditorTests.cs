@@ -71,6 +71,7 @@ public class ShipEditorTests
         NewVessel("NEWA");
         Assert.Equal("NEWA", Program.VCode);
         Assert.Equal(new[] { "2", "4", "2", "2", "4", "2" }, Program.gBay.Select(b => b.sSize));
+        Assert.NotSame(Program.gBay[0].dRowInf[0], Program.gBay[1].dRowInf[0]);   // each new bay has its own rows
         byte[] first = File.ReadAllBytes(Vif("NEWA"));
         Open("NEWA");
         Assert.Equal(6, Program.gShip.iNoBays);
