@@ -21,6 +21,8 @@ public class PrintEdiTests
         FieldInfo plan = typeof(StowagePlannerTests).GetField("Plan", BindingFlags.NonPublic | BindingFlags.Static);
         typeof(StowagePlannerTests).GetMethod("OpenAndLoad", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { plan.GetValue(null) });
         Program.gSelPartner = "ZALRORO";
+        // the reefer's set point as the plan keeps it: tenths of a degree and the unit
+        Program.gCntr.Single(c => c.Cno == "HDMU2345671").Temperature = "-180C";
         if (Program.gFrmProgress == null) Program.gFrmProgress = new frmProgressBar(); // as frmMain_Load makes it
         // the sender form every export shows before writing (sets gSndID, gCarrier, gSndPort)
         frmSenderRegister s = new frmSenderRegister();
@@ -134,6 +136,7 @@ public class PrintEdiTests
         Load();
         // Port Codes: partner ZALRORO, SHA changed to CNSGH in the grid, Save
         FrmPortCode f = new FrmPortCode();
+        f.Show();
         ComboBox partner = f.Controls.OfType<ComboBox>().Single();
         partner.SelectedItem = "ZALRORO";
         DataTable dt = (DataTable)f.Controls.OfType<DataGridView>().Single().DataSource;
@@ -141,6 +144,7 @@ public class PrintEdiTests
         Timer ok = Answer();
         f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
         ok.Stop();
+        f.Close();
         string edi = Path.Combine(TestRoot.Root, "ports.EDI");
         Program.gFuncFile.SaveEdiFile_Ver20(edi, "", true);
         Assert.Contains("LOC+11+CNSGH'", File.ReadAllText(edi));

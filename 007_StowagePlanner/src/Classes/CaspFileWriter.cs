@@ -509,7 +509,7 @@ namespace StowagePlanner.Classes
                     //PORT OF LOADING
                     fileSW.Write(cnt.POL.PadRight(3, ' '));
                     //PORT OF DISCHARGE
-                    fileSW.Write(mdbDB.getPortCode2(cnt.POD));
+                    fileSW.Write(mdbDB.getPortCode2(cnt.POD).PadRight(3, ' '));
                     //PORT OF DISCHARGE(2)
                     fileSW.Write(cnt.POD2.PadRight(3, ' '));
                     //FINAL PORT OF DISCHARGE
@@ -838,7 +838,7 @@ namespace StowagePlanner.Classes
                     //PORT OF LOADING
                     fileSW.Write(cnt.POL.PadRight(3, ' '));
                     //PORT OF DISCHARGE
-                    fileSW.Write(mdbDB.getPortCode2(cnt.POD));
+                    fileSW.Write(mdbDB.getPortCode2(cnt.POD).PadRight(3, ' '));
                     //PORT OF DISCHARGE(2)
                     fileSW.Write(cnt.POD2.PadRight(3, ' '));
                     //FINAL PORT OF DISCHARGE
