@@ -236,6 +236,7 @@ public class Forms2Tests
         pd.PrintController = preview;
         pd.PrintPage += (s, e) => typeof(frmPrint).GetMethod("PrintPageEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { s, e });
         pd.Print();
+        Program.gFrmSFBM = null; Program.gFrmTM = null;   // never shown: no later refresh may reach them
         Assert.Equal(4, preview.GetPreviewPageInfo().Length);
     }
 }

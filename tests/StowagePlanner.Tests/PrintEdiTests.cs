@@ -69,6 +69,7 @@ public class PrintEdiTests
         Timer ok = Answer();
         Call(f, "btnPrint_Click_1", f, EventArgs.Empty);
         ok.Stop();
+        Program.gFrmSFBM = null; Program.gFrmTM = null;   // never shown: no later refresh may reach them
         // summary (4 pages), GZ, wind, SF/BM and torsion, one page each
         string pdf = null;
         for (int i = 0; i < 60 && pdf == null; i++)

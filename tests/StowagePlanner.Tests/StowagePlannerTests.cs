@@ -137,11 +137,11 @@ public class StowagePlannerTests
     public void ImdgKeysOpenTheImdgEditorWindowsOnItsData()
     {
         Form info = Program.CheckLoadForm<ImdgEditor.IMDG.frmIMDGDB>();
-        Call(info, "frmIMDGDB_Load", info, EventArgs.Empty);   // its Load, which the hidden main window does not raise
+        if (!info.IsHandleCreated) Call(info, "frmIMDGDB_Load", info, EventArgs.Empty);   // Load, where the main window is hidden
         TextBox[] fields = (TextBox[])info.GetType().GetField("txtField", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(info);
         Assert.Equal("0012", fields[1].Text);
         Form seg = Program.CheckLoadForm<ImdgEditor.IMDG.frmSegregation>();
-        Call(seg, "frmSegregation_Load", seg, EventArgs.Empty);
+        if (!seg.IsHandleCreated) Call(seg, "frmSegregation_Load", seg, EventArgs.Empty);
         var spread = (FarPoint.Win.Spread.FpSpread)seg.GetType().GetField("spdSpread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(seg);
         Assert.Equal("2", spread.ActiveSheet.Cells[2, 8].Text);   // 1.4 against 3: away from
     }
