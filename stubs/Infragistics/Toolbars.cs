@@ -394,6 +394,12 @@ namespace Infragistics.Win.UltraWinToolbars
 
         void Click(ToolBase t) { if (t is StateButtonTool sb) sb.Click(); else RaiseToolClick(t, null); }
 
+        /// <summary>The tool as the user reaches it: its first placement, main menu bar first, else the root tool.</summary>
+        ToolBase Placement(ToolBase root) =>
+            Toolbars.list.OrderBy(b => !b.IsMainMenuBar).SelectMany(b => Placements(b.Tools)).FirstOrDefault(p => p.Root == root) ?? root;
+        static IEnumerable<ToolBase> Placements(ToolsCollectionBase tools) =>
+            tools.list.SelectMany(p => new[] { p }.Concat(p.Root is PopupMenuTool m ? Placements(m.Tools) : Enumerable.Empty<ToolBase>()));
+
         protected override void Dispose(bool disposing) { live.Remove(this); base.Dispose(disposing); }
 
         void Build()
@@ -606,7 +612,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     foreach (var mg in live.Where(x => x.DockWithinContainer == c).ToList())
                     {
                         var t = mg.Tools.list.FirstOrDefault(x => x.SharedProps.Shortcut != Shortcut.None && (Keys)x.SharedProps.Shortcut == keys && x.SharedProps.Enabled);
-                        if (t != null) { mg.Click(t); return true; }
+                        if (t != null) { mg.Click(mg.Placement(t)); return true; }
                     }
                 return false;
             }
