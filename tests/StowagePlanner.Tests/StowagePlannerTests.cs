@@ -81,7 +81,7 @@ public class StowagePlannerTests
     {
         OpenAndLoad(Plan);
         Assert.Equal("AEX", Program.gRoute);
-        Assert.Equal("HISTOW TEST VESSEL", ((TextBoxTool)Program.gFrmMain.utmStability.Tools["VesselName"]).Text);
+        Assert.Equal("SAMPLE TEST VESSEL", ((TextBoxTool)Program.gFrmMain.utmStability.Tools["VesselName"]).Text);
         Assert.Equal(5, Program.gCntr.Count);
         Assert.Single(Program.gCntrShift);
         Cntr reefer = Program.gCntr.Single(c => c.Cno == "HDMU2345671");
@@ -128,7 +128,7 @@ public class StowagePlannerTests
             Assert.Same(status, Program.gFrmStatus);
             status.RefreshForm();
             ListView lv = (ListView)status.Controls[0];
-            Assert.Equal("HISTOW TEST VESSEL", lv.Items[0].SubItems[1].Text);
+            Assert.Equal("SAMPLE TEST VESSEL", lv.Items[0].SubItems[1].Text);
         }
     }
 
