@@ -594,7 +594,7 @@ namespace StowagePlanner.Forms
             // frmLashingPatternNew
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(639, 664);
             this.Controls.Add(this.pnlLashing);
             this.Controls.Add(this.toolStrip1);

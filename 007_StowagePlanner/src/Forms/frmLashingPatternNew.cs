@@ -196,9 +196,7 @@ namespace StowagePlanner.Forms
 
         private void pnlLashing_Resize(object sender, EventArgs e)
         {
-            // Under Mono the font auto-scaling resizes the panel inside InitializeComponent, before
-            // Loading() has made the picture.
-            Program.gpicLashingNew?.Refresh();
+            Program.gpicLashingNew.Refresh();
         }
 
         private void frmLashingPattern_Resize(object sender, EventArgs e)
