@@ -275,10 +275,10 @@ namespace ShipEditor
                         Program.gBay[i].hCell = new ShipEditor.Classes.CellInfo[Program.newShip.iHMaxRows, Program.newShip.iHMaxTiers];
                         Program.gBay[i].sUserNo = "";
                         Program.gBay[i].sSize = "2";
-                        Program.gBay[i].hRowInf = Array.ConvertAll(Program.newBay.hRowInf, r => (ShipEditor.Classes.HoldRowInfo)r?.Clone());
-                        Program.gBay[i].dRowInf = Array.ConvertAll(Program.newBay.dRowInf, r => (ShipEditor.Classes.DeckRowInfo)r?.Clone());
-                        Program.gBay[i].hTierInf = Array.ConvertAll(Program.newBay.hTierInf, t => (TierInfo)t?.Clone());
-                        Program.gBay[i].dTierInf = Array.ConvertAll(Program.newBay.dTierInf, t => (TierInfo)t?.Clone());
+                        Program.gBay[i].hRowInf = Array.ConvertAll(Program.newBay.hRowInf, r => (ShipEditor.Classes.HoldRowInfo)r.Clone());
+                        Program.gBay[i].dRowInf = Array.ConvertAll(Program.newBay.dRowInf, r => (ShipEditor.Classes.DeckRowInfo)r.Clone());
+                        Program.gBay[i].hTierInf = Array.ConvertAll(Program.newBay.hTierInf, t => (TierInfo)t.Clone());
+                        Program.gBay[i].dTierInf = Array.ConvertAll(Program.newBay.dTierInf, t => (TierInfo)t.Clone());
 
                         for (int m = 0; m < Program.newShip.iDMaxRows; m++)
                         {
