@@ -166,9 +166,9 @@ public class ShipEditorTests
     }
 
     [Theory]
-    [InlineData("frmStackWgtDeckTable", "fpsStkWgtD")]
-    [InlineData("frmStackWgtHoldTable", "fpsStkWgtH")]
-    [InlineData("frmHtchCvrClrTable", "fpsHtchCvrClr")]
+    [InlineData("frmStackWgtDeckTable", "fpsRowValue")]
+    [InlineData("frmStackWgtHoldTable", "fpsRowValue")]
+    [InlineData("frmHtchCvrClrTable", "fpsRowValue")]
     public void RowTableEditIsSaved(string form, string grid)
     {
         NewVessel("ROWA");
