@@ -147,12 +147,15 @@ namespace ShipEditor
         {
             int[] dRow = new int[Program.gShip.iDMaxRows];
             int[] hRow = new int[Program.gShip.iHMaxRows];
+            int[] dRowNo = new int[Program.gShip.iDMaxRows];
+            int[] hRowNo = new int[Program.gShip.iHMaxRows];
 
             for (int b = 0; b < iNoBays; b++)
             {
                 for (int r = 0; r < Program.gShip.iDMaxRows; r++)
                 {
                     dRow[r] = 0;
+                    dRowNo[r] = r;
                     for (int t = 0; t < iNoDTiers; t++)
                     {
                         // For each row of this bay, counts how many tiers have a blank slot. The
@@ -165,6 +168,7 @@ namespace ShipEditor
                 for (int r = 0; r < Program.gShip.iHMaxRows; r++)
                 {
                     hRow[r] = 0;
+                    hRowNo[r] = r;
                     for (int t = 0; t < iNoHTiers; t++)
                     {
                         if (Program.gBay[b].hCell[r, t].sSlot.Trim() == "")
@@ -172,13 +176,15 @@ namespace ShipEditor
                     }
                 }
 
-                Array.Sort(dRow);
-                Array.Sort(hRow);
+                // Sorts the row numbers with their counts, so dRowNo[0] and hRowNo[0] are the rows
+                // with the fewest blank tiers.
+                Array.Sort(dRow, dRowNo);
+                Array.Sort(hRow, hRowNo);
 
                 for (int t = 0; t < iNoDTiers; t++)
-                    sideDTierInfo[b, t] = (CellInfo)(Program.gBay[b].dCell[dRow[0], t]).Clone();
+                    sideDTierInfo[b, t] = (CellInfo)(Program.gBay[b].dCell[dRowNo[0], t]).Clone();
                 for (int t = 0; t < iNoHTiers; t++)
-                    sideHTierInfo[b, t] = (CellInfo)(Program.gBay[b].hCell[hRow[0], t]).Clone();
+                    sideHTierInfo[b, t] = (CellInfo)(Program.gBay[b].hCell[hRowNo[0], t]).Clone();
             }
 
         }

@@ -2651,7 +2651,10 @@ namespace ShipEditor
             this._frmTankCapacityGraph_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this._frmTankCapacityGraph_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             ((System.ComponentModel.ISupportInitialize)(this.ultraTree1)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
+            this.frmTankCapacityGraph_Fill_Panel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -2678,7 +2681,20 @@ namespace ShipEditor
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Location = new System.Drawing.Point(0, 0);
             this.splitContainer1.Name = "splitContainer1";
+            // 
+            // splitContainer1.Panel1
+            // 
+            this.splitContainer1.Panel1.Controls.Add(this.ultraTree1);
+            // 
+            // splitContainer1.Panel2
+            // 
             this.splitContainer1.Panel2.BackColor = System.Drawing.Color.White;
+            this.splitContainer1.Panel2.Controls.Add(this.pnlOver);
+            this.splitContainer1.Panel2.Controls.Add(this.panel4);
+            this.splitContainer1.Panel2.Controls.Add(this.panel3);
+            this.splitContainer1.Panel2.Controls.Add(this.panel2);
+            this.splitContainer1.Panel2.Controls.Add(this.panel1);
+            this.splitContainer1.Panel2.Controls.Add(this.pnlGraph);
             this.splitContainer1.Size = new System.Drawing.Size(1187, 568);
             this.splitContainer1.SplitterDistance = 248;
             this.splitContainer1.TabIndex = 1;
@@ -2739,6 +2755,7 @@ namespace ShipEditor
             // 
             // frmTankCapacityGraph_Fill_Panel
             // 
+            this.frmTankCapacityGraph_Fill_Panel.Controls.Add(this.splitContainer1);
             this.frmTankCapacityGraph_Fill_Panel.Cursor = System.Windows.Forms.Cursors.Default;
             this.frmTankCapacityGraph_Fill_Panel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.frmTankCapacityGraph_Fill_Panel.Location = new System.Drawing.Point(0, 26);
@@ -2805,11 +2822,19 @@ namespace ShipEditor
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1187, 594);
+            this.Controls.Add(this.frmTankCapacityGraph_Fill_Panel);
+            this.Controls.Add(this._frmTankCapacityGraph_Toolbars_Dock_Area_Left);
+            this.Controls.Add(this._frmTankCapacityGraph_Toolbars_Dock_Area_Right);
+            this.Controls.Add(this._frmTankCapacityGraph_Toolbars_Dock_Area_Top);
+            this.Controls.Add(this._frmTankCapacityGraph_Toolbars_Dock_Area_Bottom);
             this.Name = "frmTankCapacityGraph";
             this.Text = "Tank Capacity Graph";
             this.Resize += new System.EventHandler(this.frmTankCapacityGraph_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.ultraTree1)).EndInit();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
+            this.frmTankCapacityGraph_Fill_Panel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).EndInit();
             this.ResumeLayout(false);
 

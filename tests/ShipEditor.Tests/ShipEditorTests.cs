@@ -265,4 +265,49 @@ public class ShipEditorTests
         Open("TNKA");
         Assert.Equal(3.5f, Program.gTank[0].fMxVcg);
     }
+
+    [Fact]
+    public void TankGraphTreePickDrawsTheTanksCurves()
+    {
+        NewVessel("TKGA");
+        var t = Program.frmTnkCapPln = new frmTankCapacityTable { MdiParent = Program.frm };
+        t.Show();
+        Tool(t, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
+        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(t, "utreeTnkCap");
+        Call(t, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        for (int i = 0; i < 5; i++)
+        {
+            Sheet(t, "fpsTnkCapTab").Cells[i, 0].Text = i.ToString();               // level
+            Sheet(t, "fpsTnkCapTab").Cells[i, 3].Text = (i * 0.5 + 1).ToString();   // VCG
+        }
+        Call(t, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("Main")));
+        var g = new frmTankCapacityGraph { MdiParent = Program.frm };
+        g.Show();
+        var gtree = (Infragistics.Win.UltraWinTree.UltraTree)F(g, "ultraTree1");
+        Call(g, "ultraTree1_AfterActivate", gtree, new Infragistics.Win.UltraWinTree.NodeEventArgs(gtree.GetNodeByKey("chdTankCap0")));
+        // The VCG panel painted the tank: its origin and scale are set only by its paint handler.
+        Assert.False(((Panel)F(g, "pnlOver")).Visible);
+        Assert.True((float)F(g, "originY2Point") > 0 && (float)F(g, "variableY2Gap") > 0);
+        Assert.Equal(3f, (float)F(g, "maxY2"));
+        g.Close();
+    }
+
+    [Fact]
+    public void SideViewOpensOnFullHoldRowsAndKeepsRowWithFewestBlankTiers()
+    {
+        NewVessel("SIDA");
+        Open("SIDA");       // each bay with its own cells
+        Program.frmvessel = new frmVessel { MdiParent = Program.frm };
+        Program.frmvessel.Show();
+        picBay bay = Program.frmvessel.bayView[0];
+        Program.cellmode = Program.cellmodeConst.All;      // the bay editor's Draw All: every hold row full
+        for (int b = 0; b < 6; b++)
+            for (int c = 0; c < 4; c++) bay.bayHDrawCell(b, c / 2, c % 2);
+        bay.bayHEraseCell(0, 1, 0);                         // bay 01: hold row 1 has one blank tier
+        var f = new frmSide { MdiParent = Program.frm };
+        f.Show();
+        var hold = (CellInfo[,])F(f, "sideHTierInfo");
+        Assert.Equal("X", hold[0, 0].sSlot);        // bay 01 shows its hold row 1
+        f.Close();
+    }
 }
