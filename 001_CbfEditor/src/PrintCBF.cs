@@ -346,6 +346,59 @@ namespace CbfEditor
             g.DrawString(strHeader1, defFont, Brushes.Black, (m_bound.Width-g.MeasureString(strHeader1, defFont).Width)/2, posY);
             posY += (int)g.MeasureString("LINE", defFont).Height + vspace;
             g.DrawString(strLine2, defFont, Brushes.Black, posX, posY);
+            posY += (int)g.MeasureString("LINE", defFont).Height + vspace;
+
+            // The table: one block per sum array, each with its labels and its TOTAL line.
+            PrintTable(g, ref posY, vspace, strLine2, SumPod, new string[] { "20", "40", "43-HC" }, new string[] { "F QTY", "F WGT", "E QTY", "E WGT" });
+            string[] strWgg = SumWgg.GetLength(3) == 5 ? new string[] { "X", "H", "M", "L", "U" } : new string[] { "H", "M", "L" };
+            PrintTable(g, ref posY, vspace, strLine2, SumWgg, new string[] { "20", "40", "43-HC" }, strWgg);
+            PrintTable(g, ref posY, vspace, strLine2, SumTyp, new string[] { "RF", "FR", "PF", "OP", "OS", "TK", "45" }, new string[] { "20", "40" });
+        }
+
+        /// <summary>
+        /// Draws a line of group labels, a line of column labels, one line for each OPR/POD key of the
+        /// page's port, a TOTAL line and a rule. Column c is group c / strCol.Length of Sum; in SumPod
+        /// it is F/E c % 4 / 2 and QTY/WGT c % 2, and a weight (kept times 100) is printed in tons.
+        /// </summary>
+        private void PrintTable(Graphics g, ref int posY, int vspace, string strLine2, Array Sum, string[] strGrp, string[] strCol)
+        {
+            int iCol = strGrp.Length * strCol.Length;
+            int colW = m_bound.Width / (iCol + 2);
+            int[] total = new int[iCol];
+            // k is -2 for the group labels, -1 for the column labels and alOprPod.Count for TOTAL.
+            for (int k = -2; k <= alOprPod.Count; k++)
+            {
+                string[] strCell = new string[iCol + 2];
+                if (k == -2) { strCell[0] = "OPR"; strCell[1] = "POD"; }
+                if (k == alOprPod.Count) strCell[0] = "TOTAL";
+                if (k > -1 && k < alOprPod.Count)
+                {
+                    if (!alOprPod[k].ToString().StartsWith(alPort[intPage].ToString())) continue;
+                    foreach (Hashtable alItem in Program.gGeneral.alGen)
+                        if (alItem["PORT"].ToString() + alItem["OPR"].ToString() + alItem["POD"].ToString() == alOprPod[k].ToString())
+                        {
+                            strCell[0] = alItem["OPR"].ToString();
+                            strCell[1] = alItem["POD"].ToString();
+                        }
+                }
+                for (int c = 0; c < iCol; c++)
+                {
+                    int v;
+                    if (k == -2) strCell[c + 2] = c % strCol.Length == 0 ? strGrp[c / strCol.Length] : "";
+                    if (k == -1) strCell[c + 2] = strCol[c % strCol.Length];
+                    if (k < 0) continue;
+                    if (k == alOprPod.Count) v = total[c];
+                    else if (Sum.Rank == 5) v = (int)Sum.GetValue(intPage, k, c / 4, c % 4 / 2, c % 2);
+                    else v = (int)Sum.GetValue(intPage, k, c / strCol.Length, c % strCol.Length);
+                    if (k < alOprPod.Count) total[c] += v;
+                    strCell[c + 2] = Sum.Rank == 5 && c % 2 == 1 ? (v / 100.0).ToString("0.00") : v.ToString();
+                }
+                for (int c = 0; c < iCol + 2; c++)
+                    g.DrawString(strCell[c], defFont, Brushes.Black, c * colW, posY);
+                posY += (int)g.MeasureString("LINE", defFont).Height + vspace;
+            }
+            g.DrawString(strLine2, defFont, Brushes.Black, 0, posY);
+            posY += (int)g.MeasureString("LINE", defFont).Height + vspace;
         }
     }
 }
