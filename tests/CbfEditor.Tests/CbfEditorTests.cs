@@ -1,9 +1,12 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using CbfEditor;
@@ -152,5 +155,53 @@ public class CbfEditorTests
         Assert.Equal(3, (int)Get(print, "intPage"));
         print.PrintFile(false, true);
         Assert.Equal(1, (int)Get(print, "intPage"));
+    }
+
+    static int[] Pixels(Bitmap b)
+    {
+        BitmapData d = b.LockBits(new Rectangle(Point.Empty, b.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+        int[] p = new int[b.Width * b.Height];
+        Marshal.Copy(d.Scan0, p, 0, p.Length);
+        b.UnlockBits(d);
+        return p;
+    }
+
+    // The places, top to bottom, where text stands on the page as PrintCBF draws it (Tahoma 10 at a
+    // whole pixel) with nothing else in its measured box widened by 4 pixels each side.
+    static List<Point> At(Bitmap page, string text)
+    {
+        Font font = new Font("Tahoma", 10f);
+        Size s = Size.Ceiling(Graphics.FromImage(page).MeasureString(text, font)) + new Size(8, 0);
+        Bitmap t = new Bitmap(s.Width, s.Height);
+        Graphics.FromImage(t).DrawString(text, font, Brushes.Black, 4, 0);
+        int[] P = Pixels(page), T = Pixels(t);
+        int[] order = Enumerable.Range(0, T.Length).OrderBy(i => T[i] == 0).ToArray();  // ink first
+        var found = new List<Point>();
+        for (int y = 0; y + s.Height <= page.Height; y++)
+            for (int x = 0; x + s.Width <= page.Width + 4; x++)  // text at x, its box from x - 4 (off the page is blank)
+                if (order.All(i => (x - 4 + i % s.Width < 0 ? 0 : P[(y + i / s.Width) * page.Width + x - 4 + i % s.Width]) == T[i])) found.Add(new Point(x, y));
+        return found;
+    }
+
+    [Fact]
+    public void PrintsTheBookingTableOfThePortPage()
+    {
+        new FileReadWrite().FileRead(SelectVessel());
+        Program.gGeneral.alGen.Add(new Hashtable((Hashtable)Program.gGeneral.alGen[0]) { ["OPR"] = "MSC", ["POD"] = "SHA" });
+        PrintCBF print = new PrintCBF();
+        print.GetType().GetMethod("getSummary", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(print, null);
+        // page PUS: HMM RTM GP20 H 10 x 200 t; MSC SHA GP20 H 10 x 200 t and RF40 M 2 x 280 t
+        using (Bitmap page = new Bitmap(827, 1169))
+        {
+            print.GetType().GetMethod("PaintDocument", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(print, new object[] { Graphics.FromImage(page) });
+            List<Point> msc = At(page, "MSC"), total = At(page, "TOTAL"), two = At(page, "2"), wgt = At(page, "F WGT");
+            Assert.Equal(new[] { new Point(wgt[1].X, msc[0].Y), new Point(wgt[1].X, total[0].Y) }, At(page, "280.00"));
+            Assert.Equal(new[] { new Point(wgt[0].X, total[0].Y) }, At(page, "400.00"));
+            Assert.Equal(3, At(page, "HMM").Count);  // once a block: SHA's HMM RTM is not on this page
+            // the 2 of MSC SHA and of TOTAL: in 40 F QTY, in weight group 40 M, in RF 40
+            Assert.Equal(new[] { msc[0].Y, total[0].Y, msc[1].Y, total[1].Y, msc[2].Y, total[2].Y }, two.Select(p => p.Y));
+            Assert.Equal(new[] { At(page, "F QTY")[1].X, At(page, "M")[1].X, At(page, "40")[2].X }, new[] { two[0].X, two[2].X, two[4].X });
+            Assert.Equal(two[0].X, two[1].X);
+        }
     }
 }
