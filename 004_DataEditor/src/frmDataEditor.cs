@@ -117,6 +117,7 @@ namespace DataEditor
         {
             // The file tab carries the caption the opener set before Show, as Save names it.
             DataEditorFunction.AddToolbarMenu(this.MdiParent, this.Text);
+            spdSpread.ContextMenuStrip = ((frmMain)this.MdiParent).contextMenuStrip1;
         }
 
         private void frmDataEditor_Activated(object sender, EventArgs e)

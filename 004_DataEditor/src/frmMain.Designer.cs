@@ -724,18 +724,21 @@ namespace DataEditor
             this.cutToolStripMenuItem.Name = "cutToolStripMenuItem";
             this.cutToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.cutToolStripMenuItem.Text = "Cut";
+            this.cutToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // copyToolStripMenuItem
             // 
             this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
             this.copyToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.copyToolStripMenuItem.Text = "Copy";
+            this.copyToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // pasteToolStripMenuItem
             // 
             this.pasteToolStripMenuItem.Name = "pasteToolStripMenuItem";
             this.pasteToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.pasteToolStripMenuItem.Text = "Paste";
+            this.pasteToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // toolStripSeparator1
             // 
@@ -747,18 +750,21 @@ namespace DataEditor
             this.cutContainerToolStripMenuItem.Name = "cutContainerToolStripMenuItem";
             this.cutContainerToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.cutContainerToolStripMenuItem.Text = "Cut Container";
+            this.cutContainerToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // copyContainerToolStripMenuItem
             // 
             this.copyContainerToolStripMenuItem.Name = "copyContainerToolStripMenuItem";
             this.copyContainerToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.copyContainerToolStripMenuItem.Text = "Copy Container";
+            this.copyContainerToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // pasteContainerToolStripMenuItem
             // 
             this.pasteContainerToolStripMenuItem.Name = "pasteContainerToolStripMenuItem";
             this.pasteContainerToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.pasteContainerToolStripMenuItem.Text = "Paste Container";
+            this.pasteContainerToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // toolStripSeparator2
             // 
@@ -770,24 +776,28 @@ namespace DataEditor
             this.insertRowsToolStripMenuItem.Name = "insertRowsToolStripMenuItem";
             this.insertRowsToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.insertRowsToolStripMenuItem.Text = "Insert Rows";
+            this.insertRowsToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // deleteRowsToolStripMenuItem
             // 
             this.deleteRowsToolStripMenuItem.Name = "deleteRowsToolStripMenuItem";
             this.deleteRowsToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.deleteRowsToolStripMenuItem.Text = "Delete Rows";
+            this.deleteRowsToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // removeIMDGToolStripMenuItem
             // 
             this.removeIMDGToolStripMenuItem.Name = "removeIMDGToolStripMenuItem";
             this.removeIMDGToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.removeIMDGToolStripMenuItem.Text = "Remove IMDG";
+            this.removeIMDGToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // stowagePlanSummaryToolStripMenuItem
             // 
             this.stowagePlanSummaryToolStripMenuItem.Name = "stowagePlanSummaryToolStripMenuItem";
             this.stowagePlanSummaryToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.stowagePlanSummaryToolStripMenuItem.Text = "Stowage Plan Summary";
+            this.stowagePlanSummaryToolStripMenuItem.Click += new System.EventHandler(this.contextMenuStrip1_ItemClick);
             // 
             // ultraStatusBar1
             // 
@@ -881,7 +891,7 @@ namespace DataEditor
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmMain_Toolbars_Dock_Area_Right;
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmMain_Toolbars_Dock_Area_Top;
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmMain_Toolbars_Dock_Area_Bottom;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        public System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem cutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;

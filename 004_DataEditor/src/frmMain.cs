@@ -618,7 +618,21 @@ namespace DataEditor
                 case "Classify BayPlan Button":
                     ClassifyBayplan();
                     break;
+
+                //Grid menu
+                case "Stowage Plan Summary":
+                    new frmCargoSummary(Program.spdActiveSpread.ActiveSheet).Show(this);
+                    break;
             }
+        }
+
+        /// <summary>
+        /// The grid's menu: each item's text is the key of its toolbar twin, so it takes the same
+        /// USB check and dispatch.
+        /// </summary>
+        private void contextMenuStrip1_ItemClick(object sender, EventArgs e)
+        {
+            ultraToolbarsManager1_ToolClick(sender, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(new Infragistics.Win.UltraWinToolbars.ButtonTool(((ToolStripItem)sender).Text), null));
         }
 
         private void NewData()

@@ -424,7 +424,7 @@ namespace DataEditor.Classes
 
 
         /// <summary>
-        /// checks that the string is not empty and holds digits only
+        /// checks that the string is not empty and holds digits and decimal separators only
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
@@ -441,7 +441,7 @@ namespace DataEditor.Classes
 
             foreach (char ch in sArray)
             {
-                if (!char.IsDigit(ch))
+                if (!char.IsDigit(ch) && ch != System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator[0])
                 {
                     return false;
                 }
