@@ -39,7 +39,8 @@ public class PrintEdiTests
         ok.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms)
-                if (f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("MessageBox"))
+                if (f is PrintPreviewDialog) { ((PrintPreviewDialog)f).PrintPreviewControl.Refresh(); f.Close(); return; }
+                else if (f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("MessageBox"))
                 {
                     foreach (Control c in f.Controls)
                         if (c is Button && c.Text.Replace("&", "") == "OK") { ((Button)c).PerformClick(); return; }
@@ -54,31 +55,63 @@ public class PrintEdiTests
     static string Units(List<Cntr> cn) =>
         string.Join(";", cn.Where(c => c.Cno != "").OrderBy(c => c.Cno).Select(c => c.Bay + c.Row + c.Tier + c.Cno + c.Opr + c.POL + c.POD + c.Type + c.Size + c.Wgt + c.FullEmpty + c.Temperature));
 
-    [Fact]
-    public void StabilitySummaryPrintsItsPagesOnThePdfPrinter()
+    // The PDF of the given number of pages the cups-pdf printer wrote after start.
+    static string Pdf(DateTime start, int pages)
     {
-        Load();
         string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
         Directory.CreateDirectory(dir);
-        DateTime start = DateTime.Now.AddSeconds(-1);
-        // the prtStabilitySummary key, then Print and OK in the printer dialog
-        Program.gFrmSFBM = new frmSFBM();
-        Program.gFrmTM = new frmTM();
-        frmPrint f = new frmPrint();
-        Program.printDialog.PrinterSettings.PrinterName = "PDF";
-        Timer ok = Answer();
-        Call(f, "btnPrint_Click_1", f, EventArgs.Empty);
-        ok.Stop();
-        Program.gFrmSFBM = null; Program.gFrmTM = null;   // never shown: no later refresh may reach them
-        // summary (4 pages), GZ, wind, SF/BM and torsion, one page each
         string pdf = null;
         for (int i = 0; i < 60 && pdf == null; i++)
         {
             System.Threading.Thread.Sleep(500);
             pdf = Directory.GetFiles(dir, "*.pdf").Where(p => File.GetLastWriteTime(p) > start)
-                .FirstOrDefault(p => Regex.Matches(File.ReadAllText(p), @"/Type\s*/Page[^s]").Count == 8);
+                .FirstOrDefault(p => Regex.Matches(File.ReadAllText(p), @"/Type\s*/Page[^s]").Count == pages);
         }
-        Assert.NotNull(pdf);
+        return pdf;
+    }
+
+    [Fact]
+    public void StabilitySummaryPrintsItsPagesOnThePdfPrinter()
+    {
+        Load();
+        DateTime start = DateTime.Now.AddSeconds(-1);
+        // the prtStabilitySummary key, Preview (closed), then Print and OK in the printer dialog
+        Program.gFrmSFBM = new frmSFBM();
+        Program.gFrmTM = new frmTM();
+        frmPrint f = new frmPrint();
+        Program.printDialog.PrinterSettings.PrinterName = "PDF";
+        Timer ok = Answer();
+        Call(f, "btnPreView_Click_1", f, EventArgs.Empty);
+        Call(f, "btnPrint_Click_1", f, EventArgs.Empty);
+        ok.Stop();
+        Program.gFrmSFBM = null; Program.gFrmTM = null;   // never shown: no later refresh may reach them
+        // summary (4 pages), GZ, wind, SF/BM and torsion, one page each
+        Assert.NotNull(Pdf(start, 8));
+    }
+
+    [Fact]
+    public void LongHatchArrangementPrintsItsPageOnThePdfPrinter()
+    {
+        Load();
+        DateTime start = DateTime.Now.AddSeconds(-1);
+        // the prtLongHatch key in the shown main window, the PDF printer and OK: the arrangement
+        // opens maximised in it and is drawn
+        Timer ok = Answer();
+        Program.gFrmMain.Show();
+        frmPrintLonghatchArrangement f = new frmPrintLonghatchArrangement();
+        f.Controls.OfType<ComboBox>().Single().SelectedItem = "PDF";
+        f.Shown += delegate { f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick(); };
+        f.ShowDialog(Program.gFrmMain);
+        ok.Stop();
+        // the main window goes on with the maximised arrangement open: its paints come to an end
+        // (an endless repaint is stopped by restoring the window, to fail instead of hang)
+        Form lh = Application.OpenForms.OfType<frmLongHatchArrangement>().Single();
+        int paints = 0;
+        lh.Paint += delegate { if (++paints == 20) lh.WindowState = FormWindowState.Normal; };
+        Application.DoEvents();
+        lh.Close();
+        Assert.InRange(paints, 1, 19);
+        Assert.NotNull(Pdf(start, 1));
     }
 
     [Fact]

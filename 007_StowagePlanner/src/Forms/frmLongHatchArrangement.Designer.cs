@@ -57,9 +57,6 @@ namespace StowagePlanner.Forms
             // 
             // pnlBack
             // 
-            this.pnlBack.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
             this.pnlBack.BackColor = System.Drawing.Color.Transparent;
             this.pnlBack.Controls.Add(this.picRight);
             this.pnlBack.Controls.Add(this.picCenter);

@@ -51,14 +51,15 @@ namespace StowagePlanner.Forms
 
         private void frmLongHatchArrangement_Load(object sender, EventArgs e)
         {
+            setInit();
             cbxSize.SelectedIndex = 0;
             Program.gFrmLongHatchArrangement = this;
         }
 
         /// <summary>
         /// Reads the ship dimensions from the global settings and fixes the drawing origins, then
-        /// sizes the panels. It is called on every paint of both panels, so it always reflects the
-        /// current zoom and ship data.
+        /// sizes the panels. It is called once, when the form loads; a zoom change sizes them again
+        /// (setImage). The paints only draw.
         /// </summary>
         private void setInit()
         {
@@ -165,10 +166,6 @@ namespace StowagePlanner.Forms
 
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
             g.TextContrast = 0;    
-
-            // setInit must run before drawing, because every X in drawSideView depends on the
-            // widths and positions it sets.
-            setInit();
 
             drawSideView(g);
 
@@ -808,8 +805,6 @@ namespace StowagePlanner.Forms
 
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
             g.TextContrast = 0;
-
-            setInit();
 
             if (isRefresh) getSummary();
 
@@ -1722,6 +1717,7 @@ namespace StowagePlanner.Forms
             if (int.TryParse(cbxSize.Text, out iSize))
             {
                 iRate = float.Parse(cbxSize.Text) / 100f;
+                setImage();
                 setRefresh(false);
             }
             else
@@ -1742,6 +1738,7 @@ namespace StowagePlanner.Forms
             if (int.TryParse(cbxSize.Text, out iSize))
             {
                 iRate = float.Parse(cbxSize.Text) / 100f;
+                setImage();
                 setRefresh(false);
             }
             else

@@ -135,6 +135,7 @@ namespace StowagePlanner.Forms
 
                pr.PrinterSettings.PrinterName = Program.printDialog.PrinterSettings.PrinterName;
 
+               pr.BeginPrint += new PrintEventHandler(BeginPrintEvent);
                pr.PrintPage += new PrintPageEventHandler(PrintPageEvent);
 
                // Page settings chosen in Page Setting are reused for preview and print. Without
@@ -184,6 +185,7 @@ namespace StowagePlanner.Forms
                PrintDocument pr = new PrintDocument();
 
                pr.PrinterSettings.PrinterName = Program.printDialog.PrinterSettings.PrinterName;
+               pr.BeginPrint += new PrintEventHandler(BeginPrintEvent);
                pr.PrintPage += new PrintPageEventHandler(PrintPageEvent);
 
                if (storedPageSettings != null)

@@ -341,6 +341,14 @@ namespace StowagePlanner.Forms
                 pea.HasMorePages = false;
         }
 
+        /// <summary>
+        /// Every print or preview starts again at the first page of the first section.
+        /// </summary>
+        protected void BeginPrintEvent(object obj, PrintEventArgs pea)
+        {
+            this.sumPage = this.gzPage = this.windPage = this.sfbmPage = this.tmPage = this.Page = this.currentPage = 0;
+        }
+
         protected void PrintPageEvent(object obj, PrintPageEventArgs pea)
         {
             Graphics g = pea.Graphics;
@@ -351,8 +359,8 @@ namespace StowagePlanner.Forms
 
         private void Pagenum(Graphics g, PrintPageEventArgs pea)
         {
-            // Page counts pages printed across all sections. currentPage is reset when a job ends,
-            // but Page is not.
+            // Page counts pages printed across all sections; BeginPrintEvent sets it to 0 when a
+            // job starts.
             string s = "Page : " + Page.ToString();
             SizeF sSize = g.MeasureString(s, FontE);
             // The footer rule sits at logical y = 1000, the bottom edge of the printable area. The

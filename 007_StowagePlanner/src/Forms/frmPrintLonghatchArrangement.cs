@@ -31,8 +31,8 @@ namespace StowagePlanner.Forms
             Form frm = Program.CheckLoadForm<frmLongHatchArrangement>();
             frm.WindowState = FormWindowState.Maximized;
             frm.Refresh();
-            bmp = new Bitmap(frm.Width, frm.Height);
-            frm.DrawToBitmap(bmp, new Rectangle(0, 0, frm.Width, frm.Height));
+            bmp = new Bitmap(frm.ClientSize.Width, frm.ClientSize.Height);
+            Draw(frm, Point.Empty);
             PrintDocument pd = new PrintDocument();
             pd.DocumentName = "Long Hatch Arrangement";
             pd.PrinterSettings.PrinterName = cmbPrtName.SelectedItem.ToString();
@@ -41,6 +41,16 @@ namespace StowagePlanner.Forms
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
             pd.Print();
             this.Close();
+        }
+
+        /// <summary>
+        /// Draws the control and, over it, its children from the lowest up, each at its place:
+        /// Mono's DrawToBitmap draws the control alone.
+        /// </summary>
+        private void Draw(Control c, Point at)
+        {
+            c.DrawToBitmap(bmp, new Rectangle(at, c.Size));
+            for (int i = c.Controls.Count - 1; i >= 0; i--) Draw(c.Controls[i], at + (Size)c.Controls[i].Location);
         }
 
         private void pd_PrintPage(object sender, PrintPageEventArgs e)
