@@ -60,7 +60,7 @@ namespace CbfEditor
             pdoc.DefaultPageSettings.Landscape = false;
 
             // Print is called only when not previewing.
-            if (!preView)pdoc.Print();
+            if (!preView)PageImagePrinter.Print(pdoc);
             else new System.Windows.Forms.PrintPreviewDialog() { Document = pdoc }.ShowDialog();
         }
 

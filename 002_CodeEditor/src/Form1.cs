@@ -93,7 +93,7 @@ namespace CodeEditor
             pd.DefaultPageSettings.PrinterSettings.Copies = i;
             // Only one page is ever produced, because the page handler never sets HasMorePages.
             // Every table must fit on that page.
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
 
         private void pd_EndPrint(object sender, PrintEventArgs e)

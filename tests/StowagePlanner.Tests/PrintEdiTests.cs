@@ -12,8 +12,9 @@ using StowagePlanner.Forms;
 using Xunit;
 
 // Issue 15 jobs of the stowage planner behind its USB check: the stability printout on the
-// cups-pdf printer, the BAPLIE and MOVINS exchange and the partner code tables, on the plan of
-// StowagePlannerTests (set up by its static constructor, loaded by its OpenAndLoad).
+// cups-pdf printer (its pages printed as images, issue 18), the BAPLIE and MOVINS exchange and
+// the partner code tables, on the plan of StowagePlannerTests (set up by its static constructor,
+// loaded by its OpenAndLoad).
 public class PrintEdiTests
 {
     static void Load()
@@ -79,6 +80,20 @@ public class PrintEdiTests
                 .FirstOrDefault(p => Regex.Matches(File.ReadAllText(p), @"/Type\s*/Page[^s]").Count == 8);
         }
         Assert.NotNull(pdf);
+        // the pages are images: page 1's text read by OCR (poppler's pdftoppm, Debian's tesseract-ocr)
+        string png = Path.Combine(TestRoot.Root, "summary");
+        Run("pdftoppm", "-r 300 -png -singlefile -f 1 -l 1 \"" + pdf + "\" \"" + png + "\"");
+        Assert.Contains("Displacement 5641.0", Run("tesseract", "\"" + png + ".png\" -"));
+    }
+
+    static string Run(string program, string args)
+    {
+        using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true }))
+        {
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
     }
 
     [Fact]

@@ -679,7 +679,7 @@ namespace StowagePlanner.Forms
             }
             pd.EndPrint += new System.Drawing.Printing.PrintEventHandler(pd_EndPrint);
             pd.DefaultPageSettings.Landscape = false;
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
         private void pd_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {

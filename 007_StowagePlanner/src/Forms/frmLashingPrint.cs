@@ -1334,7 +1334,7 @@ namespace StowagePlanner.Forms
                 DialogResult result = Program.printDialog.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    pd.Print();
+                    PageImagePrinter.Print(pd);
                     // The global reference is cleared before disposing, so other code does not
                     // reach a disposed form.
                     Program.gFrmLashPrint = null;

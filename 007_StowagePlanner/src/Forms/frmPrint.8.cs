@@ -201,7 +201,7 @@ namespace StowagePlanner.Forms
                  // dialog leaves this form open.
                  if(result == DialogResult.OK)
                  {
-                     pr.Print();
+                     PageImagePrinter.Print(pr);
                      this.Dispose ();
                  }
            }

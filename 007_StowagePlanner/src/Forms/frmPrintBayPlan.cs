@@ -635,7 +635,7 @@ namespace StowagePlanner.Forms
             pd.DefaultPageSettings.Landscape = true;
             // The copy count is cast to short, which is the type PrinterSettings.Copies takes.
             pd.DefaultPageSettings.PrinterSettings.Copies = (short)numCopies.Value;
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
 
         private void pd_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)

@@ -39,7 +39,7 @@ namespace StowagePlanner.Forms
             pd.PrinterSettings.Copies = (short)nudCopy.Value;
             pd.DefaultPageSettings.Landscape = true;
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
-            pd.Print();
+            PageImagePrinter.Print(pd);
             this.Close();
         }
 

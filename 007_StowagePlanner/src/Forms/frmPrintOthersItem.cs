@@ -198,7 +198,7 @@ namespace StowagePlanner.Forms
             }
             pd.EndPrint += new PrintEventHandler(this.pd_EndPrint);
             pd.DefaultPageSettings.Landscape = true;
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
 
         private void pd_BeginPrint(object sender, PrintEventArgs e)

@@ -454,7 +454,7 @@ namespace StowagePlanner.Forms
             prnDoc.DefaultPageSettings.PrinterSettings.Copies = (short)iCopy;
 
 
-            prnDoc.Print();
+            PageImagePrinter.Print(prnDoc);
         }
 
         private void pd_BeginPrint(object sender, PrintEventArgs e)

@@ -59,7 +59,7 @@ namespace StowagePlanner.Forms
             pd.DefaultPageSettings.Landscape = true;
             // Print raises BeginPrint, QueryPageSettings, PrintPage and EndPrint in turn before it
             // returns. Landscape must therefore be set before this call.
-            pd.Print();                         // 삱쟕뭊
+            PageImagePrinter.Print(pd);                         // 삱쟕뭊
         }
 
         void pd_BeginPrint(Object sender, PrintEventArgs e)

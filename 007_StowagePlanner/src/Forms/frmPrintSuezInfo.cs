@@ -183,7 +183,7 @@ namespace StowagePlanner.Forms
 
             pd.DefaultPageSettings.Landscape = false;
             pd.DefaultPageSettings.PrinterSettings.Copies = (short)iCopy;
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
 
         private void pd_BeginPrint(object sender, PrintEventArgs e)

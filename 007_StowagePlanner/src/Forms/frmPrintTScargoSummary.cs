@@ -251,7 +251,7 @@ namespace StowagePlanner.Forms
 
             pd.EndPrint += new PrintEventHandler(this.pd_EndPrint);
             pd.DefaultPageSettings.Landscape = true;      //가로 출력.
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
 
         private void pd_BeginPrint(object sender, PrintEventArgs e)

@@ -65,7 +65,7 @@ namespace StowagePlanner.Forms
             pd.PrinterSettings.PrinterName = cmbPrtName.SelectedItem.ToString();
             pd.PrinterSettings.Copies = (short)nudCopy.Value;
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
-            pd.Print();
+            PageImagePrinter.Print(pd);
             this.Close();
         }
 

@@ -105,7 +105,7 @@ namespace StowagePlanner.Print
                 printDoc.DefaultPageSettings.Landscape = bLandscape;
                 printDoc.DefaultPageSettings.PrinterSettings.Copies = iPrintCopy;
 
-                printDoc.Print();
+                PageImagePrinter.Print(printDoc);
             }
          }
 

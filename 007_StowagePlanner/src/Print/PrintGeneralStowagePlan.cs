@@ -101,7 +101,7 @@ namespace StowagePlanner.Print
                 Hashtable ht = (Hashtable)pList[0];
                 // The short cast keeps only the low 16 bits of iCopy.
                 pd.DefaultPageSettings.PrinterSettings.Copies = sCopies;
-                pd.Print();
+                PageImagePrinter.Print(pd);
             }
         }
         #endregion

@@ -44,7 +44,7 @@ namespace StowagePlanner.Print
             pd.DefaultPageSettings.Landscape = true;
             // PrinterSettings.Copies is a short, so iCopy is narrowed.
             pd.DefaultPageSettings.PrinterSettings.Copies = (short)iCopy;
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
 
         void pd_BeginPrint(object sender, PrintEventArgs e)

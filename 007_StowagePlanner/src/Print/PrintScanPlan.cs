@@ -126,7 +126,7 @@ namespace StowagePlanner.Print
             // Landscape is set on the default page settings before Print starts, so every page
             // uses it. pd_QueryPageSettings does not change it.
             pd.DefaultPageSettings.Landscape = bLandscape;
-            pd.Print();
+            PageImagePrinter.Print(pd);
         }
         private void pd_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
