@@ -57,18 +57,18 @@ public class PageImagePrinter : PrintController
         page.SetResolution(Dpi, Dpi);
         g = Graphics.FromImage(page);
         g.Clear(Color.White);
+        // The layout draws in 1/100 inch, as Mono's preview draws it, also where it sets
+        // PageUnit = Pixel: libgdiplus sizes text at 96 dpi in any unit (so printer pixels would
+        // leave text a sixth of its size) and takes Pixel and Display as one unit on a bitmap.
+        g.ScaleTransform(Dpi / 100f, Dpi / 100f);
         return g;
     }
 
     public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
     {
-        // A layout in the default unit drew in 1/100 inch, one pixel each, as Mono's preview
-        // does: its page is the top left part.
-        Bitmap image = g.PageUnit == GraphicsUnit.Pixel ? page : page.Clone(new Rectangle(0, 0, page.Width * 100 / Dpi, page.Height * 100 / Dpi), page.PixelFormat);
         g.Dispose();
         MemoryStream png = new MemoryStream();
-        image.Save(png, ImageFormat.Png);
-        image.Dispose();
+        page.Save(png, ImageFormat.Png);
         page.Dispose();
         pages.Add(png);
     }
