@@ -203,7 +203,7 @@ namespace StowagePlanner.Forms
                  // dialog leaves this form open.
                  if(result == DialogResult.OK)
                  {
-                     pr.Print();
+                     PageImagePrinter.Print(pr);
                      this.Dispose ();
                  }
            }
