@@ -103,7 +103,7 @@ namespace CbfEditor
                 }
                 else
                 {
-                    if (Find.Length > 3?sCode[i].Substring(2) == Find:sCode[i] == Find )
+                    if (Find.Length > 3?(sCode[i] != null && sCode[i].Length > 2 && sCode[i].Substring(2) == Find):sCode[i] == Find )
                     {
                         vreturn = i;
                         break;
