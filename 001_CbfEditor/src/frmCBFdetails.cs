@@ -51,8 +51,9 @@ namespace CbfEditor
 
         private void ultraTabControl1_SelectedTabChanged(object sender, Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventArgs e)
         {
-            // Grid edits reach the lists only through setCBFdata, and this reload replaces the
-            // grids with the lists' contents.
+            // Grid edits reach the lists only through setCBFdata, so they are saved before this
+            // reload replaces the grids with the lists' contents.
+            setCBFdata();
             getCBFdata();
         }
 
