@@ -23,6 +23,7 @@ namespace CodeEditor
         private frmWeightClass g_frmWeightClass = null;
         private frmSetShortcut g_frmSetShortcut = null;
         Rectangle rectPrint = new Rectangle();
+        private PrinterSettings g_PrinterSettings = null;
         /// <summary>
         /// The bare file name shown in the print header and the print prompt. It is set on Open and
         /// Save As, and New does not clear it.
@@ -79,6 +80,8 @@ namespace CodeEditor
 
             PrintDocument pd = new PrintDocument();
             pd.DocumentName = "";
+            if (g_PrinterSettings != null)
+                pd.PrinterSettings = g_PrinterSettings;
 
             pd.BeginPrint += new PrintEventHandler(pd_BeginPrint);
             pd.QueryPageSettings += new QueryPageSettingsEventHandler(this.pd_QueryPageSettings);
@@ -619,7 +622,10 @@ namespace CodeEditor
                 case "Print Setup":
 
                     dlgPrint = new PrintDialog();
-                    dlgPrint.ShowDialog();
+                    if (g_PrinterSettings != null)
+                        dlgPrint.PrinterSettings = g_PrinterSettings;
+                    if (dlgPrint.ShowDialog() == DialogResult.OK)
+                        g_PrinterSettings = dlgPrint.PrinterSettings;
                     break;
 
                 case "Exit":
