@@ -481,6 +481,20 @@ namespace DataConversion
 						}
 					}
 
+					// Non-numeric bays are sized again once every bay's hatch number is known.
+					for (int j = 0; j < Program.gShip.iNoBays; j++)
+					{
+						if (IsNumber(Program.gBay[j].sBayNo))
+							continue;
+						int refBayCount = 0;
+						for (int k = 0; k < Program.gShip.iNoBays; k++)
+						{
+							if (Program.gBay[k].sHatchNo == Program.gBay[j].sHatchNo)
+								refBayCount++;
+						}
+						Program.gBay[j].sSize = (refBayCount == 2) ? "4" : "2";
+					}
+
 					// The hold tier count is the largest count below the split, and the deck tier
 					// count the largest from the split up. Example: tier bounds 2 and 16 with a
 					// split of 9 give 7 hold tiers and 8 deck tiers.
