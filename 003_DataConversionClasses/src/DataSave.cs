@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 
 namespace DataConversion.Classes
 {
@@ -15,6 +17,10 @@ namespace DataConversion.Classes
             int i = 0, j = 0;
             int k = 0;
 
+            CultureInfo prevCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
             using (StreamWriter sw = File.CreateText(fileName))
             {
                 string sLine = "";
@@ -516,6 +522,11 @@ namespace DataConversion.Classes
 
             #endregion
         }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = prevCulture;
+            }
         }
     }
 }
