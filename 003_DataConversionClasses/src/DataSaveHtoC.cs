@@ -15,7 +15,7 @@ namespace DataConversion.Classes
             String strLine = sr.ReadLine();
             string[] strFileds = strLine.Split(',');
 
-            StreamWriter sw = File.CreateText(fileName);
+            StreamWriter sw = new StreamWriter(fileName, false, Encoding.GetEncoding(28591));
             try 
             {
                 Program.gShip=new Ship();
@@ -1082,7 +1082,7 @@ namespace DataConversion.Classes
                          if (i > Program.gBay[j].hTierInf.Length - 1)
                              strFile += "\0"+ "\0";
                          else
-                             strFile += ToHexString2(Program.gBay[j].hTierInf[i].fVcg * 100);
+                             strFile += ToHexString4(Program.gBay[j].hTierInf[i].fVcg * 100);
                      }
 
                      for (int i = 0; i <  20; i++)
@@ -1095,10 +1095,10 @@ namespace DataConversion.Classes
 
                      for (int i = 0; i < 20; i++)
                      {
-                         if (i > Program.gBay[j].hRowInf.Length - 1)
+                         if (i + 1 > Program.gBay[j].hRowInf.Length - 1)
                              strFile += "\0"+ "\0";
                          else
-                             strFile += ToHexString4(Program.gBay[j].hRowInf[i].fTcg * 100);
+                             strFile += ToHexString4(Program.gBay[j].hRowInf[i + 1].fTcg * 100);
                      }
 
                      for (int i = 0; i < 20; i++)
@@ -1112,18 +1112,18 @@ namespace DataConversion.Classes
 
                      for (int i = 0; i < 20; i++)
                      {
-                         if (i > Program.gBay[j].hRowInf.Length - 1)
+                         if (i + 1 > Program.gBay[j].hRowInf.Length - 1)
                              strFile += "\0"+ "\0";
                          else
-                             strFile += ToHexString4(Program.gBay[j].hRowInf[i].fStkWgt);
+                             strFile += ToHexString4(Program.gBay[j].hRowInf[i + 1].fStkWgt);
                      }
 
                      for (int i = 0; i < 20; i++)
                      {
-                         if (i > Program.gBay[j].hRowInf.Length - 1)
+                         if (i + 1 > Program.gBay[j].hRowInf.Length - 1)
                              strFile += "\0"+ "\0";
                          else
-                             strFile += ToHexString4(Program.gBay[j].hRowInf[i].fHclear);
+                             strFile += ToHexString4(Program.gBay[j].hRowInf[i + 1].fHclear);
                      }
 
                      // Writes 21 entries, covering hRowInf[0] through [20]. fCgclear exists for
@@ -1172,9 +1172,8 @@ namespace DataConversion.Classes
                 // The reader is closed only on the success path. If an exception is thrown, only
                 // the writer is disposed.
                 sr.Close();
-                // Writes the layout with the writer's default UTF-8 encoding plus a trailing
-                // newline. Any character above 127 (from the byte casts or from text fields)
-                // becomes more than one byte, and every later offset in the file moves.
+                // Writes the layout with one byte per character, so every offset in the file stays
+                // fixed, plus a trailing newline.
                 sw.WriteLine(strFile);
 
             }
@@ -1206,14 +1205,13 @@ namespace DataConversion.Classes
             }
         }
         /// <summary>
-        /// Writes the four bytes of the float as characters through ASCII decoding. ASCII maps
-        /// every byte above 127 to '?', so any float whose bytes contain such a byte comes out
-        /// altered in the file, for example negative values, whose top byte has the sign bit set.
+        /// Writes the four bytes of the float as characters, one character per byte value, so
+        /// every byte from 0 to 255 is kept as is.
         /// </summary>
         public string ToHexString2(Single nor)
         {
             Byte[] bytesInt=BitConverter.GetBytes(nor);
-            Encoding ascii = System.Text.Encoding.ASCII;
+            Encoding ascii = System.Text.Encoding.GetEncoding(28591);
             return ascii.GetString(bytesInt);
         }
         public char ToHexString3(string nor)
@@ -1225,14 +1223,13 @@ namespace DataConversion.Classes
         }
         /// <summary>
         /// Rounds to the nearest int (Convert.ToInt32 rounds halves to even) and keeps only the low
-        /// two bytes, little-endian, as two characters. Values outside 0..65535 wrap, and bytes
-        /// above 127 become '?' under ASCII decoding. Example: 12.34 * 100 gives 1234, which is
-        /// 0x04D2, written as D2 then 04, and D2 becomes '?'.
+        /// two bytes, little-endian, as two characters. Values outside 0..65535 wrap. Example:
+        /// 12.34 * 100 gives 1234, which is 0x04D2, written as D2 then 04.
         /// </summary>
         public string ToHexString4(float nor)
         {
             Byte[] bytesInt = BitConverter.GetBytes(Convert.ToInt32(nor));
-            Encoding ascii = System.Text.Encoding.ASCII;
+            Encoding ascii = System.Text.Encoding.GetEncoding(28591);
             return ascii.GetString(bytesInt, 0, 2);
         }
     }
