@@ -494,12 +494,9 @@ namespace DataEditor.Classes
             string rtnChar = "";
             if (typ == 1)
             {
-                for (int i = 0; i < leng; i++)
-                {
-                    // ReadChar decodes by the reader's encoding, so one character can consume more
-                    // than one byte when the data is not single-byte text.
-                    rtnChar += br.ReadChar();
-                }
+                // Exactly leng bytes are read and decoded in the system default encoding, so the
+                // stream position always advances by the field width.
+                rtnChar = System.Text.Encoding.Default.GetString(br.ReadBytes(leng));
             }
             else if (typ == 2)
             {
