@@ -1679,6 +1679,15 @@ namespace DataEditor.Forms
             chk68.Checked = Program.bChkCol[68];
             chk69.Checked = Program.bChkCol[69];
             chk70.Checked = Program.bChkCol[70];
+
+            if (Program.sCorF != null)
+            {
+                chkActualTemp.Checked = Program.sCorF != "";
+                if (chkActualTemp.Checked)
+                {
+                    cmbTempUnit.Text = Program.sCorF;
+                }
+            }
         }
 
         private void grpEtc2_Enter(object sender, EventArgs e)
