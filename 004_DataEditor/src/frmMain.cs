@@ -191,7 +191,9 @@ namespace DataEditor
                         // shifts a row still to be visited. For selected rows 5 to 7 it reads and
                         // removes 7, then 6, then 5. g_lstCopyCntr therefore holds the cut
                         // containers in reverse sheet order.
-                        for (int row = sv.GetSelection(0).Row + sv.GetSelection(0).RowCount - 1; row >= sv.GetSelection(0).Row; row--)
+                        int iSelRow = sv.GetSelection(0).Row;
+                        int iSelCount = sv.GetSelection(0).RowCount;
+                        for (int row = iSelRow + iSelCount - 1; row >= iSelRow; row--)
                         {
                             // The container must be built from the row before RemoveRows runs,
                             // because MakeCntrClass reads that row from the sheet.
@@ -210,7 +212,7 @@ namespace DataEditor
                                 cActiveFrm.lstIMDGInfo.RemoveAt(g_lstCopyCntr[g_lstCopyCntr.Count - 1].Index);
                             }
                         }
-                        MessageBox.Show(sv.GetSelection(0).RowCount.ToString() + "Container(s) Cut.");
+                        MessageBox.Show(iSelCount.ToString() + "Container(s) Cut.");
                     }
                 }
             }
@@ -472,7 +474,19 @@ namespace DataEditor
                     SaveAs();
                     break;
                 case "Save All":
-                    SaveAs();
+                    Form activeChild = this.ActiveMdiChild;
+                    foreach (Form child in this.MdiChildren)
+                    {
+                        if (child is frmDataEditor)
+                        {
+                            child.Activate();
+                            Save();
+                        }
+                    }
+                    if (activeChild != null)
+                    {
+                        activeChild.Activate();
+                    }
                     break;
                 case "Restore to Origin":
                     RestoreToOrigin();
