@@ -88,7 +88,10 @@ namespace DataEditor
             for (int i = 0; i < fList.Length; i++)
             {
                 // For example, a file "LANE.ea1" is listed as "EA1".
-                String str = Path.GetExtension(fList[i].ToString()).Substring(1).ToUpper(); 
+                String ext = Path.GetExtension(fList[i].ToString());
+                if (ext.Length < 2)
+                    continue;
+                String str = ext.Substring(1).ToUpper(); 
                 if (!lvRoute.Items.Contains(str))
                 {
                     lvRoute.Items.Add(str);
@@ -113,10 +116,12 @@ namespace DataEditor
         /// <summary>
         /// Saves the selection for the next session and resolves the route code to a full path
         /// under CODE. It then asks for a loading file and opens it in an editor owned by this
-        /// form's owner. Both lists need a selection, since SelectedItem is null otherwise.
+        /// form's owner. Does nothing unless both lists have a selection.
         /// </summary>
         public void Open()
         {
+            if (lvNew.SelectedItem == null || lvRoute.SelectedItem == null)
+                return;
             string selectedVessel = lvNew.SelectedItem.ToString();
             string selectedRoute  = lvRoute.SelectedItem.ToString();
 
@@ -137,7 +142,7 @@ namespace DataEditor
                 // The text between the first and second dot is compared, upper-cased, with the
                 // listed code. If no file matches, selectedRoute stays the bare code.
                 string[] routetemp = fi.Name.Split('.');
-                if ( routetemp[1].ToUpper().Equals(selectedRoute))
+                if (routetemp.Length > 1 && routetemp[1].ToUpper().Equals(selectedRoute))
                 {
                     selectedRoute = codeDir + fi.Name;
                     break;
