@@ -59,7 +59,7 @@ namespace ImdgEditor.Edit
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            if (txtFindWhat.Text == null || cmbField.Text == null)
+            if (txtFindWhat.Text == null || cmbField.Text == null || cmbField.SelectedIndex < 0)
             {
                 MessageBox.Show("Not Exist Input Data");
                 return;
