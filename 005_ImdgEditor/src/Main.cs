@@ -854,9 +854,14 @@ namespace ImdgEditor
 		}
 		private void NextButton( )
 		{
-			// Throws on an empty or non-numeric box. The numeric comparison stops Next at the last
+			// Does nothing on an empty or non-numeric box. The numeric comparison stops Next at the last
 			// entry, so the +1 index stays in range.
-			int iCurunno=Convert.ToInt16(txtUNNO.Text);
+			short sCurunno;
+			if(!Int16.TryParse(txtUNNO.Text, out sCurunno))
+			{
+				return;
+			}
+			int iCurunno=sCurunno;
 			int iLastunno=Convert.ToInt16(Program.cIMDGClass[(Program.cIMDGClass.Length-1)].sUNNO);
 			if(iCurunno<iLastunno)
 			{
@@ -867,7 +872,12 @@ namespace ImdgEditor
 		{
 			// Mirrors NextButton. The comparison with the first entry keeps the -1 index from
 			// going below zero.
-			int iCurunno=Convert.ToInt16(txtUNNO.Text);
+			short sCurunno;
+			if(!Int16.TryParse(txtUNNO.Text, out sCurunno))
+			{
+				return;
+			}
+			int iCurunno=sCurunno;
 			int iFirstunno=Convert.ToInt16(Program.cIMDGClass[0].sUNNO);
 			if(iCurunno>iFirstunno)
 			{
