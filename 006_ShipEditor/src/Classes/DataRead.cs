@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace ShipEditor.Classes
@@ -46,6 +48,8 @@ namespace ShipEditor.Classes
         /// </summary>
         public void readGeneral(string fileName)
         {
+            CultureInfo prevCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             try
             {
                 using (StreamReader scrFile = new StreamReader(fileName))
@@ -84,8 +88,8 @@ namespace ShipEditor.Classes
                         
                         Program.gShip.iBgHatch = Convert.ToInt32(str.Split(',')[n++]);
 
-                        // float.Parse and Convert.ToInt32 use the current culture, so decimal
-                        // separators in the file must match the machine's regional settings.
+                        // float.Parse and Convert.ToInt32 use the invariant culture set above, so
+                        // decimal separators in the file are read as points.
                         Program.gShip.fBgRefPos = float.Parse(str.Split(',')[n++]);
 
                         Program.gShip.fStemclr = float.Parse(str.Split(',')[n++]);
@@ -902,6 +906,10 @@ namespace ShipEditor.Classes
                 // Only the message is written. The error is not rethrown and no status is
                 // returned, so callers cannot tell that the load failed.
                 Console.WriteLine(ex.Message);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = prevCulture;
             }
         }
     }
