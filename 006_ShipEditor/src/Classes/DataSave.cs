@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
+using System.Threading;
 
     namespace ShipEditor.Classes
 {
@@ -15,6 +17,12 @@ using System.IO;
         {
             // File.CreateText overwrites any existing file, and the using block flushes and closes
             // it even if a write throws partway, leaving a truncated file.
+            // Numbers are written with the invariant culture so the decimal separator never
+            // collides with the comma used between fields.
+            CultureInfo savedCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
             using (StreamWriter outfile = File.CreateText(fileName))
             {
                 string outstr;
@@ -641,6 +649,11 @@ using System.IO;
                         outfile.WriteLine(outstr);
                     }
                 }
+            }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = savedCulture;
             }
         }
     }
