@@ -195,6 +195,7 @@ namespace ShipEditor
 					arrtempBlkhd.Add(Program.gBlkHead[iLoopI]);
 				}
 
+				preRNo = Math.Max(0, Math.Min(preRNo, arrtempBlkhd.Count));
 				arrtempBlkhd.Insert(preRNo, new BlkHeadInfo());
 
 				Program.gShip.iNoBlkHead = Program.gShip.iNoBlkHead + 1;
@@ -214,11 +215,11 @@ namespace ShipEditor
 			ArrayList  arrtempBlkhd = new ArrayList();
 			arrtempBlkhd.Clear();
 
-			// When preRNo points one past the last row, step back to the last row. On an empty
-			// table preRNo becomes -1 and the guard below skips the delete.
-			if(preRNo == this.fpsBlkTab.Sheets[0].Rows.Count)
+			// When preRNo points at or past the end of the table, step back to the last row. On an
+			// empty table preRNo becomes -1 and the guard below skips the delete.
+			if(preRNo >= this.fpsBlkTab.Sheets[0].Rows.Count)
 			{
-				preRNo--;
+				preRNo = this.fpsBlkTab.Sheets[0].Rows.Count - 1;
 			}
 
 			if(preRNo > -1 && this.fpsBlkTab.Sheets[0].Rows.Count > -1)
@@ -496,13 +497,17 @@ namespace ShipEditor
 			form.AcceptButton = btnOK;
 			form.CancelButton = btnCancel;
 						
-			// The fields are parsed even after Cancel. Text that is not a number throws
-			// FormatException before the result is returned. The caller uses the values only on
+			// The fields are parsed even after Cancel. Text that is not a number is read as 0 and
+			// the result becomes Cancel. The caller uses the values only on
 			// OK.
 			DialogResult dialogResult = form.ShowDialog();
-			valStart = float.Parse(textStart.Text);
-			valEnd = float.Parse(textEnd.Text);
-			valInterval = float.Parse(textInterval.Text);
+			bool bValid = float.TryParse(textStart.Text, out valStart)
+				& float.TryParse(textEnd.Text, out valEnd)
+				& float.TryParse(textInterval.Text, out valInterval);
+			if(!bValid)
+			{
+				dialogResult = DialogResult.Cancel;
+			}
 
 			return dialogResult;
 		}
