@@ -58,6 +58,11 @@ namespace ShipEditor
 
         public void CopyNew()
         {
+            if (this.lvCopy.FocusedItem == null)
+            {
+                this.sOpenCopy = "No";
+                return;
+            }
             // A fresh Ship replaces the global before the source file is read.
             Program.gShip = new ShipEditor.Classes.Ship();
             this.sCopyVCode = this.txtsVCodeCopy.Text;
@@ -264,7 +269,7 @@ namespace ShipEditor
         {
             // A double-click copies the focused vessel directly when the code has four characters
             // and the name is not empty.
-            if ((this.txtsVCodeCopy.Text.Length == 4) && (this.txtsVNameCopy.Text.Length != 0))
+            if ((this.txtsVCodeCopy.Text.Length == 4) && (this.txtsVNameCopy.Text.Length != 0) && (this.RepeatCode != 0))
             {
                 this.CopyNew();
                 base.Dispose();
@@ -281,6 +286,7 @@ namespace ShipEditor
             // file names is ordinal and case-sensitive.
             if (this.txtsVCodeCopy.Text.Length == 4)
             {
+                this.RepeatCode = 1;
                 for (int i = 0; i < this.iCountofLV; i++)
                 {
                     if (this.txtsVCodeCopy.Text != this.alfName[i].ToString())
@@ -294,6 +300,7 @@ namespace ShipEditor
                         // Jumping past the end stops the loop at the first match. Without this,
                         // later non-matching names would enable the button again.
                         i = this.iCountofLV;
+                        this.RepeatCode = 0;
                         this.btnCopyNew.Enabled = false;
                     }
                 }
