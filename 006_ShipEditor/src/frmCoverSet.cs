@@ -487,7 +487,7 @@ namespace ShipEditor
 
         private void fpSpread1_CellClick(object sender, FarPoint.Win.Spread.CellClickEventArgs e)
         {
-            // Kept for deleteData and EditModeOff, which act on the last clicked row.
+            // Kept for deleteData, which acts on the last clicked row.
             currentRow = e.Row;
             currentCol = e.Column;     
         }
@@ -570,8 +570,8 @@ namespace ShipEditor
             }
             if (checkDataRow() && checkDataBay())
             {
-                // Stores the last clicked row, which need not be the row whose edit just ended.
-                setUpdate(currentRow);
+                // Stores the active row, whose edit just ended.
+                setUpdate(fpsCoverSet.ActiveRowIndex);
             }
 
             if (Program.frmHachCvrD != null)
