@@ -39,46 +39,48 @@ namespace ShipEditor
         }
         private void model_DataModelChanged(object sender, SheetDataModelEventArgs e)
         {
-            // Negative row or column indices are skipped, so only single-cell changes reach the
-            // array.
+            // Negative row or column indices are skipped; every cell of the changed block is
+            // written to the array.
             if (e.Row >= 0 && e.Column >= 0)
             {
-                switch (e.Column)
+                for (int row = e.Row; row < e.Row + Math.Max(1, e.RowCount); row++)
+                for (int col = e.Column; col < e.Column + Math.Max(1, e.ColumnCount); col++)
+                switch (col)
                 {
                     case 0:
-                        Program.gDeadWgt[e.Row].sItem = fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text;
+                        Program.gDeadWgt[row].sItem = fpsDeadWeight.Sheets[0].Cells[row, col].Text;
                         break;
                     case 1:
                         // An empty cell is stored as 0. Other text goes through float.Parse with
                         // the current culture, and the number cell type limits what can be typed.
-                        Program.gDeadWgt[e.Row].fWgt =
-                        float.Parse(fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" :
-                            fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text);
+                        Program.gDeadWgt[row].fWgt =
+                        float.Parse(fpsDeadWeight.Sheets[0].Cells[row, col].Text == "" ? "0" :
+                            fpsDeadWeight.Sheets[0].Cells[row, col].Text);
                         break;
                     case 2:
-                        Program.gDeadWgt[e.Row].fLcg =
-                        float.Parse(fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" :
-                            fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text);
+                        Program.gDeadWgt[row].fLcg =
+                        float.Parse(fpsDeadWeight.Sheets[0].Cells[row, col].Text == "" ? "0" :
+                            fpsDeadWeight.Sheets[0].Cells[row, col].Text);
                         break;
                     case 3:
-                        Program.gDeadWgt[e.Row].fVcg =
-                        float.Parse(fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" :
-                            fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text);
+                        Program.gDeadWgt[row].fVcg =
+                        float.Parse(fpsDeadWeight.Sheets[0].Cells[row, col].Text == "" ? "0" :
+                            fpsDeadWeight.Sheets[0].Cells[row, col].Text);
                         break;
                     case 4:
-                        Program.gDeadWgt[e.Row].fTcg =
-                        float.Parse(fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" :
-                            fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text);
+                        Program.gDeadWgt[row].fTcg =
+                        float.Parse(fpsDeadWeight.Sheets[0].Cells[row, col].Text == "" ? "0" :
+                            fpsDeadWeight.Sheets[0].Cells[row, col].Text);
                         break;
                     case 5:
-                        Program.gDeadWgt[e.Row].fAfFrame =
-                        float.Parse(fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" :
-                            fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text);
+                        Program.gDeadWgt[row].fAfFrame =
+                        float.Parse(fpsDeadWeight.Sheets[0].Cells[row, col].Text == "" ? "0" :
+                            fpsDeadWeight.Sheets[0].Cells[row, col].Text);
                         break;
                     case 6:
-                        Program.gDeadWgt[e.Row].fFrFrame =
-                        float.Parse(fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" :
-                            fpsDeadWeight.Sheets[0].Cells[e.Row, e.Column].Text);
+                        Program.gDeadWgt[row].fFrFrame =
+                        float.Parse(fpsDeadWeight.Sheets[0].Cells[row, col].Text == "" ? "0" :
+                            fpsDeadWeight.Sheets[0].Cells[row, col].Text);
                         break;
                 }
             }

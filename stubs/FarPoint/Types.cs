@@ -53,6 +53,8 @@ namespace FarPoint.Win.Spread.Model
     {
         public SheetDataModelEventArgs(int row, int column) { Row = row; Column = column; }
         public int Row { get; } public int Column { get; }
+        // The stand-in raises one change a cell.
+        public int RowCount => 1; public int ColumnCount => 1;
     }
     /// <summary>The sheet's data model: raises Changed whenever a data cell's value changes.</summary>
     public class BaseSheetDataModel : ISheetDataModel
