@@ -238,13 +238,13 @@ namespace ShipEditor
             // Row count includes both ends. Start 100, end 200, step 25 gives 100/25 = 4 steps, so
             // 5 rows. End 210 leaves a remainder, so int(4.4) + 2 = 6 rows. Start equal to end
             // gives a single row.
-            if ((fEnd - fStart) % fInterval == 0)
+            if (((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
             {
-                Program.gShip.iNoFlood = (int)((fEnd - fStart) / fInterval) + 1;
+                Program.gShip.iNoFlood = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
             }
             else
             {
-                Program.gShip.iNoFlood = (int)((fEnd - fStart) / fInterval) + 2;
+                Program.gShip.iNoFlood = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
             }
 
             Program.gFlood = new FloodAngleInfo[Program.gShip.iNoFlood];
@@ -260,6 +260,7 @@ namespace ShipEditor
             Program.gFlood[Program.gShip.iNoFlood - 1].fDisp = fEnd;
 
             frmFloodDisp();
+            preRNo = 0;
         }
 
         /// <summary>
@@ -416,11 +417,15 @@ namespace ShipEditor
             form.AcceptButton = buttonOk;
             form.CancelButton = buttonCancel;
             DialogResult dialogResult = form.ShowDialog();
-            // Values are parsed whichever button closed the dialog. The caller decides by the
-            // returned result whether to use them.
-            valStart = float.Parse(textBox1.Text);
-            valEnd = float.Parse(textBox2.Text);
-            valInterval = float.Parse(textBox3.Text);
+            // Values are parsed only when OK closed the dialog. Unreadable input returns Cancel.
+            if (dialogResult == DialogResult.OK)
+            {
+                if (!float.TryParse(textBox1.Text, out valStart) || !float.TryParse(textBox2.Text, out valEnd) || !float.TryParse(textBox3.Text, out valInterval))
+                {
+                    MessageBox.Show("Please enter numbers only.", floodTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return DialogResult.Cancel;
+                }
+            }
             return dialogResult;
         }
 
