@@ -760,10 +760,14 @@ namespace ShipEditor
             gr.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
             gr.TextContrast = 0;
 
-            gr.DrawString("HATCH " + curHatchNo, new Font("Tahoma", 20, FontStyle.Bold), Brushes.Black, 20, 20);
+            using (Font hatchFont = new Font("Tahoma", 20, FontStyle.Bold))
+            {
+                gr.DrawString("HATCH " + curHatchNo, hatchFont, Brushes.Black, 20, 20);
+            }
             gr.Dispose();
 
             e.Graphics.DrawImageUnscaled(bm, 0, 0);
+            bm.Dispose();
 
         }
 
@@ -831,12 +835,17 @@ namespace ShipEditor
                 string strData = cboSRate.SelectedItem.ToString();
                 string strData2 = cboViewRate.Text;
 
-                if (strData2.Substring(strData2.Length - 1) != "%")
+                if (!strData2.EndsWith("%"))
                 {
                     strData2 += "%";
                 }
 
-                vRate = float.Parse(strData2.Substring(0, strData2.Length - 1)) / 100.0F;
+                float viewValue;
+                if (!float.TryParse(strData2.Substring(0, strData2.Length - 1), out viewValue))
+                {
+                    return;
+                }
+                vRate = viewValue / 100.0F;
                 sRate = float.Parse(strData.Substring(0, strData.Length - 1)) / 100.0F;
 
                 if (bayView != null)
