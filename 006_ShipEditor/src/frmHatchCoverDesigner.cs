@@ -544,10 +544,10 @@ namespace ShipEditor
                 }
                 else if (this.hatchBayCount[j] == 2)
                 {
-                    // With two bays, bay 0 takes the left column and bay 1 the right.
-                    for (int num64 = 0; num64 < 2; num64++)
+                    // With two bays, bay 1 takes the left column and bay 0 the right.
+                    for (int num64 = 1; num64 >= 0; num64--)
                     {
-                        num50 += ((int)this.cvrWidth) * num64;
+                        num50 += ((int)this.cvrWidth) * (1 - num64);
                         for (int num65 = 0; num65 < this.coverinf[j][num64].Length; num65++)
                         {
                             num55 = this.startY + ((int)(num65 * this.cvrHeight));
@@ -2078,9 +2078,9 @@ namespace ShipEditor
                             }
                             else if (this.hatchBayCount[num7] == 2)
                             {
-                                for (num33 = 0; num33 < 2; num33++)
+                                for (num33 = 1; num33 >= 0; num33--)
                                 {
-                                    num15 += ((int)this.cvrWidth) * num33;
+                                    num15 += ((int)this.cvrWidth) * (1 - num33);
                                     for (num34 = 0; num34 < this.coverinf[num7][num33].Length; num34++)
                                     {
                                         num35 = this.startY + ((int)(num34 * this.cvrHeight));
@@ -2274,9 +2274,9 @@ namespace ShipEditor
                         }
                         else if (this.hatchBayCount[num11] == 2)
                         {
-                            for (num38 = 0; num38 < 2; num38++)
+                            for (num38 = 1; num38 >= 0; num38--)
                             {
-                                num19 += ((int)this.cvrWidth) * num38;
+                                num19 += ((int)this.cvrWidth) * (1 - num38);
                                 for (num61 = 0; num61 < this.coverinf[num11][num38].Length; num61++)
                                 {
                                     num67 = this.startY + ((int)(num61 * this.cvrHeight));
@@ -2394,8 +2394,9 @@ namespace ShipEditor
                             num34 = (int)(fRowSt * 4L);
                             num35 = (int)(fRowFn * 4L);
                             // Clears rows fRowSt*4 up to fRowFn*4 (end excluded) in three places.
-                            // In the start hatch it clears bays from the start bay's index on, in
-                            // hatches strictly between it clears every bay, and in the end hatch
+                            // In the start hatch it clears bays from the start bay's index on (up
+                            // to the end bay's index when it is also the end hatch), in
+                            // hatches strictly between it clears every bay, and in a later end hatch
                             // it clears bays up to the end bay's index. Nothing is cleared when
                             // the start hatch index is above the end hatch index.
                             for (num36 = num21; num36 <= num32; num36++)
@@ -2404,11 +2405,11 @@ namespace ShipEditor
                                 {
                                     for (num38 = num34; num38 < num35; num38++)
                                     {
-                                        if (((num37 >= num26) && (num36 == num21)) || ((num36 > num21) && (num36 < num32)))
+                                        if (((num37 >= num26) && (num36 == num21) && ((num36 < num32) || (num37 <= num33))) || ((num36 > num21) && (num36 < num32)))
                                         {
                                             this.defCoverinf[num36][num37][num38] = "O";
                                         }
-                                        else if ((num36 == num32) && (num37 <= num33))
+                                        else if ((num36 == num32) && (num37 <= num33) && (num36 > num21))
                                         {
                                             this.defCoverinf[num36][num37][num38] = "O";
                                         }
@@ -2521,9 +2522,9 @@ namespace ShipEditor
                         }
                         else if (this.hatchBayCount[num17] == 2)
                         {
-                            for (num37 = 0; num37 < 2; num37++)
+                            for (num37 = 1; num37 >= 0; num37--)
                             {
-                                num20 += ((int)this.cvrWidth) * num37;
+                                num20 += ((int)this.cvrWidth) * (1 - num37);
                                 for (num38 = 0; num38 < this.coverinf[num17][num37].Length; num38++)
                                 {
                                     num39 = this.startY + ((int)(num38 * this.cvrHeight));
