@@ -732,6 +732,7 @@ namespace ShipEditor{
 				baTemp[i].hCell=new CellInfo[iNoHRows, iNoHTiers];
 				baTemp[i].hRowInf=new HoldRowInfo[iNoHRows+1];
 				baTemp[i].hTierInf=new TierInfo[iNoHTiers];
+				baTemp[i].hRowInf[iNoHRows]=(HoldRowInfo)hrowinf[iNoHRows].Clone();
 				for(int j=0; j<iNoHRows; j++){
 					baTemp[i].hRowInf[j]=(HoldRowInfo)hrowinf[j].Clone();
 					for(int k=0; k<iNoHTiers; k++){
@@ -779,7 +780,7 @@ namespace ShipEditor{
 		//-------------------------
 		public void deleteBay(){
 			string strTemSelHatchno=fpsHtchBayName_Sheet1.Cells[currentSelection, 0].Text;
-			string strTemSelHoldno=fpsHtchBayName_Sheet1.Cells[currentSelection, 2].Text;
+			string strTemSelHoldno=fpsHtchBayName_Sheet1.Cells[currentSelection, 3].Text;
 			ArrayList alTemSelList=new ArrayList();
 			int iTemSelCount=0;
 			bool boolInn=false;
