@@ -166,13 +166,13 @@ namespace ShipEditor
             // When the interval does not divide the range, one extra row is added for a short
             // final step. Start 2, end 10, step 2 gives 8 % 2 = 0 and 5 rows (2, 4, 6, 8, 10). End
             // 9 gives (int)3.5 + 2 = 5 rows (2, 4, 6, 8, 9). Start equal to end gives one row.
-            if ((fEnd - fStart) % fInterval == 0)
+            if (((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
             {
-                Program.gShip.iNoHydro = (int)((fEnd - fStart) / fInterval) + 1;
+                Program.gShip.iNoHydro = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
             }
             else
             {
-                Program.gShip.iNoHydro = (int)((fEnd - fStart) / fInterval) + 2;
+                Program.gShip.iNoHydro = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
             }
 
             Program.gHydro = new ShipEditor.Classes.HydroInfo[Program.gShip.iNoHydro];
@@ -186,6 +186,8 @@ namespace ShipEditor
             // Sets the last draft to exactly fEnd, so a short final step ends on the requested
             // value instead of at fStart + fInterval * (n - 1).
             Program.gHydro[Program.gShip.iNoHydro - 1].fDraft = fEnd;
+
+            this.preRNo = 0;
 
             frmHydroDisp();
         }
@@ -448,7 +450,8 @@ namespace ShipEditor
             // The last row has no row below it, so it repeats the value just computed for the row
             // above. With a single row the loop never runs and row 0 gets 0. At least one row is
             // needed, since index iRowCnt - 1 is read.
-            Program.gHydro[iRowCnt - 1].fTpc = fTPC;
+            if (iRowCnt > 0)
+                Program.gHydro[iRowCnt - 1].fTpc = fTPC;
         }
 
         /// <summary>
@@ -585,12 +588,16 @@ namespace ShipEditor
             frmHydroInput.AcceptButton = okButton;
             frmHydroInput.CancelButton = cancelButton;
 
-            // The ref values are parsed after the dialog closes, whichever button was pressed, so
-            // callers must check the returned result. Non-numeric text makes float.Parse throw.
+            // The ref values are parsed only when OK is pressed, so callers must check the
+            // returned result. Non-numeric text makes the result Cancel.
             DialogResult result = frmHydroInput.ShowDialog();
-            valStart = float.Parse(textBoxStart.Text);
-            valEnd = float.Parse(textBoxEnd.Text);
-            valInterval = float.Parse(textBoxStep.Text);
+            if (result == DialogResult.OK
+                && !(float.TryParse(textBoxStart.Text, out valStart)
+                     && float.TryParse(textBoxEnd.Text, out valEnd)
+                     && float.TryParse(textBoxStep.Text, out valInterval)))
+            {
+                result = DialogResult.Cancel;
+            }
             
             return result;
         }
