@@ -77,6 +77,10 @@ namespace ShipEditor
 		private void btnInput_Click(object sender, System.EventArgs e)
 		{
 			updateInfo();
+			if(!IsDisposed)
+			{
+				return;
+			}
 			if(strNewMode == "New")
 			{
 				if(Program.frmcvrSet != null)
@@ -403,7 +407,7 @@ namespace ShipEditor
 			// Enter runs the same validation and save as OK.
 			if(e.KeyChar == Convert.ToChar(System.Windows.Forms.Keys.Return))
 			{
-				updateInfo();
+				btnInput_Click(sender, e);
 			}
 		}
 
@@ -439,7 +443,7 @@ namespace ShipEditor
 			}
 			if(e.KeyChar == Convert.ToChar(System.Windows.Forms.Keys.Return))
 			{
-				updateInfo();
+				btnInput_Click(sender, e);
 			}
 		}
 
@@ -451,7 +455,7 @@ namespace ShipEditor
 			}
 			if(e.KeyChar == Convert.ToChar(System.Windows.Forms.Keys.Return))
 			{
-				updateInfo();
+				btnInput_Click(sender, e);
 			}		
 		}
 
@@ -463,7 +467,7 @@ namespace ShipEditor
 			}
 			if(e.KeyChar == Convert.ToChar(System.Windows.Forms.Keys.Return))
 			{
-				updateInfo();
+				btnInput_Click(sender, e);
 			}		
 		}
 
@@ -471,7 +475,7 @@ namespace ShipEditor
 		{
             if (e.KeyChar == Convert.ToChar(System.Windows.Forms.Keys.Return))
             {
-                updateInfo();
+                btnInput_Click(sender, e);
             }		
 		}
 
@@ -479,7 +483,7 @@ namespace ShipEditor
 		{
             if (e.KeyChar == Convert.ToChar(System.Windows.Forms.Keys.Return))
             {
-                updateInfo();
+                btnInput_Click(sender, e);
             }		
 		}
         
