@@ -224,6 +224,10 @@ namespace ShipEditor
                 {
                     arrKn.Add(Program.gKn[R]);
                 }
+                if (preRNo > arrKn.Count)
+                {
+                    preRNo = arrKn.Count;
+                }
                 arrKn.Insert(preRNo, new Classes.KnInfo());
 
                 Program.gShip.iNoKnCurve = Program.gShip.iNoKnCurve + 1;
@@ -247,11 +251,11 @@ namespace ShipEditor
             ArrayList arrKn = new ArrayList();
             arrKn.Clear();
 
-            // This pulls the index back onto the last row when it points one past the end of the
+            // This pulls the index back onto the last row when it points at or past the end of the
             // grid.
-            if (preRNo == fpsKNTab.Sheets[0].RowCount)
+            if (preRNo >= fpsKNTab.Sheets[0].RowCount)
             {
-                preRNo--;
+                preRNo = fpsKNTab.Sheets[0].RowCount - 1;
             }
 
             if (preRNo > -1 && fpsKNTab.Sheets[0].RowCount > -1)
@@ -501,12 +505,16 @@ namespace ShipEditor
             dlg.AcceptButton = cmdOK;
             dlg.CancelButton = cmdCancel;
 
-            // All three fields are parsed whatever button closed the dialog. Non-numeric text
-            // therefore throws even after Cancel.
+            // All three fields are parsed only when the dialog was closed with OK. Text that is
+            // not a number makes the result Cancel.
             DialogResult result = dlg.ShowDialog();
-            valStart = float.Parse(tbStart.Text);
-            valEnd = float.Parse(tbEnd.Text);
-            valInterval = float.Parse(tbInterval.Text);
+            if (result == DialogResult.OK
+                && !(float.TryParse(tbStart.Text, out valStart)
+                     && float.TryParse(tbEnd.Text, out valEnd)
+                     && float.TryParse(tbInterval.Text, out valInterval)))
+            {
+                result = DialogResult.Cancel;
+            }
 
             return result;
         }
@@ -554,11 +562,11 @@ namespace ShipEditor
         private void chkKNData()
         {
             string tmpStr;
-            // Row 0 has no previous row to compare against, so checking starts at row 1.
-            for (int R = 1; R < Program.gShip.iNoKnCurve; R++)
+            // Row 0 has no previous row to compare against, so only its angles are checked.
+            for (int R = 0; R < Program.gShip.iNoKnCurve; R++)
             {
                 tmpStr = "";
-                if (Program.gKn[R].fDisp < Program.gKn[R - 1].fDisp)
+                if (R > 0 && Program.gKn[R].fDisp < Program.gKn[R - 1].fDisp)
                 {
                     tmpStr = "  Disp#";
                 }
