@@ -399,6 +399,7 @@ namespace ShipEditor
 
             dc.Dispose();
             e.Graphics.DrawImageUnscaled(tBitmap, 0, 0);
+            tBitmap.Dispose();
         }
 
         private void frmLCGGraph_Resize(object sender, EventArgs e)
