@@ -171,7 +171,7 @@ namespace ShipEditor
       // A preRNo one past the last row is moved back onto the last row.
       if (this.preRNo == this.fpsLgtWgt.Sheets[0].Rows.Count)
         this.preRNo--;
-      if (this.preRNo > -1 && this.fpsLgtWgt.Sheets[0].Rows.Count > -1)
+      if (this.preRNo > -1 && this.fpsLgtWgt.Sheets[0].Rows.Count > 0)
       {
         for (int i = 0; i < Program.gShip.iNoLgtWgt; i++)
         {
