@@ -88,7 +88,7 @@ namespace ShipEditor
         {
             // This writes to the cell last entered, so it depends on EnterCell having set preRNo
             // and preCNo.
-            Program.gBay[this.preRNo].dRowInf[this.preCNo].fTcg = float.Parse(this.fpsTCGD.Sheets[0].Cells[this.preRNo, this.preCNo].Text);
+            Program.gBay[this.preRNo].dRowInf[this.preCNo].fTcg = float.Parse(this.fpsTCGD.Sheets[0].Cells[this.preRNo, this.preCNo].Text == "" ? "0" : this.fpsTCGD.Sheets[0].Cells[this.preRNo, this.preCNo].Text);
         }
 
         private void frmTCGDDisp()
