@@ -941,6 +941,10 @@ namespace ShipEditor
 			x1 = startX + (a + 10 * l - zeroFrDis) * fCont;
 			float y1 = yValC + 5 + 2;
 			dc.DrawString("(m)", drawFont, Brushes.Black, x1 + 4, y1);
+			if (hatchHeight <= 0)
+			{
+				return;
+			}
 			// Minor ticks every 1 m from zeroPos upward. Each step raises y1 by hatchHeight / 2.5,
 			// and the first position past yValT takes the "(m)" unit instead of a tick.
 			for (int k = 0; ; k++)
