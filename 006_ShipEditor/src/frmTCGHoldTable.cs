@@ -61,7 +61,13 @@ namespace ShipEditor
             if ((e.Row >= 0) && (e.Column >= 0))
             {
                 // Grid column c maps to hRowInf[c + 1]. The grid row index is the gBay index.
-                Program.gBay[e.Row].hRowInf[e.Column + 1].fTcg = float.Parse(fpsTCGH.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsTCGH.Sheets[0].Cells[e.Row, e.Column].Text);
+                for (int iR = e.Row; iR < e.Row + e.RowCount; iR++)
+                {
+                    for (int iC = e.Column; iC < e.Column + e.ColumnCount; iC++)
+                    {
+                        Program.gBay[iR].hRowInf[iC + 1].fTcg = float.Parse(fpsTCGH.Sheets[0].Cells[iR, iC].Text == "" ? "0" : fpsTCGH.Sheets[0].Cells[iR, iC].Text);
+                    }
+                }
             }
         }
 
