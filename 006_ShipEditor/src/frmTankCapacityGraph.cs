@@ -371,7 +371,7 @@ namespace ShipEditor
 
             // The caption is read through cNo. ultraTree1_AfterActivate passes cNo as tnkNo, so
             // caption and data come from the same tank.
-            this.graphLabel = Program.gTank[cNo].sTkname.Trim();
+            this.graphLabel = (Program.gTank[cNo].sTkname ?? "").Trim();
 
             this.tempVariable = new System.Collections.ArrayList();
             this.tempVar1 = new System.Collections.ArrayList();
@@ -1435,7 +1435,7 @@ namespace ShipEditor
 
             // The tank name appears only here, in 14-point bold at y 10. graphLabel is set when a
             // tank is chosen and is empty before that.
-            size = dc.MeasureString(Program.gTank[this.cNo].sTkname.Trim(), font, Int32.MaxValue, System.Drawing.StringFormat.GenericTypographic);
+            size = dc.MeasureString(this.graphLabel, font, Int32.MaxValue, System.Drawing.StringFormat.GenericTypographic);
             dc.DrawString(this.graphLabel, new Font(fontFamily, 14.0f, FontStyle.Bold), Brushes.Black, (panel2.Width - size.Width) / 3, 10);
         }
 
