@@ -56,6 +56,12 @@ namespace ShipEditor
 							break;
 						case 7 :
 							Program.gTank[e.Row].iNoTkVol = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
+							Program.gTank[e.Row].fLevel = resizeLevelArr(Program.gTank[e.Row].fLevel, Program.gTank[e.Row].iNoTkVol);
+							Program.gTank[e.Row].fVolume = resizeLevelArr(Program.gTank[e.Row].fVolume, Program.gTank[e.Row].iNoTkVol);
+							Program.gTank[e.Row].fLcg = resizeLevelArr(Program.gTank[e.Row].fLcg, Program.gTank[e.Row].iNoTkVol);
+							Program.gTank[e.Row].fVcg = resizeLevelArr(Program.gTank[e.Row].fVcg, Program.gTank[e.Row].iNoTkVol);
+							Program.gTank[e.Row].fTcg = resizeLevelArr(Program.gTank[e.Row].fTcg, Program.gTank[e.Row].iNoTkVol);
+							Program.gTank[e.Row].fFsm = resizeLevelArr(Program.gTank[e.Row].fFsm, Program.gTank[e.Row].iNoTkVol);
 							break;
 						case 8 :
 							Program.gTank[e.Row].fMidBtm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
@@ -114,6 +120,15 @@ namespace ShipEditor
 					Program.frmtankcapacitygraph.Refresh();
 				}
 			}
+		}
+		private float[] resizeLevelArr(float[] arr, int len)
+		{
+			float[] newArr = new float[Math.Max(len, 0)];
+			if(arr != null)
+			{
+				Array.Copy(arr, newArr, Math.Min(arr.Length, newArr.Length));
+			}
+			return newArr;
 		}
 		private void frmTnkCapDisp()
 		{
@@ -245,13 +260,13 @@ namespace ShipEditor
 		//Tank 개수 변경하기 Level변경 
 		private void clickNewChdTank(float fStart, float fEnd, float fInterval)
 		{
-			if((fEnd-fStart)%fInterval == 0)
+			if(((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
 			{
-				Program.gTank[cNo].iNoTkVol = (int)((fEnd - fStart)/fInterval) + 1;
+				Program.gTank[cNo].iNoTkVol = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
 			}
 			else
 			{
-				Program.gTank[cNo].iNoTkVol = (int)((fEnd - fStart)/fInterval) + 2;
+				Program.gTank[cNo].iNoTkVol = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
 			}
 			Program.gTank[cNo].fLevel = new float[Program.gTank[cNo].iNoTkVol];
 			Program.gTank[cNo].fVolume = new float[Program.gTank[cNo].iNoTkVol];
@@ -622,6 +637,7 @@ namespace ShipEditor
 					}
 					break;
 				case "btnMain" :
+					selTreeKey = "Main";
 					frmTnkCapDisp();
 					utreeTnkCap.ActiveNode = utreeTnkCap.GetNodeByKey("Main");
 					utreeTnkCap.GetNodeByKey("Main").Selected = true;
@@ -701,6 +717,7 @@ namespace ShipEditor
 		private void utreeTnkCap_AfterActivate(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)
 		{
 			selTreeKey = e.TreeNode.Key;
+			preRNo = 0;
 			if(e.TreeNode.Key != "Main")
 			{
 				cNo =  int.Parse(e.TreeNode.Key.Substring(10));
@@ -848,7 +865,10 @@ namespace ShipEditor
 			form.CancelButton = buttonCancel;
 
 			DialogResult dialogResult = form.ShowDialog();
-			valNoTnk = int.Parse(textBox.Text);
+			if(!int.TryParse(textBox.Text, out valNoTnk))
+			{
+				valNoTnk = -1;
+			}
 
 			return dialogResult;
 		}
@@ -1163,18 +1183,18 @@ namespace ShipEditor
 				{
 					for(int i=0; i<Program.gShip.iNoTanks; i++)
 					{
-						Program.gTank[i].tankNo = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 0].Text);
+						Program.gTank[i].tankNo = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 0].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 0].Text);
 						Program.gTank[i].sTkname = this.fpsTnkCapTab.Sheets[0].Cells[i, 1].Text;
 						Program.gTank[i].sTkType = this.fpsTnkCapTab.Sheets[0].Cells[i, 2].Text;
-						Program.gTank[i].fCapacity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 3].Text);
-						Program.gTank[i].fDensity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 4].Text);
-						Program.gTank[i].fAfFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 5].Text);
-						Program.gTank[i].fFrFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 6].Text);
-						Program.gTank[i].iNoTkVol = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 7].Text);
-						Program.gTank[i].fMidBtm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 8].Text);
-						Program.gTank[i].fMidTop = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 9].Text);
-						Program.gTank[i].fMidPrt = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 10].Text);
-						Program.gTank[i].fMidStb = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 11].Text);
+						Program.gTank[i].fCapacity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 3].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 3].Text);
+						Program.gTank[i].fDensity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 4].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 4].Text);
+						Program.gTank[i].fAfFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 5].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 5].Text);
+						Program.gTank[i].fFrFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 6].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 6].Text);
+						Program.gTank[i].iNoTkVol = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 7].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 7].Text);
+						Program.gTank[i].fMidBtm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 8].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 8].Text);
+						Program.gTank[i].fMidTop = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 9].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 9].Text);
+						Program.gTank[i].fMidPrt = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 10].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 10].Text);
+						Program.gTank[i].fMidStb = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 11].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 11].Text);
 					}
 				}
 				else
