@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ShipEditor
@@ -20,7 +21,7 @@ namespace ShipEditor
         {
             // Setting Text raises TextChanged, which writes the value back to the ship. MaxLength
             // 4 does not limit text set here.
-            this.txtfTolcgclr.Text = Program.gShip.fGdTolerance.ToString();
+            this.txtfTolcgclr.Text = Program.gShip.fGdTolerance.ToString(CultureInfo.InvariantCulture);
             this.txtfTolcgclr.BackColor = Color.LightYellow;
         }
 
@@ -31,7 +32,7 @@ namespace ShipEditor
             if (this.txtfTolcgclr.Text != "")
             {
                 float value;
-                if (float.TryParse(this.txtfTolcgclr.Text, out value))
+                if (float.TryParse(this.txtfTolcgclr.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                     Program.gShip.fGdTolerance = value;
             }
             else
