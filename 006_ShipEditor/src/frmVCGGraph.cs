@@ -594,6 +594,7 @@ namespace ShipEditor
             drawAxis(dc);        
             dc.Dispose();                                     
             e.Graphics.DrawImageUnscaled(mapScreen, 0, 0);
+            mapScreen.Dispose();
         }
         
         protected override void Dispose( bool disposing )
