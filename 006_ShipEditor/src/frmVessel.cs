@@ -71,6 +71,7 @@ namespace ShipEditor
                             if (ji + 1 < bayView.Length)
                             {
                                 bayView[ji + 1].bayType = "20";
+                                ji += 2;
                                 break;
                             }
                         }
@@ -112,12 +113,12 @@ namespace ShipEditor
 
         public  void bayViewInitAllBay()
         {
-            string temp  = cboViewRate.SelectedItem.ToString();
+            string temp  = cboViewRate.Text;
             string temp2 = cboSRate.SelectedItem.ToString();
 
             // Strips the trailing percent sign and scales it. "75%" gives 0.75, and "25%" gives
             // 0.25.
-            vRate = int.Parse(temp.Substring(0, temp.Length - 1)) / 100f;
+            vRate = float.Parse(temp.Substring(0, temp.Length - 1)) / 100f;
             sRate = int.Parse(temp2.Substring(0, temp2.Length - 1)) / 100f;
 
             bayView = new picBay[Program.gShip.iNoBays];
@@ -835,7 +836,14 @@ namespace ShipEditor
                     }
                 }
 
-                this.setLocationAllBay();
+                if (bayView != null && Program.viewtypemode == Program.viewtypemodeConst.AllBay)
+                {
+                    this.setLocationAllBay();
+                }
+                if (bayView != null && Program.viewtypemode == Program.viewtypemodeConst.JobBay)
+                {
+                    this.setLocationJobBay();
+                }
             }
             else
             {
