@@ -171,11 +171,11 @@ namespace ShipEditor
                     dTankX = Program.gTank[i].fMidBtm * dWidthRate + this.gapX;
                     dTankY = (Program.gTank[i].fMidStb + Program.gTank[i].fMidTop) / 2 * dHieghtRate
                             + this.gapY + this.vesselHeight / 2
-                            - ((Program.gTank[i].fMidStb - Program.gTank[i].fMidTop) / 2);
+                            - ((Program.gTank[i].fMidStb - Program.gTank[i].fMidTop) / 2 * dHieghtRate);
 
                     // Equals (fMidPrt - fMidBtm) * dWidthRate, since gapX cancels.
                     dTankWidth = Program.gTank[i].fMidPrt * dWidthRate + this.gapX - dTankX;
-                    dTankHeight = Program.gTank[i].fMidStb - Program.gTank[i].fMidTop;
+                    dTankHeight = (Program.gTank[i].fMidStb - Program.gTank[i].fMidTop) * dHieghtRate;
 
                     dc.DrawRectangle(pn, dTankX, dTankY, dTankWidth, dTankHeight);
                 }
@@ -477,6 +477,7 @@ namespace ShipEditor
             this.paintTank(g);
             g.Dispose();
             e.Graphics.DrawImageUnscaled(bufferImg, 0, 0);
+            bufferImg.Dispose();
         }
 
         private void picVslTDV_Paint_1(object sender, PaintEventArgs e)
