@@ -44,7 +44,8 @@ namespace ShipEditor
         {
             // Only events for a single cell carry a value to copy back; negative indexes are
             // skipped.
-            if (e.Row >= 0 && e.Column >= 0)
+            float val;
+            if (e.Row >= 0 && e.Column >= 0 && float.TryParse(fpsWindPF.Sheets[0].Cells[e.Row, e.Column].Text, out val))
             {
                 // Column order must match the headers set in dispGrid: 0 draft, 1 wind area, 2
                 // LWL, 3 heel lever.
@@ -119,6 +120,9 @@ namespace ShipEditor
 		private void fpsWindPF_Change(object sender, FarPoint.Win.Spread.ChangeEventArgs e)
 		{
 			// Same column mapping as model_DataModelChanged; both handlers write the same fields.
+			float val;
+			if (!float.TryParse(fpsWindPF.Sheets[0].Cells[e.Row, e.Column].Text, out val))
+				return;
 			switch (e.Column)
 			{
 				case 0:
@@ -380,9 +384,9 @@ namespace ShipEditor
             System.Windows.Forms.DialogResult dialogResult = form.ShowDialog();
             // The fields are read back after the dialog closes, whichever button closed it.
             // Callers act on the values only when the result is OK.
-            valStart = float.Parse(textInput.Text);
-            valEnd = float.Parse(textEnd.Text);
-            valInterval = float.Parse(textInterval.Text);
+            float.TryParse(textInput.Text, out valStart);
+            float.TryParse(textEnd.Text, out valEnd);
+            float.TryParse(textInterval.Text, out valInterval);
 
             return dialogResult;
         }
