@@ -1566,12 +1566,11 @@ namespace ShipEditor
         {
             if (txtsVCodeNew.Text.Length == 4)
             {
+                RepeatCode = 1;
                 for (int i = 0; i < iCountofLV; i++)
                 {
                     if (txtsVCodeNew.Text != alfName[i].ToString())
                     {
-                        // After the first duplicate RepeatCode stays 0, because this form never
-                        // sets it back to 1. From then on this branch keeps Next disabled.
                         if (txtsVNameNew.Text.Length != 0 && RepeatCode != 0)
                         {
                             checkNext();
@@ -1588,6 +1587,7 @@ namespace ShipEditor
                         // Ends the loop after the first match.
                         i = iCountofLV;
                         RepeatCode = 0;
+                        this.btnNext.Enabled = false;
                     }
                 }
             }
@@ -1596,11 +1596,12 @@ namespace ShipEditor
 
         /// <summary>
         /// Sets txtVCodeandName after the first checkNext, which lets the count boxes drive Next
-        /// from then on. The duplicate check is done only in the code box.
+        /// from then on. The duplicate check is done in the code box, and its result is read here
+        /// through RepeatCode.
         /// </summary>
         private void txtsVNameNew_TextChanged(object sender, System.EventArgs e)
         {
-            if (txtsVCodeNew.Text.Length == 4 && txtsVNameNew.Text.Length != 0)
+            if (txtsVCodeNew.Text.Length == 4 && txtsVNameNew.Text.Length != 0 && RepeatCode != 0)
             {
                 checkNext();
                 txtVCodeandName = 1;
