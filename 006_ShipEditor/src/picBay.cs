@@ -537,6 +537,7 @@ namespace ShipEditor {
 
             dc.Dispose();
             e.Graphics.DrawImageUnscaled(buffer, 0, 0);
+            buffer.Dispose();
         }
         #endregion
 
@@ -617,6 +618,7 @@ namespace ShipEditor {
                 Program.gBay[bidx].dCell[ridx, tidx].sSlot = "X";
                 Program.gBay[bidx].dCell[ridx, tidx].sReefer = "X";
                 Program.gBay[bidx].dCell[ridx, tidx].sHigh = "X";
+                Program.gBay[bidx].dCell[ridx, tidx].sEmt = "X";
                 Program.gBay[bidx].dCell[ridx, tidx].sAcross = "X";
                 Program.gBay[bidx].dCell[ridx, tidx].sDanger = "X";
                 Program.gBay[bidx].dCell[ridx, tidx].sFortyFive = "X";
@@ -656,7 +658,7 @@ namespace ShipEditor {
             }
 
             if (Program.gBay[bidx].hCell[ridx, tidx].sSlot.Trim() == "" && Program.cellmode == Program.cellmodeConst.Guide) {
-                Program.gBay[bidx].hCell[ridx, tidx].sGuide = "X";
+                Program.gBay[bidx].hCell[ridx, tidx].sGuide = " ";
             }
             if (Program.cellmode == Program.cellmodeConst.Reefer) {
                 Program.gBay[bidx].hCell[ridx, tidx].sReefer = "X";
@@ -1227,10 +1229,9 @@ namespace ShipEditor {
                                         setCoverBlock(Program.frmvessel.bayView[bidx + 1].defCoverinf, covercnt, minix, maxix);
                                     } else if (covercnt == 1 && (Program.dmode == Program.dmodeConst.Draw || Program.dmode == Program.dmodeConst.Erase)) {
                                         for (int j = 0; j < (int)(sRate * 4); j++) {
-                                            // The single-box toggle reads this view's slots but
-                                            // writes the next bay's array. The two bays can end up
-                                            // with different covers if they differed beforehand.
-                                            if (this.defCoverinf[minix * (int)(sRate * 4) + j] == "H" || this.defCoverinf[minix * (int)(sRate * 4) + j] == "F") {
+                                            // The single-box toggle reads and writes the next
+                                            // bay's array.
+                                            if (Program.frmvessel.bayView[bidx + 1].defCoverinf[minix * (int)(sRate * 4) + j] == "H" || Program.frmvessel.bayView[bidx + 1].defCoverinf[minix * (int)(sRate * 4) + j] == "F") {
                                                 Program.frmvessel.bayView[bidx + 1].defCoverinf[minix * (int)(sRate * 4) + j] = "O";
                                             } else {
                                                 if (Program.hcvrmode == Program.hcvrmodeConst.H) {
@@ -1865,6 +1866,35 @@ namespace ShipEditor {
             return sArray;
         }
 
+        // Clone shares the arrays, so the clip gets its own rows, tiers, cells and covers.
+        private static BayInfo copyBay(BayInfo b) {
+            BayInfo c = (BayInfo)b.Clone();
+            c.dRowInf = copyAll(b.dRowInf); c.hRowInf = copyAll(b.hRowInf);
+            c.dTierInf = copyAll(b.dTierInf); c.hTierInf = copyAll(b.hTierInf);
+            c.dCell = copyAll(b.dCell); c.hCell = copyAll(b.hCell);
+            c.Cover = copyAll(b.Cover);
+            return c;
+        }
+        private static HatchInfo copyHatch(HatchInfo h) {
+            HatchInfo c = (HatchInfo)h.Clone();
+            c.fHRowClr = h.fHRowClr == null ? null : (float[])h.fHRowClr.Clone();
+            c.Cover = copyAll(h.Cover);
+            return c;
+        }
+        private static T[] copyAll<T>(T[] a) where T : class, ICloneable {
+            if (a == null) return null;
+            T[] c = new T[a.Length];
+            for (int i = 0; i < a.Length; i++) c[i] = a[i] == null ? null : (T)a[i].Clone();
+            return c;
+        }
+        private static CellInfo[,] copyAll(CellInfo[,] a) {
+            if (a == null) return null;
+            CellInfo[,] c = (CellInfo[,])a.Clone();
+            for (int i = 0; i < a.GetLength(0); i++)
+                for (int j = 0; j < a.GetLength(1); j++) c[i, j] = a[i, j] == null ? null : (CellInfo)a[i, j].Clone();
+            return c;
+        }
+
         #region context Menu
         private void ctxPopupBay_ItemClicked(object sender, ToolStripItemClickedEventArgs e) {
             ArrayList allsameh;
@@ -1876,13 +1906,13 @@ namespace ShipEditor {
                 Program.alCopyH.Clear();    // Cilp Hatch information Clear!
                 for (int i = 0; i < Program.gShip.iNoBays; i++) {// Program.gbay[i] in Hatch bays information input..
                     if (bay.sHatchNo == Program.gBay[i].sHatchNo) {
-                        Program.alCopy.Add(Program.gBay[i]); 
+                        Program.alCopy.Add(copyBay(Program.gBay[i])); 
                         Program.isHatchCopy = true;         // Bay Clip enable..
                     }
                 }
                 // The hatch info is stored alongside the bays so a paste can restore row offsets
                 // and covers together.
-                Program.alCopyH.Add(Program.gHatch[hidx]);           // Hatch Information store some position..
+                Program.alCopyH.Add(copyHatch(Program.gHatch[hidx]));           // Hatch Information store some position..
             }
             #endregion
             #region Hatch Paste
@@ -1937,7 +1967,7 @@ namespace ShipEditor {
                     #region HoldCell No Mode
                     if (Program.holdnomode == Program.holdnoModeConst.Draw) {
                         for (int i = 0; i < allsameh.Count; i++) {
-                            for (int j = 0; j < ihMaxRow; j++) {
+                            for (int j = 0; j <= ihMaxRow; j++) {
                                 Program.gBay[int.Parse(allsameh[i].ToString())].hRowInf[j] =
                                     (HoldRowInfo)ArrayBay[i].hRowInf[j].Clone();
                             }
@@ -1950,10 +1980,11 @@ namespace ShipEditor {
                     #endregion
                     #region Hatch Cover Info
                     if (Program.hatchmode == Program.hatchModeConst.Draw) {
-                        // The pasted hatch info replaces the row offsets for the whole hatch. This
-                        // view's hinf clone keeps its old values.
+                        // The pasted hatch info replaces the row offsets for the whole hatch and
+                        // for this view's hinf clone.
                         HatchInfo temphinf = (HatchInfo)Program.alCopyH[0]; // Determine Hatch Infomation
-                        Program.gHatch[hidx] = (HatchInfo)temphinf.Clone();
+                        Program.gHatch[hidx] = copyHatch(temphinf);
+                        this.hinf = (HatchInfo)Program.gHatch[hidx].Clone();
                         for (int i = 0; i < allsameh.Count; i++) { // Determine Covers on easy bay
                             Program.gBay[int.Parse(allsameh[i].ToString())].iNoCovers = ArrayBay[i].iNoCovers;
                             Program.gBay[int.Parse(allsameh[i].ToString())].Cover =
@@ -1980,8 +2011,8 @@ namespace ShipEditor {
                 Program.alCopy.Clear();     // Clip Bay information Clear!
                 Program.alCopyH.Clear();    // Clip Hatch information Clear!
                 // Bay copy keeps one bay, so alCopy[0] is always the bay to paste.
-                Program.alCopy.Add(bay);  // Bay Information store some position.. no for.. one list
-                Program.alCopyH.Add(Program.gHatch[hidx]);           // Hatch Information store some position..
+                Program.alCopy.Add(copyBay(bay));  // Bay Information store some position.. no for.. one list
+                Program.alCopyH.Add(copyHatch(Program.gHatch[hidx]));           // Hatch Information store some position..
                 Program.isBayCopy = true;         // Bay Copy enable.. Only Bay Copy Paste to every bay..
             }
             #endregion
@@ -2020,7 +2051,7 @@ namespace ShipEditor {
                 #endregion
                 #region HoldCell No Mode
                 if (Program.holdnomode == Program.holdnoModeConst.Draw) {
-                    for (int i = 0; i < ihMaxRow; i++) {
+                    for (int i = 0; i <= ihMaxRow; i++) {
                         bay.hRowInf[i] = (HoldRowInfo)temp.hRowInf[i].Clone();
                     }
                     for (int i = 0; i < ihMaxTier; i++) {
@@ -2031,7 +2062,8 @@ namespace ShipEditor {
                 #region Hatch Cover Info
                 if (Program.hatchmode == Program.hatchModeConst.Draw) {
                     HatchInfo temphinf = (HatchInfo)Program.alCopyH[0]; // Determine Hatch Infomation
-                    Program.gHatch[hidx] = (HatchInfo)temphinf.Clone();
+                    Program.gHatch[hidx] = copyHatch(temphinf);
+                    this.hinf = (HatchInfo)Program.gHatch[hidx].Clone();
                     bay.iNoCovers = temp.iNoCovers;
                     bay.Cover = new HatchCover[temp.iNoCovers];
                     for (int i = 0; i < temp.iNoCovers; i++) {
