@@ -404,7 +404,7 @@ namespace ShipEditor
 					{
 						for(int k = 0 ; k < ihMaxTier ; k++)
 						{
-							tempRec = this.RectangleToScreen(new Rectangle(startHX + j * (cellWidth + gap), startHY + k * (cellHeight + gap), cellWidth, cellHeight));
+							tempRec = this.RectangleToScreen(new Rectangle((int)(startHX + Program.newHatch.fHRowClr[j] * (cellWidth + gap)), startHY + k * (cellHeight + gap), cellWidth, cellHeight));
 							if(tempRec.IntersectsWith(mFixRecSize(theRectangle)))
 							{
 								holdcellinteraction++;
@@ -797,7 +797,6 @@ namespace ShipEditor
 				{
 					tempSizeF = g.MeasureString(drowinf[i].sNo, this.snoFont);
 				}
-				tempSizeF = g.MeasureString(drowinf[i].sNo, this.snoFont);
 				posX = startDX + (cellWidth - tempSizeF.Width) / 2 + i * (cellWidth + gap);
 				posY = startDY - (3 + tempSizeF.Height);
 				tempRec = this.RectangleToScreen(new Rectangle((int)(posX), (int)(posY), (int)(tempSizeF.Width), (int)(tempSizeF.Height)));
@@ -822,7 +821,6 @@ namespace ShipEditor
 				{
 					tempSizeF = g.MeasureString(hrowinf[i].sNo, this.snoFont);
 				}
-				tempSizeF = g.MeasureString(hrowinf[i].sNo, this.snoFont);
 				posX = startHX + (cellWidth - tempSizeF.Width) / 2 + hinf.fHRowClr[i-1] * (cellWidth + gap);
 				posY = startHY + Program.newShip.iHMaxTiers*(cellHeight+gap) + 3;
 				tempRec = this.RectangleToScreen(new Rectangle((int)(posX), (int)(posY), (int)(tempSizeF.Width), (int)(tempSizeF.Height)));
@@ -847,7 +845,6 @@ namespace ShipEditor
 				{
 					tempSizeF = g.MeasureString(dtierinf[i].sNo, this.snoFont);
 				}
-				tempSizeF = g.MeasureString(dtierinf[i].sNo, this.snoFont);
 
 				posX = startDX + (Program.newShip.iDMaxRows + 1) * (cellWidth + gap) + 3;
 				posY = startDY + (Program.newShip.iDMaxTiers - 1) * (cellHeight + gap) + (cellHeight - tempSizeF.Height) / 2 - i * (cellHeight+gap);
@@ -873,7 +870,6 @@ namespace ShipEditor
 				{
 					tempSizeF = g.MeasureString(htierinf[i].sNo, this.snoFont);
 				}
-				tempSizeF = g.MeasureString(htierinf[i].sNo, this.snoFont);
 				posX = startDX + (Program.newShip.iDMaxRows + 1) * (cellWidth + gap) + 3;
 				posY = startHY + (Program.newShip.iHMaxTiers - 1) * (cellHeight + gap) + (cellHeight - tempSizeF.Height) / 2 - i * (cellHeight+gap);
 				tempRec = this.RectangleToScreen(new Rectangle((int)(posX), (int)(posY), (int)(tempSizeF.Width), (int)(tempSizeF.Height)));
