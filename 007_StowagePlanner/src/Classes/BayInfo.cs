@@ -68,9 +68,9 @@ namespace StowagePlanner.Classes
                 if (iFirst > -1) break;
             }
 
-            // The backward scan stops before row 0, so row 0 is never taken as the last row; when
-            // no usable cell is found, both indexes stay -1 and the count comes out as 1.
-            for (int iRow = Program.gGeneral.DMaxRows-1; iRow > 0; iRow--)
+            // The backward scan includes row 0; when no usable cell is found, both indexes stay
+            // -1 and the count comes out as 0.
+            for (int iRow = Program.gGeneral.DMaxRows-1; iRow >= 0; iRow--)
             {
                 for (int iTier = 0; iTier < Program.gGeneral.DMaxTiers; iTier++)
                 {
@@ -87,7 +87,7 @@ namespace StowagePlanner.Classes
             iLastCell = iLast;
             // This is an inclusive span, so unused rows between the first and last are still
             // counted; first 2 and last 9 gives 8.
-            iDeckRowCount = iLast - iFirst + 1;
+            iDeckRowCount = (iLast < 0) ? 0 : iLast - iFirst + 1;
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace StowagePlanner.Classes
                 if (iFirst > -1) break;
             }
 
-            for (int iRow = Program.gGeneral.HMaxRows-1; iRow > 0; iRow--)
+            for (int iRow = Program.gGeneral.HMaxRows-1; iRow >= 0; iRow--)
             {
                 for (int iTier = 0; iTier < Program.gGeneral.HMaxTiers; iTier++)
                 {
@@ -129,7 +129,7 @@ namespace StowagePlanner.Classes
 
             iFirstCell = iFirst;
             iLastCell = iLast;
-            iHoldRowCount = iLast - iFirst + 1;
+            iHoldRowCount = (iLast < 0) ? 0 : iLast - iFirst + 1;
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace StowagePlanner.Classes
                 if (iFirst > -1) break;
             }
 
-            for (int iRow = Program.gGeneral.DMaxRows - 1; iRow > 0; iRow--)
+            for (int iRow = Program.gGeneral.DMaxRows - 1; iRow >= 0; iRow--)
             {
                 for (int iTier = 0; iTier < Program.gGeneral.DMaxTiers; iTier++)
                 {
@@ -167,7 +167,7 @@ namespace StowagePlanner.Classes
                 if (iLast > -1) break;
             }
 
-            iDeckRowCount = iLast - iFirst + 1;
+            iDeckRowCount = (iLast < 0) ? 0 : iLast - iFirst + 1;
         }
 
         public void getHoldRowCount(int iBay, out int iHoldRowCount)
@@ -188,7 +188,7 @@ namespace StowagePlanner.Classes
                 if (iFirst > -1) break;
             }
 
-            for (int iRow = Program.gGeneral.HMaxRows-1; iRow > 0; iRow--)
+            for (int iRow = Program.gGeneral.HMaxRows-1; iRow >= 0; iRow--)
             {
                 for (int iTier = 0; iTier < Program.gGeneral.HMaxTiers; iTier++)
                 {
@@ -201,7 +201,7 @@ namespace StowagePlanner.Classes
                 if (iLast > -1) break;
             }
 
-            iHoldRowCount = iLast - iFirst + 1;
+            iHoldRowCount = (iLast < 0) ? 0 : iLast - iFirst + 1;
         }
 
         /// <summary>
@@ -226,9 +226,8 @@ namespace StowagePlanner.Classes
                 if (iFirst > -1) break;
             }
 
-            // Tier 0 is never reached by this downward scan, so an empty bay gives -1 - (-1) + 1 =
-            // 1.
-            for (int iTier = Program.gGeneral.DMaxTiers - 1; iTier > 0; iTier--)
+            // Tier 0 is included in this downward scan, and an empty bay gives a count of 0.
+            for (int iTier = Program.gGeneral.DMaxTiers - 1; iTier >= 0; iTier--)
             {
                 for (int iRow = 0; iRow < Program.gGeneral.DMaxRows; iRow++)
                 {
@@ -241,7 +240,7 @@ namespace StowagePlanner.Classes
                 if (iLast > -1) break;
             }
 
-            iDeckTierCount = iLast - iFirst + 1;
+            iDeckTierCount = (iLast < 0) ? 0 : iLast - iFirst + 1;
         }
 
         /// <summary>
@@ -265,7 +264,7 @@ namespace StowagePlanner.Classes
                 if (iFirst > -1) break;
             }
 
-            for (int iTier = Program.gGeneral.HMaxTiers - 1; iTier > 0; iTier--)
+            for (int iTier = Program.gGeneral.HMaxTiers - 1; iTier >= 0; iTier--)
             {
                 for (int iRow = 0; iRow < Program.gGeneral.HMaxRows; iRow++)
                 {
@@ -278,7 +277,7 @@ namespace StowagePlanner.Classes
                 if (iLast > -1) break;
             }
 
-            iHoldTierCount = iLast - iFirst + 1;
+            iHoldTierCount = (iLast < 0) ? 0 : iLast - iFirst + 1;
         }
 
         /// <summary>
