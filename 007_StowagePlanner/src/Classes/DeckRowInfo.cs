@@ -127,9 +127,8 @@ namespace StowagePlanner.Classes
                     cfFT = Program.gLashing.Compresive20;
             }
 
-            // The guard checks Compresive20, but the divisor is cfFT. If Compresive20fTier is zero
-            // while Compresive20 is positive, the result is infinity or NaN rather than 0.
-            return Program.gLashing.Compresive20 > 0F ? Math.Abs(CompressF[faidx, tidx] / cfFT * 100) : 0;
+            // The result is 0 when Compresive20 or the chosen limit cfFT is not positive.
+            return Program.gLashing.Compresive20 > 0F && cfFT > 0 ? Math.Abs(CompressF[faidx, tidx] / cfFT * 100) : 0;
         }
 
         public double TensionForce_Percent(int faidx, int tidx)
