@@ -467,6 +467,7 @@ namespace StowagePlanner.Classes
                         string sFileName = DataFileDialog.FileName;
                         if (SaveAsStowagePlan(sFileName))
                         {
+                            Program.gOption.FilenamePlan = sFileName;
                             Program.DirtyFlag = false;
                             return true;
                         }
@@ -1164,14 +1165,15 @@ namespace StowagePlanner.Classes
                             if (rf.Trim().Contains("-"))
                             {
                                 // Builds a one-decimal value from tenths. Example: "-180" → strip
-                                // the sign to "180" → insert '.' at rf.Length-2 = 2 → "18.0" →
-                                // "-18.0". The insert index uses the length of rf before the minus
-                                // is removed.
-                                rf = "-" + rf.Replace("-", "").Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                                // the sign to "180" → insert '.' before the last digit → "18.0" →
+                                // "-18.0".
+                                rf = rf.Replace("-", "").Trim().PadLeft(2, '0');
+                                rf = "-" + rf.Insert(rf.Length - 1, ".");
                             }
                             else
                             {
-                                rf = rf.Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                                rf = rf.Trim().PadLeft(2, '0');
+                                rf = rf.Insert(rf.Length - 1, ".");
                             }
 
                             Data = Data
@@ -1532,7 +1534,7 @@ namespace StowagePlanner.Classes
                                 {
                                     string[] sDtm = split[1].Split(new char[] { ':' });
                                     if (sDtm.Length > 2)
-                                        sDate = "20" + GetMigValue(split[1], 1).Substring(0, 4);
+                                        sDate = "20" + GetMigValue(split[1], 1).Substring(0, 6);
                                 }
                                 break;
                             case "TDT":
@@ -4273,7 +4275,7 @@ namespace StowagePlanner.Classes
                                         // This reverses the writers' 1-based index. Example: "3"
                                         // gives table position 2.
                                         if (IsNumeric(strDelivery)) iIndex = int.Parse(strDelivery) - 1;
-                                        if (Program.gCode.DeliveryCode.Length >= iIndex && iIndex > 0) cntr.DeliveryType = Program.gCode.DeliveryCode[iIndex].Code.Trim();
+                                        if (Program.gCode.DeliveryCode.Length > iIndex && iIndex >= 0) cntr.DeliveryType = Program.gCode.DeliveryCode[iIndex].Code.Trim();
                                     }
 
                                     if (GetMigValue(split[6], 0).Trim().Equals("4"))
@@ -4781,7 +4783,7 @@ namespace StowagePlanner.Classes
                                     string strDelivery = GetMigValue(split[5], 0).Trim();
                                     int iIndex = -1;
                                     if (IsNumeric(strDelivery)) iIndex = int.Parse(strDelivery) - 1;
-                                    if (Program.gCode.DeliveryCode.Length >= iIndex && iIndex > 0) cntr.DeliveryType = Program.gCode.DeliveryCode[iIndex].Code.Trim();
+                                    if (Program.gCode.DeliveryCode.Length > iIndex && iIndex >= 0) cntr.DeliveryType = Program.gCode.DeliveryCode[iIndex].Code.Trim();
 
                                     if (GetMigValue(split[6], 0).Trim().Equals("4"))
                                         cntr.FullEmpty = "E";
