@@ -69,7 +69,10 @@ namespace StowagePlanner.Classes
                 for (int dgcIdx = 0; dgcIdx < c.lstIMDG.Count; dgcIdx++)
                 {
                     if (!Program.gFuncTool.IsLoadablePositionForImdg(sc.bidx, sc.ridx, sc.tidx, sc.dhidx, c.lstIMDG[dgcIdx].DGClass, c.lstIMDG[dgcIdx].UNNo, true))
+                    {
+                        bRet = false;
                         break;
+                    }
                 }
             }
 
@@ -2583,8 +2586,8 @@ namespace StowagePlanner.Classes
         /// <summary>
         /// Copies the container at frm_sc into to_sc as a new container. The copy gets a blank
         /// container number and its own clones of the IMDG entries, so editing the copy does not
-        /// touch the source's entries. A container already at the target is taken out of gCntr only
-        /// when it has the same POL and POD. The grid slot is overwritten in either case.
+        /// touch the source's entries. A container already at the target is taken out of gCntr
+        /// before its grid slot is overwritten.
         /// </summary>
         private int PasteCell(SelectedCell frm_sc, SelectedCell to_sc)
         {
@@ -2616,10 +2619,7 @@ namespace StowagePlanner.Classes
 
                             if (cto != null)
                             {
-                                if (cto.POL == cfrom.POL && cto.POD == cfrom.POD)
-                                {
-                                    Program.gCntr.Remove(cto);
-                                }
+                                Program.gCntr.Remove(cto);
                             }
 
                             Cntr cntr = (Cntr)cfrom.Clone();
@@ -2921,7 +2921,10 @@ namespace StowagePlanner.Classes
                                 else if (Program.gCBF.curSpcPlan != null)
                                 {
                                     scntr.POL = Program.gCBF.curSpcPlan.Port;
-                                    scntr.Wgt = (float)(Int32.Parse(Program.gCBF.curSpcPlan.Wgt) / 10.0);
+                                    if (Program.gCBF.curSpcPlan.Wgt.Trim() != "")
+                                        scntr.Wgt = (float)(Int32.Parse(Program.gCBF.curSpcPlan.Wgt.Trim()) / 10.0);
+                                    else
+                                        scntr.Wgt = 0;
                                     scntr.FinalDestination = Program.gCBF.curSpcPlan.DEST;
                                     scntr.POR = Program.gCBF.curSpcPlan.POR;
 
