@@ -196,7 +196,7 @@ namespace StowagePlanner.Classes
                         {
                             if (Mode == GetColorMode.Destination)
                             {
-                                if (Code.Length > 3) Code = Code.Substring(Code.Length - 3 - 1);
+                                if (Code.Length > 3) Code = Code.Substring(Code.Length - 3);
                             }
                             for (int i = 0; i < Program.gCode.PortCode.Length; i++)
                             {
@@ -1001,8 +1001,9 @@ namespace StowagePlanner.Classes
                 
                 for (int ii = 0; ii < oFiles.Length; ii++)
                 {
+                    if (oFiles[ii] == null) continue;
                     DateTime oFileTime = oFiles[ii].LastWriteTime;
-                    if(oFileTime > oFiles[iIndex].LastWriteTime)
+                    if(oFiles[iIndex] == null || oFileTime > oFiles[iIndex].LastWriteTime)
                     {
                         iIndex = ii;
                     }
