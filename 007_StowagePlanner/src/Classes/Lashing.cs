@@ -404,10 +404,10 @@ namespace StowagePlanner.Classes
 							}
 						}
 
-						for(j=0;j<=bridge+2;j++)
+						for(j=0;j<=bridge+1;j++)
 						{
 							shear[j]-=ff*horzL;
-							if(j<=bridge+1)
+							if(j<=bridge)
 							{
 								shear[j]-=ff*horzS;
 							}
