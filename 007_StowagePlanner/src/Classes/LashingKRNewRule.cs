@@ -32,7 +32,8 @@ namespace StowagePlanner.Classes
         public double df;//draft.
         /// <summary>
         /// Supplies the route, route factors, load-case table and longitudinal-position factors.
-        /// Each is fetched once per instance and then cached in the fields below.
+        /// The position factors are fetched on every call; the others are fetched once per
+        /// instance and then cached in the fields below.
         /// </summary>
         LashingConst lashing = new LashingConst();
         private DataTable dtLcfDefineRule = null;
@@ -234,8 +235,7 @@ namespace StowagePlanner.Classes
 
                 // 선형에 따라서 CYF, CZL을 구함.
                 // CYF, CZF 값이 변경되면, CYF*asway 에 대한 값도 많이 차이 나게 됨.
-                if (dtXLoc == null)
-                    dtXLoc = lashing.getXLoc(CL);
+                dtXLoc = lashing.getXLoc(CL);
 
                 if (dtXLoc != null && dtXLoc.Rows.Count > 0)
                 {
@@ -403,15 +403,14 @@ namespace StowagePlanner.Classes
 							// 80 feet 의 경우
 							if (Program.gBay[mBay].DTierInf[0].No.Trim() == "80" && Program.gBay[mBay].DCell[Ri, 0].Slot.Trim() != "") {
 								if(Ti > 0) {
-									// The starboard scan reads gBay[Lo] without the Lo != 0 check.
-									// With no pair it reads bay index 0.
-									if(Ri != Program.gGeneral.DMaxRows-1 && Program.gBay[Lo].DCntr[Ri+1, Ti-1] != null) continue;
-									if(Ri != Program.gGeneral.DMaxRows-1 && test_no%2 == 0 && Program.gBay[Lo+2].DCntr[Ri+1, Ti-1] != null) continue;
+									// The starboard scan reads gBay[Lo] only when a pair exists.
+									if(Ri != Program.gGeneral.DMaxRows-1 && Lo != 0 && Program.gBay[Lo].DCntr[Ri+1, Ti-1] != null) continue;
+									if(Ri != Program.gGeneral.DMaxRows-1 && Lo != 0 && test_no%2 == 0 && Program.gBay[Lo+2].DCntr[Ri+1, Ti-1] != null) continue;
 									Conf[Ri, Ti-1] = 1;
 								}
 							} else {
-								if(Ri != Program.gGeneral.DMaxRows-1 && Program.gBay[Lo].DCntr[Ri+1, Ti] != null) continue;
-								if(Ri != Program.gGeneral.DMaxRows-1 && test_no%2 == 0 && Program.gBay[Lo+2].DCntr[Ri+1, Ti] != null) continue;
+								if(Ri != Program.gGeneral.DMaxRows-1 && Lo != 0 && Program.gBay[Lo].DCntr[Ri+1, Ti] != null) continue;
+								if(Ri != Program.gGeneral.DMaxRows-1 && Lo != 0 && test_no%2 == 0 && Program.gBay[Lo+2].DCntr[Ri+1, Ti] != null) continue;
 								Conf[Ri, Ti] = 1;
 							}
 							break;
@@ -1199,9 +1198,10 @@ namespace StowagePlanner.Classes
 						CLmax = X_Dis;
 
 					// Rounded to 1 decimal here, unlike the 2 decimals used for the deck. The
-					// cached position table from the deck call takes precedence.
+					// position table is fetched again for the hold position.
 					CL = Math.Round(Z_STACK/LBP,1);
 					c = Program.gGeneral.HMaxTiers;
+					dtXLoc = lashing.getXLoc(CL);
 
                     if (dtXLoc != null && dtXLoc.Rows.Count > 0)
                     {
