@@ -78,7 +78,8 @@ namespace StowagePlanner.Classes
                         {0f, 0f, 0f, 0f, -0.4, 0.4, 0.1, -0.1, 0.15, -0.15, -0.1, 0.1 },
                         {-1, 1, -1, 1, 0f, 0f, 1, -1, -0.1, 0.1, -1, 1 },
                         {0f, 0f, 0f, 0f, 1, -1, -0.1, 0.1, -0.1, 0.1, 0.1, -0.1 },
-                        {0.9, -0.9, 0.6, -0.6, 0f, 0f, -0.6, 0.6, 0f, 0f, 1, -1 }
+                        {0.9, -0.9, 0.6, -0.6, 0f, 0f, -0.6, 0.6, 0f, 0f, 1, -1 },
+                        {1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 }
                     };
 
         public int lcfsDefineRuleCnt = 24;
@@ -213,6 +214,10 @@ namespace StowagePlanner.Classes
                 if (dtLcfDefineRule != null && dtLcfDefineRule.Rows.Count > 0)
                 {
                     lcfsDefineRuleCnt = dtLcfDefineRule.Rows[0].ItemArray.Length;
+                }
+                else
+                {
+                    lcfsDefineRuleCnt = lcfsDefineRule.GetLength(1);
                 }
 
                 double fC = 1; // longitudinal accuracy factor will be optimized
