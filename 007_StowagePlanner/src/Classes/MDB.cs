@@ -13,11 +13,13 @@ namespace StowagePlanner.Classes
     class MDB
     {
         /// <summary>
-        /// ht caches operator codes and ht2 port codes, keyed only by the input code, not by
-        /// partner, so a change of partner keeps old answers for this instance.
+        /// ht and htRev cache operator codes and ht2 and htRev2 port codes, keyed only by the input
+        /// code, not by partner, so a change of partner keeps old answers for this instance.
         /// </summary>
         System.Collections.Hashtable ht = new System.Collections.Hashtable();
         System.Collections.Hashtable ht2 = new System.Collections.Hashtable();
+        System.Collections.Hashtable htRev = new System.Collections.Hashtable();
+        System.Collections.Hashtable htRev2 = new System.Collections.Hashtable();
 
         public MDB()
         {
@@ -153,16 +155,15 @@ namespace StowagePlanner.Classes
             return sReturn;
         }
         /// <summary>
-        /// Reverse lookup that shares ht with getOprCode, so a code already cached by either
-        /// direction returns that cached result.
+        /// Reverse lookup with its own cache htRev, separate from the one used by getOprCode.
         /// </summary>
         public string getOprCode2(string pOrigin)
         {
             string sReturn = pOrigin;
 
-            if (ht.ContainsKey(pOrigin))
+            if (htRev.ContainsKey(pOrigin))
             {
-                sReturn = ht[pOrigin].ToString();
+                sReturn = htRev[pOrigin].ToString();
             }
             else
             {
@@ -175,7 +176,7 @@ namespace StowagePlanner.Classes
                     sReturn = rsGetCode.Rows[0][0].ToString();
                 }
 
-                ht.Add(pOrigin, sReturn);
+                htRev.Add(pOrigin, sReturn);
             }
 
             return sReturn;
@@ -231,9 +232,9 @@ namespace StowagePlanner.Classes
                 fPortCode = sReturn;
             }
 
-            if (ht2.ContainsKey(pOrigin))
+            if (htRev2.ContainsKey(pOrigin))
             {
-                sReturn = ht2[pOrigin].ToString();
+                sReturn = htRev2[pOrigin].ToString();
             }
             else
             {
@@ -244,12 +245,12 @@ namespace StowagePlanner.Classes
                 if (rsGetCode != null && rsGetCode.Rows.Count > 0)
                 {
                     sReturn = rsGetCode.Rows[0][0].ToString();
-                    ht2.Add(pOrigin, sReturn);
+                    htRev2.Add(pOrigin, sReturn);
                 }
                 else 
                 {
                     // Misses cache the port part, not the full input.
-                    ht2.Add(pOrigin, fPortCode);
+                    htRev2.Add(pOrigin, fPortCode);
                     return fPortCode;
                 }                
             }
