@@ -109,13 +109,13 @@ namespace StowagePlanner.Classes
                 rk = Registry.CurrentUser.CreateSubKey("Software\\VB and VBA Program Settings\\\\HiStow\\\\Configuration");
                 FontBoldStatusbar = rtnBoolValue((string)rk.GetValue("FontBoldOfStatus"));
                 ShowGeneralPlanAtStartUp = rtnBoolValue((string)rk.GetValue("ShowGPlanStartUp"));
-                // Convert on a null string returns 0, so a missing zoom value gives 0 rather than
-                // the field default of 1. A text that is not a number throws and ends the load.
-                GeneralPlanZoom = Convert.ToSingle((string)rk.GetValue("ShowGPlanZoomRate"));
+                // A missing zoom value keeps the current zoom. A text that is not a number throws
+                // and ends the load.
+                GeneralPlanZoom = Convert.ToSingle((string)rk.GetValue("ShowGPlanZoomRate", GeneralPlanZoom.ToString()));
                 LongHatchZoomRate = Convert.ToInt32((string)rk.GetValue("LongHatchZoomRate"));
-                // The raw object is passed without the string cast, so a null still converts to 0.
-                // A non-numeric value throws.
-                ScanViewHatchCount = Convert.ToInt32(rk.GetValue("HatchesOfScanview"));
+                // The raw object is passed without the string cast, and a missing value keeps the
+                // current count. A non-numeric value throws.
+                ScanViewHatchCount = Convert.ToInt32(rk.GetValue("HatchesOfScanview", ScanViewHatchCount));
                 // This setter also refreshes the bay plan, so Program.gFuncPlan must be usable
                 // when the configuration loads. A failure there ends the load.
                 DisplayActualCntrHeight = rtnBoolValue((string)rk.GetValue("DisplayActualCntrHeight"));
