@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace StowagePlanner.Classes
 {
@@ -23,11 +24,11 @@ namespace StowagePlanner.Classes
                     line = "";
                     // A tank name containing a comma would shift every later column on reload.
                     line = line + Program.gTank[i].Tkname.ToString().Trim() + ",";
-                    line = line + Program.gTank[i].VolumeCuM.ToString().Trim() + ",";
-                    line = line + Program.gTank[i].VolumeP.ToString().Trim() + ",";
-                    line = line + Program.gTank[i].Sg.ToString().Trim() + ",";
-                    line = line + Program.gTank[i].Weigt.ToString().Trim() + ",";
-                    line = line + Program.gTank[i].LevelC.ToString().Trim() + ",";
+                    line = line + Program.gTank[i].VolumeCuM.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                    line = line + Program.gTank[i].VolumeP.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                    line = line + Program.gTank[i].Sg.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                    line = line + Program.gTank[i].Weigt.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                    line = line + Program.gTank[i].LevelC.ToString(CultureInfo.InvariantCulture).Trim() + ",";
                     // The flag is written as True or False, which bool.Parse accepts.
                     line = line + Program.gTank[i].isMxFsm.ToString().Trim();
 
