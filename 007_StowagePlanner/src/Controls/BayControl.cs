@@ -458,6 +458,7 @@ namespace StowagePlanner.Controls
             int bidx = BayIndex;
             int bidx2 = BayIndex2;
             if (bidx < 0 && bidx2 < 0) return;
+            if (bidx < 0) { bidx = bidx2; bidx2 = -1; }
 
             StringFormat fmt = new StringFormat();
 
