@@ -112,6 +112,7 @@ namespace StowagePlanner.Controls
             grp.Dispose();
 
             e.Graphics.DrawImageUnscaled(bitmap, 0, 0);
+            bitmap.Dispose();
         }
         #region CntrWgt
         /// <summary>
@@ -239,9 +240,9 @@ namespace StowagePlanner.Controls
                 for (int i = 0; i < MaxRows; i++)
                 {
                     
-                    // Only rows whose tier-0 slot is usable are hit-tested. k counts just those
-                    // rows to find the column.
-                    if(Program.gBay[Program.gLashing.bayNo].DCell[i, 0].Slot.Trim() == "")
+                    // Only rows from firstRow to endRow are hit-tested. k counts just those
+                    // rows to find the column, as drawControlCell does.
+                    if(i >= firstRow && i <= endRow)
                     {
                         // j runs over Short 1, Short 2 and Long only, so the Bridge row never
                         // responds to clicks.
