@@ -436,6 +436,7 @@ namespace StowagePlanner.Controls
 			dc.Dispose();
 			
 			e.Graphics.DrawImageUnscaled(bmp, 0, 0);
+			bmp.Dispose();
 		}
 
         private void picBay_MouseDown(object sender, MouseEventArgs e)
@@ -517,7 +518,7 @@ namespace StowagePlanner.Controls
         }
 
         /// <summary>
-        /// Nothing happens when the weight box is empty. Non-numeric text makes float.Parse throw.
+        /// Nothing happens when the weight box is empty. In draw mode, non-numeric text places nothing.
         /// </summary>
         private void holdSlotAssignInfo(int ridx, int tidx)
         {
@@ -525,7 +526,8 @@ namespace StowagePlanner.Controls
             {
                 if (Program.dmode == Program.dmodeConst.Draw)
                 {
-                    if (bay.HCell[ridx, tidx].Occupied == false)
+                    float wgt;
+                    if (bay.HCell[ridx, tidx].Occupied == false && float.TryParse(Program.gFrmStowage.txtWgt.Text, out wgt))
                     {
                         // A size "4" container fills the slot in every sub-bay of the hatch. Any
                         // other size marks only its own cell, plus the middle sub-bay when that
@@ -533,7 +535,7 @@ namespace StowagePlanner.Controls
                         if (bay.Size == "4")
                         {
                             bay.HCntr[ridx, tidx] = new Cntr();
-                            bay.HCntr[ridx, tidx].Wgt = float.Parse(Program.gFrmStowage.txtWgt.Text);
+                            bay.HCntr[ridx, tidx].Wgt = wgt;
 
                             for (int i = 0; i < hinf.SubBayCount; i++)
                             {
@@ -543,7 +545,7 @@ namespace StowagePlanner.Controls
                         else
                         {
                             bay.HCntr[ridx, tidx] = new Cntr();
-                            bay.HCntr[ridx, tidx].Wgt = float.Parse(Program.gFrmStowage.txtWgt.Text);
+                            bay.HCntr[ridx, tidx].Wgt = wgt;
                             bay.HCell[ridx, tidx].Occupied = true;
 
                             if (hinf.SubBay[1] != null && hinf.SubBay[1].Size == "4")
@@ -605,12 +607,13 @@ namespace StowagePlanner.Controls
             {
                 if (Program.dmode == Program.dmodeConst.Draw)
                 {
-                    if (bay.DCell[ridx, tidx].Occupied == false)
+                    float wgt;
+                    if (bay.DCell[ridx, tidx].Occupied == false && float.TryParse(Program.gFrmStowage.txtWgt.Text, out wgt))
                     {
                         if (bay.Size == "4")
                         {
                             bay.DCntr[ridx, tidx] = new Cntr();
-                            bay.DCntr[ridx, tidx].Wgt = float.Parse(Program.gFrmStowage.txtWgt.Text);
+                            bay.DCntr[ridx, tidx].Wgt = wgt;
 
                             for (int i = 0; i < hinf.SubBayCount; i++)
                             {
@@ -620,7 +623,7 @@ namespace StowagePlanner.Controls
                         else
                         {
                             bay.DCntr[ridx, tidx] = new Cntr();
-                            bay.DCntr[ridx, tidx].Wgt = float.Parse(Program.gFrmStowage.txtWgt.Text);
+                            bay.DCntr[ridx, tidx].Wgt = wgt;
                             bay.DCell[ridx, tidx].Occupied = true;
 
                             if (hinf.SubBay[1] != null && hinf.SubBay[1].Size == "4")
