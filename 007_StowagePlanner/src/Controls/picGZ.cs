@@ -55,6 +55,7 @@ namespace StowagePlanner.Controls
             g.Dispose();
             // Image Setting
             e.Graphics.DrawImageUnscaled(bmpTempCanvas, 0, 0);
+            bmpTempCanvas.Dispose();
         }
 
 
@@ -73,9 +74,13 @@ namespace StowagePlanner.Controls
             float y2 = y1 + GraphHgt;
 
             // Top of the y axis comes from GoM: GoM / 4.17 * 5. With GoM 1.00 the axis spans 0 to
-            // about 1.20 m, split into five steps of about 0.24 m. If GoM is zero, unitY is
-            // infinite and the curve cannot be placed.
+            // about 1.20 m, split into five steps of about 0.24 m. If GoM is zero there is no
+            // scale and nothing is drawn.
             float M_x1 = (float)Program.gStability.Disp.GoM / 4.17f * 5f;
+            if (M_x1 == 0f)
+            {
+                return;
+            }
 
             // The x axis covers 0 to 70 degrees of heel.
             float unitX = GraphWid / 70f;
