@@ -258,7 +258,7 @@ namespace StowagePlanner.Controls
 
 
             // Nothing is drawn unless the hatch has at least two sub-bays, because the drawing
-            // routines index SubBay[1] and SubBay[2] directly.
+            // routines index SubBay[1] directly.
             if (hinf.SubBayCount >= 2)
             {
                 this.drawDeck(g);
@@ -287,8 +287,8 @@ namespace StowagePlanner.Controls
             for (int i = 0; i < hinf.SubBay[0].NoCovers ; i++)
             {
                 // St and Fn are row indices. A cover spans from St up to, but not including, Fn.
-                tx = x + bay[0].Cover[i].St * (cellWidth + gap);
-                twid = (bay[0].Cover[i].Fn - bay[0].Cover[i].St) * (cellWidth + gap);
+                tx = x + hinf.SubBay[0].Cover[i].St * (cellWidth + gap);
+                twid = (hinf.SubBay[0].Cover[i].Fn - hinf.SubBay[0].Cover[i].St) * (cellWidth + gap);
 
                 dc.FillRectangle(Brushes.Black, tx, y, twid, cvrHeight);
 
@@ -496,10 +496,11 @@ namespace StowagePlanner.Controls
 
         private void drawBayName(Graphics dc)
         {
-            int dx = (this.Width - (int)dc.MeasureString("BAY " + hinf.SubBay[2].BayNo + "(" + hinf.SubBay[1].BayNo + ")" , bayNameFont).Width) / 2;
+            string bayName = hinf.SubBay[2] != null ? "BAY " + hinf.SubBay[2].BayNo + "(" + hinf.SubBay[1].BayNo + ")" : "BAY " + hinf.SubBay[1].BayNo;
+            int dx = (this.Width - (int)dc.MeasureString(bayName, bayNameFont).Width) / 2;
             int dy = 5;
             
-            dc.DrawString("BAY " + hinf.SubBay[2].BayNo + "(" + hinf.SubBay[1].BayNo + ")", bayNameFont, Brushes.Black, dx, dy);
+            dc.DrawString(bayName, bayNameFont, Brushes.Black, dx, dy);
 
         }
 
