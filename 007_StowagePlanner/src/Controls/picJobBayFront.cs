@@ -422,6 +422,7 @@ namespace StowagePlanner.Controls
 
             dc.Dispose();
             e.Graphics.DrawImageUnscaled(bf, 0, 0);
+            bf.Dispose();
         }
         #endregion
         #region Hatch Cover 그리기 : drawHatchCover(Graphics dc)
