@@ -286,7 +286,7 @@ namespace StowagePlanner.Controls
                         {
                             recB = RectangleToScreen(
                                     new Rectangle(
-                                        StartLashingX - ((int)(CellWid * 1.5) + CellGap),
+                                        StartLashingX - ((int)(CellWid * 1.5) + CellGap) + (CellWid + CellGap) * firstRow,
                                         StartLashingY + j * (CellHgt / 2 + CellGap),
                                         (int)(CellWid * 1.5), (CellHgt / 2)));
 
@@ -551,6 +551,7 @@ namespace StowagePlanner.Controls
                 }
                 if (oneTrue)
                     recCount++;
+                oneTrue = false;
             }
         }
 
