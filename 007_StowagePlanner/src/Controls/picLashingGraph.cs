@@ -69,6 +69,7 @@ namespace StowagePlanner.Controls {
 
 			g.Dispose();
 			e.Graphics.DrawImageUnscaled(pcBmp, 0, 0);
+			pcBmp.Dispose();
 		}
 
 		public void drawCell(Graphics g) {
@@ -159,7 +160,7 @@ namespace StowagePlanner.Controls {
 					if (Program.gBay[Program.gLashing.bayNo].DCell[i, j].Occupied == true) {
 						if (Program.gBay[Program.gLashing.bayNo].DCntr[i, j] != null) {
 							if (Program.gBay[Program.gLashing.bayNo].DCntr[i, j].Wgt > 0) {
-								g.DrawRectangle(new Pen(Brushes.Black), rect);
+								g.DrawRectangle(Pens.Black, rect);
 
 								// The supports are drawn inside the per-cell loop, so they repeat
 								// once for every weighted occupied cell. This loop also leaves
@@ -185,13 +186,13 @@ namespace StowagePlanner.Controls {
 														// the first tier that has no slot.
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															g.FillRectangle(Brushes.Gray, LashRect);
-															g.DrawRectangle(new Pen(Brushes.Gray), LashRect);
+															g.DrawRectangle(Pens.Gray, LashRect);
 														}
 													} else if (dk == 1) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk - 1].Slot.Trim() != "") {
 																g.FillRectangle(Brushes.Gray, LashRect);
-																g.DrawRectangle(new Pen(Brushes.Gray), LashRect);
+																g.DrawRectangle(Pens.Gray, LashRect);
 															}
 														}
 													}
@@ -206,19 +207,19 @@ namespace StowagePlanner.Controls {
 													if (dk == 0) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+															g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 
 															g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+															g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 														}
 													} else if (dk == 1) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk - 1].Slot.Trim() != "") {															
 																g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+																g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 
 																g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+																g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 															}
 														}
 													}
@@ -230,19 +231,19 @@ namespace StowagePlanner.Controls {
 													if (dk == 0) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+															g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 
 															g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+															g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 														}
 													} else if (dk == 1) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk - 1].Slot.Trim() != "") {
 																g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+																g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 
 																g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+																g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 															}
 														}
 													}
@@ -252,13 +253,13 @@ namespace StowagePlanner.Controls {
 													if (dk == 0) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															g.FillRectangle(Brushes.Gray, LashRect);
-															g.DrawRectangle(new Pen(Brushes.Gray), LashRect);
+															g.DrawRectangle(Pens.Gray, LashRect);
 														}
 													} else if (dk == 1) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk - 1].Slot.Trim() != "") {
 																g.FillRectangle(Brushes.Gray, LashRect);
-																g.DrawRectangle(new Pen(Brushes.Gray), LashRect);
+																g.DrawRectangle(Pens.Gray, LashRect);
 															}
 														}
 													}
@@ -267,19 +268,19 @@ namespace StowagePlanner.Controls {
 													if (dk == 0) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+															g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 
 															g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+															g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 														}
 													} else if (dk == 1) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk - 1].Slot.Trim() != "") {
 																g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+																g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 
 																g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
+																g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt + CellGap * 2);
 															}
 														}
 													}
@@ -288,19 +289,19 @@ namespace StowagePlanner.Controls {
 													if (dk == 0) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+															g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 
 															g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-															g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+															g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 														}
 													} else if (dk == 1) {
 														if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk].Slot.Trim() == "") {
 															if (Program.gBay[Program.gLashing.bayNo].DCell[index, dk - 1].Slot.Trim() != "") {
 																g.FillRectangle(Brushes.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+																g.DrawRectangle(Pens.Gray, BottomPosX, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 
 																g.FillRectangle(Brushes.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
-																g.DrawRectangle(new Pen(Brushes.Gray), BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
+																g.DrawRectangle(Pens.Gray, BottomPosX + CellWid * 0.85f, BottomPosY, CellWid * 0.15f, CellHgt * 2 + CellGap * 4);
 															}
 														}
 													}
@@ -422,6 +423,8 @@ namespace StowagePlanner.Controls {
 					}
 				}
 			}
+			pen.Dispose();
+			font.Dispose();
 		}
 
 		protected override void Dispose(bool disposing) {
