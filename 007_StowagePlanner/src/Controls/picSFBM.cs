@@ -83,6 +83,7 @@ namespace StowagePlanner.Controls
             dG.Dispose();
 
             e.Graphics.DrawImageUnscaled(dBuffer, 0, 0);
+            dBuffer.Dispose();
         }
 
         public void drawGraph(Graphics g)
@@ -224,8 +225,7 @@ namespace StowagePlanner.Controls
                     //Hatch Frame Start & End
                     hatchCnt = 0;
                     // A hatch starts at the fore frame of its first bay and ends at the aft frame
-                    // of its last bay. Only hatches followed by another hatch get an end frame
-                    // here.
+                    // of its last bay. The last hatch gets its end frame after the loop.
                     frmStart[0] = Program.gBay[0].DFrFrame;
                     for (int bayCnt = 1; bayCnt < Program.gGeneral.NoBays; bayCnt++)
                     {
@@ -236,6 +236,7 @@ namespace StowagePlanner.Controls
                             hatchCnt++;
                         }
                     }
+                    frmwgtEnd[hatchCnt] = Program.gBay[Program.gGeneral.NoBays - 1].DAfFrame;
                     for (int frmCnt = 0; frmCnt < Program.gGeneral.NoHatches; frmCnt++)
                     {
                         for (int frm = 0; frm < Program.gGeneral.NoFrame; frm++)
@@ -259,7 +260,7 @@ namespace StowagePlanner.Controls
                     {
                         float x_frmwgt = x + (frmDist2[iFrm] * p);
                         float y_frmwgt = y - (frmwgt[iFrm] * r);
-                        float w_frmwgt = (frmDist[iFrm] - frmDist2[iFrm]);
+                        float w_frmwgt = (frmDist[iFrm] - frmDist2[iFrm]) * p;
                         float h_frmwgt = frmwgt[iFrm] * r;
 
                         g.FillRectangle(System.Drawing.Brushes.RoyalBlue, x_frmwgt, y_frmwgt, w_frmwgt, h_frmwgt);
