@@ -89,6 +89,8 @@ namespace StowagePlanner.Controls
             // values.
             GWidScl = GraphWid / (Program.gStability.gFrame[Program.gGeneral.NoFrame-1].Dist - Program.gStability.gFrame[0].Dist );
 
+            AllowP.Clear();
+            AllowM.Clear();
             for (int bly = 0; bly < Program.gGeneral.NoBlkHead; bly++)
             {
                 for (int fry = 0; fry < Program.gGeneral.NoFrame; fry++)
@@ -123,7 +125,7 @@ namespace StowagePlanner.Controls
             float sAllow = 0.0f;
 
 
-            // The vertical scale uses the larger of maxTMvalue and maxHeelingvalue, plus 10%
+            // The vertical scale uses the largest of sSum, maxTMvalue and maxHeelingvalue, plus 10%
             // headroom, over half the plot height. For example, GraphHgt 300 and a larger maximum
             // of 1000 give 150 / 1100, about 0.136 px per unit. sAllow, the tick step, is then
             // 275.
@@ -149,8 +151,8 @@ namespace StowagePlanner.Controls
                 }
                 else
                 {
-                    GHgtScl = (GraphHgt / 2) / ((float)Program.gFrmTM.maxTMvalue * 1.1f);
-                    sAllow = (float)Program.gFrmTM.maxTMvalue * 1.1f / 4;
+                    GHgtScl = (GraphHgt / 2) / (sSum * 1.1f);
+                    sAllow = sSum * 1.1f / 4;
                 }
             }
 
@@ -286,6 +288,7 @@ namespace StowagePlanner.Controls
                         h = h + 1 ;
                     }
                 }
+                LBay[h] = Program.gBay[Program.gGeneral.NoBays - 1].DAfFrame;
 
                 for (int hh = 0; hh < Program.gGeneral.NoHatches; hh++)
                 {
@@ -314,7 +317,7 @@ namespace StowagePlanner.Controls
                     // Bars rise upward from the zero line, with height proportional to the hatch
                     // total weight.
                     float sy = GPosY - TotWgt[dt] * GHgtScl;
-                    float mx = FrPos[dt] - LaPos[dt];
+                    float mx = (FrPos[dt] - LaPos[dt]) * GWidScl;
                     float my = TotWgt[dt] * GHgtScl;
 
                     g.FillRectangle(Brushes.RoyalBlue, sx, sy, mx, my );
