@@ -58,6 +58,7 @@ namespace StowagePlanner.Controls
             g.Dispose();
 
             e.Graphics.DrawImageUnscaled(bmp, 0, 0);
+            bmp.Dispose();
         }
         public void drawGraph(Graphics g)
         {
