@@ -258,9 +258,9 @@ namespace StowagePlanner.Forms
             if (alPrt.Count > 0)
             {
                 PrintGeneralStowagePlan prt = new PrintGeneralStowagePlan();
-                // The printer name comes from the selected list item, not from the combo box text,
-                // so an item must be selected when OK is pressed.
-                prt.Print("G", alPrt, rbtnLandscape.Checked ? true : false, (int)numCopies.Value, cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
+                // The printer name comes from the selected list item, or from the combo box text
+                // when no item is selected.
+                prt.Print("G", alPrt, rbtnLandscape.Checked ? true : false, (int)numCopies.Value, cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text);
 
                 // The form closes only after Print returns. If Print throws, the dialog stays
                 // open.
