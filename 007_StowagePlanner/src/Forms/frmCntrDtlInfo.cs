@@ -146,24 +146,28 @@ namespace StowagePlanner.Forms
         {
             // Each sub-dialog takes the container's own indices plus this form's deck or hold
             // flag. These buttons need cntr to be set.
+            if (cntr == null) return;
             frmFRbundleAndBreakBulk frmFRBnB = new frmFRbundleAndBreakBulk(cntr.bidx, cntr.ridx, cntr.tidx, this.DeckOrHold);
             frmFRBnB.ShowDialog(this);
         }
 
         private void btnRemark_Click(object sender, EventArgs e)
         {
+            if (cntr == null) return;
             frmSpecialRemark frmspr = new frmSpecialRemark(cntr.bidx, cntr.ridx, cntr.tidx, this.DeckOrHold);
             frmspr.ShowDialog(this);
         }
 
         private void btnOver_Click(object sender, EventArgs e)
         {
+            if (cntr == null) return;
             frmOverDimension frmov = new frmOverDimension(cntr.bidx, cntr.ridx, cntr.tidx, this.DeckOrHold);
             frmov.ShowDialog(this);
         }
 
         private void btnIMDG_Click(object sender, EventArgs e)
         {
+            if (cntr == null) return;
             frmAddIMDG frmimdg = new frmAddIMDG(cntr.bidx, cntr.ridx, cntr.tidx, this.DeckOrHold);
             frmimdg.ShowDialog(this);
             // The IMDG dialog may change lstIMDG, so the sheet is reloaded after it closes.
@@ -360,6 +364,8 @@ namespace StowagePlanner.Forms
         {
             bool bSuccess = false;
 
+            if (cntr == null) return;
+
             // POL and POD are locked in the designer and are never written back.
             if (eRow == 0 || eRow == 1)
             {
@@ -387,7 +393,9 @@ namespace StowagePlanner.Forms
 
                 // The cell holds weight in tenths, so the stored value is the text divided by 10.
                 // For example, "245" becomes 24.5 and "030" becomes 3.0.
-                cntr.Wgt = Convert.ToSingle(Convert.ToDouble(this.spsCntrInfo.Cells[eRow, 0].Text) / 10.0);
+                double dWgt;
+                if (!double.TryParse(this.spsCntrInfo.Cells[eRow, 0].Text, out dWgt)) return;
+                cntr.Wgt = Convert.ToSingle(dWgt / 10.0);
             }
             else if (eRow == 3)
             {
@@ -583,10 +591,14 @@ namespace StowagePlanner.Forms
                     {
                         // A leading digit is read as the 1-based number shown in the delivery help
                         // list and swapped for that entry's code. For example, "1" becomes
-                        // DeliveryCode[0].Code. The cell holds one character, so only 1 to 9 can
-                        // be typed.
-                        this.spsCntrInfo.Cells[eRow, 0].Text = Program.gCode.DeliveryCode[int.Parse(this.spsCntrInfo.Cells[eRow, 0].Text) - 1].Code;
-                        bSuccess = true;
+                        // DeliveryCode[0].Code. The cell holds one character, so only a single
+                        // digit can be typed.
+                        int iDlv;
+                        if (int.TryParse(this.spsCntrInfo.Cells[eRow, 0].Text, out iDlv) && iDlv >= 1 && iDlv <= Program.gCode.DeliveryCode.Length)
+                        {
+                            this.spsCntrInfo.Cells[eRow, 0].Text = Program.gCode.DeliveryCode[iDlv - 1].Code;
+                            bSuccess = true;
+                        }
                     }
                     else
                     {
