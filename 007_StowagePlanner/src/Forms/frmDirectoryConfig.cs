@@ -77,7 +77,7 @@ namespace StowagePlanner.Forms
             FolderBrowserDialog fbd = new FolderBrowserDialog();
 
 
-            fbd.RootFolder = System.Environment.SpecialFolder.ProgramFiles;
+            fbd.RootFolder = System.Environment.SpecialFolder.MyComputer;
 
             if (fbd.ShowDialog() == DialogResult.OK)
             {
