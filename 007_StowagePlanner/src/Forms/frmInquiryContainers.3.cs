@@ -24,9 +24,9 @@ namespace StowagePlanner.Forms
             PaintDocument(g);
 
             // HasMorePages is decided from the zero-based page index before the increment below.
-            // For example, 200 lines gives (200 + 2) / 60 = 3, so pages 0 to 3 print, four pages
+            // For example, 200 lines gives (200 + 4) / 60 = 3, so pages 0 to 3 print, four pages
             // in all.
-            if (!(intPage + 1  >  ((pList.Count + 2) / 60)))
+            if (!(intPage + 1  >  ((pList.Count + 4) / 60)))
             {
                 e.HasMorePages = true;
             }
@@ -55,7 +55,7 @@ namespace StowagePlanner.Forms
 
             // This repeats the same page-count test after the increment, so the last page clears
             // HasMorePages even though it was not set true above.
-            if (intPage > ((pList.Count + 2) / 60))
+            if (intPage > ((pList.Count + 4) / 60))
             {
                 e.HasMorePages = false;
             }
