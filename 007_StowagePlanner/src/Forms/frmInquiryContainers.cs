@@ -90,18 +90,18 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        // This jumps past the extra slots and then labels them backwards from c.
-                        // With c = 14 and dgCnt = 2, c becomes 17 and columns 15 and 16 get
-                        // labelled.
-                        c = c + dgCnt + 1; // next column
+                        // This moves c to the last extra slot and then labels the slots backwards
+                        // from c. With c = 14 and dgCnt = 2, c becomes 16 and columns 15 and 16
+                        // get labelled.
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
                             // These columns may have been hidden by the trailing-column pass of a
                             // previous call, so they are made visible again here.
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
                             // Numbering continues after HA/UNNO and HA/UNNO2, so i = 0 gives
                             // "HA/UNNO3" and i = 1 gives "HA/UNNO4".
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -150,11 +150,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -198,11 +198,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -243,11 +243,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -288,11 +288,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -336,11 +336,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -380,11 +380,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -466,11 +466,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -511,11 +511,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -557,11 +557,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
@@ -602,11 +602,11 @@ namespace StowagePlanner.Forms
                     spsDataList.ColumnHeader.Cells[0, c].Text = "HA/UNNO2";
                     if (dgCnt > 0)
                     {
-                        c = c + dgCnt + 1; // next column
+                        c = c + dgCnt; // last extra column
                         for (i = 0; i < dgCnt; i++)
                         {
-                            spsDataList.ColumnHeader.Columns[c - dgCnt + i].Visible = true; //turn back on the columns
-                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
+                            spsDataList.ColumnHeader.Columns[c - dgCnt + 1 + i].Visible = true; //turn back on the columns
+                            spsDataList.ColumnHeader.Cells[0, c - dgCnt + 1 + i].Text = "HA/UNNO" + Convert.ToString(i + 2 + 1);
                         }
                     }
                 }
