@@ -14,6 +14,17 @@ namespace StowagePlanner.Forms
         {
             InitializeComponent();
             Icon = new Icon(Program.ICON_STOWAGE_PLAN_PATH);
+            cbxStackWgt.Checked = Program.gOption.GroupCheckStackingWeight;
+            cbxRfRecept.Checked = Program.gOption.GroupCheckReeferReceptacle;
+            cbxIMDG.Checked = Program.gOption.GroupCheckImdgSegregation;
+            cbxVoidSpace.Checked = Program.gOption.GroupCheckVoidSpace;
+            cbxOverSlot.Checked = Program.gOption.GroupCheckOverSlotted;
+            cbxHatchCover.Checked = Program.gOption.GroupCheckHatchCoverClearance;
+            cbxCellGuide.Checked = Program.gOption.GroupCheckCellGuideClearance;
+            cbxOverStowage.Checked = Program.gOption.GroupCheckOverStowage;
+            cbxIncorrectCntr.Checked = Program.gOption.GroupCheckIncorrectContainerNo;
+            cbxDupliCntr.Checked = Program.gOption.GroupCheckDuplicateContainerNo;
+            cbx45CntrCheck.Checked = Program.gOption.GroupCheck45ContainerCheck;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
