@@ -182,18 +182,18 @@ namespace StowagePlanner.Forms
             fpsLashingCalc.Sheets[0].Columns.Count = ListRows.Count;
 
 			int liCol=0;
-			// Column headers are filled by walking stacks with a non-blank No, not by walking
-			// ListRows. liCol only moves forward when a stack matches.
-			for(int i=0;i<Program.gGeneral.DMaxRows;i++)
+			// Column headers are filled by walking ListRows, so each header labels the stack
+			// whose data SetLashingData writes in that column. liCol moves forward for every entry.
+			foreach (int i in ListRows)
 			{
 				if (Program.gBay[Program.gLashing.bayNo].DRowInf[i].No.Trim() != "")
 				{
 					fpsLashingCalc.Sheets[0].ColumnHeader.Cells[0, liCol].Text = Program.gBay[Program.gLashing.bayNo].DRowInf[i].No;
-					fpsLashingCalc.Sheets[0].ColumnHeader.Columns[liCol].Width = 40;
-					fpsLashingCalc.Sheets[0].ColumnHeader.Columns[liCol].Font = lfnt;
-					fpsLashingCalc.Sheets[0].Columns[liCol].Font = lfnt;
-					liCol++;
 				}
+				fpsLashingCalc.Sheets[0].ColumnHeader.Columns[liCol].Width = 40;
+				fpsLashingCalc.Sheets[0].ColumnHeader.Columns[liCol].Font = lfnt;
+				fpsLashingCalc.Sheets[0].Columns[liCol].Font = lfnt;
+				liCol++;
 			}
 
 			fpsLashingCalc.Sheets[0].SheetCorner.Cells[0, 0].Text = "Row No.";
