@@ -132,20 +132,18 @@ namespace StowagePlanner.Forms
             {
                 fpsLashingCalc.Sheets[0].Columns.Count = ListRows.Count;
                 int count = 0;
-                for (int jj = 0; jj < Program.gGeneral.HMaxRows; jj++)
+                // Header text comes from the rows of ListRows, so each header labels the row whose
+                // data SetLashingData writes in that column.
+                foreach (int jj in ListRows)
                 {
-                    // Header text comes from the rows whose No is not blank. The counter stops at
-                    // the column count set above, as long as the number of such rows matches
-                    // ListRows.
                     if (Program.gBay[Program.gLashing.bayNo].HRowInf[jj].No.Trim() != "")
                     {
                         fpsLashingCalc.Sheets[0].ColumnHeader.Cells[0, count].Text = Program.gBay[Program.gLashing.bayNo].HRowInf[jj].No;
-                        fpsLashingCalc.Sheets[0].ColumnHeader.Columns[count].Width = 40;
-                        fpsLashingCalc.Sheets[0].ColumnHeader.Columns[count].Font = TestFont;
-                        fpsLashingCalc.Sheets[0].Columns[count].Font = TestFont;
-                        count = count + 1;
-
                     }
+                    fpsLashingCalc.Sheets[0].ColumnHeader.Columns[count].Width = 40;
+                    fpsLashingCalc.Sheets[0].ColumnHeader.Columns[count].Font = TestFont;
+                    fpsLashingCalc.Sheets[0].Columns[count].Font = TestFont;
+                    count = count + 1;
                 }
                 fpsLashingCalc.Sheets[0].SheetCorner.Cells[0, 0].Text = "Row No.";
 
