@@ -286,19 +286,19 @@ namespace StowagePlanner.Forms
             g.DrawString(ss, FontD, Brushes.Black, new Rectangle(PrintStartX + ((int)(Wpos1 * PrintDefX)), PrintStartY + (int)(205 * PrintDefY), (int)(Wpos2 * PrintDefX), (int)(225 * PrintDefY)));
             ss = "";
             g.DrawString(ss, FontD, Brushes.Black, new Rectangle(PrintStartX + ((int)(Wpos1 * PrintDefX)), PrintStartY + (int)(225 * PrintDefY), (int)(Wpos2 * PrintDefX), (int)(245 * PrintDefY)));
-            if (Program.gLashing.bayNo / 2 == 0)
+            if (int.Parse(Program.gBay[Program.gLashing.bayNo].BayNo) % 2 == 0)
                 ss = Program.gLashing.Racking40 + " MT";
             else
                 ss = Program.gLashing.Racking20 + " MT";
             g.DrawString(ss, FontD, Brushes.Black, new Rectangle(PrintStartX + ((int)(Wpos1 * PrintDefX)), PrintStartY + (int)(245 * PrintDefY), (int)(Wpos2 * PrintDefX), (int)(265 * PrintDefY)));
-            if (Program.gLashing.bayNo / 2 == 0)
+            if (int.Parse(Program.gBay[Program.gLashing.bayNo].BayNo) % 2 == 0)
                 ss =  Program.gLashing.SF40 + " MT";
             else
                 ss =  Program.gLashing.SF20 + " MT"; 
             g.DrawString(ss, FontD, Brushes.Black, new Rectangle(PrintStartX + ((int)(Wpos1 * PrintDefX)), PrintStartY + (int)(265 * PrintDefY), (int)(Wpos2 * PrintDefX), (int)(285 * PrintDefY)));
 
 
-            if (Program.gLashing.bayNo / 2 == 0)
+            if (int.Parse(Program.gBay[Program.gLashing.bayNo].BayNo) % 2 == 0)
                 ss = Program.gLashing.TF40 + " MT";
             else
                 ss = Program.gLashing.TF20 + " MT";
