@@ -263,15 +263,15 @@ namespace StowagePlanner.Forms
                     if (bOption)
                     {
                         lblHeader.Text = "POD           20'       20'HC       40'       40'HC        45'        RF         DG         OT        FR         PF         TOTAL       TEU";
-                        // The header label is AutoSize, so its width follows the chosen header
-                        // text. The form width and the button position are taken from it.
-                        this.Width = lblHeader.Width + 70;
+                        // The header label is docked, so its preferred width follows the chosen
+                        // header text. The form width and the button position are taken from it.
+                        this.Width = lblHeader.PreferredWidth + 70;
                         btnOption.Left = this.Width - 45;
                     }
                     else
                     {
                         lblHeader.Text = "POD           20'       20'HC       40'       40'HC        45'     TOTAL       TEU";
-                        this.Width = lblHeader.Width + 70;
+                        this.Width = lblHeader.PreferredWidth + 70;
                         btnOption.Left = this.Width - 45;
                     }
 
