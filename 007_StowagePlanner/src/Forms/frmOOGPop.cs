@@ -62,8 +62,8 @@ namespace StowagePlanner.Forms
       /// <summary>
       /// Builds one "OOG " line per over-slot container and one "B/B " line per container with any
       /// break-bulk size, with all OOG lines first. A container with both appears twice. The
-      /// double-click handler takes the cell as the second space-separated token, so a tag must
-      /// hold no space.
+      /// double-click handler reads the bay from the two characters after the tag, so a tag must
+      /// be four characters long.
       /// </summary>
       private void frmOOGPop_Load(object sender, EventArgs e)
       {
@@ -291,9 +291,9 @@ namespace StowagePlanner.Forms
          UltraToolbarsManager Utm = Program.gFrmMain.utmStability;
          ComboBoxTool comboTool;
 
-         // Token 0 is the OOG or B/B tag and token 1 the cell, whose first two characters are the
-         // bay.
-         cellbay = sCurItem.Split(' ')[1].Substring(0, 2).Trim();
+         // The first four characters are the OOG or B/B tag and the next two are the padded bay
+         // of the cell.
+         cellbay = sCurItem.Substring(4, 2).Trim();
          bayidx = Program.gGeneral.getBayIndex(cellbay);
 
          // A negative bay index stops here with no change.
