@@ -249,7 +249,7 @@ namespace StowagePlanner.Forms
                 {
                     this.tbxSlotHgt.Text = "0";
                 }
-                else if (Convert.ToInt32(this.tbxSlotHgt.Text) < 1)
+                else if (this.tbxSlotHgt.Text.Trim() == "" || Convert.ToInt32(this.tbxSlotHgt.Text) < 1)
                 {
                     this.tbxSlotHgt.Text = "1";
                     // A positive height overhang needs at least one slot above. If that slot is
