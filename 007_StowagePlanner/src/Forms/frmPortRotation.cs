@@ -283,7 +283,8 @@ namespace StowagePlanner.Forms
                     // Insert on a filled box: walking from the end downward, each non-null entry
                     // moves up one slot, which opens pIDX. Whatever held the last slot is
                     // overwritten, so a full rotation loses its final port. The opened slot is
-                    // filled later by refrshPortRotation with SelectedPort.
+                    // then filled with SelectedPort; with no port selected it stays open for the
+                    // port that is picked next (click the opened box, then a port).
                     for (int i = Program.gCode.PortRotationCode.Length - 1; i > pIDX; i--)
                     {
                         if (Program.gCode.PortRotationCode[i - 1] != null)
@@ -292,6 +293,8 @@ namespace StowagePlanner.Forms
                             Program.gCode.PortRotationCode[i - 1] = null;
                         }
                     }
+                    if (Program.gOption.SelectedPort != "")
+                        Program.gCode.PortRotationCode[pIDX] = Program.gOption.SelectedPort;
 
                     this.refrshPortRotation();
                 }
