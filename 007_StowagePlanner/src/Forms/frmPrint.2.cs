@@ -15,7 +15,8 @@ namespace StowagePlanner.Forms
             // and all the rows on this page.
             d += 3;
 
-            // Page 2 starts the tank table and draws as many tanks as fit. Page 3 picks up at the
+            // Page 2 starts the tank table and draws as many tanks as fit, short of the last one,
+            // so that page 3 always closes the table. Page 3 picks up at the
             // first tank page 2 did not draw. That hand-over works only because t is a field that
             // keeps its value between the two page calls.
             if (currentPage == 2)
@@ -69,7 +70,8 @@ namespace StowagePlanner.Forms
                         // This checks whether one more row still fits before nextPage. It adds 3
                         // to c + d + tt, one row each from the three "+ 1" terms. For example,
                         // with c = 0, d = 3 and tt = 10, the test value is 200 + 15 * 16 = 440.
-                        if (firstY + 15 * (c + 1) + 15 * (d + 1) + 15 * (tt + 1) > nextPage)
+                        // The last tank is always left for page 3.
+                        if (t == (Program.gGeneral.NoTanks - 1) || firstY + 15 * (c + 1) + 15 * (d + 1) + 15 * (tt + 1) > nextPage)
                         {
                             // On break the loop's own t++ is skipped, and this step brings t back
                             // to the last tank actually drawn. Page 3 adds one again before it
@@ -198,18 +200,18 @@ namespace StowagePlanner.Forms
                         }
                         else
                         {
-                            // On page 2 this branch is reached only for the last tank in the list.
-                            // It prints a subtotal only if that tank's type differs from the one
-                            // before it.
+                            // On page 2 this branch is not reached, since the fit test leaves the
+                            // last tank for page 3. It prints a subtotal only if that tank's type
+                            // differs from the one before it.
                             if (Program.gTank[t - 1].TkType != Program.gTank[t].TkType)
                             {
                                 tt++;
                                 g.DrawLine(new Pen(Brushes.Black), PrintStartX, PrintStartY + (int)((firstY + 15 * (c + d + tt)) * PrintDefY)
                                 , PrintStartX + 1000 * PrintDefX, PrintStartY + (int)((firstY + 15 * (c + d + tt)) * PrintDefY));
                                 {
-                                    tmp = Program.gTank[t - 1].TkType + "(Tot.)";
+                                    tmp = Program.gTank[t].TkType + "(Tot.)";
                                     g.DrawString(tmp, FontE, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)((firstY + 15 * (c + d + tt)) * PrintDefY), (int)(230 * PrintDefX), (int)(15 * PrintDefY)), sf);
-                                    TotalTank(Program.gTank[t - 1].TkType);
+                                    TotalTank(Program.gTank[t].TkType);
 
 
                                     tmp = totalCuM.ToString("0.00");
@@ -389,12 +391,10 @@ namespace StowagePlanner.Forms
                                 g.DrawLine(new Pen(Brushes.Black), PrintStartX, PrintStartY + (int)((firstY + 15 * (c + d + tt)) * PrintDefY)
                                 , PrintStartX + 1000 * PrintDefX, PrintStartY + (int)((firstY + 15 * (c + d + tt)) * PrintDefY));
                                 {
-                                    // The label and the totals use the type of the tank before the
-                                    // last one. When the last tank starts a new type of its own,
-                                    // the row shows the previous type's figures.
-                                    tmp = Program.gTank[t - 1].TkType + "(Tot.)";
+                                    // The label and the totals use the type of the last tank.
+                                    tmp = Program.gTank[t].TkType + "(Tot.)";
                                     g.DrawString(tmp, FontE, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)((firstY + 15 * (c + d + tt)) * PrintDefY), (int)(230 * PrintDefX), (int)(15 * PrintDefY)), sf);
-                                    TotalTank(Program.gTank[t - 1].TkType);
+                                    TotalTank(Program.gTank[t].TkType);
 
                                     tmp = totalCuM.ToString("0.00");
                                     g.DrawString(tmp, FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(230 * PrintDefX), PrintStartY + (int)((firstY + 15 * (c + d + tt)) * PrintDefY), (int)(77 * PrintDefX), (int)(15 * PrintDefY)), sf);
