@@ -31,6 +31,7 @@ namespace StowagePlanner.Forms
             int j;
 
             k = 0;
+            List<int> ListMaxBlk = new List<int>();
 
             // The lists are recreated on every call, so the summary reflects only the current
             // print pass.
@@ -353,6 +354,7 @@ namespace StowagePlanner.Forms
 
                         ListMaxSFPcntSort.Add(SFSeaPcnt[i]);
                         ListMaxBMPcntSort.Add(BMSeaPcnt[i]);
+                        ListMaxBlk.Add(i);
 
                         // maxSFvalue and maxBMvalue take the largest harbour positive limit, not
                         // an actual value. They and the percentage maxima are only raised here and
@@ -387,22 +389,23 @@ namespace StowagePlanner.Forms
             // that case the sorted lists are never indexed and the summary lines are not printed.
             for (i = 0; i < ListMaxSF.Count; i++)
             {
+                int b = ListMaxBlk[i];
                 // Every index whose value equals the maximum redraws the same line at the same
                 // position. With ties, each later one is drawn over the earlier text.
                 if (ListMaxSF[i] == ListMaxSFSort[0])
                 {
                     g.DrawString("Maximum Shear Force", FontD, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(560 * PrintDefY), (int)(280 * PrintDefX), (int)(15 * PrintDefY)));
-                    // The percentage is read from SFSeaPcnt by the list index i, which is the
-                    // position in the matched-bulkhead order.
-                    g.DrawString("  :  " + Math.Round(ListMaxSFSort[0], 1).ToString("0.0") + "  Mt  (" + SFSeaPcnt[i].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    // The percentage is read from SFSeaPcnt by the bulkhead index b recorded for
+                    // list position i.
+                    g.DrawString("  :  " + Math.Round(ListMaxSFSort[0], 1).ToString("0.0") + "  Mt  (" + SFSeaPcnt[b].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
 
                 if (ListMaxBM[i] == ListMaxBMSort[0])
                 {
                     g.DrawString("Maximum Bending Moment", FontD, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(575 * PrintDefY), (int)(300 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("  :  " + Math.Round(ListMaxBMSort[0], 1).ToString("0.0") + " Mt-M  (" + BMSeaPcnt[i].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("  :  " + Math.Round(ListMaxBMSort[0], 1).ToString("0.0") + " Mt-M  (" + BMSeaPcnt[b].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
 
                 // The relative maximum is the bulkhead with the highest sea percentage, which need
@@ -411,20 +414,20 @@ namespace StowagePlanner.Forms
                 {
                     x = 0;
 
-                    // This match uses the unrounded bulkhead frame number, unlike the table loop.
+                    // This match rounds the bulkhead frame number to three decimals, as the table loop does.
                     // If several frames match, the last one wins. If none matches, x stays 0 and
                     // 0.0 is printed.
                     for (j = 0; j < Program.gGeneral.NoFrame; j++)
                     {
-                        if (Program.gStability.gBlkHead[i].FmNo == Program.gStability.gFrame[j].FmNo)
+                        if (Math.Round(Program.gStability.gBlkHead[b].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                         {
                             x = Program.gStability.SFBM[j].SF;
                         }
                     }
 
                     g.DrawString("Relative Maximum Shear Force", FontD, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(600 * PrintDefY), (int)(280 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("  :  " + SFSeaPcnt[i].ToString("0.0") + "% (" + x.ToString("0.0") + "Mt )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("  :  " + SFSeaPcnt[b].ToString("0.0") + "% (" + x.ToString("0.0") + "Mt )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
 
                 if (ListMaxBMPcnt[i] == ListMaxBMPcntSort[0])
@@ -432,18 +435,18 @@ namespace StowagePlanner.Forms
                     pnt = 0;
 
                     // This applies the same lookup rule as the shear force. pnt stays 0 when no
-                    // frame equals the bulkhead frame number exactly.
+                    // frame equals the rounded bulkhead frame number.
                     for (j = 0; j < Program.gGeneral.NoFrame; j++)
                     {
-                        if (Program.gStability.gBlkHead[i].FmNo == Program.gStability.gFrame[j].FmNo)
+                        if (Math.Round(Program.gStability.gBlkHead[b].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                         {
                             pnt = Program.gStability.SFBM[j].BM;
                         }
                     }
 
                     g.DrawString("Relative Maximum Bending Moment", FontD, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(615 * PrintDefY), (int)(300 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("  :  " + BMSeaPcnt[i].ToString("0.0") + "% (" + pnt.ToString("0.0") + "Mt-M )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("  :  " + BMSeaPcnt[b].ToString("0.0") + "% (" + pnt.ToString("0.0") + "Mt-M )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
             }
 
