@@ -281,7 +281,7 @@ namespace StowagePlanner.Forms
 
                 // This block writes the relative maximum bending moment line at y 615, directly
                 // under the shear force line at 600.
-                if (ListMaxBM[i] == ListMaxBMSort[0])
+                if (ListMaxBMPcnt[i] == ListMaxBMPcntSort[0])
                 {
                     double tmpBM = 0;
 
