@@ -40,10 +40,10 @@ namespace StowagePlanner.Forms
             sf.LineAlignment = StringAlignment.Center;
             g.DrawString("Frame No.", FontC, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(190f * PrintDefY), (int)(100f * PrintDefX), (int)(40f * PrintDefY)), sf);
             g.DrawString("Torsional Moment (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(100f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("SEA ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(300f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("PORT ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(500f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("SEA", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(700f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("PORT", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(850f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("PORT ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(300f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("SEA ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(500f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("PORT", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(700f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("SEA", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(850f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
 
             // The body boxes are drawn once as tall column frames with no row lines. Values are
             // then placed inside them at 15-unit steps.
@@ -168,10 +168,10 @@ namespace StowagePlanner.Forms
             sf.LineAlignment = StringAlignment.Center;
             g.DrawString("Frame No.", FontC, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(190f * PrintDefY), (int)(100f * PrintDefX), (int)(40f * PrintDefY)), sf);
             g.DrawString("Torsional Moment (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(100f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("SEA ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(300f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("PORT ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(500f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("SEA", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(700f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
-            g.DrawString("PORT", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(850f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("PORT ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(300f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("SEA ALLOW (Mt·M)", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(500f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(200f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("PORT", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(700f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
+            g.DrawString("SEA", FontC, Brushes.Black, new Rectangle(PrintStartX + (int)(850f * PrintDefX), PrintStartY + (int)(190f * PrintDefY), (int)(150f * PrintDefX), (int)(40f * PrintDefY)), sf);
 
             g.DrawRectangle(new Pen(Brushes.Black), new Rectangle(PrintStartX, PrintStartY + (int)(235f * PrintDefY), (int)(100f * PrintDefX), (int)(300f * PrintDefY)));
             g.DrawRectangle(new Pen(Brushes.Black), new Rectangle(PrintStartX + (int)(100f * PrintDefX), PrintStartY + (int)(235f * PrintDefY), (int)(201f * PrintDefX), (int)(300f * PrintDefY)));
