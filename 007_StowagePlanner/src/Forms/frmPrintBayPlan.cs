@@ -525,9 +525,9 @@ namespace StowagePlanner.Forms
         {
             if (this.cbxThroughCntr.Checked)
             {
-                // When both POL and POD hold text, the message is shown and the box is unchecked
-                // again. Through-cargo shading stays only when at least one of them is blank.
-                if (Program.gProfile.POL.Trim() != "" && Program.gProfile.POD.Trim() != "")
+                // When both POL and POD are blank, the message is shown and the box is unchecked
+                // again. Through-cargo shading stays only when at least one of them is designated.
+                if (Program.gProfile.POL.Trim() == "" && Program.gProfile.POD.Trim() == "")
                 {
                     MessageBox.Show("You have to desinated POL form Loading Plan or POD form Discharging \nPlan before printing this bayplan with through cntr information.", Program.gFrmMain.Text);
                     this.cbxThroughCntr.Checked = false;
@@ -540,11 +540,10 @@ namespace StowagePlanner.Forms
 
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            // GetPrintResource returns a new list, so this one is replaced at once.
+            // GetPrintResource returns a new list, so this one is replaced once the VVD check passes.
             this.aPrintResource = new System.Collections.ArrayList();
-            aPrintResource = GetPrintResource();
 
-            // The VVD check comes after GetPrintResource, which itself calls Program.gGeneral.
+            // The VVD check comes before GetPrintResource, which itself calls Program.gGeneral.
             if (Program.gGeneral == null)
             {
                 MessageBox.Show("No VVD information.", Program.gFrmMain.Text);
@@ -552,13 +551,14 @@ namespace StowagePlanner.Forms
             }
             else
             {
+                aPrintResource = GetPrintResource();
                 // Bay plans print only when at least one selected bay resolved to an index. The
                 // bundle list can still print without them.
                 if (aPrintResource.Count > 0)
                 {
                     PrintBayPlan printer = new PrintBayPlan();
-                    // The printer name is read from the selected combo item.
-                    printer.Print(aPrintResource, this.rbtnLandscape.Checked, (int)numCopies.Value, this.cmbPrtName.Items[this.cmbPrtName.SelectedIndex].ToString());
+                    // The printer name is read from the combo text.
+                    printer.Print(aPrintResource, this.rbtnLandscape.Checked, (int)numCopies.Value, this.cmbPrtName.Text);
                 }
                 if (this.cbxBundleCntr.Checked)
                 {
