@@ -239,7 +239,7 @@ namespace StowagePlanner.Forms
 
 
             // If no plan is ticked, nothing is printed and the dialog stays open.
-            if (arrList.Count > 0)
+            if (arrList.Count > 0 && this.cmbPrtName.SelectedIndex >= 0)
             {
                 StowagePlanner.Print.PrintGeneralStowagePlan print
                     = new StowagePlanner.Print.PrintGeneralStowagePlan();
