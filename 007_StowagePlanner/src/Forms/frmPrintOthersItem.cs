@@ -115,7 +115,12 @@ namespace StowagePlanner.Forms
 
             getTopCnt();
             // SelectedIndex stays -1 when the Text set in Load does not match any installed
-            // printer name, and then this indexer throws.
+            // printer name, so that case is stopped before the indexer is used.
+            if (cmbPrtName.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please Select Printer.", Program.gFrmMain.Text);
+                return;
+            }
             setPrint(cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
             this.Close();
         }
