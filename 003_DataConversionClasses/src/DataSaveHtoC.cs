@@ -1,6 +1,8 @@
 using System;
 using System.Text;
 using System.IO;
+using System.Globalization;
+using System.Threading;
 
 namespace DataConversion.Classes
 {
@@ -16,6 +18,9 @@ namespace DataConversion.Classes
             string[] strFileds = strLine.Split(',');
 
             StreamWriter sw = new StreamWriter(fileName, false, Encoding.GetEncoding(28591));
+            // The .vif numbers are written with a decimal point, so they are read in the invariant culture.
+            CultureInfo prevCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             try 
             {
                 Program.gShip=new Ship();
@@ -1179,6 +1184,7 @@ namespace DataConversion.Classes
             }
             finally
             {
+                Thread.CurrentThread.CurrentCulture = prevCulture;
                 if(sw!=null)
                 sw.Dispose();
             }
