@@ -42,6 +42,8 @@ namespace CbfEditor
 
             PrintDocument pdoc = new PrintDocument();
             pdoc.DocumentName ="CBF Print";
+            if (Program.gPrinterSettings != null)
+                pdoc.PrinterSettings = Program.gPrinterSettings;
 
             pdoc.BeginPrint  += new System.Drawing.Printing.PrintEventHandler(pd_BeginPrint);
             pdoc.QueryPageSettings += new System.Drawing.Printing.QueryPageSettingsEventHandler(pd_QueryPageSettings);

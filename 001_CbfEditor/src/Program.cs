@@ -18,6 +18,7 @@ namespace CbfEditor
         public static frmMain gFrmMain = null;
         public static frmCBFdetails gFrmCBFdetails = null;
         public static PrintCBF gPrint = null;
+        public static System.Drawing.Printing.PrinterSettings gPrinterSettings = null;
         public static WgtCls WggMode = WgtCls.Wgg_5;
 
         /// <summary>

@@ -563,7 +563,10 @@ namespace CbfEditor
 					case "PrintSetup":
 					{
 						PrintDialog pdPrintSetup = new PrintDialog();
-						pdPrintSetup.ShowDialog();
+						if (Program.gPrinterSettings != null)
+							pdPrintSetup.PrinterSettings = Program.gPrinterSettings;
+						if (pdPrintSetup.ShowDialog() == DialogResult.OK)
+							Program.gPrinterSettings = pdPrintSetup.PrinterSettings;
 						break;
 					}
 
