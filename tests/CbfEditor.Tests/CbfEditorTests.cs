@@ -146,6 +146,18 @@ public class CbfEditorTests
     }
 
     [Fact]
+    public void CbfDetailKeepsGridEditsWhenTheTabChanges()
+    {
+        new FileReadWrite().FileRead(SelectVessel());
+        frmCBFdetails details = (frmCBFdetails)frmMain.CheckLoadForm<frmCBFdetails>();
+        var sheet = (FarPoint.Win.Spread.SheetView)Get(details, "spsGeneral");
+        sheet.Cells[0, 8].Text = "7";
+        ((TabControl)Get(details, "ultraTabControl1")).SelectedIndex = 1;  // the AK/BB tab
+        Assert.Equal("7", sheet.Cells[0, 8].Text);
+        Assert.Equal("7", ((Hashtable)Program.gGeneral.alGen[0])["QTY"]);
+    }
+
+    [Fact]
     public void PrintsOnePagePerPortEveryTime()
     {
         new FileReadWrite().FileRead(SelectVessel());
