@@ -68,6 +68,31 @@ public class FrmConvTests
     }
 
     [Fact]
+    public void ConvertsDefToVifWithDecimalPointsUnderACommaCulture()
+    {
+        string def = MakeDef(TestRoot.Dir(Path.Combine("Ship", "Define")));
+        Directory.CreateDirectory(TestRoot.Dir("SHIP"));
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            using (var form = new frmConv())
+            {
+                Call(form, "ClearVar");
+                Call(form, "dataRead", def);
+                new DataSave(Program.filePath + "SHIP\\" + Program.fileName + ".vif");
+            }
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+        // line 5: the second bay, LCG deck 10.01 and LCG hold 9.01
+        string[] bay = File.ReadAllLines(Path.Combine(TestRoot.Root, "SHIP", "TEST.vif"))[5].Split(',');
+        Assert.Equal(new[] { "03", "10.01", "9.01", "2" }, new[] { bay[1], bay[3], bay[4], bay[5] });
+    }
+
+    [Fact]
     public void CopiesCaspCodeToLaneCode()
     {
         string folder = TestRoot.Dir(Path.Combine("Ship", "Code"));
