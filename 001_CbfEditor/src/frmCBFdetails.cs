@@ -20,10 +20,10 @@ namespace CbfEditor
             // Raises CheckedChanged, so the extra columns start visible.
             cbxShowAll.Checked = true;
 
-            // Setting SelectedIndex can already raise SelectedValueChanged and load the grids. The
-            // explicit call still loads them when no port exists.
-            getRoutePort();
+            // The grids are loaded before the port is selected, because setting SelectedIndex
+            // raises SelectedValueChanged, which saves the grids to the lists before it reloads them.
             getCBFdata();
+            getRoutePort();
         }
 
         private void getRoutePort()
@@ -59,6 +59,7 @@ namespace CbfEditor
 
         private void cmbPort_SelectedValueChanged(object sender, EventArgs e)
         {
+            setCBFdata();
             getCBFdata();
         }
 
