@@ -513,9 +513,8 @@ namespace CbfEditor
                     Cursor.Current = Cursors.WaitCursor;
                     if (fs != null)
                     {
-                        // Chars are decoded by BinaryReader's default UTF-8 encoding, not by the
-                        // StreamReader's Encoding.Default. A multi-byte char therefore consumes
-                        // more than one byte and shifts later fields.
+                        // Text fields are read as bytes and decoded by Encoding.Default in
+                        // getChar, so each field takes exactly its width in bytes.
                         BinaryReader reader = new BinaryReader(sr.BaseStream);
                         // Skips the fixed 20-byte header before the first port record.
                         long a = reader.BaseStream.Seek(20, SeekOrigin.Begin);
@@ -572,9 +571,9 @@ namespace CbfEditor
         }
 
         /// <summary>
-        /// Reads one field: typ 1 = leng chars, 2 = float, 3 = Int16, 4 = byte, 5 = Int32, all
-        /// returned as text. leng is used only for typ 1. Any other typ reads nothing and returns
-        /// "".
+        /// Reads one field: typ 1 = leng bytes of text, 2 = float, 3 = Int16, 4 = byte, 5 = Int32,
+        /// all returned as text. leng is used only for typ 1. Any other typ reads nothing and
+        /// returns "".
         /// </summary>
         private string getChar(BinaryReader br, int leng, int typ)
         {
@@ -584,10 +583,7 @@ namespace CbfEditor
             str = "";
             if (typ == 1) // 문자 
             {
-                for (int i = 0; i < leng; i++)
-                {
-                    str = str + br.ReadChar();
-                }
+                str = Encoding.Default.GetString(br.ReadBytes(leng));
             }
             else if (typ == 2) // 실수
             {
