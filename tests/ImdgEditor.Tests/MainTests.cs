@@ -69,6 +69,18 @@ public class MainTests
     }
 
     [Fact]
+    public void NextOnAnEmptyUnNoBoxDoesNothing()
+    {
+        using (Main main = Start())
+        {
+            TextBox txtUNNO = (TextBox)Get(main, "txtUNNO");
+            txtUNNO.Text = "";
+            Call(main, "NextButton");
+            Assert.Equal("", txtUNNO.Text);
+        }
+    }
+
+    [Fact]
     public void FindsEntriesByField()
     {
         using (Main main = Start())
