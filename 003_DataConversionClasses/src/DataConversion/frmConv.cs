@@ -191,9 +191,8 @@ namespace DataConversion
 					Program.gShip = new Ship();
                     
 					// The BinaryReader shares the StreamReader's base stream. The StreamReader
-					// itself never reads, so its buffer cannot move the position. No encoding is
-					// passed, so ReadChar decodes UTF-8, and a char takes one byte only for ASCII
-					// text. Every fixed offset below assumes one byte per char.
+					// itself never reads, so its buffer cannot move the position. getChar reads
+					// text fields as bytes, so every fixed offset below holds.
 					BinaryReader br = new BinaryReader(sr.BaseStream);
 
                     // These are fixed offsets of the file layout. The five text fields read from
@@ -1160,7 +1159,7 @@ namespace DataConversion
 		}
 
 		/// <summary>
-		/// Reads one field and returns it as text. leng counts chars and is used only by typ 1. The
+		/// Reads one field and returns it as text. leng counts bytes and is used only by typ 1. The
 		/// other types are 2 = 4-byte float, 3 = 2-byte Int16, 4 = one byte and 5 = 4-byte Int32.
 		/// Any other typ returns "" without moving the stream.
 		/// </summary>
@@ -1172,11 +1171,7 @@ namespace DataConversion
 			{
 				case 1:
 					{
-						for (int k = 0; k < leng; k++)
-						{
-							strTmp += br.ReadChar();
-
-						}
+						strTmp = Encoding.Default.GetString(br.ReadBytes(leng));
 					}
 					break;
 				case 2:
