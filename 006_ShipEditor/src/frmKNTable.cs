@@ -155,15 +155,14 @@ namespace ShipEditor
         {            
             // Row count worked example. 100..500 step 100 leaves no remainder, giving 400/100 + 1
             // = 5 rows. 100..450 step 100 leaves a remainder, giving (int)3.5 + 2 = 5 rows. Equal
-            // start and end gives 1 row. Float remainders can make an exact-looking range take the
-            // +2 branch.
-            if ((fEnd - fStart) % fInterval == 0)
+            // start and end gives 1 row.
+            if (((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
             {
-                Program.gShip.iNoKnCurve = (int)((fEnd - fStart) / fInterval) + 1;
+                Program.gShip.iNoKnCurve = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
             }
             else
             {
-                Program.gShip.iNoKnCurve = (int)((fEnd - fStart) / fInterval) + 2;
+                Program.gShip.iNoKnCurve = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
             }
 
             Program.gKn = new Classes.KnInfo[Program.gShip.iNoKnCurve];
