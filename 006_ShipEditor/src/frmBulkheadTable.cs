@@ -250,10 +250,10 @@ namespace ShipEditor
 			// Works out how many rows the range needs. Start 10, end 20, interval 2 gives 5 + 1 =
 			// 6 rows (10 to 20). Interval 3 leaves a remainder, so it gives (int)3.33 + 2 = 5
 			// rows. Start equal to end gives a single row.
-			if((fEnd - fStart) % fInterval == 0)
-				Program.gShip.iNoBlkHead = (int)((fEnd - fStart) / fInterval) + 1;
+			if(((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
+				Program.gShip.iNoBlkHead = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
 			else
-				Program.gShip.iNoBlkHead = (int)((fEnd - fStart) / fInterval) + 2;
+				Program.gShip.iNoBlkHead = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
 
 			Program.gBlkHead = new BlkHeadInfo[Program.gShip.iNoBlkHead];
 
