@@ -133,10 +133,10 @@ namespace ShipEditor
 			// Row count for a start-to-end run. 1000 to 2000 by 250 divides evenly, giving 4 + 1 =
 			// 5 rows. 1000 to 2100 by 250 leaves a remainder, so (int)4.4 + 2 = 6 rows, with the
 			// last one clamped below. Equal start and end gives a single row.
-			if(((fEnd - fStart) % fInterval) == 0) {
-                Program.gShip.iNoDmgCon = (int)((fEnd - fStart) / fInterval) + 1;
+			if((((decimal)fEnd - (decimal)fStart) % (decimal)fInterval) == 0) {
+                Program.gShip.iNoDmgCon = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
 			} else {
-                Program.gShip.iNoDmgCon = (int)((fEnd - fStart) / fInterval) + 2;
+                Program.gShip.iNoDmgCon = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
 			}
             // This replaces the whole shared table. Only fDisp is set below, and every other field
             // keeps what the DmgCon constructor gives.
@@ -151,6 +151,7 @@ namespace ShipEditor
             Program.gDmgCon[Program.gShip.iNoDmgCon-1].fDisp = fEnd;
 			
 			dispGrid();
+			preRNo = 0;
 		}
 
 		/* Add Method------------------------------------------------------------
@@ -426,11 +427,15 @@ namespace ShipEditor
             form.CancelButton = btnCancel;
 
             System.Windows.Forms.DialogResult dialogResult = form.ShowDialog();
-            // The boxes are parsed whether OK or Cancel was pressed, so the caller must check the
-            // returned result. Text that is not a number makes float.Parse throw.
-            valStart = float.Parse(tbStart.Text);
-            valEnd = float.Parse(tbEnd.Text);
-            valInterval = float.Parse(tbInterval.Text);
+            // The boxes are parsed only when OK was pressed. Text that is not a number makes the
+            // result Cancel.
+            if (dialogResult == System.Windows.Forms.DialogResult.OK
+                && !(float.TryParse(tbStart.Text, out valStart)
+                     && float.TryParse(tbEnd.Text, out valEnd)
+                     && float.TryParse(tbInterval.Text, out valInterval)))
+            {
+                dialogResult = System.Windows.Forms.DialogResult.Cancel;
+            }
 
             return dialogResult;
         }
