@@ -464,6 +464,7 @@ namespace ShipEditor
 
             if (fpsFrmSpcTab.Sheets[0].Rows.Count > 0)
             {
+                preRNo = Math.Min(preRNo, fpsFrmSpcTab.Sheets[0].Rows.Count);
                 if (selTreeKey == "frmSpace" || selTreeKey == null)
                 {
                     for (int i = 0; i < Program.gShip.iNoFrame; i++)
@@ -522,21 +523,20 @@ namespace ShipEditor
         /// Builds evenly spaced values from fStart to fEnd. The count is floor((fEnd - fStart) /
         /// fInterval) + 1, plus one more slot when the step does not divide the span. For 0, 10, 3
         /// that is 10 % 3 = 1, so the count is 3 + 2 = 5, giving 0, 3, 6, 9, 10. For 0, 10, 2.5 the
-        /// count is 5, giving 0, 2.5, 5, 7.5, 10. The remainder is computed in float, so a decimal
-        /// interval may not divide exactly.
+        /// count is 5, giving 0, 2.5, 5, 7.5, 10.
         /// </summary>
         private void clickNew(float fStart, float fEnd, float fInterval)
         {
 
             if (selTreeKey == "frmSpace")
             {
-                if ((fEnd - fStart) % fInterval == 0)
+                if (((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
                 {
-                    Program.gShip.iNoFrame = (int)((fEnd - fStart) / fInterval) + 1;
+                    Program.gShip.iNoFrame = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
                 }
                 else
                 {
-                    Program.gShip.iNoFrame = (int)((fEnd - fStart) / fInterval) + 2;
+                    Program.gShip.iNoFrame = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
                 }
 
                 Program.gFrame = new ShipEditor.Classes.FrameInfo[Program.gShip.iNoFrame];
@@ -563,13 +563,13 @@ namespace ShipEditor
             }
             else
             {
-                if ((fEnd - fStart) % fInterval == 0)
+                if (((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
                 {
-                    Program.gFrame[cNo].iNoBonj = (int)((fEnd - fStart) / fInterval) + 1;
+                    Program.gFrame[cNo].iNoBonj = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
                 }
                 else
                 {
-                    Program.gFrame[cNo].iNoBonj = (int)((fEnd - fStart) / fInterval) + 2;
+                    Program.gFrame[cNo].iNoBonj = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
                 }
 
                 // In the Bonjean branch only drafts are generated. Every area starts at 0.
@@ -771,11 +771,15 @@ namespace ShipEditor
 
             DialogResult dialogResult = form.ShowDialog();
 
-            // The boxes are parsed whatever button closed the dialog. Each box starts at "0", and
-            // non-numeric text makes float.Parse throw.
-            valStart = float.Parse(textBox1.Text);
-            valEnd = float.Parse(textBox2.Text);
-            valInterval = float.Parse(textBox3.Text);
+            // The boxes are parsed only when OK closed the dialog. Each box starts at "0", and
+            // non-numeric text makes the result Cancel.
+            if (dialogResult == DialogResult.OK
+                && !(float.TryParse(textBox1.Text, out valStart)
+                     && float.TryParse(textBox2.Text, out valEnd)
+                     && float.TryParse(textBox3.Text, out valInterval)))
+            {
+                dialogResult = DialogResult.Cancel;
+            }
 
             return dialogResult;
         }
