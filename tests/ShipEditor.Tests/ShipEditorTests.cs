@@ -80,6 +80,23 @@ public class ShipEditorTests
     }
 
     [Fact]
+    public void VesselFileKeepsPointDecimalsUnderCommaCulture()
+    {
+        NewVessel("DECA");
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            Program.gShip.fLbp = 95.5f;
+            Save();
+            Assert.Contains(",95.5,", File.ReadAllLines(Vif("DECA"))[0]);
+            Open("DECA");
+            Assert.Equal(95.5f, Program.gShip.fLbp);
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
+    [Fact]
     public void CopyNewRenamesAndDeleteRemovesFile()
     {
         NewVessel("SRCA");
@@ -207,6 +224,20 @@ public class ShipEditorTests
         Save();
         Open("FRMA");
         Assert.Equal(5f, Program.gFrame[4].fDist);
+    }
+
+    [Fact]
+    public void BulkheadInsertAfterNewWithFewerRows()
+    {
+        NewVessel("BLKA");
+        var f = Program.frmBlkhdTab = new frmBulkheadTable { MdiParent = Program.frm };
+        f.Show();
+        Call(f, "clickNew", 0f, 100f, 10f);
+        Call(f, "fpsBlkTab_EnterCell", null, new FarPoint.Win.Spread.EnterCellEventArgs(10, 0));   // last of 11 rows
+        Call(f, "clickNew", 0f, 20f, 10f);
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnInsert");
+        Assert.Equal(4, Program.gShip.iNoBlkHead);
+        Assert.Equal(new[] { 0f, 10f, 20f }, Program.gBlkHead.Take(3).Select(b => b.fFmNo));
     }
 
     [Fact]
