@@ -817,6 +817,7 @@ namespace ShipEditor
 			drawAxis(dc);
 			dc.Dispose();
 			e.Graphics.DrawImageUnscaled(bTemp, 0, 0);
+			bTemp.Dispose();
 		}
 		/// <summary>
 		/// Layout is recomputed from the panel size on every paint, so a resize forces an immediate
