@@ -419,7 +419,7 @@ namespace ShipEditor
             // The constructor passes that same number as tnkNo.
             pnlOver.Visible = false;
 
-            this.graphLabel = Program.gTank[Program.frmTnkCapPln.cNo].sTkname.Trim(); ;
+            this.graphLabel = (Program.gTank[Program.frmTnkCapPln.cNo].sTkname ?? "").Trim(); ;
 
             this.tempVariable = new System.Collections.ArrayList();
             this.tempVar1 = new System.Collections.ArrayList();
