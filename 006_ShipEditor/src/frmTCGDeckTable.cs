@@ -316,7 +316,13 @@ namespace ShipEditor
             // skipped.
             if ((e.Row >= 0) && (e.Column >= 0))
             {
-                Program.gBay[e.Row].dRowInf[e.Column].fTcg = float.Parse(this.fpsTCGD.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : this.fpsTCGD.Sheets[0].Cells[e.Row, e.Column].Text);
+                for (int iR = e.Row; iR < e.Row + e.RowCount; iR++)
+                {
+                    for (int iC = e.Column; iC < e.Column + e.ColumnCount; iC++)
+                    {
+                        Program.gBay[iR].dRowInf[iC].fTcg = float.Parse(this.fpsTCGD.Sheets[0].Cells[iR, iC].Text == "" ? "0" : this.fpsTCGD.Sheets[0].Cells[iR, iC].Text);
+                    }
+                }
             }
         }
 
