@@ -928,9 +928,9 @@ namespace ShipEditor
 			form.CancelButton = buttonCancel;
 
 			DialogResult dialogResult = form.ShowDialog();
-			valStart = float.Parse(textBoxStr.Text);
-			valEnd = float.Parse(textBoxEnd.Text);
-			valInterval = float.Parse(textBoxInterval.Text);
+			float.TryParse(textBoxStr.Text, out valStart);
+			float.TryParse(textBoxEnd.Text, out valEnd);
+			float.TryParse(textBoxInterval.Text, out valInterval);
 			
 			return dialogResult;
 		}
