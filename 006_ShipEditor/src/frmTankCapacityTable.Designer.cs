@@ -403,7 +403,7 @@ namespace ShipEditor
 			{
 				preRNo--;
 			}
-			if(preRNo > -1 && this.fpsTnkCapTab.Sheets[0].Rows.Count > -1 )
+			if(preRNo > -1 && this.fpsTnkCapTab.Sheets[0].Rows.Count > 0 )
 			{
 				if(selTreeKey == "Main" || selTreeKey == null)
 				{
