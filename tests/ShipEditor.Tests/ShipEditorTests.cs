@@ -298,6 +298,36 @@ public class ShipEditorTests
     }
 
     [Fact]
+    public void TankVolumeCountEditResizesTheSoundingTable()
+    {
+        NewVessel("TKVA");
+        var f = new frmTankCapacityTable { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");     // one tank, 5 levels
+        Sheet(f, "fpsTnkCapTab").Cells[0, 7].Text = "8";                                     // No. Tank Vol
+        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
+        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        Assert.Equal(8, Sheet(f, "fpsTnkCapTab").Rows.Count);
+        Save();
+        Open("TKVA");
+        Assert.Equal(8, Program.gTank[0].fLevel.Length);
+    }
+
+    [Fact]
+    public void SoundingTableNewEndsOnceOnTheEndLevel()
+    {
+        NewVessel("TKNA");
+        var f = new frmTankCapacityTable { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
+        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
+        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        Call(f, "clickNewChdTank", 0f, 1f, 0.1f);      // levels 0, 0.1 ... 1
+        Assert.Equal(11, Program.gTank[0].iNoTkVol);
+        Assert.Equal(1f, Program.gTank[0].fLevel[10], 3);
+    }
+
+    [Fact]
     public void TankGraphTreePickDrawsTheTanksCurves()
     {
         NewVessel("TKGA");
