@@ -1572,10 +1572,10 @@ namespace StowagePlanner.Classes
                         r2 = hy;
 
                     // The hold position is rounded to one decimal, so it always hits a row of the
-                    // built-in table. The database lookup made for the deck position is reused
-                    // here without a new query.
+                    // built-in table. The position table is fetched again for the hold position.
                     Lcf = Math.Round((stackX / L), 1);
                     i = Program.gGeneral.HMaxTiers;
+                    dtXLoc = lashing.getXLoc(Lcf);
 
                     if (dtXLoc != null && dtXLoc.Rows.Count > 0)
                     {
