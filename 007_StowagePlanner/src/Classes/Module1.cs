@@ -535,9 +535,8 @@ namespace StowagePlanner.Classes
             if (CompressF[tidx] > 0)
                 CompressF[tidx] = 0;
             double CompressionValue = 0;
-            // Tier 0 is divided by Compresive20fTier and all other tiers by Compresive20, but the
-            // guard tests only Compresive20; if that is positive and Compresive20fTier is 0, tier
-            // 0 divides by zero and gives infinity or NaN, not an exception.
+            // Tier 0 is divided by Compresive20fTier and all other tiers by Compresive20; the
+            // result is 0 when Compresive20 or the chosen limit is not positive.
             if (tidx == 0)
                 CompressionValue = Program.gLashing.Compresive20fTier;
             else
@@ -545,7 +544,7 @@ namespace StowagePlanner.Classes
 
             // Example: CompressF -150 with a limit of 300 gives 50. Since only values of 0 or less
             // survive the reset above, Math.Abs turns the result into a positive percentage.
-            return Program.gLashing.Compresive20 > 0 ? Math.Abs(CompressF[tidx] / CompressionValue * 100) : 0;
+            return Program.gLashing.Compresive20 > 0 && CompressionValue > 0 ? Math.Abs(CompressF[tidx] / CompressionValue * 100) : 0;
         }
 
         public double TensionForce_Percent(int tidx)
