@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace StowagePlanner.Classes
 {
@@ -34,12 +35,12 @@ namespace StowagePlanner.Classes
                     // Column order is name, volume, percent, Sg, weight, level, max-FSM flag. It
                     // must stay in step with TankSave.
                     Tkname = line.Split(',')[0];
-                    // double.Parse uses the current culture, just as ToString does on save.
-                    LevelC = double.Parse(line.Split(',')[5]);
-                    Sg = double.Parse(line.Split(',')[3]);
-                    tVolume = double.Parse(line.Split(',')[1]);
-                    tVolumeP = double.Parse(line.Split(',')[2]);
-                    tWeigt = double.Parse(line.Split(',')[4]);
+                    // double.Parse uses the invariant culture, just as ToString does on save.
+                    LevelC = double.Parse(line.Split(',')[5], CultureInfo.InvariantCulture);
+                    Sg = double.Parse(line.Split(',')[3], CultureInfo.InvariantCulture);
+                    tVolume = double.Parse(line.Split(',')[1], CultureInfo.InvariantCulture);
+                    tVolumeP = double.Parse(line.Split(',')[2], CultureInfo.InvariantCulture);
+                    tWeigt = double.Parse(line.Split(',')[4], CultureInfo.InvariantCulture);
                     isMxFsm = bool.Parse(line.Split(',')[6]);
                     // A line whose name does not match the tank at the same index is skipped, so
                     // the rows must follow the gTank order.
