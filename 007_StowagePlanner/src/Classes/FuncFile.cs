@@ -2258,11 +2258,13 @@ namespace StowagePlanner.Classes
 
                         if (rf.Trim().Contains("-"))
                         {
-                            rf = "-" + rf.Replace("-", "").Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                            rf = rf.Replace("-", "").Trim().PadLeft(2, '0');
+                            rf = "-" + rf.Insert(rf.Length - 1, ".");
                         }
                         else
                         {
-                            rf = rf.Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                            rf = rf.Trim().PadLeft(2, '0');
+                            rf = rf.Insert(rf.Length - 1, ".");
                         }
 
                         Data = Data
@@ -2898,11 +2900,13 @@ namespace StowagePlanner.Classes
 
                         if (rf.Trim().Contains("-"))
                         {
-                            rf = "-" + rf.Replace("-", "").Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                            rf = rf.Replace("-", "").Trim().PadLeft(2, '0');
+                            rf = "-" + rf.Insert(rf.Length - 1, ".");
                         }
                         else
                         {
-                            rf = rf.Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                            rf = rf.Trim().PadLeft(2, '0');
+                            rf = rf.Insert(rf.Length - 1, ".");
                         }
 
                         Data = Data
@@ -3566,11 +3570,13 @@ namespace StowagePlanner.Classes
 
                         if (rf.Trim().Contains("-"))
                         {
-                            rf = "-" + rf.Replace("-", "").Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                            rf = rf.Replace("-", "").Trim().PadLeft(2, '0');
+                            rf = "-" + rf.Insert(rf.Length - 1, ".");
                         }
                         else
                         {
-                            rf = rf.Trim().PadLeft(3, '0').Insert(rf.Length - 2, ".").Trim();
+                            rf = rf.Trim().PadLeft(2, '0');
+                            rf = rf.Insert(rf.Length - 1, ".");
                         }
 
                         Data = Data
