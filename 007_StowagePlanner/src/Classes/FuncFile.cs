@@ -3999,10 +3999,10 @@ namespace StowagePlanner.Classes
                                 break;
                             case "DTM":
                                 string vv = GetMigValue(split[1], 1);
-                                // Keeps the first six characters of component 1 of the last DTM
-                                // seen. Later DTM segments replace earlier ones.
+                                // Keeps the date (yyyyMMdd) of component 1 of the last DTM seen.
+                                // Later DTM segments replace earlier ones.
                                 if (vv != null && vv.Length >= 6)
-                                    sDate = vv.Substring(0, 6);
+                                    sDate = GetMigValue(split[1], 2) == "203" ? vv.Substring(0, 8) : "20" + vv.Substring(0, 6);
                                 break;
                             case "TDT":
                                 if (GetMigValue(split[1], 0) == "20")
@@ -4500,7 +4500,7 @@ namespace StowagePlanner.Classes
                             case "DTM":
                                 string vv = GetMigValue(split[1], 1);
                                 if (vv != null && vv.Length >= 6)
-                                    sDate = vv.Substring(0, 6);
+                                    sDate = GetMigValue(split[1], 2) == "203" ? vv.Substring(0, 8) : "20" + vv.Substring(0, 6);
                                 break;
                             case "TDT":
                                 if (GetMigValue(split[1], 0) == "20")
