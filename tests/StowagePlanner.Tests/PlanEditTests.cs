@@ -81,6 +81,23 @@ public class PlanEditTests
     }
 
     [Fact]
+    public void APastedUnitTakesTheUnitOfTheTargetCellOutOfThePlan()
+    {
+        Load();
+        Program.gProfile.POD = "LAX";
+        Click(0, 1, MouseButtons.Left);
+        Cntr target = Hold(0, 1);
+        // copy: the right click picks HDMU3456782 (PUS/SHA), the left click pastes it on the PUS/LAX unit
+        Program.gOption.EditingMode = EditingMode.Copy;
+        Click(1, 0, MouseButtons.Right);
+        Click(0, 1, MouseButtons.Left);
+        Program.gOption.EditingMode = EditingMode.None;
+        Assert.Equal("SHA", Hold(0, 1).POD);
+        Assert.DoesNotContain(target, Program.gCntr);
+        Assert.Equal(6, Program.gCntr.Count);
+    }
+
+    [Fact]
     public void AUnitDroppedOnACellWithoutSlotIsNotPlaced()
     {
         Load();
