@@ -181,6 +181,16 @@ public class PrintEdiTests
     }
 
     [Fact]
+    public void MovinsExportSendsTheReeferSetPointInDegrees()
+    {
+        Load();
+        Program.gCntr.Single(c => c.Cno == "HDMU2345671").Temperature = "50C"; // 5.0 degrees
+        string edi = Path.Combine(TestRoot.Root, "movins5.EDI");
+        Call(Program.gFuncFile, "SaveMovinsFile", edi, "");
+        Assert.Contains("TMP+2+5.0:CEL'", File.ReadAllText(edi));
+    }
+
+    [Fact]
     public void ChangedPortCodeIsUsedByTheExport()
     {
         Load();
