@@ -661,23 +661,21 @@ namespace StowagePlanner.Forms
             fpsLashingCalc.Sheets[0].Columns.Count = ListRows.Count;
             FarPoint.Win.Spread.CellType.TextCellType fmt = new FarPoint.Win.Spread.CellType.TextCellType();
             int index_k = 0;
-            // Column headers are filled from rows whose DRowInf No is non-empty. This is a
-            // different test from the one that built ListRows, so header text is placed by index_k
-            // and is not matched to ListRows by row. The column count still comes from
-            // ListRows.Count.
-            for (int i = 0; i < Program.gGeneral.DMaxRows; i++)
+            // Column headers are filled by walking ListRows, so each header labels the stack whose
+            // data is written in that column.
+            foreach (int i in ListRows)
             {
                 if (Program.gBay[Program.gLashing.bayNo].DRowInf[i].No.Trim() != "")
                 {
                     fpsLashingCalc.Sheets[0].ColumnHeader.Cells[0, index_k].Text = Program.gBay[Program.gLashing.bayNo].DRowInf[i].No;
-                    fpsLashingCalc.Sheets[0].ColumnHeader.Columns[index_k].Width = 40F;
-                    fpsLashingCalc.Sheets[0].ColumnHeader.Columns[index_k].Font = f;
-                    fpsLashingCalc.Sheets[0].Columns.Get(index_k).CellType = fmt;
-                    fpsLashingCalc.Sheets[0].Columns[index_k].Font = f;
-                    fpsLashingCalc.Sheets[0].Columns[index_k].HorizontalAlignment = FarPoint.Win.Spread.CellHorizontalAlignment.Center;
-                    fpsLashingCalc.Sheets[0].Columns[index_k].VerticalAlignment = FarPoint.Win.Spread.CellVerticalAlignment.Center;
-                    index_k++;
                 }
+                fpsLashingCalc.Sheets[0].ColumnHeader.Columns[index_k].Width = 40F;
+                fpsLashingCalc.Sheets[0].ColumnHeader.Columns[index_k].Font = f;
+                fpsLashingCalc.Sheets[0].Columns.Get(index_k).CellType = fmt;
+                fpsLashingCalc.Sheets[0].Columns[index_k].Font = f;
+                fpsLashingCalc.Sheets[0].Columns[index_k].HorizontalAlignment = FarPoint.Win.Spread.CellHorizontalAlignment.Center;
+                fpsLashingCalc.Sheets[0].Columns[index_k].VerticalAlignment = FarPoint.Win.Spread.CellVerticalAlignment.Center;
+                index_k++;
             }
 
             // SetSpreadProperty runs again after the columns change. It resets the row count, the
