@@ -110,6 +110,19 @@ public class ChecksTests
     }
 
     [Fact]
+    public void LashingCalculationHeadsEachColumnWithTheStackBeneathIt()
+    {
+        Load();
+        // bay 01 picked, whose outer deck row 04 has no slot in its two lowest tiers
+        Program.gLashing.bayNo = 0;
+        Program.gBay[0].DCell[0, 0].Slot = Program.gBay[0].DCell[0, 1].Slot = "X";
+        frmLashingCalc f = new frmLashingCalc(); // Lash_Calcurate
+        SheetView sh = Field<FpSpread>(f, "fpsLashingCalc").Sheets[0];
+        Assert.Equal(new[] { "02", "01", "03" }, Enumerable.Range(0, sh.ColumnCount).Select(c => sh.ColumnHeader.Cells[0, c].Text).ToArray());
+        f.Dispose();
+    }
+
+    [Fact]
     public void EachIrregularStowageCheckListsItsPlantedFault()
     {
         Load();
