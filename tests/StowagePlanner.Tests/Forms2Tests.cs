@@ -215,6 +215,23 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void InquiryPrintoutPrintsTheLinesPastTheFirstPage()
+    {
+        Load();
+        frmInquiryContainers f = new frmInquiryContainers();
+        // a list of 56 lines to print: the first page holds 55, the 56th goes on page 2
+        System.Collections.ArrayList lines = new System.Collections.ArrayList();
+        for (int i = 0; i < 56; i++) lines.Add("LINE " + i);
+        typeof(frmInquiryContainers).GetField("pList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, lines);
+        PrintDocument pd = new PrintDocument();
+        PreviewPrintController preview = new PreviewPrintController();
+        pd.PrintController = preview;
+        pd.PrintPage += (s, e) => typeof(frmInquiryContainers).GetMethod("pd_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { s, e });
+        pd.Print();
+        Assert.Equal(2, preview.GetPreviewPageInfo().Length);
+    }
+
+    [Fact]
     public void TransitAndLandingCargoAreCountedAtThePort()
     {
         Load();
