@@ -285,10 +285,10 @@ namespace StowagePlanner.Forms
 			if (larrData.Count > 0)
 			{
 				PrintGeneralStowagePlan lPrint = new PrintGeneralStowagePlan();
-				// The name comes from the selected list entry, not from the combo text, so an
-				// entry must be selected here. Portrait is disabled in the designer and Landscape
-				// is set on load, so the orientation argument is true.
-				lPrint.Print("I",larrData, rbtnLandscape.Checked == true ? true:false,(int)numCopies.Value,cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
+				// The name comes from the selected list entry, or from the combo text when no
+				// entry is selected. Portrait is disabled in the designer and Landscape is set on
+				// load, so the orientation argument is true.
+				lPrint.Print("I",larrData, rbtnLandscape.Checked == true ? true:false,(int)numCopies.Value,cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text);
 				Close();
 			}
 		}
