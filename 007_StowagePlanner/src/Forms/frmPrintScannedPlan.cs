@@ -165,7 +165,7 @@ namespace StowagePlanner.Forms
             }
 
             PrintScanPlan printPlan = new PrintScanPlan();
-            printPlan.Print(hatchList, type, rbtnLandscape.Checked, cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
+            printPlan.Print(hatchList, type, rbtnLandscape.Checked, cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text);
 
             Close();
         }
