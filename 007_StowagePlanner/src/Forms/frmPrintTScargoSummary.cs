@@ -118,7 +118,7 @@ namespace StowagePlanner.Forms
                 MessageBox.Show("Please Check POD Count.", Program.gFrmMain.Text);
             }
             else
-                this.Print(cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
+                this.Print(cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text);
         }
 
         /// <summary>
