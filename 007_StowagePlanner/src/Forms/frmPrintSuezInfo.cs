@@ -55,8 +55,8 @@ namespace StowagePlanner.Forms
             // Must run before printing, because PrintData reads DeckSumCnt and HoldSumCnt and both
             // arrays only exist after this call.
             setSummary();
-            // Needs a selected printer; with SelectedIndex at -1 the Items indexer throws.
-            PrintSuezInfo(cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
+            // The selected printer, or the combo text when no list item is selected.
+            PrintSuezInfo(cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text);
         }
 
         //각 사이즈별로 몇개인지 갯수 구하기////////////////////////////////////////////////////////////////
