@@ -429,8 +429,8 @@ namespace StowagePlanner.Forms
             }
 
 
-            // Needs a printer picked from the list, because the name is read by SelectedIndex.
-            Print(cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
+            // The printer picked from the list, or the combo text when none is picked.
+            Print(cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text);
         }
 
         #endregion
