@@ -31,9 +31,9 @@ namespace StowagePlanner.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The printer comes from the list item at SelectedIndex, not from text typed into the
-            // combo box.
-            setPrint(cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString());
+            // The printer comes from the list item at SelectedIndex, or from the text typed into
+            // the combo box when no item is selected.
+            setPrint(cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text);
             Close();
         }
 
