@@ -1319,9 +1319,9 @@ namespace StowagePlanner.Forms
             try
             {
                 PrintDocument pd = new PrintDocument();
-                // With nothing selected, SelectedIndex is -1, and the error is reported by the
-                // catch below.
-                pd.PrinterSettings.PrinterName = cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString();
+                // With nothing selected, SelectedIndex is -1, and the combo text names the
+                // printer.
+                pd.PrinterSettings.PrinterName = cmbPrtName.SelectedIndex >= 0 ? cmbPrtName.Items[cmbPrtName.SelectedIndex].ToString() : cmbPrtName.Text;
                 pd.PrintPage += new PrintPageEventHandler(this.PrintPageEvent);
 
                 if (this.storedPageSettings != null)
