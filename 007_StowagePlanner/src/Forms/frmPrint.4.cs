@@ -16,6 +16,9 @@ namespace StowagePlanner.Forms
 {
     public partial class frmPrint 
     {
+        // The bulkhead index of each entry of the max lists; SFBM2 reads it too.
+        List<int> ListMaxBlk = null;
+
         /// <summary>
         /// SFBM Print
         /// </summary>
@@ -31,7 +34,7 @@ namespace StowagePlanner.Forms
             int j;
 
             k = 0;
-            List<int> ListMaxBlk = new List<int>();
+            ListMaxBlk = new List<int>();
 
             // The lists are recreated on every call, so the summary reflects only the current
             // print pass.

@@ -232,11 +232,12 @@ namespace StowagePlanner.Forms
             }
 
 
-            // Index i is used at once for ListMaxSF, SFSeaPcnt and gBlkHead, so these lists must
-            // stay in bulkhead order with the same length. The sorted lists must hold at least one
+            // Index i walks the max lists that SFBM filled; ListMaxBlk gives the bulkhead b of each
+            // entry for SFSeaPcnt, BMSeaPcnt and gBlkHead. The sorted lists must hold at least one
             // entry whenever ListMaxSF is not empty, because element 0 is read.
             for (i = 0; i < ListMaxSF.Count; i++)
             {
+                int b = ListMaxBlk[i];
                 // Element 0 of the sorted list is the value reported. If several bulkheads share
                 // it, each one redraws text in the same place, so the last match is the one
                 // visible.
@@ -245,15 +246,15 @@ namespace StowagePlanner.Forms
                     g.DrawString("Maximum Shear Force", FontD, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(560 * PrintDefY), (int)(280 * PrintDefX), (int)(15 * PrintDefY)));
                     // The percentage printed here is the sea percentage of the same bulkhead, not
                     // the port one.
-                    g.DrawString("  :  " + Math.Round(ListMaxSFSort[0], 1).ToString("0.0") + "  Mt  (" + SFSeaPcnt[i].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("  :  " + Math.Round(ListMaxSFSort[0], 1).ToString("0.0") + "  Mt  (" + SFSeaPcnt[b].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(560 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
 
                 if (ListMaxBM[i] == ListMaxBMSort[0])
                 {
                     g.DrawString("Maximum Bending Moment", FontD, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(575 * PrintDefY), (int)(300 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("  :  " + Math.Round(ListMaxBMSort[0], 1).ToString("0.0") + " Mt-M  (" + BMSeaPcnt[i].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("  :  " + Math.Round(ListMaxBMSort[0], 1).ToString("0.0") + " Mt-M  (" + BMSeaPcnt[b].ToString("0.0") + "% )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(575 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
 
                 // This block reports the bulkhead whose sea percentage equals the top sorted
@@ -267,16 +268,15 @@ namespace StowagePlanner.Forms
 
                     for (int j = 0; j < Program.gGeneral.NoFrame; j++)
                     {
-                        // Unlike the table loop, this comparison does not round the bulkhead frame
-                        // number, so a value that matched above can fail to match here. When
-                        // several frames match, the last one wins.
-                        if (Program.gStability.gBlkHead[i].FmNo == Program.gStability.gFrame[j].FmNo)
+                        // As in the table loop, the bulkhead frame number is rounded to three
+                        // decimals. When several frames match, the last one wins.
+                        if (Math.Round(Program.gStability.gBlkHead[b].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                         { tmpSF = Program.gStability.SFBM[j].SF; }
                     }
 
                     g.DrawString("Relative Maximum Shear Force", FontD, Brushes.Black, new Rectangle(PrintStartX, PrintStartY + (int)(600 * PrintDefY), (int)(280 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("  :  " + SFSeaPcnt[i].ToString("0.0") + "% (" + tmpSF.ToString("0.0") + "Mt )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("  :  " + SFSeaPcnt[b].ToString("0.0") + "% (" + tmpSF.ToString("0.0") + "Mt )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(600 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
 
                 // This block writes the relative maximum bending moment line at y 615, directly
@@ -287,9 +287,9 @@ namespace StowagePlanner.Forms
 
                     for (int j = 0; j < Program.gGeneral.NoFrame; j++)
                     {
-                        // As with shear force, the frame numbers are compared unrounded and the
+                        // As with shear force, the rounded frame numbers are compared and the
                         // last match is kept.
-                        if (Program.gStability.gBlkHead[i].FmNo == Program.gStability.gFrame[j].FmNo)
+                        if (Math.Round(Program.gStability.gBlkHead[b].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                         { tmpBM = Program.gStability.SFBM[j].BM; }
                     }
 
@@ -297,8 +297,8 @@ namespace StowagePlanner.Forms
                     // The percentage shown is the sea percentage for this bulkhead index, taken
                     // from the array filled in the table loop. Bulkheads below limitCnt were never
                     // filled in this pass.
-                    g.DrawString("  :  " + BMSeaPcnt[i].ToString("0.0") + "% (" + tmpBM.ToString("0.0") + "Mt-M )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
-                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[i].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("  :  " + BMSeaPcnt[b].ToString("0.0") + "% (" + tmpBM.ToString("0.0") + "Mt-M )", FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(280 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
+                    g.DrawString("at Frame No. " + Math.Round(Program.gStability.gBlkHead[b].FmNo, 1).ToString("0"), FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX), PrintStartY + (int)(615 * PrintDefY), (int)(350 * PrintDefX), (int)(15 * PrintDefY)));
                 }
 
             }
