@@ -123,6 +123,40 @@ public class ChecksTests
     }
 
     [Fact]
+    public void LashingPatternClickChangesTheRowDrawnUnderIt()
+    {
+        Load();
+        // The second row of bay 02 has no slot in tier 0, only above it; its column of control
+        // cells is drawn all the same, the second one.
+        Program.gBay[1].DCell[1, 0].Slot = "X";
+        // the fore pattern, with no Short 1 rod in the second and third rows
+        Program.gLashing.LashFA = 0;
+        int[] kept = { Program.gFrmMain.FLashing[1, 1, 0], Program.gFrmMain.FLashing[1, 2, 0] };
+        Program.gFrmMain.FLashing[1, 1, 0] = Program.gFrmMain.FLashing[1, 2, 0] = 0;
+        Program.gFrmLashPatternNew = new frmLashingPatternNew();
+        Program.gFrmLashPatternNew.RefreshForm();
+        StowagePlanner.Controls.picLashingNew pic = Program.gpicLashingNew;
+        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(pic.Width, pic.Height))
+        using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+            Raise(pic, "Paint", new PaintEventArgs(g, pic.ClientRectangle));
+        // a click in the middle of that column's "Short 1" cell (cells 25 x 12, 2 apart)
+        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1,
+            Field<int>(pic, "StartLashingX") + 27 + 12, Field<int>(pic, "StartLashingY") + 6, 0);
+        Raise(pic, "MouseDown", e);
+        Raise(pic, "MouseUp", e);
+        Assert.Equal(1, Program.gFrmMain.FLashing[1, 1, 0]);
+        Assert.Equal(0, Program.gFrmMain.FLashing[1, 2, 0]);
+        Program.gFrmMain.FLashing[1, 1, 0] = kept[0];
+        Program.gFrmMain.FLashing[1, 2, 0] = kept[1];
+        Program.gBay[1].DCell[1, 0].Slot = " ";
+        Program.gFrmLashPatternNew.Close();
+        Program.gFrmLashPatternNew = null;
+    }
+
+    static void Raise(Control c, string handler, EventArgs e) =>
+        c.GetType().GetMethod("picLashingNew_" + handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { c, e });
+
+    [Fact]
     public void EachIrregularStowageCheckListsItsPlantedFault()
     {
         Load();
@@ -197,4 +231,5 @@ public class ChecksTests
         double sf = new[] { 50, 100, 150 }.Max(f => Math.Abs(Program.gStability.SFBM[f].SF) / 3000 * 100);
         Assert.Equal(Math.Round(sf) + "%", Program.gFrmMain.utmStability.Tools["inSF"].SharedProps.Caption);
     }
+
 }
