@@ -232,4 +232,32 @@ public class ChecksTests
         Assert.Equal(Math.Round(sf) + "%", Program.gFrmMain.utmStability.Tools["inSF"].SharedProps.Caption);
     }
 
+    [Fact]
+    public void CargoViewOfTheStrengthGraphSpansTheHatchFromItsAftToItsForeFrame()
+    {
+        Load();
+        Program.gFrmSFBM = new frmSFBM();
+        // the SF/BM window's graph with "Cargo" picked, 600 x 300 px at (50, 20)
+        StowagePlanner.Controls.picSFBM pic = new StowagePlanner.Controls.picSFBM(
+            Program.gFrmSFBM.maxSFvalue, Program.gFrmSFBM.maxBMvalue, 1) { AngleX = 50, AngleY = 20, GraphWid = 600, GraphHgt = 300 };
+        int left = int.MaxValue, right = -1;
+        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(800, 400))
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+            {
+                g.Clear(System.Drawing.Color.White);
+                pic.drawGraph(g);
+            }
+            // the hatch's weight bar, just above the zero line
+            for (int x = 0; x < b.Width; x++)
+                if (b.GetPixel(x, 20 + 150 - 2).ToArgb() == System.Drawing.Color.RoyalBlue.ToArgb()) { left = Math.Min(left, x); right = x; }
+        }
+        Program.gFrmSFBM = null; // never shown: no later refresh may reach it
+        // the one hatch: bays 01-03 from frame 121 (aft) to 135 (fore)
+        Func<int, double> dist = fr => Program.gStability.gFrame.First(f => f.FmNo == fr).Dist;
+        double p = 600 / (Program.gStability.gFrame[Program.gGeneral.NoFrame - 1].Dist - Program.gStability.gFrame[0].Dist);
+        double x0 = 50 - Program.gStability.gFrame[0].Dist * p;
+        Assert.Equal(x0 + dist(121) * p, left, 0);
+        Assert.Equal(x0 + dist(135) * p, right + 1, 0);
+    }
 }
