@@ -273,6 +273,7 @@ namespace StowagePlanner.Controls
             g.Dispose();
             // Image Setting
             e.Graphics.DrawImageUnscaled(bmpTempCanvas, 0, 0);
+            bmpTempCanvas.Dispose();
         }
 
         private void drawHatchCover(Graphics dc)
