@@ -65,6 +65,7 @@ namespace StowagePlanner.Controls
             g.Dispose();
 
             e.Graphics.DrawImageUnscaled(image, 0, 0);
+            image.Dispose();
         }
 
 
