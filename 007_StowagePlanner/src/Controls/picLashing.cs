@@ -133,6 +133,7 @@ namespace StowagePlanner.Controls
             g.Dispose();
 
             e.Graphics.DrawImageUnscaled(bitmap,0,0);
+            bitmap.Dispose();
         }
 
         private void picLashing_MouseDown(object sender, MouseEventArgs e)
