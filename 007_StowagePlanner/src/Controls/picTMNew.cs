@@ -474,6 +474,7 @@ namespace StowagePlanner.Controls
             // flushed into the bitmap.
             g.Dispose();
             e.Graphics.DrawImageUnscaled(tempbmp, 0, 0);
+            tempbmp.Dispose();
 
         }
 
