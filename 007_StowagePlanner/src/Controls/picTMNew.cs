@@ -61,6 +61,8 @@ namespace StowagePlanner.Controls
                 iGridX = GraphWid / (Program.gStability.gFrame[Program.gGeneral.NoFrame - 1].Dist - Program.gStability.gFrame[0].Dist);
                 iGridY = GraphHgt / (Program.gStability.gFrame[Program.gGeneral.NoFrame - 1].Dist - Program.gStability.gFrame[0].Dist);
 
+                AllowP.Clear();
+                AllowM.Clear();
                 for (int i = 0; i < Program.gGeneral.NoBlkHead; i++)
                 {
                     for (int iF = 0; iF < Program.gGeneral.NoFrame; iF++)
@@ -125,9 +127,9 @@ namespace StowagePlanner.Controls
                     }
                     else
                     {
-                        vGridY = (float)(GraphHgt / 2 / (Program.gFrmTM.maxTMvalue * 1.10F));
-                        vGridX = (float)(GraphWid / 2 / (Program.gFrmTM.maxTMvalue * 1.10F));
-                        quater = (float)((Program.gFrmTM.maxTMvalue * 1.10F) / 4);
+                        vGridY = (float)(GraphHgt / 2 / (max * 1.10F));
+                        vGridX = (float)(GraphWid / 2 / (max * 1.10F));
+                        quater = (float)((max * 1.10F) / 4);
                     }
                 }
 
@@ -255,6 +257,7 @@ namespace StowagePlanner.Controls
                                 CntHa2++;
                             }
                         }
+                        EFrameHa2[CntHa2] = Program.gBay[Program.gGeneral.NoBays - 1].DAfFrame;
                         for (int i = 0; i < Program.gGeneral.NoHatches; i++)
                         {
                             for (int j = 0; j < Program.gGeneral.NoFrame; j++)
@@ -280,7 +283,7 @@ namespace StowagePlanner.Controls
                             float Width = NDisHa2[i] - EDisHa2[i];
                             Width = BayWgt2[i] * 0.01F;
                             float Height = BayWgt2[i] * mGridY2;
-                            Height = NDisHa2[i] - EDisHa2[i] ;
+                            Height = (NDisHa2[i] - EDisHa2[i]) * iGridY;
                             g.FillRectangle(Brushes.RoyalBlue, EX, NY , Width, Height);
                             // Each label sits just right of the centreline, at the height of the
                             // hatch's fore frame.
