@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO;
+using System.Threading;
 
 
 namespace StowagePlanner.Classes
@@ -46,6 +48,8 @@ namespace StowagePlanner.Classes
 
         public void readGeneral(string fileName)
         {
+            CultureInfo prevCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             try
             {
                 using (StreamReader sr = new StreamReader(fileName))
@@ -904,6 +908,10 @@ namespace StowagePlanner.Classes
             {
                 MessageBox.Show(ex.Message);
             }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = prevCulture;
+            }
         }
 
         /// <summary>
@@ -912,6 +920,8 @@ namespace StowagePlanner.Classes
         /// </summary>
         private void readGeneral(string fileName, ref Tank[] tmpTank, General tmpGeneral)
         {
+            CultureInfo prevCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             try
             {
                 using (StreamReader sr = new StreamReader(fileName))
@@ -1122,6 +1132,10 @@ namespace StowagePlanner.Classes
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = prevCulture;
             }
         }
 
