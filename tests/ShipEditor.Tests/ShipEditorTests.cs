@@ -80,6 +80,23 @@ public class ShipEditorTests
     }
 
     [Fact]
+    public void VesselFileKeepsPointDecimalsUnderCommaCulture()
+    {
+        NewVessel("DECA");
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            Program.gShip.fLbp = 95.5f;
+            Save();
+            Assert.Contains(",95.5,", File.ReadAllLines(Vif("DECA"))[0]);
+            Open("DECA");
+            Assert.Equal(95.5f, Program.gShip.fLbp);
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
+    [Fact]
     public void CopyNewRenamesAndDeleteRemovesFile()
     {
         NewVessel("SRCA");
@@ -210,6 +227,20 @@ public class ShipEditorTests
     }
 
     [Fact]
+    public void BulkheadInsertAfterNewWithFewerRows()
+    {
+        NewVessel("BLKA");
+        var f = Program.frmBlkhdTab = new frmBulkheadTable { MdiParent = Program.frm };
+        f.Show();
+        Call(f, "clickNew", 0f, 100f, 10f);
+        Call(f, "fpsBlkTab_EnterCell", null, new FarPoint.Win.Spread.EnterCellEventArgs(10, 0));   // last of 11 rows
+        Call(f, "clickNew", 0f, 20f, 10f);
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnInsert");
+        Assert.Equal(4, Program.gShip.iNoBlkHead);
+        Assert.Equal(new[] { 0f, 10f, 20f }, Program.gBlkHead.Take(3).Select(b => b.fFmNo));
+    }
+
+    [Fact]
     public void TcgDeckCheckListsPlantedFault()
     {
         NewVessel("TCGA");
@@ -264,6 +295,36 @@ public class ShipEditorTests
         Save();
         Open("TNKA");
         Assert.Equal(3.5f, Program.gTank[0].fMxVcg);
+    }
+
+    [Fact]
+    public void TankVolumeCountEditResizesTheSoundingTable()
+    {
+        NewVessel("TKVA");
+        var f = new frmTankCapacityTable { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");     // one tank, 5 levels
+        Sheet(f, "fpsTnkCapTab").Cells[0, 7].Text = "8";                                     // No. Tank Vol
+        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
+        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        Assert.Equal(8, Sheet(f, "fpsTnkCapTab").Rows.Count);
+        Save();
+        Open("TKVA");
+        Assert.Equal(8, Program.gTank[0].fLevel.Length);
+    }
+
+    [Fact]
+    public void SoundingTableNewEndsOnceOnTheEndLevel()
+    {
+        NewVessel("TKNA");
+        var f = new frmTankCapacityTable { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
+        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
+        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        Call(f, "clickNewChdTank", 0f, 1f, 0.1f);      // levels 0, 0.1 ... 1
+        Assert.Equal(11, Program.gTank[0].iNoTkVol);
+        Assert.Equal(1f, Program.gTank[0].fLevel[10], 3);
     }
 
     [Fact]

@@ -110,6 +110,53 @@ public class ChecksTests
     }
 
     [Fact]
+    public void LashingCalculationHeadsEachColumnWithTheStackBeneathIt()
+    {
+        Load();
+        // bay 01 picked, whose outer deck row 04 has no slot in its two lowest tiers
+        Program.gLashing.bayNo = 0;
+        Program.gBay[0].DCell[0, 0].Slot = Program.gBay[0].DCell[0, 1].Slot = "X";
+        frmLashingCalc f = new frmLashingCalc(); // Lash_Calcurate
+        SheetView sh = Field<FpSpread>(f, "fpsLashingCalc").Sheets[0];
+        Assert.Equal(new[] { "02", "01", "03" }, Enumerable.Range(0, sh.ColumnCount).Select(c => sh.ColumnHeader.Cells[0, c].Text).ToArray());
+        f.Dispose();
+    }
+
+    [Fact]
+    public void LashingPatternClickChangesTheRowDrawnUnderIt()
+    {
+        Load();
+        // The second row of bay 02 has no slot in tier 0, only above it; its column of control
+        // cells is drawn all the same, the second one.
+        Program.gBay[1].DCell[1, 0].Slot = "X";
+        // the fore pattern, with no Short 1 rod in the second and third rows
+        Program.gLashing.LashFA = 0;
+        int[] kept = { Program.gFrmMain.FLashing[1, 1, 0], Program.gFrmMain.FLashing[1, 2, 0] };
+        Program.gFrmMain.FLashing[1, 1, 0] = Program.gFrmMain.FLashing[1, 2, 0] = 0;
+        Program.gFrmLashPatternNew = new frmLashingPatternNew();
+        Program.gFrmLashPatternNew.RefreshForm();
+        StowagePlanner.Controls.picLashingNew pic = Program.gpicLashingNew;
+        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(pic.Width, pic.Height))
+        using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+            Raise(pic, "Paint", new PaintEventArgs(g, pic.ClientRectangle));
+        // a click in the middle of that column's "Short 1" cell (cells 25 x 12, 2 apart)
+        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1,
+            Field<int>(pic, "StartLashingX") + 27 + 12, Field<int>(pic, "StartLashingY") + 6, 0);
+        Raise(pic, "MouseDown", e);
+        Raise(pic, "MouseUp", e);
+        Assert.Equal(1, Program.gFrmMain.FLashing[1, 1, 0]);
+        Assert.Equal(0, Program.gFrmMain.FLashing[1, 2, 0]);
+        Program.gFrmMain.FLashing[1, 1, 0] = kept[0];
+        Program.gFrmMain.FLashing[1, 2, 0] = kept[1];
+        Program.gBay[1].DCell[1, 0].Slot = " ";
+        Program.gFrmLashPatternNew.Close();
+        Program.gFrmLashPatternNew = null;
+    }
+
+    static void Raise(Control c, string handler, EventArgs e) =>
+        c.GetType().GetMethod("picLashingNew_" + handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { c, e });
+
+    [Fact]
     public void EachIrregularStowageCheckListsItsPlantedFault()
     {
         Load();
@@ -183,5 +230,34 @@ public class ChecksTests
         // the SF readout: the largest shear force at the bulkheads (frames 50, 100, 150) over the 3000 t limit
         double sf = new[] { 50, 100, 150 }.Max(f => Math.Abs(Program.gStability.SFBM[f].SF) / 3000 * 100);
         Assert.Equal(Math.Round(sf) + "%", Program.gFrmMain.utmStability.Tools["inSF"].SharedProps.Caption);
+    }
+
+    [Fact]
+    public void CargoViewOfTheStrengthGraphSpansTheHatchFromItsAftToItsForeFrame()
+    {
+        Load();
+        Program.gFrmSFBM = new frmSFBM();
+        // the SF/BM window's graph with "Cargo" picked, 600 x 300 px at (50, 20)
+        StowagePlanner.Controls.picSFBM pic = new StowagePlanner.Controls.picSFBM(
+            Program.gFrmSFBM.maxSFvalue, Program.gFrmSFBM.maxBMvalue, 1) { AngleX = 50, AngleY = 20, GraphWid = 600, GraphHgt = 300 };
+        int left = int.MaxValue, right = -1;
+        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(800, 400))
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+            {
+                g.Clear(System.Drawing.Color.White);
+                pic.drawGraph(g);
+            }
+            // the hatch's weight bar, just above the zero line
+            for (int x = 0; x < b.Width; x++)
+                if (b.GetPixel(x, 20 + 150 - 2).ToArgb() == System.Drawing.Color.RoyalBlue.ToArgb()) { left = Math.Min(left, x); right = x; }
+        }
+        Program.gFrmSFBM = null; // never shown: no later refresh may reach it
+        // the one hatch: bays 01-03 from frame 121 (aft) to 135 (fore)
+        Func<int, double> dist = fr => Program.gStability.gFrame.First(f => f.FmNo == fr).Dist;
+        double p = 600 / (Program.gStability.gFrame[Program.gGeneral.NoFrame - 1].Dist - Program.gStability.gFrame[0].Dist);
+        double x0 = 50 - Program.gStability.gFrame[0].Dist * p;
+        Assert.Equal(x0 + dist(121) * p, left, 0);
+        Assert.Equal(x0 + dist(135) * p, right + 1, 0);
     }
 }

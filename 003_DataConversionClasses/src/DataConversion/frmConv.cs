@@ -191,9 +191,8 @@ namespace DataConversion
 					Program.gShip = new Ship();
                     
 					// The BinaryReader shares the StreamReader's base stream. The StreamReader
-					// itself never reads, so its buffer cannot move the position. No encoding is
-					// passed, so ReadChar decodes UTF-8, and a char takes one byte only for ASCII
-					// text. Every fixed offset below assumes one byte per char.
+					// itself never reads, so its buffer cannot move the position. getChar reads
+					// text fields as bytes, so every fixed offset below holds.
 					BinaryReader br = new BinaryReader(sr.BaseStream);
 
                     // These are fixed offsets of the file layout. The five text fields read from
@@ -479,6 +478,20 @@ namespace DataConversion
 							getChar(br, 0, 4);
 							getChar(br, 0, 4);
 						}
+					}
+
+					// Non-numeric bays are sized again once every bay's hatch number is known.
+					for (int j = 0; j < Program.gShip.iNoBays; j++)
+					{
+						if (IsNumber(Program.gBay[j].sBayNo))
+							continue;
+						int refBayCount = 0;
+						for (int k = 0; k < Program.gShip.iNoBays; k++)
+						{
+							if (Program.gBay[k].sHatchNo == Program.gBay[j].sHatchNo)
+								refBayCount++;
+						}
+						Program.gBay[j].sSize = (refBayCount == 2) ? "4" : "2";
 					}
 
 					// The hold tier count is the largest count below the split, and the deck tier
@@ -1146,7 +1159,7 @@ namespace DataConversion
 		}
 
 		/// <summary>
-		/// Reads one field and returns it as text. leng counts chars and is used only by typ 1. The
+		/// Reads one field and returns it as text. leng counts bytes and is used only by typ 1. The
 		/// other types are 2 = 4-byte float, 3 = 2-byte Int16, 4 = one byte and 5 = 4-byte Int32.
 		/// Any other typ returns "" without moving the stream.
 		/// </summary>
@@ -1158,11 +1171,7 @@ namespace DataConversion
 			{
 				case 1:
 					{
-						for (int k = 0; k < leng; k++)
-						{
-							strTmp += br.ReadChar();
-
-						}
+						strTmp = Encoding.Default.GetString(br.ReadBytes(leng));
 					}
 					break;
 				case 2:

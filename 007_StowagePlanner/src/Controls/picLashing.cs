@@ -133,6 +133,7 @@ namespace StowagePlanner.Controls
             g.Dispose();
 
             e.Graphics.DrawImageUnscaled(bitmap,0,0);
+            bitmap.Dispose();
         }
 
         private void picLashing_MouseDown(object sender, MouseEventArgs e)
@@ -286,7 +287,7 @@ namespace StowagePlanner.Controls
                         {
                             recB = RectangleToScreen(
                                     new Rectangle(
-                                        StartLashingX - ((int)(CellWid * 1.5) + CellGap),
+                                        StartLashingX - ((int)(CellWid * 1.5) + CellGap) + (CellWid + CellGap) * firstRow,
                                         StartLashingY + j * (CellHgt / 2 + CellGap),
                                         (int)(CellWid * 1.5), (CellHgt / 2)));
 
@@ -551,6 +552,7 @@ namespace StowagePlanner.Controls
                 }
                 if (oneTrue)
                     recCount++;
+                oneTrue = false;
             }
         }
 
