@@ -374,34 +374,14 @@ namespace DataConversion
                         Program.gBay[j].fLcgdeck = float.Parse(getChar(br, 0, 3)) / 100f;
                         Program.gBay[j].fLcghold = float.Parse(getChar(br, 0, 3)) / 100f;
 
-                        // Even numeric bay numbers are sized "4" and odd ones "2". A non-numeric
-                        // bay number, including an empty one, is sized "4" only when exactly two
-                        // bays share its hatch number.
+                        // Even numeric bay numbers are sized "4" and odd ones "2"; non-numeric
+                        // ones are sized after this loop.
                         if (IsNumber(strBay))
                         {
                                 if (int.Parse(Program.gBay[j].sBayNo) % 2 == 0)
                                     Program.gBay[j].sSize = "4";
                                 else
                                     Program.gBay[j].sSize = "2";
-                        }
-                        else
-                        {
-                            int refBayCount = 0;
-                            for (int k = 0; k < Program.gBay.Length; k++)
-                            {
-                                if (Program.gBay[k] == null)
-                                    continue;
-
-                                if (Program.gBay[k].sHatchNo == iBayNum.ToString("00"))
-                                {
-                                    refBayCount++;
-                                }
-                            }
-
-                            if (refBayCount == 2)
-                                Program.gBay[j].sSize = "4";
-                            else
-                                Program.gBay[j].sSize = "2";
                         }
 
 						// This value splits the bay's 20 slot layers into hold (below it) and deck
@@ -480,7 +460,9 @@ namespace DataConversion
 						}
 					}
 
-					// Non-numeric bays are sized again once every bay's hatch number is known.
+					// A non-numeric bay number, including an empty one, is sized "4" only when
+					// exactly two bays share its hatch number, counted once every bay's hatch
+					// number is known.
 					for (int j = 0; j < Program.gShip.iNoBays; j++)
 					{
 						if (IsNumber(Program.gBay[j].sBayNo))
