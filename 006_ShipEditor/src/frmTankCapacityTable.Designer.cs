@@ -56,12 +56,12 @@ namespace ShipEditor
 							break;
 						case 7 :
 							Program.gTank[e.Row].iNoTkVol = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							Program.gTank[e.Row].fLevel = resizeLevelArr(Program.gTank[e.Row].fLevel, Program.gTank[e.Row].iNoTkVol);
-							Program.gTank[e.Row].fVolume = resizeLevelArr(Program.gTank[e.Row].fVolume, Program.gTank[e.Row].iNoTkVol);
-							Program.gTank[e.Row].fLcg = resizeLevelArr(Program.gTank[e.Row].fLcg, Program.gTank[e.Row].iNoTkVol);
-							Program.gTank[e.Row].fVcg = resizeLevelArr(Program.gTank[e.Row].fVcg, Program.gTank[e.Row].iNoTkVol);
-							Program.gTank[e.Row].fTcg = resizeLevelArr(Program.gTank[e.Row].fTcg, Program.gTank[e.Row].iNoTkVol);
-							Program.gTank[e.Row].fFsm = resizeLevelArr(Program.gTank[e.Row].fFsm, Program.gTank[e.Row].iNoTkVol);
+							Array.Resize(ref Program.gTank[e.Row].fLevel, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
+							Array.Resize(ref Program.gTank[e.Row].fVolume, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
+							Array.Resize(ref Program.gTank[e.Row].fLcg, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
+							Array.Resize(ref Program.gTank[e.Row].fVcg, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
+							Array.Resize(ref Program.gTank[e.Row].fTcg, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
+							Array.Resize(ref Program.gTank[e.Row].fFsm, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
 							break;
 						case 8 :
 							Program.gTank[e.Row].fMidBtm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
@@ -120,15 +120,6 @@ namespace ShipEditor
 					Program.frmtankcapacitygraph.Refresh();
 				}
 			}
-		}
-		private float[] resizeLevelArr(float[] arr, int len)
-		{
-			float[] newArr = new float[Math.Max(len, 0)];
-			if(arr != null)
-			{
-				Array.Copy(arr, newArr, Math.Min(arr.Length, newArr.Length));
-			}
-			return newArr;
 		}
 		private void frmTnkCapDisp()
 		{
