@@ -93,30 +93,9 @@ public class PrintEdiTests
         string png = Path.Combine(TestRoot.Root, "summary");
         Run("pdftoppm", "-r 300 -png -singlefile -f 1 -l 1 \"" + pdf + "\" \"" + png + "\"");
         Assert.Contains("Displacement 5641.0", Run("tesseract", "\"" + png + ".png\" -"));
-    }
-
-    [Fact]
-    public void StabilitySummaryClosesTheTankTableWithTheLastTypeAndTheConstants()
-    {
-        Load();
-        DateTime start = DateTime.Now.AddSeconds(-1);
-        // the prtStabilitySummary key with only the input summary ticked, Print and OK in the
-        // printer dialog
-        Program.gFrmSFBM = new frmSFBM();
-        Program.gFrmTM = new frmTM();
-        frmPrint f = new frmPrint();
-        foreach (string c in new[] { "chbGZ", "chbWind", "chbSFBM", "chbTM" })
-            ((CheckBox)typeof(frmPrint).GetField(c, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Checked = false;
-        Program.printDialog.PrinterSettings.PrinterName = "PDF";
-        Timer ok = Answer();
-        Call(f, "btnPrint_Click_1", f, EventArgs.Empty);
-        ok.Stop();
-        Program.gFrmSFBM = null; Program.gFrmTM = null;   // never shown: no later refresh may reach them
-        string pdf = Pdf(start, 4);
-        Assert.NotNull(pdf);
         // the tank table on pages 3 and 4: FO1P with the FO subtotal, then WB1S, the last tank,
         // with the WB subtotal and the dead weight constants row
-        string png = Path.Combine(TestRoot.Root, "tanks");
+        png = Path.Combine(TestRoot.Root, "tanks");
         Run("pdftoppm", "-r 300 -png -f 3 -l 4 \"" + pdf + "\" \"" + png + "\"");
         string text = string.Join("\n", Directory.GetFiles(TestRoot.Root, "tanks*.png").OrderBy(p => p).Select(p => Run("tesseract", "\"" + p + "\" -")));
         Assert.Contains("WB(Tot.)", text);
