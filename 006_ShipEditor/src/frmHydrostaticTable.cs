@@ -448,8 +448,8 @@ namespace ShipEditor
             }
 
             // The last row has no row below it, so it repeats the value just computed for the row
-            // above. With a single row the loop never runs and row 0 gets 0. At least one row is
-            // needed, since index iRowCnt - 1 is read.
+            // above. With a single row the loop never runs and row 0 gets 0; with no row nothing is
+            // set.
             if (iRowCnt > 0)
                 Program.gHydro[iRowCnt - 1].fTpc = fTPC;
         }
