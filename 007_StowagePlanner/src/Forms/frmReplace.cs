@@ -346,6 +346,12 @@ namespace StowagePlanner.Forms
 			// handlers.
 			string temp = tbxTo.Visible ? tbxTo.Text : cmbTo.Text;
 
+			if (cmbItem.SelectedIndex == 8 && temp.Length < 4)
+			{
+				MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
+				return;
+			}
+
 			foreach (Cntr stack in this.alCntr)
 			{
 				switch (cmbItem.SelectedIndex)
@@ -388,8 +394,8 @@ namespace StowagePlanner.Forms
 
                     case 8:  // Container Type & Size
                         // Splits the 4-character entry into a 2-character type and a 2-character
-                        // size. An entry shorter than 4 characters makes Substring throw, because
-                        // MaxLength only caps the length and sets no minimum.
+                        // size. An entry shorter than 4 characters is turned away before the loop,
+                        // because MaxLength only caps the length and sets no minimum.
                         stack.Type = temp.Substring(0, 2);
                         stack.Size = temp.Substring(2, 2);
 						break;
