@@ -102,6 +102,8 @@ namespace StowagePlanner.Forms
 
         List<double> ListMaxBMSort = new List<double>();
 
+        List<int> ListMaxIdx = new List<int>();
+
         ArrayList MaxSF = new ArrayList();
 
         ArrayList MaxBM = new ArrayList();
@@ -632,6 +634,7 @@ namespace StowagePlanner.Forms
             ListMaxSFSort.Clear();
             ListMaxBM.Clear();
             ListMaxBMSort.Clear();
+            ListMaxIdx.Clear();
 
             MaxSeaSF = 0;
             MaxPortSF = 0;
@@ -639,6 +642,7 @@ namespace StowagePlanner.Forms
             MaxPortBM = 0;
 
             format();
+            if (Program.gpicSFBM != null) Program.gpicSFBM.Stress(seaSF, portSF, seaBM, portBM);
             LblFillOut();
             this.Refresh();
         }
@@ -837,6 +841,8 @@ namespace StowagePlanner.Forms
                         }
                         this.fpsSFBM.Sheets[0].Cells[i, 1].Text = c.ToString("0");
                         this.fpsSFBM.Sheets[0].Cells[i, 2].Text = d.ToString("0");
+                        if (c == 0) c = (float)0.0001;
+                        if (d == 0) d = (float)0.0001;
                         // The percentage of the allowed value. For example, SF -1200 against a
                         // negative sea limit of -1500 gives 80%.
                         seaSF[i] = a / c * 100;
@@ -940,6 +946,7 @@ namespace StowagePlanner.Forms
 
                         ListMaxSFSort.Add(Program.gStability.SFBM[j].SF);
                         ListMaxBMSort.Add(Program.gStability.SFBM[j].BM);
+                        ListMaxIdx.Add(i);
                     }
 
                 }
@@ -996,11 +1003,13 @@ namespace StowagePlanner.Forms
             gr.DrawLine(penAllow, lenLegend, row, pnlSFBMLgd.Width * .55f, row);
             gr.DrawString("Allowable SF", fText, Brushes.Blue, pnlSFBMLgd.Width * .6f, rowHgt * 5 - gr.MeasureString("A", fText).Height);
 
+            penActual.Dispose();
             penActual = new Pen(Brushes.Red, 1.5f);
             row = rowHgt * 7 - gr.MeasureString("A", fText).Height / 2;
             gr.DrawLine(penActual, lenLegend, row, pnlSFBMLgd.Width * .55f, row);
             gr.DrawString("Actual BM", fText, Brushes.Red, pnlSFBMLgd.Width * .6f, rowHgt * 7 - gr.MeasureString("A", fText).Height);
 
+            penAllow.Dispose();
             penAllow = new Pen(Brushes.Red);
             penAllow.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             row = rowHgt * 9 - gr.MeasureString("A", fText).Height / 2;
@@ -1009,6 +1018,11 @@ namespace StowagePlanner.Forms
 
             gr.Dispose();
             e.Graphics.DrawImageUnscaled(PicSFBMLgd, 0, 0);
+            PicSFBMLgd.Dispose();
+            fTitle.Dispose();
+            fText.Dispose();
+            penActual.Dispose();
+            penAllow.Dispose();
         }
 
         #endregion
@@ -1028,19 +1042,19 @@ namespace StowagePlanner.Forms
             ListMaxBMSort.Sort();
             ListMaxBMSort.Reverse();
 
-            // Position i in the list is used as bulkhead i. When several bulkheads share the
-            // maximum, the last one found sets the label.
+            // ListMaxIdx holds the bulkhead index for each list position. When several bulkheads
+            // share the maximum, the last one found sets the label.
             for (int i = 0; i < ListMaxSF.Count; i++)
             {
                 if (ListMaxSF[i] == ListMaxSFSort[0])
                 {
                     lblMaxSF.Text = Math.Round(ListMaxSFSort[0], 3).ToString("0.00") + " at FR No. " +
-                        Math.Round((double)Program.gStability.gBlkHead[i].FmNo, 3).ToString("0");
+                        Math.Round((double)Program.gStability.gBlkHead[ListMaxIdx[i]].FmNo, 3).ToString("0");
                 }
                 if (ListMaxBM[i] == ListMaxBMSort[0])
                 {
                     lblMaxBM.Text = Math.Round(ListMaxBMSort[0], 3).ToString("0.00") + " at FR No. " +
-                        Math.Round((double)Program.gStability.gBlkHead[i].FmNo, 3).ToString("0");
+                        Math.Round((double)Program.gStability.gBlkHead[ListMaxIdx[i]].FmNo, 3).ToString("0");
                 }
             }
 
