@@ -877,6 +877,10 @@ namespace StowagePlanner.Forms
                     }
                     hd++;
                 }
+                // ADHSub has filled both subtotal lists, so all three total rows can be written.
+                Httl();
+                Dttl();
+                bayTtl();
             }
             else
             {
