@@ -205,13 +205,18 @@ namespace StowagePlanner.Forms
                             {
                                 fpsTM.Sheets[0].Cells[fpsRow, 4].ForeColor = Color.Red;
                             }
+                            else
+                            {
+                                fpsTM.Sheets[0].Cells[fpsRow, 4].ForeColor = Color.Black;
+                            }
                             if (Math.Round(HeelTM / PortAllowTM) * 100 >= 100)
                             {
                                 fpsTM.Sheets[0].Cells[fpsRow, 5].ForeColor = Color.Red;
                             }
-
-                            fpsTM.Sheets[0].Cells[fpsRow, 4].ForeColor = Color.Black;
-                            fpsTM.Sheets[0].Cells[fpsRow, 5].ForeColor = Color.Black;
+                            else
+                            {
+                                fpsTM.Sheets[0].Cells[fpsRow, 5].ForeColor = Color.Black;
+                            }
 
                             if (SeaAllowTM != 0)
                             {
@@ -297,6 +302,7 @@ namespace StowagePlanner.Forms
             g.Dispose();
 
             e.Graphics.DrawImageUnscaled(bmp, 0, 0);
+            bmp.Dispose();
         }
 
         private void LblFillOut()
