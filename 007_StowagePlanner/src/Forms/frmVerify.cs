@@ -65,7 +65,7 @@ namespace StowagePlanner.Forms
 
         /// <summary>
         /// Applies the change to the container at cidx, then moves cidx on by one. The text box is
-        /// filled before the move, so it still shows the container just changed.
+        /// filled after the move, so it shows the next container, if any.
         /// </summary>
         private void btnYes_Click(object sender, System.EventArgs e)
         {
@@ -75,15 +75,18 @@ namespace StowagePlanner.Forms
             }
             else
             {
-                Cntr cntrTmp = (Cntr)alCntr[this.cidx];
-                string sCntrInfo = cntrTmp.Bay + cntrTmp.Row + cntrTmp.Tier + " " +
-                    cntrTmp.Cno + " " + cntrTmp.Opr + " " + cntrTmp.POL + " " +
-                    cntrTmp.POD + " " + cntrTmp.Type + cntrTmp.Size + " " + cntrTmp.Wgt + cntrTmp.FullEmpty;
-                this.tbxCntrInfo.Text = sCntrInfo;
-
                 this.ChgCntrInfo(cidx);
 
                 this.cidx++;
+
+                if (alCntr.Count >= cidx + 1)
+                {
+                    Cntr cntrTmp = (Cntr)alCntr[this.cidx];
+                    string sCntrInfo = cntrTmp.Bay + cntrTmp.Row + cntrTmp.Tier + " " +
+                        cntrTmp.Cno + " " + cntrTmp.Opr + " " + cntrTmp.POL + " " +
+                        cntrTmp.POD + " " + cntrTmp.Type + cntrTmp.Size + " " + cntrTmp.Wgt + cntrTmp.FullEmpty;
+                    this.tbxCntrInfo.Text = sCntrInfo;
+                }
             }
         }
 
@@ -136,7 +139,7 @@ namespace StowagePlanner.Forms
                         case 0:
                             // Cno must be at least as long as sReplace, otherwise Substring throws
                             // ArgumentOutOfRangeException.
-                            cntrTmp.Cno = cntrTmp.Cno.Substring(0, this.sReplace.Length) +
+                            cntrTmp.Cno = this.sReplace +
                                           cntrTmp.Cno.Substring(this.sReplace.Length, cntrTmp.Cno.Length - this.sReplace.Length);
                             break;
                         case 1:
@@ -204,7 +207,7 @@ namespace StowagePlanner.Forms
                 switch (ItmIdx)
                 {
                     case 0:
-                        cntrTmp.Cno = cntrTmp.Cno.Substring(0, this.sReplace.Length) +
+                        cntrTmp.Cno = this.sReplace +
                             cntrTmp.Cno.Substring(this.sReplace.Length, cntrTmp.Cno.Length - this.sReplace.Length);
                         break;
                     case 1:
