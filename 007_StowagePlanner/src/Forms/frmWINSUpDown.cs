@@ -22,7 +22,7 @@ namespace StowagePlanner.Forms
         private static uint INTERNET_FLAG_RELOAD = 2147483648;
         //FTP 세션 열기
         [DllImport("wininet.dll")]
-        private static extern IntPtr InternetOpen(string strAppName, ulong ulAccessType, string strProxy, string strProxyBypass, ulong ulFlags);
+        private static extern IntPtr InternetOpen(string strAppName, uint ulAccessType, string strProxy, string strProxyBypass, uint ulFlags);
         ///FTP 접속
         [DllImport("wininet.dll")]
         private static extern IntPtr InternetConnect(IntPtr ulSession, string strServer, UInt32 ulPort, string strUser, string strPassword, UInt32 ulService, UInt32 ulFlags, UInt32 ulContext);
@@ -248,8 +248,8 @@ namespace StowagePlanner.Forms
             FileInfo WINSDownFile = new FileInfo(WINSDownDirPath);
             FileInfo tankDownFile = new FileInfo(tankWINSDownPath);
 
-            // Only when both files are missing does the method stop. With one missing it warns and
-            // carries on with the rest of the conversion.
+            // The method stops when the stowage file is missing. With only the tank file missing it
+            // warns and carries on with the rest of the conversion.
             if (!WINSDownFile.Exists && !tankDownFile.Exists)
             {
                 MessageBox.Show("File is not exist", "Exclamation", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -260,6 +260,7 @@ namespace StowagePlanner.Forms
                 if (!WINSDownFile.Exists)
                 {
                     MessageBox.Show("Stowage File is not exist", "Exclamation", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 else if (!tankDownFile.Exists)
                 {
