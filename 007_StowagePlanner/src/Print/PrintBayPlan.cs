@@ -84,6 +84,7 @@ namespace StowagePlanner.Print
                 // The page list is kept in a field because the PrintPage handler reads it one
                 // entry per page.
                 pList = aList;
+                intPage = 0;
                 PrintDocument printDoc = new PrintDocument();
 
                 printDoc.DocumentName = "";
@@ -103,7 +104,7 @@ namespace StowagePlanner.Print
 
                 printDoc.DefaultPageSettings = storedPageSettings;
                 printDoc.DefaultPageSettings.Landscape = bLandscape;
-                printDoc.DefaultPageSettings.PrinterSettings.Copies = iPrintCopy;
+                printDoc.PrinterSettings.Copies = iPrintCopy;
 
                 PageImagePrinter.Print(printDoc);
             }
@@ -346,9 +347,9 @@ namespace StowagePlanner.Print
 
                                 if (idMaxRow != ihMaxRow)
                                     // row position data store in Array 
-                                    x = startHX + Program.gHatch[Program.gGeneral.GetHatchIndex(i)].HRowClr[row] * (cellWidth + gap) - (cellWidth + gap) * tatal_rows;
+                                    x = startHX + hinf.HRowClr[row] * (cellWidth + gap) - (cellWidth + gap) * tatal_rows;
                                 else
-                                    x = startHX + Program.gHatch[Program.gGeneral.GetHatchIndex(i)].HRowClr[row] * (cellWidth + gap);
+                                    x = startHX + hinf.HRowClr[row] * (cellWidth + gap);
 
                                 y = startHY + (ihMaxTier - tier - 1) * (cellHeight + gap);
                             }
@@ -382,7 +383,7 @@ namespace StowagePlanner.Print
                                     if (bFinalBay)
                                         dc.DrawString(cntr.POD + "/" + cntr.FinalPOD, typeFont, brush, xx, yy);
                                     else
-                                        dc.DrawString(cntr.POD + "/" + cntr.FinalDestination.Substring(2), typeFont, brush, xx, yy);                                  
+                                        dc.DrawString(cntr.POD + "/" + (cntr.FinalDestination.Length > 2 ? cntr.FinalDestination.Substring(2) : ""), typeFont, brush, xx, yy);                                  
                                     
                                     xx += cellWidth / 2f;
                                     yy = y;
