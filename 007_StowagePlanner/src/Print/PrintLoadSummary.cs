@@ -88,7 +88,7 @@ namespace StowagePlanner.Print
             }
 
             // With ORDER set, discharge ports follow the port rotation sequence. Ports that occur
-            // on containers but are not in the rotation are dropped from the list.
+            // on containers but are not in the rotation follow after the rotation ports.
             if ((bool)pTable["ORDER"])
             {
                 if (Program.gCode.PortRotationCode.Length > 0)
@@ -98,13 +98,12 @@ namespace StowagePlanner.Print
 				    {
 					    if(aPOD.Contains(Program.gCode.PortRotationCode[i]))
                         {
-                            // Rotation codes longer than three characters are stored without their
-                            // first two characters. The IndexOf lookup below compares container
-                            // POD values against these stored strings.
-                            if (Program.gCode.PortRotationCode[i].Length > 3) atmp.Add(Program.gCode.PortRotationCode[i].Substring(2));
-                            else atmp.Add(Program.gCode.PortRotationCode[i]);
+                            // Rotation codes are stored as they are, so the IndexOf lookup below
+                            // finds the container POD values that matched them here.
+                            atmp.Add(Program.gCode.PortRotationCode[i]);
                         }
 				    }
+                    foreach (object pod in aPOD) if (!atmp.Contains(pod)) atmp.Add(pod);
                     aPOD = new ArrayList();
                     aPOD = atmp;
                 }
