@@ -128,9 +128,9 @@ namespace StowagePlanner
             f = WFac.Getk(c);
 
             k = 0;
-            // Sums tank Lmt over all tanks, divides it by displacement, and applies the result as
-            // a correction to both GM and the centre height used for the period.
-            foreach (Classes.Tank ta in Program.gTank) k += ta.Lmt;
+            // Sums the free-surface moment Imt of tanks holding liquid, divides it by displacement,
+            // and applies the result as a correction to both GM and the centre height used for the period.
+            foreach (Classes.Tank ta in Program.gTank) if (ta.Weigt > 0) k += ta.Imt;
             k /= Disp.DspWgt;
             p = Disp.GM - k;
             r = Disp.DspVcg + k;
@@ -506,7 +506,7 @@ namespace StowagePlanner
                 int k;
                 double ReturnGz;
 
-                for (k = 140; k >= 0; k--) if (X[k] > Angle) break;
+                for (k = 140; k >= 0; k--) if (X[k] <= Angle) break;
 
                 if (k == 140) ReturnGz = Y[140];
                 else if (k < 0) ReturnGz = Y[0];
