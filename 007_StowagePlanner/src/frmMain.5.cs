@@ -79,24 +79,24 @@ namespace StowagePlanner
                 case SetProfileTextMode.POL:
                     txtTool = utmStability.Tools["sts_POL"] as TextBoxTool;
                     txtTool.Text = Program.gProfile.POL;
-                    // Both colours are derived from the port code with the window colour as the
-                    // fallback, so each port can have its own colouring in the toolbar.
+                    // Both colours are derived from the port code with the window and window text
+                    // colours as the fallbacks, so each port can have its own colouring in the toolbar.
                     txtTool.EditAppearance.BackColor = Comm.getBackColor(Program.gProfile.POL, Color.FromKnownColor(KnownColor.Window));
-                    txtTool.EditAppearance.ForeColor = Comm.getForeColor(Program.gProfile.POL, Color.FromKnownColor(KnownColor.Window));
+                    txtTool.EditAppearance.ForeColor = Comm.getForeColor(Program.gProfile.POL, Color.FromKnownColor(KnownColor.WindowText));
                     break;
 
                 case SetProfileTextMode.POD:
                     txtTool = utmStability.Tools["sts_POD"] as TextBoxTool;
                     txtTool.Text = Program.gProfile.POD;
                     txtTool.EditAppearance.BackColor = Comm.getBackColor(Program.gProfile.POD, Color.FromKnownColor(KnownColor.Window));
-                    txtTool.EditAppearance.ForeColor = Comm.getForeColor(Program.gProfile.POD, Color.FromKnownColor(KnownColor.Window));
+                    txtTool.EditAppearance.ForeColor = Comm.getForeColor(Program.gProfile.POD, Color.FromKnownColor(KnownColor.WindowText));
                     break;
 
                 case SetProfileTextMode.POD2:
                     txtTool = utmStability.Tools["sts_2POD"] as TextBoxTool;
                     txtTool.Text = Program.gProfile.POD2;
                     txtTool.EditAppearance.BackColor = Comm.getBackColor(Program.gProfile.POD2, Color.FromKnownColor(KnownColor.Window));
-                    txtTool.EditAppearance.ForeColor = Comm.getForeColor(Program.gProfile.POD2, Color.FromKnownColor(KnownColor.Window));
+                    txtTool.EditAppearance.ForeColor = Comm.getForeColor(Program.gProfile.POD2, Color.FromKnownColor(KnownColor.WindowText));
                     break;
 
                 case SetProfileTextMode.DeliveryType:
