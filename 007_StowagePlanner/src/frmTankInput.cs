@@ -634,12 +634,16 @@ namespace StowagePlanner
 
             if (e.KeyChar == '\r')
             {
-                // An empty box commits 0. Text that is not a number, such as a lone "-", makes
-                // double.Parse throw.
+                // An empty box commits 0. Text that is not a number, such as a lone "-", is left
+                // in the box and nothing is committed.
                 if (txtVolCBM.Text == "")
                     dv = 0;
                 else
-                    dv = double.Parse(txtVolCBM.Text);
+                    if (!double.TryParse(txtVolCBM.Text, out dv))
+                    {
+                        txtVolCBM.SelectAll();
+                        return;
+                    }
                 v = Program.gTank[preRno].Capacity;
                 // Accepted range is 0 to Capacity inclusive. On success the selection moves to the
                 // next row, except on the last row.
@@ -713,7 +717,11 @@ namespace StowagePlanner
                 if (txtVolPcnt.Text == "")
                     dv = 0;
                 else    
-                    dv = double.Parse(txtVolPcnt.Text);
+                    if (!double.TryParse(txtVolPcnt.Text, out dv))
+                    {
+                        txtVolPcnt.SelectAll();
+                        return;
+                    }
                 
                 // The percent must lie between 0 and 100 inclusive.
                 v = 100;
@@ -787,7 +795,11 @@ namespace StowagePlanner
                 if (txtSG.Text == "")
                     dv = 0;
                 else
-                    dv = double.Parse(txtSG.Text);
+                    if (!double.TryParse(txtSG.Text, out dv))
+                    {
+                        txtSG.SelectAll();
+                        return;
+                    }
                 // S/G has no upper limit. Only negative values are rejected.
                 if (dv >= 0)
                 {
@@ -854,7 +866,11 @@ namespace StowagePlanner
                 if (txtWGT.Text == "")
                     dv = 0;
                 else
-                    dv = double.Parse(txtWGT.Text);
+                    if (!double.TryParse(txtWGT.Text, out dv))
+                    {
+                        txtWGT.SelectAll();
+                        return;
+                    }
                 // The maximum weight is Capacity times the current S/G. Example: 500 cubic metres
                 // at S/G 1.025 allows 512.5 t. With S/G 0 only a weight of 0 is accepted.
                 v = Program.gTank[preRno].Capacity * Program.gTank[preRno].Sg;
@@ -934,7 +950,11 @@ namespace StowagePlanner
                 if (txtLvl.Text == "")
                     dv = 0;
                 else
-                    dv = double.Parse(txtLvl.Text);
+                    if (!double.TryParse(txtLvl.Text, out dv))
+                    {
+                        txtLvl.SelectAll();
+                        return;
+                    }
                 v = Program.gTank[preRno].Level[c];
                 if (dv >= 0)
                 {
