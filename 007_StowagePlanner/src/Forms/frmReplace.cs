@@ -272,8 +272,8 @@ namespace StowagePlanner.Forms
 			if (this.cmbFrom.Visible)
 			{
 				// Only the visible input is checked, because each item shows either the combo pair
-				// or the text-box pair, never both. The Replace What value is not checked, so an
-				// empty replacement is allowed.
+				// or the text-box pair, never both. The Replace What value is checked only for
+				// Type & Size, which needs four characters, so an empty replacement is allowed.
 				if (cmbFrom.Text.Trim() == "")
 				{
 					MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
@@ -287,6 +287,12 @@ namespace StowagePlanner.Forms
 					MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
 					return;
 				}
+			}
+
+			if (cmbItem.SelectedIndex == 8 && tbxTo.Text.Length < 4)
+			{
+				MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
+				return;
 			}
 			
 			this.getList();
