@@ -290,10 +290,10 @@ namespace StowagePlanner.Forms
         {
             System.Collections.Hashtable table = new System.Collections.Hashtable();
 
-            // Needs both a selected port and at least one group.
+            // Needs both a selected port and a selected group.
             if (lbxPort.SelectedItem == null ) return;
             string sSelect = lbxPort.SelectedItem.ToString();
-            if(cmbGroup.Items.Count < 1) return;
+            if(cmbGroup.SelectedIndex < 0) return;
              
             table.Add("GRP", cmbGroup.Text );
             table.Add("PORT", sSelect );
@@ -551,12 +551,12 @@ namespace StowagePlanner.Forms
                 {
                     iType = 3;
                 }
-                else if (cntr.FullEmpty == "F")
+                else
                 {
                     iType = 0;
                 }
 
-                if (iGrp > -1)
+                if (iGrp > -1 && iGrp < 6)
                 {
                     sum[0, iGrp, iType] += cntr.Wgt;
                     sum[0, iGrp, 4] += cntr.Wgt;
@@ -595,12 +595,12 @@ namespace StowagePlanner.Forms
                 {
                     iType = 3;
                 }
-                else if (cntr.FullEmpty == "F")
+                else
                 {
                     iType = 0;
                 }
 
-                if (iGrp > -1)
+                if (iGrp > -1 && iGrp < 6)
                 {
                     sum[1, iGrp, iType] += cntr.Wgt;
                     sum[1, iGrp, 4] += cntr.Wgt;
