@@ -71,7 +71,7 @@ namespace StowagePlanner.Forms
             if (cmbPrtName.Items.Count > 0)
             {
                 // Selects the default printer's entry when the name matches a listed item. btnOK
-                // reads the item at SelectedIndex, so a selection must exist before OK.
+                // reads that item, or the combo text when no item is selected.
                 cmbPrtName.Text = Program.printDialog.PrinterSettings.PrinterName;
             }
         }
