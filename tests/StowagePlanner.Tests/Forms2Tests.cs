@@ -204,6 +204,18 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void VerifyYesReplacesThePrefixAndShowsTheNextUnit()
+    {
+        Load();
+        Cntr a = (Cntr)Program.gCntr[0].Clone(), b = (Cntr)Program.gCntr[1].Clone();
+        string rest = a.Cno.Substring(4);
+        frmVerify v = new frmVerify(0, new System.Collections.ArrayList { a, b }, "ABCU");
+        Call(v, "btnYes_Click", v, EventArgs.Empty);
+        Assert.Equal("ABCU" + rest, a.Cno);
+        Assert.Contains(b.Cno, Field<TextBox>(v, "tbxCntrInfo").Text);
+    }
+
+    [Fact]
     public void InquirySearchesByTheKeysAndSummarises()
     {
         Load();
