@@ -216,6 +216,19 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void PanamaInfoCountsAUnitWithABlankFullEmptyFlag()
+    {
+        Load();
+        Cntr c = (Cntr)Program.gCntr.First(x => x.lstIMDG.Count == 0 && x.Temperature.Trim() == "").Clone();
+        c.FullEmpty = "";   // a blank flag in the EDI is loaded as ""
+        Program.gCntr.Insert(0, c);
+        frmPrintPanamaInfo f = new frmPrintPanamaInfo(1);
+        foreach (string n in new[] { "tmpPOL", "tmpPOD" }) typeof(frmPrintPanamaInfo).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new System.Collections.ArrayList());
+        Call(f, "getData");
+        Assert.Equal(Program.gCntr.Sum(x => x.Wgt), Field<float[,,]>(f, "sum")[0, 6, 4], 1);
+    }
+
+    [Fact]
     public void InquirySearchesByTheKeysAndSummarises()
     {
         Load();
