@@ -233,6 +233,17 @@ public class ChecksTests
     }
 
     [Fact]
+    public void StrengthGraphShowsTheStressesOfARefresh()
+    {
+        Load();
+        Form f = Program.CheckLoadForm<frmSFBM>();
+        Program.gCntr[0].Wgt += 30; // a unit made heavier while the SF/BM window is open
+        Program.gFrmSFBM.RefreshForm();
+        Assert.Equal(Field<double[]>(f, "seaSF"), Field<double[]>(Program.gpicSFBM, "seaSF"));
+        f.Close();
+    }
+
+    [Fact]
     public void CargoViewOfTheStrengthGraphSpansTheHatchFromItsAftToItsForeFrame()
     {
         Load();
