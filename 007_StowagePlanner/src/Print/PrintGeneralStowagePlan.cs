@@ -100,7 +100,7 @@ namespace StowagePlanner.Print
                 else pd.DefaultPageSettings.Landscape = bLandscape;
                 Hashtable ht = (Hashtable)pList[0];
                 // The short cast keeps only the low 16 bits of iCopy.
-                pd.DefaultPageSettings.PrinterSettings.Copies = sCopies;
+                pd.PrinterSettings.Copies = sCopies;
                 PageImagePrinter.Print(pd);
             }
         }
