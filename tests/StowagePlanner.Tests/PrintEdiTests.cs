@@ -127,6 +127,26 @@ public class PrintEdiTests
         Assert.NotNull(Pdf(start, 1));
     }
 
+    [Fact]
+    public void BayPlanPrintsItsBaysInTheCopiesAsked()
+    {
+        Load();
+        DateTime start = DateTime.Now.AddSeconds(-1);
+        // Print Bay Plan: both entries (bay 01, bays 02 and 03) of the plan, whose units have no
+        // final destination, 2 copies on the PDF printer, OK and OK in the page setup
+        frmPrintBayPlan f = new frmPrintBayPlan();
+        f.Show();
+        Func<string, object> field = n => typeof(frmPrintBayPlan).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        ListBox bays = (ListBox)field("lbxBays");
+        for (int i = 0; i < bays.Items.Count; i++) bays.SetSelected(i, true);
+        ((NumericUpDown)field("numCopies")).Value = 2;
+        ((ComboBox)field("cmbPrtName")).Text = "PDF";
+        Timer ok = Answer();
+        Call(f, "btnOK_Click", f, EventArgs.Empty);
+        ok.Stop();
+        Assert.NotNull(Pdf(start, 4));
+    }
+
     static string Run(string program, string args)
     {
         using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true }))
