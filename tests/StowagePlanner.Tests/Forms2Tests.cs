@@ -128,6 +128,25 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void WeatherCriterionTakesTheFreeSurfaceCorrectedGMAndTheLeverAtAngle2()
+    {
+        Load();
+        Stability s = Program.gStability;
+        s.CalcWeatherCriteria();
+        // angle 2 (50 degrees) lies past the GZ peak: its lever is the curve's at 50 degrees (sample 100)
+        Assert.True(s.Weather.Angle2 == 50 && s.GZ.MaxGZAngle < 50);
+        Assert.Equal(s.GZ.Y[100], s.GZ.GetDecGz(50), 6);
+        // roll period T = 2 C B / sqrt(corrected GM): with GM 1 m higher, T1^2 GMc = T2^2 (GMc + 1),
+        // and GMc is GoM, GM less the tanks' free-surface correction
+        double t1 = s.Weather.T;
+        s.Disp.GM += 1;
+        s.CalcWeatherCriteria();
+        s.Disp.GM -= 1;
+        double t2 = s.Weather.T;
+        Assert.Equal(s.Disp.GoM, t2 * t2 / (t1 * t1 - t2 * t2), 6);
+    }
+
+    [Fact]
     public void SeaWaterDensityAndContainerVcgChangeTheCondition()
     {
         Load();
