@@ -300,4 +300,26 @@ public class Forms2Tests
         Program.gFrmSFBM = null; Program.gFrmTM = null;   // never shown: no later refresh may reach them
         Assert.Equal(4, preview.GetPreviewPageInfo().Length);
     }
+
+    [Fact]
+    public void TankEntryOfALoneMinusCommitsNothing()
+    {
+        Load();
+        frmTankInput t = new frmTankInput();
+        double w = Program.gTank[0].Weigt;
+        Field<TextBox>(t, "txtVolCBM").Text = "-";
+        Call(t, "txtVolCBM_KeyPress", t, new KeyPressEventArgs('\r'));
+        Assert.Equal(w, Program.gTank[0].Weigt);
+    }
+
+    [Fact]
+    public void ConversionDownWithoutTheStowageFileStopsAtItsWarning()
+    {
+        Load();
+        Directory.CreateDirectory(Program.gOption.DirectoryWINS);
+        File.WriteAllText(Program.gOption.DirectoryWINS + Program.gTankWINSDown, "");
+        File.Delete(Program.gOption.DirectoryWINS + Program.gStowageWINSDown);
+        frmWINSUpDown f = new frmWINSUpDown();
+        Call(f, "btnConversionDown_Click", f, EventArgs.Empty);
+    }
 }
