@@ -128,6 +128,25 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void WeatherCriterionTakesTheFreeSurfaceCorrectedGMAndTheLeverAtAngle2()
+    {
+        Load();
+        Stability s = Program.gStability;
+        s.CalcWeatherCriteria();
+        // angle 2 (50 degrees) lies past the GZ peak: its lever is the curve's at 50 degrees (sample 100)
+        Assert.True(s.Weather.Angle2 == 50 && s.GZ.MaxGZAngle < 50);
+        Assert.Equal(s.GZ.Y[100], s.GZ.GetDecGz(50), 6);
+        // roll period T = 2 C B / sqrt(corrected GM): with GM 1 m higher, T1^2 GMc = T2^2 (GMc + 1),
+        // and GMc is GoM, GM less the tanks' free-surface correction
+        double t1 = s.Weather.T;
+        s.Disp.GM += 1;
+        s.CalcWeatherCriteria();
+        s.Disp.GM -= 1;
+        double t2 = s.Weather.T;
+        Assert.Equal(s.Disp.GoM, t2 * t2 / (t1 * t1 - t2 * t2), 6);
+    }
+
+    [Fact]
     public void SeaWaterDensityAndContainerVcgChangeTheCondition()
     {
         Load();
@@ -204,6 +223,31 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void VerifyYesReplacesThePrefixAndShowsTheNextUnit()
+    {
+        Load();
+        Cntr a = (Cntr)Program.gCntr[0].Clone(), b = (Cntr)Program.gCntr[1].Clone();
+        string rest = a.Cno.Substring(4);
+        frmVerify v = new frmVerify(0, new System.Collections.ArrayList { a, b }, "ABCU");
+        Call(v, "btnYes_Click", v, EventArgs.Empty);
+        Assert.Equal("ABCU" + rest, a.Cno);
+        Assert.Contains(b.Cno, Field<TextBox>(v, "tbxCntrInfo").Text);
+    }
+
+    [Fact]
+    public void PanamaInfoCountsAUnitWithABlankFullEmptyFlag()
+    {
+        Load();
+        Cntr c = (Cntr)Program.gCntr.First(x => x.lstIMDG.Count == 0 && x.Temperature.Trim() == "").Clone();
+        c.FullEmpty = "";   // a blank flag in the EDI is loaded as ""
+        Program.gCntr.Insert(0, c);
+        frmPrintPanamaInfo f = new frmPrintPanamaInfo(1);
+        foreach (string n in new[] { "tmpPOL", "tmpPOD" }) typeof(frmPrintPanamaInfo).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new System.Collections.ArrayList());
+        Call(f, "getData");
+        Assert.Equal(Program.gCntr.Sum(x => x.Wgt), Field<float[,,]>(f, "sum")[0, 6, 4], 1);
+    }
+
+    [Fact]
     public void InquirySearchesByTheKeysAndSummarises()
     {
         Load();
@@ -255,5 +299,27 @@ public class Forms2Tests
         pd.Print();
         Program.gFrmSFBM = null; Program.gFrmTM = null;   // never shown: no later refresh may reach them
         Assert.Equal(4, preview.GetPreviewPageInfo().Length);
+    }
+
+    [Fact]
+    public void TankEntryOfALoneMinusCommitsNothing()
+    {
+        Load();
+        frmTankInput t = new frmTankInput();
+        double w = Program.gTank[0].Weigt;
+        Field<TextBox>(t, "txtVolCBM").Text = "-";
+        Call(t, "txtVolCBM_KeyPress", t, new KeyPressEventArgs('\r'));
+        Assert.Equal(w, Program.gTank[0].Weigt);
+    }
+
+    [Fact]
+    public void ConversionDownWithoutTheStowageFileStopsAtItsWarning()
+    {
+        Load();
+        Directory.CreateDirectory(Program.gOption.DirectoryWINS);
+        File.WriteAllText(Program.gOption.DirectoryWINS + Program.gTankWINSDown, "");
+        File.Delete(Program.gOption.DirectoryWINS + Program.gStowageWINSDown);
+        frmWINSUpDown f = new frmWINSUpDown();
+        Call(f, "btnConversionDown_Click", f, EventArgs.Empty);
     }
 }

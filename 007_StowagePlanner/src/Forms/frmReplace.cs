@@ -272,8 +272,8 @@ namespace StowagePlanner.Forms
 			if (this.cmbFrom.Visible)
 			{
 				// Only the visible input is checked, because each item shows either the combo pair
-				// or the text-box pair, never both. The Replace What value is not checked, so an
-				// empty replacement is allowed.
+				// or the text-box pair, never both. The Replace What value is checked only for
+				// Type & Size, which needs four characters, so an empty replacement is allowed.
 				if (cmbFrom.Text.Trim() == "")
 				{
 					MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
@@ -287,6 +287,12 @@ namespace StowagePlanner.Forms
 					MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
 					return;
 				}
+			}
+
+			if (cmbItem.SelectedIndex == 8 && tbxTo.Text.Length < 4)
+			{
+				MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
+				return;
 			}
 			
 			this.getList();
@@ -346,6 +352,12 @@ namespace StowagePlanner.Forms
 			// handlers.
 			string temp = tbxTo.Visible ? tbxTo.Text : cmbTo.Text;
 
+			if (cmbItem.SelectedIndex == 8 && temp.Length < 4)
+			{
+				MessageBox.Show("Fill in the Fine Information.", Program.gFrmMain.Text);
+				return;
+			}
+
 			foreach (Cntr stack in this.alCntr)
 			{
 				switch (cmbItem.SelectedIndex)
@@ -388,8 +400,8 @@ namespace StowagePlanner.Forms
 
                     case 8:  // Container Type & Size
                         // Splits the 4-character entry into a 2-character type and a 2-character
-                        // size. An entry shorter than 4 characters makes Substring throw, because
-                        // MaxLength only caps the length and sets no minimum.
+                        // size. An entry shorter than 4 characters is turned away before the loop,
+                        // because MaxLength only caps the length and sets no minimum.
                         stack.Type = temp.Substring(0, 2);
                         stack.Size = temp.Substring(2, 2);
 						break;
