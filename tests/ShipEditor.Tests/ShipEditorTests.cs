@@ -200,6 +200,23 @@ public class ShipEditorTests
 
     static FarPoint.Win.Spread.SheetView Sheet(Form f, string grid) => ((FarPoint.Win.Spread.FpSpread)F(f, grid)).Sheets[0];
 
+    // The tank capacity table of a new vessel with one tank added by its toolbar's Add.
+    static frmTankCapacityTable TankTable(string vessel)
+    {
+        NewVessel(vessel);
+        var f = new frmTankCapacityTable { MdiParent = Program.frm };
+        f.Show();
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
+        return f;
+    }
+
+    // A pick of the node with this key in the form's tree, as a click raises it.
+    static void Pick(Form f, string tree, string handler, string key)
+    {
+        var t = (Infragistics.Win.UltraWinTree.UltraTree)F(f, tree);
+        Call(f, handler, t, new Infragistics.Win.UltraWinTree.NodeEventArgs(t.GetNodeByKey(key)));
+    }
+
     [Fact]
     public void FrameTableNewAndChecksListPlantedFaults()
     {
@@ -283,14 +300,10 @@ public class ShipEditorTests
     [Fact]
     public void TankAddSoundingAndAutoMaxima()
     {
-        NewVessel("TNKA");
-        var f = new frmTankCapacityTable { MdiParent = Program.frm };
-        f.Show();
-        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
-        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
-        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        var f = TankTable("TNKA");
+        Pick(f, "utreeTnkCap", "utreeTnkCap_AfterActivate", "chdTankCap0");
         Sheet(f, "fpsTnkCapTab").Cells[2, 3].Text = "3.5";    // sounding row 2, VCG
-        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("Main")));
+        Pick(f, "utreeTnkCap", "utreeTnkCap_AfterActivate", "Main");
         Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAuto");
         Save();
         Open("TNKA");
@@ -300,13 +313,9 @@ public class ShipEditorTests
     [Fact]
     public void TankVolumeCountEditResizesTheSoundingTable()
     {
-        NewVessel("TKVA");
-        var f = new frmTankCapacityTable { MdiParent = Program.frm };
-        f.Show();
-        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");     // one tank, 5 levels
+        var f = TankTable("TKVA");   // one tank, 5 levels
         Sheet(f, "fpsTnkCapTab").Cells[0, 7].Text = "8";                                     // No. Tank Vol
-        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
-        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        Pick(f, "utreeTnkCap", "utreeTnkCap_AfterActivate", "chdTankCap0");
         Assert.Equal(8, Sheet(f, "fpsTnkCapTab").Rows.Count);
         Save();
         Open("TKVA");
@@ -316,12 +325,8 @@ public class ShipEditorTests
     [Fact]
     public void SoundingTableNewEndsOnceOnTheEndLevel()
     {
-        NewVessel("TKNA");
-        var f = new frmTankCapacityTable { MdiParent = Program.frm };
-        f.Show();
-        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
-        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(f, "utreeTnkCap");
-        Call(f, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        var f = TankTable("TKNA");
+        Pick(f, "utreeTnkCap", "utreeTnkCap_AfterActivate", "chdTankCap0");
         Call(f, "clickNewChdTank", 0f, 1f, 0.1f);      // levels 0, 0.1 ... 1
         Assert.Equal(11, Program.gTank[0].iNoTkVol);
         Assert.Equal(1f, Program.gTank[0].fLevel[10], 3);
@@ -330,22 +335,17 @@ public class ShipEditorTests
     [Fact]
     public void TankGraphTreePickDrawsTheTanksCurves()
     {
-        NewVessel("TKGA");
-        var t = Program.frmTnkCapPln = new frmTankCapacityTable { MdiParent = Program.frm };
-        t.Show();
-        Tool(t, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnAdd");
-        var tree = (Infragistics.Win.UltraWinTree.UltraTree)F(t, "utreeTnkCap");
-        Call(t, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("chdTankCap0")));
+        var t = Program.frmTnkCapPln = TankTable("TKGA");   // the graph reads the table form through it
+        Pick(t, "utreeTnkCap", "utreeTnkCap_AfterActivate", "chdTankCap0");
         for (int i = 0; i < 5; i++)
         {
             Sheet(t, "fpsTnkCapTab").Cells[i, 0].Text = i.ToString();               // level
             Sheet(t, "fpsTnkCapTab").Cells[i, 3].Text = (i * 0.5 + 1).ToString();   // VCG
         }
-        Call(t, "utreeTnkCap_AfterActivate", tree, new Infragistics.Win.UltraWinTree.NodeEventArgs(tree.GetNodeByKey("Main")));
+        Pick(t, "utreeTnkCap", "utreeTnkCap_AfterActivate", "Main");
         var g = new frmTankCapacityGraph { MdiParent = Program.frm };
         g.Show();
-        var gtree = (Infragistics.Win.UltraWinTree.UltraTree)F(g, "ultraTree1");
-        Call(g, "ultraTree1_AfterActivate", gtree, new Infragistics.Win.UltraWinTree.NodeEventArgs(gtree.GetNodeByKey("chdTankCap0")));
+        Pick(g, "ultraTree1", "ultraTree1_AfterActivate", "chdTankCap0");
         // The VCG panel painted the tank: its origin and scale are set only by its paint handler.
         Assert.False(((Panel)F(g, "pnlOver")).Visible);
         Assert.True((float)F(g, "originY2Point") > 0 && (float)F(g, "variableY2Gap") > 0);
