@@ -1,4 +1,4 @@
--- EDI60_v61.mdb: the EDI code tables read by 007_StowagePlanner (Classes/ISOFunction.cs,
+-- EDI60_v61.mdb: the EDI code tables read by StowagePlanner (Classes/ISOFunction.cs,
 -- ISOFunctionMapping.cs, MDB.cs; huni_cntr_tp also written by Forms/frmTpSzErrorList2.cs). The build
 -- turns this text into EDI60_v61.mdb with sqlite3 (stubs/OleDb/OleDbDatabases.targets); the program
 -- reads it through stubs/OleDb. "select *" results are read by column position.

@@ -1,11 +1,11 @@
--- IMDG2k.mdb: the IMDG Code tables read by 005_ImdgEditor (Class/IMDGFunction.cs) and
--- 007_StowagePlanner (Classes/Module1.cs, IMDGFunction). The build turns this text into IMDG2k.mdb
+-- IMDG2k.mdb: the IMDG Code tables read by ImdgEditor (Class/IMDGFunction.cs) and
+-- StowagePlanner (Classes/Module1.cs, IMDGFunction). The build turns this text into IMDG2k.mdb
 -- with sqlite3 (stubs/OleDb/OleDbDatabases.targets); the programs read it through stubs/OleDb.
 -- Both programs read every table with "select *" and take the columns by position, so the column
 -- order below is part of the format.
 
 -- Dangerous Goods List, one row per entry, read in UN_ID order. UN_NO is four digits.
--- EXTEND_SEGREGATION: 21 comma-separated codes, one per class in 007's sorted class list
+-- EXTEND_SEGREGATION: 21 comma-separated codes, one per class in StowagePlanner's sorted class list
 -- (11,12,13,14,15,16,2,21,22,23,3,41,42,43,51,52,61,62,7,8,9); EXTEND_SEGREGATION2: 18 codes, one
 -- per segregation group (1 acids ... 18 alkalis), "2" = separated from; CARGO_TYPE1-3: the entry's
 -- own segregation groups. SPARE (position 48) is read by neither program.
@@ -64,7 +64,7 @@ UPDATE TB_IMDG SET CARGO_NAME = 'Acids', CARGO_TYPE1 = '1', EXTEND_SEGREGATION2 
 UPDATE TB_IMDG SET CARGO_NAME = 'Alkalis', CARGO_TYPE1 = '18', EXTEND_SEGREGATION2 = '2,,,,,,,,,,,,,,,,,' WHERE UN_NO = '1823';
 UPDATE TB_IMDG SET CARGO_NAME = 'Ammonium compounds', CARGO_TYPE1 = '2' WHERE UN_NO = '1942';
 
--- Segregation between classes, every pair of the 21 class codes of 005's segregation table
+-- Segregation between classes, every pair of the 21 class codes of ImdgEditor's segregation table
 -- (IMDG Code 7.2.4): 1 away from, 2 separated from, 3 separated by a complete compartment or hold
 -- from, 4 separated longitudinally by an intervening complete compartment or hold from, X see the
 -- Dangerous Goods List, * see the rules for class 1 among themselves. 1.2 and 1.5 take the values of
@@ -175,13 +175,13 @@ INSERT INTO TB_PERMITTED_MIXED_STOWAGE VALUES
   ('S','B','X'), ('S','C','X'), ('S','D','X'), ('S','E','X'), ('S','F','X'), ('S','G','X'), ('S','H','X'),
   ('S','J','X'), ('S','K','X'), ('S','N','X'), ('S','S','X');
 
--- Stowage categories on a cargo ship: ON = on deck only (007 keeps these), ON/UNDER = on or under deck.
+-- Stowage categories on a cargo ship: ON = on deck only (StowagePlanner keeps these), ON/UNDER = on or under deck.
 CREATE TABLE TB_STOWAGE_CATEGORY (CATEGORY TEXT, STOWAGE TEXT);
 INSERT INTO TB_STOWAGE_CATEGORY VALUES
   ('01','ON/UNDER'), ('02','ON/UNDER'), ('03','ON/UNDER'), ('04','ON/UNDER'), ('05','ON'),
   ('A','ON/UNDER'), ('B','ON/UNDER'), ('C','ON'), ('D','ON'), ('E','ON/UNDER');
 
--- Label images by class code: the image names of 005's Properties/Resources.
+-- Label images by class code: the image names of ImdgEditor's Properties/Resources.
 CREATE TABLE TB_IMAGE (IMAGE TEXT, IMAGE_FILE TEXT);
 INSERT INTO TB_IMAGE VALUES
   ('1','IMDG_1'), ('1.1','IMDG_1.1'), ('1.2','IMDG_1.2'), ('1.3','IMDG_1.3'), ('1.4','IMDG_1.4'), ('1.5','IMDG_1.5'),

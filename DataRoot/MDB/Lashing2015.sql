@@ -1,4 +1,4 @@
--- Lashing2015.mdb: the lashing rule tables read by 007_StowagePlanner (Classes/LashingConst.cs, for
+-- Lashing2015.mdb: the lashing rule tables read by StowagePlanner (Classes/LashingConst.cs, for
 -- LashingKRNewRule2015.cs and LashingKRNewRule.cs). The build turns this text into Lashing2015.mdb
 -- with sqlite3 (stubs/OleDb/OleDbDatabases.targets); the program reads it through stubs/OleDb.
 

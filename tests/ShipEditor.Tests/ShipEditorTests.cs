@@ -8,7 +8,7 @@ using ShipEditor;
 using ShipEditor.Classes;
 using Xunit;
 
-// Jobs of 006 ShipEditor tried behind its USB check: frmMain is created as Main does, and each job's
+// Jobs of ShipEditor tried behind its USB check: frmMain is created as Main does, and each job's
 // code is called as frmMain's tool handler would (the handler itself first asks the dongle).
 public class ShipEditorTests
 {

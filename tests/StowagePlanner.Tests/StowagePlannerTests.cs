@@ -132,7 +132,7 @@ public class StowagePlannerTests
         }
     }
 
-    // The "IMDG Info" and "IMDG Segregation" keys open 005's windows on 005's data of the same root.
+    // The "IMDG Info" and "IMDG Segregation" keys open ImdgEditor's windows on ImdgEditor's data of the same root.
     [Fact]
     public void ImdgKeysOpenTheImdgEditorWindowsOnItsData()
     {

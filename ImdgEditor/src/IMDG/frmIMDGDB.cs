@@ -9,7 +9,7 @@ namespace ImdgEditor.IMDG
     /// <summary>
     /// IMDG Code List: shows one TB_IMDG entry. The fields sit on the pages named in
     /// IMDGFunction.SetIMDGClass (columns 0-15, page2 16-24, page3 25-26, page4 27-47). Main moves
-    /// it through the list with SetIMDGData; 007 opens it too.
+    /// it through the list with SetIMDGData; StowagePlanner opens it too.
     /// </summary>
     public class frmIMDGDB : System.Windows.Forms.Form
     {

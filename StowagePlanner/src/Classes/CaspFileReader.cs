@@ -9,7 +9,7 @@ namespace DataEditor.Classes
 {
     /// <summary>
     /// The stowage planner's part of the plan reader whose layout lives in
-    /// 004_DataEditor/src/Classes/CaspFileReader.cs (linked into this program): the route in the
+    /// DataEditor/src/Classes/CaspFileReader.cs (linked into this program): the route in the
     /// plan header, the bay cell of each unit, and the shift list, outbound list, tank and
     /// discharging-count files written by CaspFileWriter.
     /// </summary>

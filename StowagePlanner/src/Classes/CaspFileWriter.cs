@@ -8,7 +8,7 @@ namespace StowagePlanner.Classes
 {
     class CaspFileWriter
     {
-        #if !CODE_WRITER_ONLY // 002 CodeEditor links this file for WriteCode only
+        #if !CODE_WRITER_ONLY // CodeEditor links this file for WriteCode only
         public bool writePlan(string fileName, List<Cntr> cn, VoyageDescription vd) 
         {
             try
