@@ -1,5 +1,5 @@
 -- IMDG2k.mdb: the IMDG Code tables read by ImdgEditor (Class/IMDGFunction.cs) and
--- StowagePlanner (Classes/Module1.cs, IMDGFunction). The build turns this text into IMDG2k.mdb
+-- StowagePlanner (Classes/GeneralHatchImdgIso.cs, IMDGFunction). The build turns this text into IMDG2k.mdb
 -- with sqlite3 (stubs/OleDb/OleDbDatabases.targets); the programs read it through stubs/OleDb.
 -- Both programs read every table with "select *" and take the columns by position, so the column
 -- order below is part of the format.
