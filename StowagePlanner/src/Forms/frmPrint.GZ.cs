@@ -112,43 +112,43 @@ namespace StowagePlanner.Forms
             // Actual values are read once into locals. The same numbers then feed the printed
             // Actual column, the Yes/No tests and the overall judgement, so all three always
             // agree.
-            double val1 = Program.gStability.GZ.Area30;
-            double val2 = Program.gStability.GZ.Area40;
+            double area30 = Program.gStability.GZ.Area30;
+            double area40 = Program.gStability.GZ.Area40;
             // The 30 to 40 degree area is not read from the stability object; it is the difference
             // of the two cumulative areas. For example, Area40 0.150 and Area30 0.090 give 0.060.
             // It therefore only means something while Area40 is measured from the same origin as
             // Area30.
-            double val3 = val2 - val1;
+            double area3040 = area40 - area30;
             // GZ at 30 degrees is taken from index 3 of the GZ array. The row label and the
             // required value both assume that slot holds the 30 degree lever. If the angle spacing
             // of that array changes, this index must change with it.
-            double val4 = Program.gStability.GZ.GZ[3];
-            double val5 = 0.0;
+            double gz30 = Program.gStability.GZ.GZ[3];
+            double maxGzAngle = 0.0;
             // The angle reported for max GZ is the smaller of the flooding angle and the angle of
             // the GZ peak. For example, a flood angle of 35 and a peak at 28 give 28, while a
             // flood angle of 25 and a peak at 28 give 25. When the two are equal, the max-GZ angle
             // is used.
             if (Program.gStability.Disp.FloodAngle < Program.gStability.GZ.MaxGZAngle)
             {
-                val5 = Program.gStability.Disp.FloodAngle;
+                maxGzAngle = Program.gStability.Disp.FloodAngle;
             }
             else
             {
-                val5 = Program.gStability.GZ.MaxGZAngle;
+                maxGzAngle = Program.gStability.GZ.MaxGZAngle;
             }
-            double val6 = Program.gStability.Disp.GoM;
+            double goM = Program.gStability.Disp.GoM;
             // The required values come from the stability object. The SOLAS minimum GoM comes
             // instead from the GZ form, so that form must have been created before this page
             // prints.
-            double val7 = Program.gStability.GZ.ReqArea30;
-            double val8 = Program.gStability.GZ.ReqArea40;
-            double val9 = Program.gStability.GZ.ReqArea3040;
-            double val10 = Program.gStability.GZ.ReqGZ30;
-            // The required max-GZ angle is an int. It is compared against the double angle in val5
+            double reqArea30 = Program.gStability.GZ.ReqArea30;
+            double reqArea40 = Program.gStability.GZ.ReqArea40;
+            double reqArea3040 = Program.gStability.GZ.ReqArea3040;
+            double reqGz30 = Program.gStability.GZ.ReqGZ30;
+            // The required max-GZ angle is an int. It is compared against the double angle in maxGzAngle
             // by widening, and it is printed with "0.000" without rounding.
-            int val11 = Program.gStability.GZ.ReqMaxGz;
-            double val12 = Program.gStability.GZ.ReqGoM;
-            double val13 = Program.gFrmGZ.MinGoM;
+            int reqMaxGzAngle = Program.gStability.GZ.ReqMaxGz;
+            double reqGoM = Program.gStability.GZ.ReqGoM;
+            double minGoM = Program.gFrmGZ.MinGoM;
 
             // Row labels are spaced 28 design units apart from 335. The Actual, Required and
             // Propriety columns below must use the same offsets to line up.
@@ -160,99 +160,99 @@ namespace StowagePlanner.Forms
             g.DrawString("GoM", this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX, this.PrintStartY + (int)(475f * this.PrintDefY), (int)(400f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
             g.DrawString("Minimum GoM(SOLAS Damage)", this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX, this.PrintStartY + (int)(503f * this.PrintDefY), (int)(400f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
 
-            g.DrawString(Math.Round(val1, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(335f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(Math.Round(val2, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(363f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(Math.Round(val3, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(391f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(Math.Round(val4, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(419f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(Math.Round(val5, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(447f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(Math.Round(val6, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(475f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(Math.Round(area30, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(335f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(Math.Round(area40, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(363f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(Math.Round(area3040, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(391f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(Math.Round(gz30, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(419f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(Math.Round(maxGzAngle, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(447f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(Math.Round(goM, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(475f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
             // The SOLAS damage row shows the same actual GoM as the row above it. Only its
-            // required value (val13, from the GZ form's MinGoM) and its judgement differ.
-            g.DrawString(Math.Round(val6, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(503f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            // required value (minGoM, from the GZ form's MinGoM) and its judgement differ.
+            g.DrawString(Math.Round(goM, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(400f * this.PrintDefX), this.PrintStartY + (int)(503f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
 
             // Required values carry a "≥" prefix because each test below passes on equality.
-            g.DrawString("≥ " + Math.Round(val7, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(335f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString("≥ " + Math.Round(val8, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(363f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString("≥ " + Math.Round(val9, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(391f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString("≥ " + Math.Round(val10, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(419f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString("≥ " + val11.ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(447f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString("≥ " + Math.Round(val12, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(475f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString("≥ " + Math.Round(val13, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(503f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString("≥ " + Math.Round(reqArea30, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(335f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString("≥ " + Math.Round(reqArea40, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(363f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString("≥ " + Math.Round(reqArea3040, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(391f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString("≥ " + Math.Round(reqGz30, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(419f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString("≥ " + reqMaxGzAngle.ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(447f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString("≥ " + Math.Round(reqGoM, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(475f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString("≥ " + Math.Round(minGoM, 3).ToString("0.000"), this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(503f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
 
             // Each row's pass flag is kept as a display string so it can be drawn as-is and tested
             // again by the overall judgement.
-            string str5;
-            if (val1 >= val7)
+            string area30Pass;
+            if (area30 >= reqArea30)
             {
-                str5 = "Yes";
+                area30Pass = "Yes";
             }
             else
             {
-                str5 = "No";
+                area30Pass = "No";
             }
-            string str6;
-            if (val2 >= val8)
+            string area40Pass;
+            if (area40 >= reqArea40)
             {
-                str6 = "Yes";
+                area40Pass = "Yes";
             }
             else
             {
-                str6 = "No";
+                area40Pass = "No";
             }
-            string str7;
-            if (val3 >= val9)
+            string area3040Pass;
+            if (area3040 >= reqArea3040)
             {
-                str7 = "Yes";
+                area3040Pass = "Yes";
             }
             else
             {
-                str7 = "No";
+                area3040Pass = "No";
             }
-            string str8;
-            if (val4 >= val10)
+            string gz30Pass;
+            if (gz30 >= reqGz30)
             {
-                str8 = "Yes";
+                gz30Pass = "Yes";
             }
             else
             {
-                str8 = "No";
+                gz30Pass = "No";
             }
-            string str9;
+            string maxGzAnglePass;
             // A max-GZ angle exactly equal to the required angle passes. Every other row also uses
             // >=, matching the "≥" printed in the Required column.
-            if (val5 >= val11)
+            if (maxGzAngle >= reqMaxGzAngle)
             {
-                str9 = "Yes";
+                maxGzAnglePass = "Yes";
             }
             else
             {
-                str9 = "NO";
+                maxGzAnglePass = "NO";
             }
-            string str10;
-            if (val6 >= val12)
+            string goMPass;
+            if (goM >= reqGoM)
             {
-                str10 = "Yes";
+                goMPass = "Yes";
             }
             else
             {
-                str10 = "No";
+                goMPass = "No";
             }
-            string str11;
-            if (val6 >= val13)
+            string minGoMPass;
+            if (goM >= minGoM)
             {
-                str11 = "Yes";
+                minGoMPass = "Yes";
             }
             else
             {
-                str11 = "No";
+                minGoMPass = "No";
             }
-            g.DrawString(str5, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(335f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(str6, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(363f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(str7, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(391f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(str8, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(419f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(str9, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(447f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(str10, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(475f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
-            g.DrawString(str11, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(503f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(area30Pass, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(335f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(area40Pass, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(363f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(area3040Pass, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(391f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(gz30Pass, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(419f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(maxGzAnglePass, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(447f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(goMPass, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(475f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
+            g.DrawString(minGoMPass, this.FontD, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(800f * this.PrintDefX), this.PrintStartY + (int)(503f * this.PrintDefY), (int)(200f * this.PrintDefX), (int)(28f * this.PrintDefY)), this.sf);
 
             // The judgement box sits at 600 design units across and 580 down, beside the GZ graph,
             // which starts at the left edge at the same height.
@@ -263,7 +263,7 @@ namespace StowagePlanner.Forms
             // Any other text counts as a fail, so the capitalised "NO" in the max-GZ row still
             // gives "No" here. Renaming a row's pass text breaks this test unless it is changed as
             // well.
-            if (str5 == "Yes" && str6 == "Yes" && str7 == "Yes" && str8 == "Yes" && str9 == "Yes" && str10 == "Yes" && str11 == "Yes")
+            if (area30Pass == "Yes" && area40Pass == "Yes" && area3040Pass == "Yes" && gz30Pass == "Yes" && maxGzAnglePass == "Yes" && goMPass == "Yes" && minGoMPass == "Yes")
             {
                 g.DrawString("Yes", this.FontHeader, Brushes.Black, new System.Drawing.Rectangle(this.PrintStartX + (int)(600f * this.PrintDefX), this.PrintStartY + (int)(640f * this.PrintDefY), (int)(280f * this.PrintDefX), (int)(35f * this.PrintDefY)), this.sf);
             }
