@@ -263,7 +263,7 @@ namespace StowagePlanner
 							strVoyNo = strVoyNo.Substring(strVoyNo.Length-4,4);
 							// The first three characters of the list item's key are used as the
 							// lane, so the key must be at least three characters long.
-							strLane = ((ListToolItem)e.ListToolItem).Key.Substring(0,3);
+							strLane = e.ListToolItem.Key.Substring(0,3);
 							strPrevViewFile = e.ListToolItem.Text;
 							// A new frmOpen is created before the vessel and route are loaded from
 							// the recent entry.
@@ -556,7 +556,7 @@ namespace StowagePlanner
 										{
 											for(intCnt=0; intCnt < alRehandTemp.Count; intCnt++)
 											{
-												objCheckedCntr = (Cntr)alRehandTemp[intCnt];
+												objCheckedCntr = alRehandTemp[intCnt];
 												// A container is flagged only when its bay, row and
 												// tier indexes are all non-negative, which keeps the
 												// cell lookup from going out of range.

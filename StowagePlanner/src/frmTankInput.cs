@@ -177,14 +177,14 @@ namespace StowagePlanner
                         break;
                 }
 
-                x1 = (float)Program.gTank[i].x1 * (float)xratio + orgx;
-                y1 = (float)Program.gTank[i].y1 * (float)yratio + (float)picTank.Height * 0.50f;
+                x1 = Program.gTank[i].x1 * (float)xratio + orgx;
+                y1 = Program.gTank[i].y1 * (float)yratio + (float)picTank.Height * 0.50f;
                 // This overwrites the TCG-based y1 above. Example: MidPrt 30 on a 197-pixel
                 // picture puts the top at 197 * (50 - 30) * 0.01 = 39.4.
                 y1 = (float)picTank.Height * (50 - (float)Program.gTank[i].MidPrt) * 0.01f;
                 
-                x2 = (float)Program.gTank[i].x2 * (float)xratio + orgx - x1;
-                y2 = (float)Program.gTank[i].y2 * (float)yratio - (float)Program.gTank[i].y1 * (float)yratio;
+                x2 = Program.gTank[i].x2 * (float)xratio + orgx - x1;
+                y2 = Program.gTank[i].y2 * (float)yratio - Program.gTank[i].y1 * (float)yratio;
                 // Height from the port and starboard percentages. Example: MidPrt 30 and MidStb
                 // -10 give 197 * 40 * 0.01 = 78.8.
                 y2 = (float)picTank.Height * ((float)Program.gTank[i].MidPrt - (float)Program.gTank[i].MidStb) * 0.01f;
@@ -215,8 +215,8 @@ namespace StowagePlanner
                     Pen pen01;
                     pen01 = new Pen(Color.Black);
 
-                    y1 = (float)Program.gTank[i].y1 * (float)yratio + (float)picTank.Height * 0.50f;
-                    y2 = (float)Program.gTank[i].y2 * (float)yratio - (float)Program.gTank[i].y1 * (float)yratio;
+                    y1 = Program.gTank[i].y1 * (float)yratio + (float)picTank.Height * 0.50f;
+                    y2 = Program.gTank[i].y2 * (float)yratio - Program.gTank[i].y1 * (float)yratio;
 
                     //전체범위 box
                     dc.DrawRectangle(pen01, x1, y1, x2, y2);

@@ -87,7 +87,7 @@ namespace StowagePlanner.Classes
                 for (int i = 0; i < cn.Count; i++)
                 {
                     //BODY
-                    Cntr cnt = (StowagePlanner.Classes.Cntr)(cn[i]);
+                    Cntr cnt = cn[i];
                     // The progress bar is refreshed every tenth container to limit UI redraw cost.
                     // Its final value stays at the last multiple of ten below Count.
                     if (i % 10 == 0)
@@ -478,7 +478,7 @@ namespace StowagePlanner.Classes
                 for (int i = 0; i < cn.Count; i++)
                 {
                     //BODY
-                    Cntr cnt = (StowagePlanner.Classes.Cntr)(cn[i]);
+                    Cntr cnt = cn[i];
                     if (i % 10 == 0)
                     {
                         Program.gFrmProgress.uProgress.Value = i;
@@ -807,7 +807,7 @@ namespace StowagePlanner.Classes
                 for (int i = 0; i < cn.Count; i++)
                 {
                     //BODY
-                    Cntr cnt = (StowagePlanner.Classes.Cntr)(cn[i]);
+                    Cntr cnt = cn[i];
                     if (i % 10 == 0)
                     {
                         Program.gFrmProgress.uProgress.Value = i;
@@ -1102,7 +1102,7 @@ namespace StowagePlanner.Classes
                 MDB mdbDB = new MDB();
                 for (int i = 0; i < cn.Count; i++)
                 {
-                    Cntr cnt = (StowagePlanner.Classes.Cntr)(cn[i]);
+                    Cntr cnt = cn[i];
                     //BAY
                     //	Bay of the Container
                     fileSW.Write(cnt.Bay.PadLeft(2, '0'));

@@ -390,11 +390,11 @@ namespace StowagePlanner.Classes
                                         // example, a limit of 800 gives 80.0, and 80.0 minus a
                                         // stack weight of 45 leaves 35. A negative result means
                                         // the row is overloaded.
-                                        curBay.DStkWgt[ridx].RmdWgt = (float)((float)curBay.DRowInf[ridx].StkWgt / 10) - curBay.DStkWgt[ridx].StkWgt;
+                                        curBay.DStkWgt[ridx].RmdWgt = (float)(curBay.DRowInf[ridx].StkWgt / 10) - curBay.DStkWgt[ridx].StkWgt;
                                     }
                                     else
                                     {
-                                        curBay.DStkWgt[ridx].RmdWgt = (float)((float)curBay.DRowInf[ridx].StkWgt / 10) - curBay.DStkWgt[ridx].StkWgt;
+                                        curBay.DStkWgt[ridx].RmdWgt = (float)(curBay.DRowInf[ridx].StkWgt / 10) - curBay.DStkWgt[ridx].StkWgt;
                                     }
                                 }
 
@@ -402,11 +402,11 @@ namespace StowagePlanner.Classes
                                 {
                                     if (curBay.HRowInf[ridx].StkWgt > 0)
                                     {
-                                        curBay.HStkWgt[ridx].RmdWgt = (float)((float)curBay.HRowInf[ridx].StkWgt / 10) - curBay.HStkWgt[ridx].StkWgt;
+                                        curBay.HStkWgt[ridx].RmdWgt = (float)(curBay.HRowInf[ridx].StkWgt / 10) - curBay.HStkWgt[ridx].StkWgt;
                                     }
                                     else
                                     {
-                                        curBay.HStkWgt[ridx].RmdWgt = (float)((float)curBay.HRowInf[ridx].StkWgt / 10) - curBay.HStkWgt[ridx].StkWgt;
+                                        curBay.HStkWgt[ridx].RmdWgt = (float)(curBay.HRowInf[ridx].StkWgt / 10) - curBay.HStkWgt[ridx].StkWgt;
                                     }
                                 }
                             }

@@ -820,7 +820,7 @@ namespace StowagePlanner.Classes
             // LoadShortcutXml then clears those tools on the next load.
             foreach (Infragistics.Win.UltraWinToolbars.ToolBase objTool in utbmMain.Tools)
             {
-                System.Xml.XmlElement newKeyElement = (System.Xml.XmlElement)xmlDoc.CreateElement("shortcut");
+                System.Xml.XmlElement newKeyElement = xmlDoc.CreateElement("shortcut");
                 newKeyElement.SetAttribute("key", objTool.Key);
 
                 if (objTool.SharedProps.Shortcut != System.Windows.Forms.Shortcut.None)

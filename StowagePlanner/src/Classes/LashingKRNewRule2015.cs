@@ -137,7 +137,7 @@ namespace StowagePlanner.Classes
                 {
                     Program.gStability.CalcStability();
                     df = Program.gStability.Disp.cHydro.Draft;
-                    GoM = (double)Program.gStability.Disp.GM;
+                    GoM = Program.gStability.Disp.GM;
                 }
 
                 const double FM = 1.58;
@@ -279,7 +279,7 @@ namespace StowagePlanner.Classes
                 r2 = (double)L * 0.2;
 
                 // The stack position is measured from the aft end, so midship lies at L/2.
-                stackX = (double)Program.gBay[shipi].Lcgdeck + ((double)L / 2);
+                stackX = Program.gBay[shipi].Lcgdeck + (L / 2);
 
                 double[,] hz = new double[Program.gGeneral.DMaxRows, Program.gGeneral.DMaxTiers];
 
@@ -1565,7 +1565,7 @@ namespace StowagePlanner.Classes
                 Program.isHold = cIsHpty;
                 if (cIsHpty > 0)
                 {
-                    stackX = (double)Program.gBay[shipi].Lcghold + ((double)L / 2);
+                    stackX = Program.gBay[shipi].Lcghold + (L / 2);
                     hz = new double[Program.gGeneral.HMaxRows, Program.gGeneral.HMaxTiers];
                     hy = Math.Abs(((r0 + ((double)L / 2)) - stackX));
                     if (hy > r2)

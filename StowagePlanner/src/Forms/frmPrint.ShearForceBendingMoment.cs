@@ -228,12 +228,12 @@ namespace StowagePlanner.Forms
                             // tall, which fits 20 rows of 15 units.
                             g.DrawString(Program.gStability.gBlkHead[i].FmNo.ToString("0"),
                                                 FontE, Brushes.Black, new Rectangle(PrintStartX,
-                                                                                     (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                     (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                      (int)(100 * PrintDefX),
                                                                                      (int)(15 * PrintDefY)), sf);
                             g.DrawString(Math.Round(ActSF[j], 1).ToString("0.0"),
                                                 FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(100 * PrintDefX),
-                                                                                     (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                     (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                      (int)(100 * PrintDefX),
                                                                                      (int)(15 * PrintDefY)), sf);
                         }
@@ -246,13 +246,13 @@ namespace StowagePlanner.Forms
                             if (k < limitCnt)
                             {
                                 g.DrawString(Math.Round(AlwSFSEAP[i], 1).ToString("0.0"),
-                                                        FontE, Brushes.Black, new Rectangle((int)(PrintStartX + (int)(200 * PrintDefX)),
-                                                                                                (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                        FontE, Brushes.Black, new Rectangle((PrintStartX + (int)(200 * PrintDefX)),
+                                                                                                (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                                 (int)(100 * PrintDefX),
                                                                                                 (int)(15 * PrintDefY)), sf);
                                 g.DrawString(Math.Round(AlwSFPORTP[i], 1).ToString("0.0"),
                                                         FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(300 * PrintDefX),
-                                                                                             (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                             (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                              (int)(100 * PrintDefX),
                                                                                              (int)(15 * PrintDefY)), sf);
                             }
@@ -263,12 +263,12 @@ namespace StowagePlanner.Forms
                             {
                                 g.DrawString(Math.Round(AlwSFSEAM[i], 1).ToString("0.0"),
                                                         FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(200 * PrintDefX),
-                                                                                             (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                             (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                              (int)(100 * PrintDefX),
                                                                                              (int)(15 * PrintDefY)), sf);
                                 g.DrawString(Math.Round(AlwSFPORTM[i], 1).ToString("0.0"),
                                                         FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(300 * PrintDefX),
-                                                                                             (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                             (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                              (int)(100 * PrintDefX),
                                                                                              (int)(15 * PrintDefY)), sf);
                             }
@@ -278,18 +278,18 @@ namespace StowagePlanner.Forms
                         {
                             g.DrawString(Math.Round(SFSeaPcnt[i], 1).ToString("0.0") + "%",
                                                     FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(400 * PrintDefX),
-                                                                                         (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                         (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                          (int)(75 * PrintDefX),
                                                                                          (int)(15 * PrintDefY)), sf);
                             g.DrawString(Math.Round(SFPortPcnt[i], 1).ToString("0.0") + "%",
                                                     FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(475 * PrintDefX),
-                                                                                         (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                         (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                          (int)(75 * PrintDefX),
                                                                                          (int)(15 * PrintDefY)), sf);
 
                             g.DrawString(Math.Round(ActBM[j], 1).ToString("0.0"),
                                                     FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(550 * PrintDefX),
-                                                                                         (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                         (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                          (int)(100 * PrintDefX),
                                                                                          (int)(15 * PrintDefY)), sf);
                         }
@@ -300,12 +300,12 @@ namespace StowagePlanner.Forms
                             {
                                 g.DrawString(Math.Round(AlwBMSEAP[i], 1).ToString("0.0"),
                                                         FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX),
-                                                                                             (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                             (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                              (int)(100 * PrintDefX),
                                                                                              (int)(15 * PrintDefY)), sf);
                                 g.DrawString(Math.Round(AlwBMPORTP[i], 1).ToString("0.0"),
                                                         FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(750 * PrintDefX),
-                                                                                             (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                             (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                              (int)(100 * PrintDefX),
                                                                                              (int)(15 * PrintDefY)), sf);
                             }
@@ -316,12 +316,12 @@ namespace StowagePlanner.Forms
                             {
                                 g.DrawString(Math.Round(AlwBMSEAM[i], 1).ToString("0.0"),
                                                         FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(650 * PrintDefX),
-                                                                                             (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                             (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                              (int)(100 * PrintDefX),
                                                                                              (int)(15 * PrintDefY)), sf);
                                 g.DrawString(Math.Round(AlwBMPORTM[i], 1).ToString("0.0"),
                                                         FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(750 * PrintDefX),
-                                                                                             (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                             (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                              (int)(100 * PrintDefX),
                                                                                              (int)(15 * PrintDefY)), sf);
                             }
@@ -331,12 +331,12 @@ namespace StowagePlanner.Forms
                         {
                             g.DrawString(Math.Round(BMSeaPcnt[i], 1).ToString("0.0") + "%",
                                                     FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(850 * PrintDefX),
-                                                                                         (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                         (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                          (int)(75 * PrintDefX),
                                                                                          (int)(15 * PrintDefY)), sf);
                             g.DrawString(Math.Round(BMPortPcnt[i], 1).ToString("0.0") + "%",
                                                     FontE, Brushes.Black, new Rectangle(PrintStartX + (int)(925 * PrintDefX),
-                                                                                         (int)(PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
+                                                                                         (PrintStartY + (int)(255 * PrintDefY + (int)(15 * (i) * PrintDefY))),
                                                                                          (int)(75 * PrintDefX),
                                                                                          (int)(15 * PrintDefY)), sf);
                         }

@@ -119,8 +119,8 @@ namespace StowagePlanner.Forms
            w.AngleX = (PrintStartX + (int) ( 200 * PrintDefX));
            w.AngleY = (PrintStartY + (int) (500  * PrintDefY));
 
-           w.GraphWid = (float)(600 * PrintDefX);
-           w.GraphHgt = (float)(450 * PrintDefY);
+           w.GraphWid = 600 * PrintDefX;
+           w.GraphHgt = 450 * PrintDefY;
            w.drawGraph(g);
        }
 
