@@ -4988,9 +4988,7 @@ namespace StowagePlanner.Classes
         /// </summary>
         public static string Right(string param, int length)
         {
-            string result = param.Substring(param.Length - length, length);
-
-            return result;
+            return param.Substring(param.Length - length, length);
         }
 
         /// <summary>

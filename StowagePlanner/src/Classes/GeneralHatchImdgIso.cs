@@ -342,8 +342,7 @@ namespace StowagePlanner.Classes
                 }
             }
 
-            string sWgt = StackWgt.ToString("#0.0");
-            return sWgt;
+            return StackWgt.ToString("#0.0");
         }
 
         /// <summary>

@@ -129,8 +129,7 @@ namespace StowagePlanner.Classes
 		{	
 			string sql = "SELECT FR1, FR2, FRMAX, FP, FH FROM routeFactor WHERE ROUTE = ?";
 
-			DataTable tab = FillWithParameters(sql, route);
-			return tab;
+			return FillWithParameters(sql, route);
 		}
 
 		/// <summary>
@@ -139,16 +138,14 @@ namespace StowagePlanner.Classes
 		public DataTable getXLoc( double xLocation )
 		{
 			string sql = "SELECT CYF, CZF FROM xloc WHERE XL = ?";
-			DataTable tab = FillWithParameters(sql, xLocation);
-			return tab;
+			return FillWithParameters(sql, xLocation);
 		}
 
 		public DataTable getLcfDefineRule( )
 		{
 			string sql = "SELECT HSVA1, HSVA2, HSVA3, HSVA4, OSVA1, OSVA2, OSVA3, OSVA4, BSRL1, BSRL2, BSRL3, BSRL4, OSPA1, OSPA2, OSPA3, OSPA4, BSHA1, BSHA2, BSHA3, BSHA4, OSPH1, OSPH2, OSPH3, OSPH4 FROM lcfdefinerule order by id";
 
-			DataTable tab = Fill(sql);
-			return tab;	
+			return Fill(sql);
 		}
 
 		/// <summary>
