@@ -356,14 +356,14 @@ namespace StowagePlanner
             /// Required minimum values compared with the results by code elsewhere. Areas are in
             /// metre-radians and levers in metres.
             /// </summary>
-            public readonly float ReqArea30 = .055F;
-            public readonly float ReqArea40 = .09F;
-            public readonly float ReqArea3040 = .03F;
-            public readonly float ReqGZ30 = .2F;
-            public readonly int ReqMaxGz = 25;
-            public readonly float ReqGoM = .15F;
+            public readonly float ReqArea30 = Constant.fReqArea30;
+            public readonly float ReqArea40 = Constant.fReqArea40;
+            public readonly float ReqArea3040 = Constant.fReqArea3040;
+            public readonly float ReqGZ30 = Constant.fReqGZ30;
+            public readonly int ReqMaxGz = Constant.iReqMaxGz;
+            public readonly float ReqGoM = Constant.fReqGoM;
 
-            public const int NoGZAngle = 8;
+            public const int NoGZAngle = Constant.iNoGZAngle;
             public const int NoPoints = 141;
             /// <summary>
             /// GZ[0] is at 5 degrees. GZ[1..7] are at 10 to 70 degrees in steps of 10.
