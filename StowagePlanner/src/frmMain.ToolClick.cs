@@ -68,13 +68,13 @@ namespace StowagePlanner
 			System.IO.DirectoryInfo oResultInfo;
 
 			frmPortRotation frmPortRotation;
-			frmDeliveryMode frm1;			
-			frmCargoCntrTyp frm2;
-			frmWeightCls frm3;
-			frmShiftingCategory frm4;
-			frmHandlingInstruction frm5;
-			frmConfiguration frm7;
-			frmDirectoryConfig frm8;
+			frmDeliveryMode frmDeliveryMode;			
+			frmCargoCntrTyp frmCargoCntrTyp;
+			frmWeightCls frmWeightCls;
+			frmShiftingCategory frmShiftingCategory;
+			frmHandlingInstruction frmHandlingInstruction;
+			frmConfiguration frmConfiguration;
+			frmDirectoryConfig frmDirectoryConfig;
 			frmPrintGeneralStowagePlan frmPrintGeneralStowagePlan;
 			frmPrintStowageInstruction frmPrintStowageInstruction;
 			frmPrintDischargingPlan frmPrintDischargingPlan;
@@ -698,31 +698,31 @@ namespace StowagePlanner
 
 						case "DeliveryType":
 
-							frm1 = new frmDeliveryMode();
-							frm1.ShowDialog(this);
+							frmDeliveryMode = new frmDeliveryMode();
+							frmDeliveryMode.ShowDialog(this);
 							break;
 
 						case "SpecialCargo":
 
-							frm2 = new frmCargoCntrTyp();
-							frm2.ShowDialog(this);
+							frmCargoCntrTyp = new frmCargoCntrTyp();
+							frmCargoCntrTyp.ShowDialog(this);
 							break;
 
 						case "WeightClass":
 
-							frm3 = new frmWeightCls();
-							frm3.ShowDialog(this);
+							frmWeightCls = new frmWeightCls();
+							frmWeightCls.ShowDialog(this);
 							break;
 						
 						case "ShifitingCategory":
-							frm4 = new frmShiftingCategory();
-							frm4.ShowDialog(this);
+							frmShiftingCategory = new frmShiftingCategory();
+							frmShiftingCategory.ShowDialog(this);
 							break;
 
 						case "HandlingInstruction":
 
-							frm5 = new frmHandlingInstruction();
-							frm5.ShowDialog(this);
+							frmHandlingInstruction = new frmHandlingInstruction();
+							frmHandlingInstruction.ShowDialog(this);
 							break;
 
 						case "PreConditionOfWgt":
@@ -735,8 +735,8 @@ namespace StowagePlanner
 
 						case "Configuration":
 
-							frm7 = new frmConfiguration();
-							frm7.ShowDialog(this);
+							frmConfiguration = new frmConfiguration();
+							frmConfiguration.ShowDialog(this);
 
 							break;
 						
@@ -771,8 +771,8 @@ namespace StowagePlanner
 
 						case "DirectionConfiguration":
 
-							frm8 = new frmDirectoryConfig();
-							frm8.ShowDialog(this);
+							frmDirectoryConfig = new frmDirectoryConfig();
+							frmDirectoryConfig.ShowDialog(this);
 
 							break;
 
