@@ -364,10 +364,10 @@ namespace StowagePlanner.Classes
 					}
 				}
 
-                int tmp, tmp12, tmp16;
+                int tmp, maxIdx, bridgeTier;
                 bool bTmp1, bTmp2, bTmp3;
 
-                double tmp3, tmp4, tmp6, tmp9, tmp10, tmp11, tmp13, tmp15, tmp17;
+                double rodArea1, rodArea2, rodModulus1, rodLength1, rodLength2, forceSum, rodAngle1, rodAngle2, tmp17;
                 double lashStiff1, lashStiff2;
                 double[] Y, Y_Y, Y_Z, Ji, Ki, Li, Y_P, Y_F, Ri1;
 
@@ -661,42 +661,42 @@ namespace StowagePlanner.Classes
 						}
 					}
 
-					tmp3 = 0;
-					tmp4 = 0;
-					tmp6 = 0;
+					rodArea1 = 0;
+					rodArea2 = 0;
+					rodModulus1 = 0;
 					tmp17 = 0;
 					// Rod constant and modulus for the first-tier rods. With both slots set, the
 					// constant is multiplied by 1.5.
 					if(bTmp1 || bTmp2)
 					{
-						tmp3 = 530.93;
-						tmp6 = Program.gLashing.E1;
+						rodArea1 = 530.93;
+						rodModulus1 = Program.gLashing.E1;
 					}
 					if(bTmp1 && bTmp2)
 					{
-						tmp3 = tmp3 * 1.5;
+						rodArea1 = rodArea1 * 1.5;
 					}
 						
 					if(bTmp3)
 					{
-						tmp4 = 530.93;
+						rodArea2 = 530.93;
 						tmp17 = Program.gLashing.E2;
 					}
 
 					// Rod angles from horizontal across the container width. Example at height
 					// 8.5: atan(2720.8/2440) is about 0.84 rad for the first-tier rod, and
 					// atan(5331.6/2440) is about 1.14 rad for the second-tier rod.
-					tmp13 = Math.Atan((v_gap*1000 + Program.gLashing.CntrHgt*304.8 + f_height*1000)/(CntrBre*1000));
-					tmp15 = Math.Atan((v_gap*1000*2 + Program.gLashing.CntrHgt*304.8*2 + f_height*1000)/(CntrBre*1000));
+					rodAngle1 = Math.Atan((v_gap*1000 + Program.gLashing.CntrHgt*304.8 + f_height*1000)/(CntrBre*1000));
+					rodAngle2 = Math.Atan((v_gap*1000*2 + Program.gLashing.CntrHgt*304.8*2 + f_height*1000)/(CntrBre*1000));
 
 					// Rod lengths in mm, from width divided by the cosine of the angle.
-					tmp9 = CntrBre/Math.Cos(tmp13)*1000;
-                    tmp10 = CntrBre/Math.Cos(tmp15)*1000;
+					rodLength1 = CntrBre/Math.Cos(rodAngle1)*1000;
+                    rodLength2 = CntrBre/Math.Cos(rodAngle2)*1000;
 					// Horizontal rod stiffness = constant * E * cos² / length. It is zero when no
 					// rod is set, which zeroes the rod forces.
-					lashStiff1 = (tmp3 * tmp6 * Math.Pow(Math.Cos(tmp13),2))/tmp9;
+					lashStiff1 = (rodArea1 * rodModulus1 * Math.Pow(Math.Cos(rodAngle1),2))/rodLength1;
 				
-					lashStiff2 = (tmp4 * tmp17 * Math.Pow(Math.Cos(tmp15),2))/tmp10;
+					lashStiff2 = (rodArea2 * tmp17 * Math.Pow(Math.Cos(rodAngle2),2))/rodLength2;
 
 					Y = new double[lcfsDefineRuleCnt];
 					Y_Y = new double[lcfsDefineRuleCnt];
@@ -814,10 +814,10 @@ namespace StowagePlanner.Classes
                             Console.WriteLine("");
                         }
                     }
-                    tmp16 = 0;
+                    bridgeTier = 0;
 					if(tmp_dFA == 0) // fwd
 					{
-						tmp16 = Program.gFrmMain.FBridge[mBay];
+						bridgeTier = Program.gFrmMain.FBridge[mBay];
 						// Container racking stiffness chosen by container height and by end, fwd
 						// or aft. Heights other than 8, 8.5 and 9 use the last value.
 						if(CntrHgt == 8.0) df_a = 16.7;
@@ -827,7 +827,7 @@ namespace StowagePlanner.Classes
 					}
 					else // aft
 					{
-						tmp16 = Program.gFrmMain.ABridge[mBay];
+						bridgeTier = Program.gFrmMain.ABridge[mBay];
 						if(CntrHgt == 8.0) df_a = 3.7;
 						else if(CntrHgt == 8.5) df_a = 3.5;
 						else if(CntrHgt == 9.0) df_a = 3.3;
@@ -836,31 +836,31 @@ namespace StowagePlanner.Classes
 
 					// The lashed pass runs only when a lashing bridge tier is set or a rod is
 					// present. Otherwise the unlashed results are kept.
-					if(tmp16 != 0 || bTmp1 || bTmp2 || bTmp3)
+					if(bridgeTier != 0 || bTmp1 || bTmp2 || bTmp3)
 					{
 						if(!bTmp3 && (bTmp1 || bTmp2))
 						{
 							for (int cnt = 0; cnt < lcfsDefineRuleCnt; cnt++)
 							{
 								tmp19 = 0;
-								// tmp16 is the bridge tier index. Rod forces are stored only at
-								// that tier, and at tier tmp16+1 for the second rod.
-								if(tmp16 == 0)
+								// bridgeTier is the bridge tier index. Rod forces are stored only at
+								// that tier, and at tier bridgeTier+1 for the second rod.
+								if(bridgeTier == 0)
 								{
-									TL1cos1Res[tmp16, cnt] = (lashStiff1 * F_Result1[tmp16, cnt]) / (df_a + lashStiff1);
-									TL1sin1Res[tmp16, cnt] = (lashStiff1 * F_Result1[tmp16, cnt]) / (df_a + lashStiff1) * Math.Tan(tmp13);
-									TL1cos1[cnt] = TL1cos1Res[0,cnt] / Math.Cos(tmp13);
+									TL1cos1Res[bridgeTier, cnt] = (lashStiff1 * F_Result1[bridgeTier, cnt]) / (df_a + lashStiff1);
+									TL1sin1Res[bridgeTier, cnt] = (lashStiff1 * F_Result1[bridgeTier, cnt]) / (df_a + lashStiff1) * Math.Tan(rodAngle1);
+									TL1cos1[cnt] = TL1cos1Res[0,cnt] / Math.Cos(rodAngle1);
 								}
 								else
 								{
-									// Adds racking from tier tmp16 down to 0 and shares it over
-									// tmp16+1 rods against the container stiffness.
-									for (int k = 0; k <= tmp16; k++)
-										tmp19 += F_Result1[tmp16-k, cnt];//Fi계산하며, 최상부 tmp16 부터 계산
+									// Adds racking from tier bridgeTier down to 0 and shares it over
+									// bridgeTier+1 rods against the container stiffness.
+									for (int k = 0; k <= bridgeTier; k++)
+										tmp19 += F_Result1[bridgeTier-k, cnt];//Fi계산하며, 최상부 bridgeTier 부터 계산
 
-									TL1cos1Res[tmp16, cnt] = (lashStiff1 * tmp19) / (df_a + ((tmp16+1) * lashStiff1));
-									TL1sin1Res[tmp16, cnt] = (lashStiff1 * tmp19) / (df_a + ((tmp16+1) * lashStiff1)) * Math.Tan(tmp13);
-									TL1cos1[cnt] = TL1cos1Res[tmp16,cnt] / Math.Cos(tmp13);
+									TL1cos1Res[bridgeTier, cnt] = (lashStiff1 * tmp19) / (df_a + ((bridgeTier+1) * lashStiff1));
+									TL1sin1Res[bridgeTier, cnt] = (lashStiff1 * tmp19) / (df_a + ((bridgeTier+1) * lashStiff1)) * Math.Tan(rodAngle1);
+									TL1cos1[cnt] = TL1cos1Res[bridgeTier,cnt] / Math.Cos(rodAngle1);
 								}
 							}
 						}
@@ -868,23 +868,23 @@ namespace StowagePlanner.Classes
 						{
 							for (int z = 0; z < lcfsDefineRuleCnt; z++)
 							{
-								tmp11 = 0;
-								for (int k = 0; k <= tmp16; k++)
-									tmp11 += F_Result1[k, z];
+								forceSum = 0;
+								for (int k = 0; k <= bridgeTier; k++)
+									forceSum += F_Result1[k, z];
 
-								// Two-rod system solved together. It needs tier tmp16+1 to exist
+								// Two-rod system solved together. It needs tier bridgeTier+1 to exist
 								// within the tier count.
-								TL1cos1Res[tmp16, z] = (lashStiff1 * lashStiff2 * (tmp11 - (tmp16+1) * F_Result1[tmp16+1, z]) + lashStiff1 * df_a * tmp11)
-									/ ((tmp16+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((tmp16+2) * lashStiff2) + df_a));
-								TL1sin1Res[tmp16, z] = (lashStiff1 * lashStiff2 * (tmp11 - (tmp16+1) * F_Result1[tmp16+1, z]) + lashStiff1 * df_a * tmp11)
-									/ ((tmp16+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((tmp16+2) * lashStiff2) + df_a)) * Math.Tan(tmp13);
-								TL2cos2Res[tmp16+1, z] = (lashStiff2 * df_a * (tmp11 + F_Result1[tmp16+1, z]) + (tmp16+1) * lashStiff1 * lashStiff2 * F_Result1[tmp16+1, z])
-									/ ((tmp16+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((tmp16+2) * lashStiff2) + df_a));
-								TL2sin2Res[tmp16+1, z] = (lashStiff2 * df_a * (tmp11 + F_Result1[tmp16+1, z]) + (tmp16+1) * lashStiff1 * lashStiff2 * F_Result1[tmp16+1, z])
-									/ ((tmp16+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((tmp16+2) * lashStiff2) + df_a)) * Math.Tan(tmp15);
+								TL1cos1Res[bridgeTier, z] = (lashStiff1 * lashStiff2 * (forceSum - (bridgeTier+1) * F_Result1[bridgeTier+1, z]) + lashStiff1 * df_a * forceSum)
+									/ ((bridgeTier+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((bridgeTier+2) * lashStiff2) + df_a));
+								TL1sin1Res[bridgeTier, z] = (lashStiff1 * lashStiff2 * (forceSum - (bridgeTier+1) * F_Result1[bridgeTier+1, z]) + lashStiff1 * df_a * forceSum)
+									/ ((bridgeTier+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((bridgeTier+2) * lashStiff2) + df_a)) * Math.Tan(rodAngle1);
+								TL2cos2Res[bridgeTier+1, z] = (lashStiff2 * df_a * (forceSum + F_Result1[bridgeTier+1, z]) + (bridgeTier+1) * lashStiff1 * lashStiff2 * F_Result1[bridgeTier+1, z])
+									/ ((bridgeTier+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((bridgeTier+2) * lashStiff2) + df_a));
+								TL2sin2Res[bridgeTier+1, z] = (lashStiff2 * df_a * (forceSum + F_Result1[bridgeTier+1, z]) + (bridgeTier+1) * lashStiff1 * lashStiff2 * F_Result1[bridgeTier+1, z])
+									/ ((bridgeTier+1) * lashStiff1 * (lashStiff2 + df_a) + df_a * (((bridgeTier+2) * lashStiff2) + df_a)) * Math.Tan(rodAngle2);
 
-								TL1cos1[z] = TL1cos1Res[tmp16,z] / Math.Cos(tmp13);
-								TL2cos2[z] = TL2cos2Res[tmp16+1,z] / Math.Cos(tmp15);
+								TL1cos1[z] = TL1cos1Res[bridgeTier,z] / Math.Cos(rodAngle1);
+								TL2cos2[z] = TL2cos2Res[bridgeTier+1,z] / Math.Cos(rodAngle2);
 							}
 						}
 
@@ -1141,16 +1141,16 @@ namespace StowagePlanner.Classes
 					Program.gBay[mBay].DRowInf[row].LashF_L1[tmp_dFA] = tmp19/9.81;
 					// The maxima are indexed from 0 upward by occupied tiers. This matches the
 					// tier index only while tiers are filled from the bottom without gaps.
-					tmp12 = 0;
+					maxIdx = 0;
 					for (int tier = 0; tier < c; tier++)
 					{
 						if(Program.gBay[mBay].DCntr[row, tier] != null)
 						{
-							Program.gBay[mBay].DRowInf[row].CompressF[tmp_dFA, tier] = TE_Max[tmp12]/9.81;
-							Program.gBay[mBay].DRowInf[row].TensionF[tmp_dFA, tier] = CO_Max[tmp12]/9.81;
-							Program.gBay[mBay].DRowInf[row].ShearF[tmp_dFA, tier] = FL_Max[tmp12]/9.81;
-							Program.gBay[mBay].DRowInf[row].RackF[tmp_dFA, tier] = RF_Max[tmp12]/9.81;
-							tmp12 ++;
+							Program.gBay[mBay].DRowInf[row].CompressF[tmp_dFA, tier] = TE_Max[maxIdx]/9.81;
+							Program.gBay[mBay].DRowInf[row].TensionF[tmp_dFA, tier] = CO_Max[maxIdx]/9.81;
+							Program.gBay[mBay].DRowInf[row].ShearF[tmp_dFA, tier] = FL_Max[maxIdx]/9.81;
+							Program.gBay[mBay].DRowInf[row].RackF[tmp_dFA, tier] = RF_Max[maxIdx]/9.81;
+							maxIdx ++;
 						}
 						else
 						{
