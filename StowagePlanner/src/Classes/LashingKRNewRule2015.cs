@@ -170,7 +170,7 @@ namespace StowagePlanner.Classes
                 // Roll period is 0.78·B/√GM. For example, B = 32 m and GM = 1.5 m give 24.96 /
                 // 1.225 ≈ 20.38 s. A GM of zero divides by zero here, and a negative GM yields
                 // NaN, which then spreads into every result.
-                double V0 = Math.Round((0.78 * (double)B) / Math.Sqrt(GoM), 2);
+                double V0 = Math.Round((0.78 * B) / Math.Sqrt(GoM), 2);
                 // Pitch period grows with √L. It is used squared as (2π/Vc)² in the pitch terms.
                 double Vc = Math.Round(Math.Sqrt(((8.168140899333462 * L) / 9.81)), 2);
 
@@ -197,7 +197,7 @@ namespace StowagePlanner.Classes
                     fB = Convert.ToDouble(dtRoute.Rows[0][0].ToString());
                     double Diff1 = Convert.ToDouble(dtRoute.Rows[0][1].ToString());
                     double maxVal = Convert.ToDouble(dtRoute.Rows[0][2].ToString());
-                    fB = (fB * (double)B) + Diff1;
+                    fB = (fB * B) + Diff1;
                     if (fB > maxVal) fB = maxVal;
                     fP = Convert.ToDouble(dtRoute.Rows[0][3].ToString());
                     fH = Convert.ToDouble(dtRoute.Rows[0][4].ToString());
@@ -228,15 +228,15 @@ namespace StowagePlanner.Classes
                 // This is the block coefficient: displaced volume (displacement divided by the
                 // seawater density 1.025) over L·B·T.
                 double cb = Program.gStability.Disp.DspWgt / 1.025 / (Program.gGeneral.Lbp * Program.gGeneral.VWidth * Program.gStability.Disp.cHydro.Draft);
-                double a0 = fC * (FM + (FD * cb)) * ((FA / Math.Sqrt((double)L)) + (FB * FC / (double)L) + (FE / (double)(L * L)));
+                double a0 = fC * (FM + (FD * cb)) * ((FA / Math.Sqrt(L)) + (FB * FC / L) + (FE / (L * L)));
                 // The surge, sway and heave amplitudes are a0 times g, each with its own factor.
                 // Surge also grows as the ship gets shorter, through the 30/L term.
-                double azx = Math.Round(a0 * 9.81 * ((30 / (double)L) + 0.17), 2);
+                double azx = Math.Round(a0 * 9.81 * ((30 / L) + 0.17), 2);
                 double ayx = Math.Round(0.56 * a0 * 9.81, 2);
                 double azy = Math.Round(fH * a0 * 9.81, 2);
                 // The pitch amplitude is converted from degrees to radians by π/180 and capped at
                 // 0.14 rad.
-                double ptix = Math.Round(fP * 0.017453292519943295 * (FI / Math.Pow((double)L, 1.2)), 2);
+                double ptix = Math.Round(fP * 0.017453292519943295 * (FI / Math.Pow(L, 1.2)), 2);
                 if (ptix > 0.14) ptix = 0.14;
                 // The roll amplitude in radians is capped at 0.524 rad. phi1 below raises it to at
                 // least 0.384·fB.
@@ -276,14 +276,14 @@ namespace StowagePlanner.Classes
 
                 // The longitudinal lever for pitch is at least 0.2·L. It is replaced by the
                 // stack's distance from the LCF when that distance is larger.
-                r2 = (double)L * 0.2;
+                r2 = L * 0.2;
 
                 // The stack position is measured from the aft end, so midship lies at L/2.
                 stackX = Program.gBay[shipi].Lcgdeck + (L / 2);
 
                 double[,] hz = new double[Program.gGeneral.DMaxRows, Program.gGeneral.DMaxTiers];
 
-                hy = Math.Abs(((r0 + ((double)L / 2)) - stackX));
+                hy = Math.Abs(((r0 + (L / 2)) - stackX));
                 if (hy > r2)
                     r2 = hy;
 
@@ -1567,7 +1567,7 @@ namespace StowagePlanner.Classes
                 {
                     stackX = Program.gBay[shipi].Lcghold + (L / 2);
                     hz = new double[Program.gGeneral.HMaxRows, Program.gGeneral.HMaxTiers];
-                    hy = Math.Abs(((r0 + ((double)L / 2)) - stackX));
+                    hy = Math.Abs(((r0 + (L / 2)) - stackX));
                     if (hy > r2)
                         r2 = hy;
 
