@@ -23,7 +23,7 @@ namespace StowagePlanner
 
         PointF[] bPoint;
         SizeF[] bSize;
-        Color cc = new Color();
+        Color tankColor = new Color();
 
         bool isDrag = false;
 
@@ -47,7 +47,7 @@ namespace StowagePlanner
 
 
             gridBcolor(Program.gTank[preRno].TkType);
-            guageBr = new SolidBrush(cc);
+            guageBr = new SolidBrush(tankColor);
         }
 
         public void RefreshForm()
@@ -106,7 +106,7 @@ namespace StowagePlanner
             //Indicator
             sTP = Program.gTank[preRno].TkType;
             gridBcolor(sTP);
-            linePen = new Pen(cc, penwidth);
+            linePen = new Pen(tankColor, penwidth);
             dc.DrawRectangle(linePen, 0, 0, picFocus.Width, picFocus.Height);
         }
         /// <summary>
@@ -203,7 +203,7 @@ namespace StowagePlanner
                 sTP = Program.gTank[i].TkType;
                 gridBcolor(sTP);
 
-                fillbr = new SolidBrush(cc);
+                fillbr = new SolidBrush(tankColor);
 
                 //채우기
                 dc.FillRectangle(fillbr, x1 + 1, y1 + 1, x2 - 2, y2 - 2);
@@ -386,7 +386,7 @@ namespace StowagePlanner
 
         }
         /// <summary>
-        /// Writes tank c into row c. A negative c is ignored. It also leaves cc set to the tank's
+        /// Writes tank c into row c. A negative c is ignored. It also leaves tankColor set to the tank's
         /// type colour.
         /// </summary>
         void dispGrid(int c)
@@ -438,7 +438,7 @@ namespace StowagePlanner
             if (c > -1)
             {
                 lblTnkName.Text = Program.gTank[c].Tkname.Trim();
-                lblTnkName.BackColor = cc;
+                lblTnkName.BackColor = tankColor;
                 txtVolCBM.Text = Program.gTank[c].VolumeCuM.ToString("0.000");
                 txtVolPcnt.Text = Program.gTank[c].VolumeP.ToString("0.00");
                 txtSG.Text = Program.gTank[c].Sg.ToString("0.000");
@@ -485,33 +485,33 @@ namespace StowagePlanner
             Program.gFuncPlan.RefreshAll();
         }
         /// <summary>
-        /// Sets the shared field cc. Callers read cc right after calling this. An unknown type
-        /// leaves cc at its previous value.
+        /// Sets the shared field tankColor. Callers read tankColor right after calling this. An unknown type
+        /// leaves tankColor at its previous value.
         /// </summary>
-        void gridBcolor(string ss)
+        void gridBcolor(string tankType)
         {
-            switch (ss)
+            switch (tankType)
             {
                 case "BMT":
-                    cc = Color.DodgerBlue;
+                    tankColor = Color.DodgerBlue;
                     break;
                 case "FOT":
-                    cc = Color.LightSalmon;
+                    tankColor = Color.LightSalmon;
                     break;
                 case "DOT":
-                    cc = Color.SkyBlue;
+                    tankColor = Color.SkyBlue;
                     break;
                 case "LOT":
-                    cc = Color.Pink;
+                    tankColor = Color.Pink;
                     break;
                 case "FWT":
-                    cc = Color.GreenYellow;
+                    tankColor = Color.GreenYellow;
                     break;
                 case "ETC":
-                    cc = Color.Gainsboro;
+                    tankColor = Color.Gainsboro;
                     break;
                 case "":
-                    cc = Color.White;
+                    tankColor = Color.White;
                     break;
 
             }
@@ -522,24 +522,24 @@ namespace StowagePlanner
         /// </summary>
         public void totalWGT(Label lbl)
         {
-            string ss = "";
+            string tankType = "";
             int ntoltank = 0;
-            double dd = 0;
+            double totalWeight = 0;
 
             ntoltank = Program.gGeneral.NoTanks;
-            ss = lbl.Name.Substring(3, 3);
+            tankType = lbl.Name.Substring(3, 3);
 
-            gridBcolor(ss);
+            gridBcolor(tankType);
 
             for (int i = 0; i < ntoltank; i++)
             {
-                if (Program.gTank[i].TkType == ss)
+                if (Program.gTank[i].TkType == tankType)
                 {
-                    dd = dd + Program.gTank[i].Weigt;
+                    totalWeight = totalWeight + Program.gTank[i].Weigt;
                 }
             }
-            lbl.Text = dd.ToString("0.00");
-            lbl.BackColor = cc;
+            lbl.Text = totalWeight.ToString("0.00");
+            lbl.BackColor = tankColor;
         }
         void dispTotalWGT()
         {
@@ -566,7 +566,7 @@ namespace StowagePlanner
             focusRec(preRno);
 
             gridBcolor(Program.gTank[preRno].TkType);
-            guageBr = new SolidBrush(cc);
+            guageBr = new SolidBrush(tankColor);
 
             picGuage.Refresh();
         }
@@ -1115,7 +1115,7 @@ namespace StowagePlanner
             fpsTnk.ShowActiveCell(FarPoint.Win.Spread.VerticalPosition.Center, FarPoint.Win.Spread.HorizontalPosition.Left);
 
             gridBcolor(Program.gTank[preRno].TkType);
-            guageBr = new SolidBrush(cc);
+            guageBr = new SolidBrush(tankColor);
 
             picGuage.Refresh();
             focusRec(preRno);
