@@ -262,11 +262,11 @@ namespace StowagePlanner.Print
             {
                 for (int i = 0; i < alPortName.Count; i++)
                 {
-                    string xx = Classes.Function.getPortPrefix(alPortName[i].ToString());
-                    string yy = alPortName[i].ToString();
-                    g.DrawString(xx, this.typeFont, Brushes.Black, x, y);
-                    g.DrawString(yy, this.typeFont, Brushes.Black, x2, y);
-                    y += g.MeasureString(yy, this.typeFont).Height + 25;
+                    string portPrefix = Classes.Function.getPortPrefix(alPortName[i].ToString());
+                    string portName = alPortName[i].ToString();
+                    g.DrawString(portPrefix, this.typeFont, Brushes.Black, x, y);
+                    g.DrawString(portName, this.typeFont, Brushes.Black, x2, y);
+                    y += g.MeasureString(portName, this.typeFont).Height + 25;
                 }
             }
 
@@ -1079,11 +1079,11 @@ namespace StowagePlanner.Print
                         // Centres the narrower of deck and hold by shifting its rows half the
                         // difference. For example, with 20 deck and 16 hold rows, hold rows move
                         // right by 2 columns.
-                        int aa = Math.Abs(Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) / 2;
+                        int rowShift = Math.Abs(Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) / 2;
                         if ((dhidx == 0) && ((Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) < 0))
-                            nRow = ridx + aa;
+                            nRow = ridx + rowShift;
                         else if ((dhidx == 1) && ((Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) > 0))
-                            nRow = ridx + aa;
+                            nRow = ridx + rowShift;
 
                         // Tiers are counted from the top. Hold tiers start below all deck tiers
                         // plus one separator line. For example, with DMaxTiers 8, hold tier row 0
@@ -1115,11 +1115,11 @@ namespace StowagePlanner.Print
                         {
 
                             int nRow = ridx;
-                            int aa = Math.Abs(Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) / 2;
+                            int rowShift = Math.Abs(Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) / 2;
                             if ((dhidx == 0) && ((Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) < 0))
-                                nRow = ridx + aa;
+                                nRow = ridx + rowShift;
                             else if ((dhidx == 1) && ((Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) > 0))
-                                nRow = ridx + aa;
+                                nRow = ridx + rowShift;
 
                             int nTier = (dhidx == 0 ? Program.gBay[bidx].DTierInf.Length : Program.gBay[bidx].HTierInf.Length) - 1 - tidx;
                             if (dhidx > 0)
@@ -1187,11 +1187,11 @@ namespace StowagePlanner.Print
                     (dhidx == 1 && Program.gBay[bidx].HRowInf[ridx].No != ""))
                 {
                     int nRow = ridx;
-                    int aa = Math.Abs(Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) / 2;
+                    int rowShift = Math.Abs(Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) / 2;
                     if ((dhidx == 0) && ((Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) < 0))
-                        nRow = ridx + aa;
+                        nRow = ridx + rowShift;
                     else if ((dhidx == 1) && ((Program.gGeneral.DMaxRows - Program.gGeneral.HMaxRows) > 0))
-                        nRow = ridx + aa;
+                        nRow = ridx + rowShift;
 
                     x1 = (m_blm + m_bcw * nRow);
                     // Deck row numbers go in the band just above the deck cells. Hold row numbers
