@@ -10,105 +10,105 @@ namespace StowagePlanner.Forms
    {
        private void Wind(Graphics g, PrintPageEventArgs pea)
        {
-           // y is the label column width in unscaled page units; values start at PrintStartX + y
+           // labelWidth is the label column width in unscaled page units; values start at PrintStartX + labelWidth
            // scaled, so labels and values share one row grid of 20-unit steps from 145 to 385.
-           int y = 700;
+           int labelWidth = 700;
 
            g.DrawLine(new Pen(Brushes.Black), (PrintStartX), PrintStartY + (int)(145 * PrintDefY), marjinLeft + pageWidth, PrintStartY + (int)(145 * PrintDefY));
 
-           string a = "AL:Projected Lateral Area above the water line : ";
+           string text = "AL:Projected Lateral Area above the water line : ";
            // The fourth Rectangle argument is a height, yet it grows with each row (165, 185,
            // ...), so each label box extends well past its own row. The text still begins at the
            // row's top.
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (145 * PrintDefY)), (int)(y * PrintDefX), (int)(165 * PrintDefY)));
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (145 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(165 * PrintDefY)));
 
-           a = "Z:Vertical Distance to the Center of AL : ";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (165 * PrintDefY)), (int)(y * PrintDefX), (int)(185 * PrintDefY)));
+           text = "Z:Vertical Distance to the Center of AL : ";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (165 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(185 * PrintDefY)));
 
-           a = "T:Rolling Period :";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (185 * PrintDefY)), (int)(y * PrintDefX), (int)(205 * PrintDefY)));
+           text = "T:Rolling Period :";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (185 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(205 * PrintDefY)));
 
-           a = "[A]:Dynamic Roll Area :";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX,(int)( PrintStartY + (205 * PrintDefY)), (int)(y * PrintDefX), (int)(225 * PrintDefY)));
+           text = "[A]:Dynamic Roll Area :";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX,(int)( PrintStartY + (205 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(225 * PrintDefY)));
 
-           a = "[B]:Dynamic Stability Area : ";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (225 * PrintDefY)), (int)(y * PrintDefX), (int)(245 * PrintDefY)));
+           text = "[B]:Dynamic Stability Area : ";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (225 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(245 * PrintDefY)));
 
-           a = "Area[B] / Area[A] :";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (245 * PrintDefY)), (int)(y * PrintDefX), (int)(265 * PrintDefY)));
+           text = "Area[B] / Area[A] :";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (245 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(265 * PrintDefY)));
 
-           a = "Lw1:Steady Wind Heeling Lever : ";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (265 * PrintDefY)), (int)(y * PrintDefX),  (int) (285 * PrintDefY)));
+           text = "Lw1:Steady Wind Heeling Lever : ";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (265 * PrintDefY)), (int)(labelWidth * PrintDefX),  (int) (285 * PrintDefY)));
 
-           a = "Lw2:Gust Wind Heeling Lever : ";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (285 * PrintDefY)), (int)(y * PrintDefX),(int)( 305 * PrintDefY)));
+           text = "Lw2:Gust Wind Heeling Lever : ";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (285 * PrintDefY)), (int)(labelWidth * PrintDefX),(int)( 305 * PrintDefY)));
 
-           a = "Θ0:Angle of Heel Under Action of Steady Wind :";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (305 * PrintDefY)), (int)(y * PrintDefX), (int)(325 * PrintDefY)));
+           text = "Θ0:Angle of Heel Under Action of Steady Wind :";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (305 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(325 * PrintDefY)));
 
-           a = "Θ1:Angle of Roll to Windward to Wage Action :";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (325 * PrintDefY)), (int)(y * PrintDefX), (int)(345 * PrintDefY)));
+           text = "Θ1:Angle of Roll to Windward to Wage Action :";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (325 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(345 * PrintDefY)));
 
-           a = "Θ2:Angle of Down Flooding or 50 deg or 0c : ";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (345 * PrintDefY)), (int)(y * PrintDefX) , (int)(365 * PrintDefY)));
+           text = "Θ2:Angle of Down Flooding or 50 deg or 0c : ";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (345 * PrintDefY)), (int)(labelWidth * PrintDefX) , (int)(365 * PrintDefY)));
 
-           a = "LW2-GZ:Angle of Second Intercept Curves :";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (365 * PrintDefY)), (int)(y * PrintDefX), (int)(385 * PrintDefY)));
+           text = "LW2-GZ:Angle of Second Intercept Curves :";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX, (int)(PrintStartY + (365 * PrintDefY)), (int)(labelWidth * PrintDefX), (int)(385 * PrintDefY)));
 
 
 
            //string with the contents for printing
-           int z = 150;
+           int valueWidth = 150;
            // Setting LineAlignment on the shared sf changes it for every later DrawString that
            // passes sf. The value cells here do not pass sf, so this setting has no effect on
            // them.
            sf.LineAlignment = StringAlignment.Far;
-           a = Program.gStability.Weather.AL.ToString("0.000") + "(m²)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX) , (int)(PrintStartY + (145 * PrintDefY)), (int)(z * PrintDefX), (int)(165 * PrintDefY)));
+           text = Program.gStability.Weather.AL.ToString("0.000") + "(m²)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX) , (int)(PrintStartY + (145 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(165 * PrintDefY)));
 
-           a = Program.gStability.Weather.Z.ToString("0.000") + "(m)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (165 * PrintDefY)), (int)(z * PrintDefX),(int) (185 * PrintDefY)));
+           text = Program.gStability.Weather.Z.ToString("0.000") + "(m)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (165 * PrintDefY)), (int)(valueWidth * PrintDefX),(int) (185 * PrintDefY)));
 
-           a = Program.gStability.Weather.T.ToString("0.000") + "(m)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (185 * PrintDefY)), (int)(z * PrintDefX), (int)(205 * PrintDefY)));
+           text = Program.gStability.Weather.T.ToString("0.000") + "(m)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (185 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(205 * PrintDefY)));
 
-           a = Program.gStability.Weather.AreaA.ToString("0.000") + "(m-Rad)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (205 * PrintDefY)), (int)(z * PrintDefX), (int)(225 * PrintDefY)));
+           text = Program.gStability.Weather.AreaA.ToString("0.000") + "(m-Rad)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (205 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(225 * PrintDefY)));
 
-           a = Program.gStability.Weather.AreaB.ToString("0.000") + "(m-Rad)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (225 * PrintDefY)), (int)(z * PrintDefX),(int) (245 * PrintDefY)));
+           text = Program.gStability.Weather.AreaB.ToString("0.000") + "(m-Rad)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (225 * PrintDefY)), (int)(valueWidth * PrintDefX),(int) (245 * PrintDefY)));
 
            // A zero AreaA prints the ratio as "0.000" with no unit rather than dividing by zero. A
            // double division would give Infinity or NaN, not an exception.
            if (Program.gStability.Weather.AreaA == 0)
            {
-               a = "0.000";
+               text = "0.000";
            }
            else 
            { 
                // The ratio carries no unit because both areas are in m-Rad.
-               a = (Program.gStability.Weather.AreaB/Program.gStability.Weather.AreaA ).ToString("0.000");
+               text = (Program.gStability.Weather.AreaB/Program.gStability.Weather.AreaA ).ToString("0.000");
            }
 
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (245 * PrintDefY)), (int)(z * PrintDefX), (int)(265 * PrintDefY)));
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (245 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(265 * PrintDefY)));
 
-           a = Program.gStability.Weather.Lw1.ToString("0.000") + "(m)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (265 * PrintDefY)), (int)(z * PrintDefX), (int)(285 * PrintDefY)));
+           text = Program.gStability.Weather.Lw1.ToString("0.000") + "(m)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (265 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(285 * PrintDefY)));
 
-           a = Program.gStability.Weather.Lw2.ToString("0.000") + "(m)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (285 * PrintDefY)), (int)(z * PrintDefX), (int)(305 * PrintDefY)));
+           text = Program.gStability.Weather.Lw2.ToString("0.000") + "(m)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (285 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(305 * PrintDefY)));
 
-           a = Program.gStability.Weather.Angle0.ToString("0.000") + "(Deg)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (305 * PrintDefY)), (int)(z * PrintDefX) , (int)(325 * PrintDefY)));
+           text = Program.gStability.Weather.Angle0.ToString("0.000") + "(Deg)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (305 * PrintDefY)), (int)(valueWidth * PrintDefX) , (int)(325 * PrintDefY)));
 
-           a = Program.gStability.Weather.Angle1.ToString("0.000") + "(Deg)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (325 * PrintDefY)), (int)(z * PrintDefX), (int)(345 * PrintDefY)));
+           text = Program.gStability.Weather.Angle1.ToString("0.000") + "(Deg)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (325 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(345 * PrintDefY)));
 
-           a = Program.gStability.Weather.Angle2.ToString("0.000") + "(Deg)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (345 * PrintDefY)), (int)(z * PrintDefX), (int)(365 * PrintDefY)));
+           text = Program.gStability.Weather.Angle2.ToString("0.000") + "(Deg)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (345 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(365 * PrintDefY)));
 
-           a = Program.gStability.Weather.AngleC_O.ToString("0.000") + "(Deg)";
-           g.DrawString(a, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(y * PrintDefX), (int)(PrintStartY + (365 * PrintDefY)), (int)(z * PrintDefX), (int)(385 * PrintDefY)));
+           text = Program.gStability.Weather.AngleC_O.ToString("0.000") + "(Deg)";
+           g.DrawString(text, FontD, Brushes.Black, new Rectangle(PrintStartX + (int)(labelWidth * PrintDefX), (int)(PrintStartY + (365 * PrintDefY)), (int)(valueWidth * PrintDefX), (int)(385 * PrintDefY)));
 
            // The graph is drawn straight onto the page Graphics. picWind is only used here for its
            // drawGraph routine with page-scaled origin and size, not as a shown control.
