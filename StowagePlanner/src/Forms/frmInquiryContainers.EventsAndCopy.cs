@@ -626,12 +626,12 @@ namespace StowagePlanner.Forms
             // again.
             Program.gFrmInquiryContainers = this;
             // Gets Form Start Position & Size
-            int tWidth = this.Left;
-            int tHeight = this.Top;
+            int tLeft = this.Left;
+            int tTop = this.Top;
             int iWindowsWidth = this.Width;
             int iWindowsHeight = this.Height;
 
-            this.Location = new System.Drawing.Point(tWidth, tHeight);
+            this.Location = new System.Drawing.Point(tLeft, tTop);
             this.Size = new System.Drawing.Size(iWindowsWidth, iWindowsHeight);
         }
 
