@@ -1,1206 +1,306 @@
 using System;
 using System.Windows.Forms;
+using System.ComponentModel;
 
 namespace ShipEditor
 {
-	public partial class frmTankCapacityTable : Form
+	partial class frmTankCapacityTable : Form
 	{
-		private int preRNo;
+		#region Windows 폼 디자이너에서 생성한 코드
+		private System.ComponentModel.IContainer components;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultraToolbarsManager1;
+		Panel frmTankCapacityTable_Fill_Panel;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTankCapacityTable_Toolbars_Dock_Area_Left;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTankCapacityTable_Toolbars_Dock_Area_Right;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTankCapacityTable_Toolbars_Dock_Area_Top;
+		private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _frmTankCapacityTable_Toolbars_Dock_Area_Bottom;
+		private SplitContainer splitContainer1;
+		private Infragistics.Win.UltraWinTree.UltraTree utreeTnkCap;
+		FarPoint.Win.Spread.FpSpread fpsTnkCapTab;
+		FarPoint.Win.Spread.SheetView fpsTnkCapTab_Sheet1;
 
-		public int cNo;
-		public string selTreeKey = "Main";
-		//**********************************************
-		//	**Tank Capacity Plan**
-		//This is a MANUAL INPUT interface
-		//Use can select Add, Insert, Del or Edit limited.
-		//**********************************************
-		public frmTankCapacityTable()
+		protected override void Dispose(bool disposing)
 		{
-			InitializeComponent();
-			frmTnkCapDisp();
-			nodeAdd();
-
-			FarPoint.Win.Spread.Model.BaseSheetDataModel sheetDataModel = (FarPoint.Win.Spread.Model.BaseSheetDataModel) this.fpsTnkCapTab.ActiveSheet.Models.Data;
-			sheetDataModel.Changed 	+= new FarPoint.Win.Spread.Model.SheetDataModelEventHandler(this.model_DataModelChanged);
-			
-		}
-		private void model_DataModelChanged(object sender, FarPoint.Win.Spread.Model.SheetDataModelEventArgs e)
-		{
-			if(e.Row >= 0 && e.Column >= 0)
+			if (disposing && (components != null))
 			{
-				if (selTreeKey == "Main")
-				{
-					switch(e.Column)
-					{
-						case 0 :
-							Program.gTank[e.Row].tankNo = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 1 :
-							Program.gTank[e.Row].sTkname = this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text;
-							nodeAdd();
-							break;
-						case 2 :
-							Program.gTank[e.Row].sTkType = this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text;
-							break;
-						case 3 :
-							Program.gTank[e.Row].fCapacity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 4 :
-							Program.gTank[e.Row].fDensity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 5 :
-							Program.gTank[e.Row].fAfFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 6 :
-							Program.gTank[e.Row].fFrFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 7 :
-							Program.gTank[e.Row].iNoTkVol = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							Array.Resize(ref Program.gTank[e.Row].fLevel, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
-							Array.Resize(ref Program.gTank[e.Row].fVolume, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
-							Array.Resize(ref Program.gTank[e.Row].fLcg, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
-							Array.Resize(ref Program.gTank[e.Row].fVcg, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
-							Array.Resize(ref Program.gTank[e.Row].fTcg, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
-							Array.Resize(ref Program.gTank[e.Row].fFsm, Math.Max(Program.gTank[e.Row].iNoTkVol, 0));
-							break;
-						case 8 :
-							Program.gTank[e.Row].fMidBtm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 9 :
-							Program.gTank[e.Row].fMidTop = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 10 :
-							Program.gTank[e.Row].fMidPrt = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 11 :
-							Program.gTank[e.Row].fMidStb = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 12 :
-							Program.gTank[e.Row].fMxLcg = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 13 :
-							Program.gTank[e.Row].fMxVcg = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 14 :
-							Program.gTank[e.Row].fMxTcg = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 15 :
-							Program.gTank[e.Row].fMxFsm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-					}
-				}
-				else
-				{
-					switch(e.Column)
-					{
-						case 0 :
-							Program.gTank[cNo].fLevel[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 1 :
-							Program.gTank[cNo].fVolume[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 2 :
-							Program.gTank[cNo].fLcg[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 3 :
-							Program.gTank[cNo].fVcg[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 4 :
-							Program.gTank[cNo].fTcg[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-						case 5 :
-							Program.gTank[cNo].fFsm[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-							break;
-					}
-				}
-				
-				if(Program.frmtankcapacitygraph != null)
-				{
-					Program.frmtankcapacitygraph.chdFrmSpaceDisp2(cNo);
-					Program.frmtankcapacitygraph.Refresh();
-				}
+				components.Dispose();
 			}
-		}
-		private void frmTnkCapDisp()
-		{
-			FarPoint.Win.Spread.CellType.TextCellType txtCellType = new FarPoint.Win.Spread.CellType.TextCellType();
-
-			FarPoint.Win.Spread.CellType.NumberCellType numCellType3Dec = new FarPoint.Win.Spread.CellType.NumberCellType();
-			numCellType3Dec.DecimalPlaces = 3;	
-			FarPoint.Win.Spread.CellType.NumberCellType numCellType0Dec = new FarPoint.Win.Spread.CellType.NumberCellType();
-			numCellType0Dec.DecimalPlaces = 0;
-
-			FarPoint.Win.Spread.CellType.ComboBoxCellType cbType = new FarPoint.Win.Spread.CellType.ComboBoxCellType();
-			cbType.Items = new string[] { "BMT", "FOT", "DOT", "LOT", "FWT", "ETC"};
-			cbType.AutoSearch = FarPoint.Win.AutoSearch.SingleCharacter;
-			cbType.Editable = false;
-			cbType.MaxDrop = 6;
-
-			this.fpsTnkCapTab.Sheets[0].SheetCorner.Rows[0].Height = 30;
-			this.fpsTnkCapTab.Sheets[0].Columns.Count = 16;
-			this.fpsTnkCapTab.Sheets[0].Rows.Count = Program.gShip.iNoTanks;
-
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,0].Text = "Tank\nNo.";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,1].Text = "Tank Name";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,2].Text = "Tank\nType";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,3].Text = "Capacity";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,4].Text = "Density";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,5].Text = "After\nFrame";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,6].Text = "Fore\nFrame";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,7].Text = "No.\nTank Vol";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,8].Text = "Mid\nBottom";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,9].Text = "Mid\nTop";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,10].Text = "Mid\nPort";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,11].Text = "Mid\nS-Board";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,12].Text = "Max\nLcg";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,13].Text = "Max\nVcg";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,14].Text = "Max\nTcg";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,15].Text = "Max\nFsm";
-			this.fpsTnkCapTab.Sheets[0].Columns[0].CellType = numCellType0Dec;
-			this.fpsTnkCapTab.Sheets[0].Columns[0].Width = 40f;
-            for(int c=2; c<15; c++)
-            {
-                this.fpsTnkCapTab.Sheets[0].Columns[c].Width = 50f;
-                if(c>2 && c != 7)
-                {
-                    this.fpsTnkCapTab.Sheets[0].Columns[c].CellType = numCellType3Dec;
-                }
-            }
-            this.fpsTnkCapTab.Sheets[0].Columns[15].Width = 50f;
-			this.fpsTnkCapTab.Sheets[0].Columns[1].Width = 150f;
-			this.fpsTnkCapTab.Sheets[0].Columns[1].CellType = txtCellType;
-			this.fpsTnkCapTab.Sheets[0].Columns[2].CellType = cbType;
-			this.fpsTnkCapTab.Sheets[0].Columns[15].Width = 50f;
-				
-			for(int i=0; i<Program.gShip.iNoTanks; i++)
-			{
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 0].Text = Program.gTank[i].tankNo.ToString();
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 1].Text = Program.gTank[i].sTkname.Trim();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 2].Text = Program.gTank[i].sTkType;	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 3].Text = Program.gTank[i].fCapacity.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 4].Text = Program.gTank[i].fDensity.ToString();
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 5].Text = Program.gTank[i].fAfFrame.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 6].Text = Program.gTank[i].fFrFrame.ToString();
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 7].Text = Program.gTank[i].iNoTkVol.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 8].Text = Program.gTank[i].fMidBtm.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 9].Text = Program.gTank[i].fMidTop.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 10].Text = Program.gTank[i].fMidPrt.ToString();
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 11].Text = Program.gTank[i].fMidStb.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 12].Text = Program.gTank[i].fMxLcg.ToString();
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 13].Text = Program.gTank[i].fMxVcg.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 14].Text = Program.gTank[i].fMxTcg.ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 15].Text = Program.gTank[i].fMxFsm.ToString();	
-			}
-		}
-		private void chdFrmTnkCapDisp(int tnkNo)
-		{
-			FarPoint.Win.Spread.CellType.NumberCellType numCellType3Dec = new FarPoint.Win.Spread.CellType.NumberCellType();
-			numCellType3Dec.DecimalPlaces = 3;
-
-			this.fpsTnkCapTab.Sheets[0].Columns.Count = 6;
-
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,0].Text = "Level";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,1].Text = "Volume";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,2].Text = "LCG(m)";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,3].Text = "VCG(m)";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,4].Text = "TCG(m)";
-			this.fpsTnkCapTab.Sheets[0].ColumnHeader.Cells[0,5].Text = "FSM";
-			for(int c=0; c<6; c++)
-			{
-				this.fpsTnkCapTab.Sheets[0].Columns[c].CellType = numCellType3Dec;
-				this.fpsTnkCapTab.Sheets[0].Columns[c].Width = 80f;
-			}
-
-			this.fpsTnkCapTab.Sheets[0].Rows.Count = Program.gTank[tnkNo].iNoTkVol;
-			for(int i=0; i<Program.gTank[tnkNo].iNoTkVol; i++)
-			{
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 0].Text = Program.gTank[tnkNo].fLevel[i].ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 1].Text = Program.gTank[tnkNo].fVolume[i].ToString();
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 2].Text = Program.gTank[tnkNo].fLcg[i].ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 3].Text = Program.gTank[tnkNo].fVcg[i].ToString();
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 4].Text = Program.gTank[tnkNo].fTcg[i].ToString();	
-				this.fpsTnkCapTab.Sheets[0].Cells[i, 5].Text = Program.gTank[tnkNo].fFsm[i].ToString();	
-			}
-		}
-		//Tank 개수 변경하기 
-		private void clickNewTank(int iNoTnk)
-		{
-			Program.gShip.iNoTanks = iNoTnk;
-			Program.gTank = new ShipEditor.Classes.TankInfo[Program.gShip.iNoTanks];
-
-			for(int i=0; i<Program.gShip.iNoTanks; i++)
-			{
-				Program.gTank[i] = new ShipEditor.Classes.TankInfo();
-				Program.gTank[i].sTkname = "New Tank" + i.ToString();
-				Program.gTank[i].iNoTkVol = 5;
-				Program.gTank[i].fLevel = new float[Program.gTank[i].iNoTkVol];
-				Program.gTank[i].fVolume = new float[Program.gTank[i].iNoTkVol];
-				Program.gTank[i].fLcg = new float[Program.gTank[i].iNoTkVol];
-				Program.gTank[i].fVcg = new float[Program.gTank[i].iNoTkVol];
-				Program.gTank[i].fTcg = new float[Program.gTank[i].iNoTkVol];
-				Program.gTank[i].fFsm = new float[Program.gTank[i].iNoTkVol];
-			}
-			nodeAdd();
-			frmTnkCapDisp();
-			if(Program.frmtankcapacitygraph != null)
-			{
-				Program.frmtankcapacitygraph.nodeAdd();
-				Program.frmtankcapacitygraph.Refresh();
-			}
-		}
-		//Tank 개수 변경하기 Level변경 
-		private void clickNewChdTank(float fStart, float fEnd, float fInterval)
-		{
-			if(((decimal)fEnd - (decimal)fStart) % (decimal)fInterval == 0)
-			{
-				Program.gTank[cNo].iNoTkVol = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 1;
-			}
-			else
-			{
-				Program.gTank[cNo].iNoTkVol = (int)(((decimal)fEnd - (decimal)fStart) / (decimal)fInterval) + 2;
-			}
-			Program.gTank[cNo].fLevel = new float[Program.gTank[cNo].iNoTkVol];
-			Program.gTank[cNo].fVolume = new float[Program.gTank[cNo].iNoTkVol];
-			Program.gTank[cNo].fLcg = new float[Program.gTank[cNo].iNoTkVol];
-			Program.gTank[cNo].fVcg = new float[Program.gTank[cNo].iNoTkVol];
-			Program.gTank[cNo].fTcg = new float[Program.gTank[cNo].iNoTkVol];
-			Program.gTank[cNo].fFsm = new float[Program.gTank[cNo].iNoTkVol];
-            for(int i=0; i<Program.gTank[cNo].iNoTkVol; i++)
-			{
-                Program.gTank[cNo].fLevel[i] = (float)fStart + (float)fInterval*i;
-            }
-            Program.gTank[cNo].fLevel[Program.gTank[cNo].iNoTkVol-1] = (float)fEnd;
-			chdFrmTnkCapDisp(cNo);
-			if(Program.frmtankcapacitygraph != null)
-			{
-				Program.frmtankcapacitygraph.chdFrmSpaceDisp2(cNo);
-				Program.frmtankcapacitygraph.Refresh();
-			}
-		}
-		//Row를 추가하면 Rows 자체가 하나 늘어난다.
-		private void clickAdd()
-		{
-            System.Collections.ArrayList arrTank = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLevel = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVolume = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrTcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrFsm = new System.Collections.ArrayList();
-
-			arrTank.Clear();
-			arrLevel.Clear();
-			arrVolume.Clear();
-			arrLcg.Clear();
-			arrVcg.Clear();
-			arrTcg.Clear();
-			arrFsm.Clear();
-
-			if(selTreeKey == "Main" || selTreeKey == null)
-			{
-				for(int i=0; i<Program.gShip.iNoTanks; i++)
-				{
-					arrTank.Add(Program.gTank[i]);
-				}
-
-				Program.gShip.iNoTanks = Program.gShip.iNoTanks + 1;
-				Program.gTank = new ShipEditor.Classes.TankInfo[Program.gShip.iNoTanks];
-
-				for(int j=0; j<Program.gShip.iNoTanks-1; j++)
-				{
-					Program.gTank[j] = (ShipEditor.Classes.TankInfo)arrTank[j];
-				}
-
-				Program.gTank[Program.gShip.iNoTanks-1] = new ShipEditor.Classes.TankInfo() ;
-				Program.gTank[Program.gShip.iNoTanks-1].sTkname = "New Tank";
-				Program.gTank[Program.gShip.iNoTanks-1].iNoTkVol = 5;
-                Program.gTank[Program.gShip.iNoTanks-1].fLevel = new float[Program.gTank[Program.gShip.iNoTanks-1].iNoTkVol];
-				Program.gTank[Program.gShip.iNoTanks-1].fVolume = new float[Program.gTank[Program.gShip.iNoTanks-1].iNoTkVol];
-				Program.gTank[Program.gShip.iNoTanks-1].fLcg = new float[Program.gTank[Program.gShip.iNoTanks-1].iNoTkVol];
-				Program.gTank[Program.gShip.iNoTanks-1].fVcg = new float[Program.gTank[Program.gShip.iNoTanks-1].iNoTkVol];
-				Program.gTank[Program.gShip.iNoTanks-1].fTcg = new float[Program.gTank[Program.gShip.iNoTanks-1].iNoTkVol];
-				Program.gTank[Program.gShip.iNoTanks-1].fFsm = new float[Program.gTank[Program.gShip.iNoTanks-1].iNoTkVol];
-				nodeAdd();
-				frmTnkCapDisp();
-				if(Program.frmtankcapacitygraph != null)
-				{
-					Program.frmtankcapacitygraph.nodeAdd();
-					Program.frmtankcapacitygraph.Refresh();
-				}
-			}
-			else
-			{
-				for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-				{
-					arrLevel.Add(Program.gTank[cNo].fLevel[j]);
-					arrVolume.Add(Program.gTank[cNo].fVolume[j]);
-					arrLcg.Add(Program.gTank[cNo].fLcg[j]);
-					arrVcg.Add(Program.gTank[cNo].fVcg[j]);
-					arrTcg.Add(Program.gTank[cNo].fTcg[j]);
-					arrFsm.Add(Program.gTank[cNo].fFsm[j]);
-				}
-
-				Program.gTank[cNo].iNoTkVol = Program.gTank[cNo].iNoTkVol + 1;
-				Program.gTank[cNo].fLevel = new float[Program.gTank[cNo].iNoTkVol];
-				Program.gTank[cNo].fVolume = new float[Program.gTank[cNo].iNoTkVol];
-				Program.gTank[cNo].fLcg = new float[Program.gTank[cNo].iNoTkVol];
-				Program.gTank[cNo].fVcg = new float[Program.gTank[cNo].iNoTkVol];
-				Program.gTank[cNo].fTcg = new float[Program.gTank[cNo].iNoTkVol];
-				Program.gTank[cNo].fFsm = new float[Program.gTank[cNo].iNoTkVol];
-
-				for(int j=0; j<Program.gTank[cNo].iNoTkVol-1; j++)
-				{
-					Program.gTank[cNo].fLevel[j] = (float) arrLevel[j];
-					Program.gTank[cNo].fVolume[j] = (float) arrVolume[j];
-					Program.gTank[cNo].fLcg[j] = (float) arrLcg[j];
-					Program.gTank[cNo].fVcg[j] = (float) arrVcg[j];
-					Program.gTank[cNo].fTcg[j] = (float) arrTcg[j];
-					Program.gTank[cNo].fFsm[j] = (float) arrFsm[j];
-				}
-				Program.gTank[cNo].fLevel[Program.gTank[cNo].iNoTkVol-1] = (float)0;
-				Program.gTank[cNo].fVolume[Program.gTank[cNo].iNoTkVol-1] = (float)0;
-				Program.gTank[cNo].fLcg[Program.gTank[cNo].iNoTkVol-1] = (float)0;
-				Program.gTank[cNo].fVcg[Program.gTank[cNo].iNoTkVol-1] = (float)0;
-				Program.gTank[cNo].fTcg[Program.gTank[cNo].iNoTkVol-1] = (float)0;
-				Program.gTank[cNo].fFsm[Program.gTank[cNo].iNoTkVol-1] = (float)0;
-
-				chdFrmTnkCapDisp(cNo);
-				if(Program.frmtankcapacitygraph != null)
-				{
-					Program.frmtankcapacitygraph.chdFrmSpaceDisp2(cNo);
-					Program.frmtankcapacitygraph.Refresh();
-				}
-			}
-		}
-		private void clickDel()
-		{
-			System.Collections.ArrayList arrTank = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLevel = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVolume = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrTcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrFsm = new System.Collections.ArrayList();
-
-			arrTank.Clear();
-			arrLevel.Clear();
-			arrVolume.Clear();
-			arrLcg.Clear();
-			arrVcg.Clear();
-			arrTcg.Clear();
-			arrFsm.Clear();
-
-			if(preRNo == this.fpsTnkCapTab.Sheets[0].Rows.Count)
-			{
-				preRNo--;
-			}
-			if(preRNo > -1 && this.fpsTnkCapTab.Sheets[0].Rows.Count > 0 )
-			{
-				if(selTreeKey == "Main" || selTreeKey == null)
-				{
-					for(int i=0; i<Program.gShip.iNoTanks; i++)
-					{
-						arrTank.Add(Program.gTank[i]);
-					}
-					arrTank.RemoveAt(preRNo);
-					Program.gShip.iNoTanks = Program.gShip.iNoTanks - 1;
-
-					for(int j=0; j<Program.gShip.iNoTanks; j++)
-					{
-						Program.gTank[j] = (ShipEditor.Classes.TankInfo)arrTank[j];
-					}
-					nodeAdd();
-					frmTnkCapDisp();
-					if(Program.frmtankcapacitygraph != null)
-					{
-						Program.frmtankcapacitygraph.nodeAdd();
-						Program.frmtankcapacitygraph.Refresh();
-					}
-				}
-				else
-				{
-					for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-					{
-						arrLevel.Add(Program.gTank[cNo].fLevel[j]);
-						arrVolume.Add(Program.gTank[cNo].fVolume[j]);
-						arrLcg.Add(Program.gTank[cNo].fLcg[j]);
-						arrVcg.Add(Program.gTank[cNo].fVcg[j]);
-						arrTcg.Add(Program.gTank[cNo].fTcg[j]);
-						arrFsm.Add(Program.gTank[cNo].fFsm[j]);
-					}
-					arrLevel.RemoveAt(preRNo);
-					arrVolume.RemoveAt(preRNo);
-					arrLcg.RemoveAt(preRNo);
-					arrVcg.RemoveAt(preRNo);
-					arrTcg.RemoveAt(preRNo);
-					arrFsm.RemoveAt(preRNo);
-
-					Program.gTank[cNo].iNoTkVol = Program.gTank[cNo].iNoTkVol - 1;
-
-					for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-					{
-						Program.gTank[cNo].fLevel[j] = (float) arrLevel[j];
-						Program.gTank[cNo].fVolume[j] = (float) arrVolume[j];
-						Program.gTank[cNo].fLcg[j] = (float) arrLcg[j];
-						Program.gTank[cNo].fVcg[j] = (float) arrVcg[j];
-						Program.gTank[cNo].fTcg[j] = (float) arrTcg[j];
-						Program.gTank[cNo].fFsm[j] = (float) arrFsm[j];
-					}
-					chdFrmTnkCapDisp(cNo);
-					if(Program.frmtankcapacitygraph != null)
-					{
-						Program.frmtankcapacitygraph.chdFrmSpaceDisp2(cNo);
-						Program.frmtankcapacitygraph.Refresh();
-					}
-				}
-			}
-		}
-		private void clickInsert()
-		{
-			System.Collections.ArrayList arrTank = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLevel = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVolume = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrTcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrFsm = new System.Collections.ArrayList();
-
-			arrTank.Clear();
-			arrLevel.Clear();
-			arrVolume.Clear();
-			arrLcg.Clear();
-			arrVcg.Clear();
-			arrTcg.Clear();
-			arrFsm.Clear();
-
-			if(this.fpsTnkCapTab.Sheets[0].Rows.Count > 0)
-			{
-				if(selTreeKey == "Main" || selTreeKey == null)
-				{
-					for(int i=0; i<Program.gShip.iNoTanks; i++)
-					{
-						arrTank.Add(Program.gTank[i]);
-					}
-
-					arrTank.Insert(preRNo, new ShipEditor.Classes.TankInfo());
-
-					Program.gShip.iNoTanks = Program.gShip.iNoTanks + 1;
-					Program.gTank = new ShipEditor.Classes.TankInfo[Program.gShip.iNoTanks];
-
-					for(int j=0; j<Program.gShip.iNoTanks; j++)
-					{
-						Program.gTank[j] = (ShipEditor.Classes.TankInfo)arrTank[j];
-					}
-
-					Program.gTank[preRNo].sTkname = "New Tank";
-					Program.gTank[preRNo].iNoTkVol = 5;
-					Program.gTank[preRNo].fLevel = new float[Program.gTank[preRNo].iNoTkVol];
-					Program.gTank[preRNo].fVolume = new float[Program.gTank[preRNo].iNoTkVol];
-					Program.gTank[preRNo].fLcg = new float[Program.gTank[preRNo].iNoTkVol];
-					Program.gTank[preRNo].fVcg = new float[Program.gTank[preRNo].iNoTkVol];
-					Program.gTank[preRNo].fTcg = new float[Program.gTank[preRNo].iNoTkVol];
-					Program.gTank[preRNo].fFsm = new float[Program.gTank[preRNo].iNoTkVol];
-					nodeAdd();
-					frmTnkCapDisp();
-					if(Program.frmtankcapacitygraph != null)
-					{
-						Program.frmtankcapacitygraph.nodeAdd();
-						Program.frmtankcapacitygraph.Refresh();
-					}
-
-				}
-				else
-				{
-					for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-					{
-						arrLevel.Add(Program.gTank[cNo].fLevel[j]);
-						arrVolume.Add(Program.gTank[cNo].fVolume[j]);
-						arrLcg.Add(Program.gTank[cNo].fLcg[j]);
-						arrVcg.Add(Program.gTank[cNo].fVcg[j]);
-						arrTcg.Add(Program.gTank[cNo].fTcg[j]);
-						arrFsm.Add(Program.gTank[cNo].fFsm[j]);
-					}
-					
-					arrLevel.Insert(preRNo, (float)0);
-					arrVolume.Insert(preRNo, (float)0);
-					arrLcg.Insert(preRNo, (float)0);
-					arrVcg.Insert(preRNo, (float)0);
-					arrTcg.Insert(preRNo, (float)0);
-					arrFsm.Insert(preRNo, (float)0);
-
-					Program.gTank[cNo].iNoTkVol = Program.gTank[cNo].iNoTkVol + 1;
-					Program.gTank[cNo].fLevel = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fVolume = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fLcg = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fVcg = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fTcg = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fFsm = new float[Program.gTank[cNo].iNoTkVol];
-
-					for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-					{
-						Program.gTank[cNo].fLevel[j] = (float) arrLevel[j];
-						Program.gTank[cNo].fVolume[j] = (float) arrVolume[j];
-						Program.gTank[cNo].fLcg[j] = (float) arrLcg[j];
-						Program.gTank[cNo].fVcg[j] = (float) arrVcg[j];
-						Program.gTank[cNo].fTcg[j] = (float) arrTcg[j];
-						Program.gTank[cNo].fFsm[j] = (float) arrFsm[j];
-					}
-
-					chdFrmTnkCapDisp(cNo);
-					if(Program.frmtankcapacitygraph != null)
-					{
-						Program.frmtankcapacitygraph.chdFrmSpaceDisp2(cNo);
-						Program.frmtankcapacitygraph.Refresh();
-					}
-				}
-			}
-		}
-		private void nodeAdd()
-		{
-			Infragistics.Win.UltraWinTree.UltraTreeNode nodeRoot = new Infragistics.Win.UltraWinTree.UltraTreeNode();
-			nodeRoot = this.utreeTnkCap.GetNodeByKey("Main");
-			nodeRoot.Expanded = true;
-
-			string nodeKey = "chdTankCap";
-			if(nodeRoot.Nodes.Count > 0)
-			{
-				for ( int idx = nodeRoot.Nodes.Count-1; idx > -1; idx--)
-				{
-					nodeRoot.Nodes.RemoveAt( idx );
-				}
-			}
-			for(int idx=0; idx<Program.gShip.iNoTanks; idx++)
-			{
-				nodeRoot.Nodes.Add(nodeKey+idx.ToString(), Program.gTank[idx].sTkname.Trim());
-			}
+			base.Dispose(disposing);
 		}
 
-		private void ultraToolbarsManager1_ToolClick(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
+		private void InitializeComponent()
 		{
-			switch(e.Tool.Key)
-			{
-				case "btnNew" :
-					if(this.selTreeKey == "Main")
-					{
-						string valStrTnkCap = "New Tank Capacity Table";
-						int valNoTnk = 0;
-						if(tnkCapInputBox(valStrTnkCap, ref valNoTnk) == DialogResult.OK)
-						{
-							DialogResult result = MessageBox.Show("Are you sure to new setting?",valStrTnkCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-							if(result == DialogResult.Yes)
-							{
-								if(valNoTnk >=0)
-								{
-									clickNewTank(valNoTnk);
-								}
-								else
-								{
-									MessageBox.Show("Total count has to over zero.", "Number Value Error!!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-								}
-							}
-						}
-					}
-					else
-					{
-						string valStrTnkChdCap = "New Tank Table";
-						float valTnkStart = 0;
-						float valTnkEnd = 0;
-						float valTnkInterval = 0;
-						if(tnkChdTnkInputBox(valStrTnkChdCap, ref valTnkStart, ref valTnkEnd, ref valTnkInterval) == DialogResult.OK)
-						{
-							DialogResult result = MessageBox.Show("Are you sure to new setting?",valStrTnkChdCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-							if(result == DialogResult.Yes)
-							{
-								if(valTnkInterval <= 0)
-								{
-									MessageBox.Show("Interval Level accept only positive number.", "Interval Level Error!!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-								}
-								else if(valTnkEnd < valTnkStart)
-								{
-									MessageBox.Show("End Level is over than Start Level.", "End Level & Start Level Error!!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-								}
-								else
-								{
-									clickNewChdTank(valTnkStart, valTnkEnd, valTnkInterval);
-								}
-							}
-						}
-					}
-					break;
-				case "btnMain" :
-					selTreeKey = "Main";
-					frmTnkCapDisp();
-					utreeTnkCap.ActiveNode = utreeTnkCap.GetNodeByKey("Main");
-					utreeTnkCap.GetNodeByKey("Main").Selected = true;
-					break;
-				case "btnAdd" :
-					clickAdd();
-					break;
-				case "btnInsert" :
-					clickInsert();
-					break;
-				case "btnDel" :
-					DialogResult result1 = MessageBox.Show("Are you sure to delete selected row(s)?", "Delete",MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-					if(result1 == DialogResult.Yes)
-					{
-						clickDel();
-					}
-					break;
-				case "btnClose" :
-					if(Program.frmTnkCapPln.Visible == true)
-					{
-						Program.frmTnkCapPln.Dispose();
-					}
-					break;
-				case "btnAuto" :
-					if(this.selTreeKey == "Main")
-					{
-						funcAuto();
-						frmTnkCapDisp();
-					}
-					break;
-				case "btnCheckData" :
-					Program.arrErrWin.Clear();
-					if (Program.frmErWin == null || Program.frmErWin.Visible == false)
-					{
-						Program.frmErWin = new frmErrorWindow();
-						Program.frmErWin.MdiParent = Program.frm;
-						Program.frmErWin.Left = 0;
-						Program.frmErWin.Top = 0;
-						Program.frmErWin.Show();
-					}
-					if(Program.frmTnkCapPln.selTreeKey == "Main")
-					{
-						chkAllData();
-					}
-					else
-					{
-						chkTankData(Program.frmTnkCapPln.cNo);
-					}
-					Program.frmErWin.Focus();
-					Program.frmErWin.Refresh();
-					break;
-				case "Graph" :
-					if(Program.frmtankcapacitygraph == null)
-					{
-						Program.frmtankcapacitygraph = new frmTankCapacityGraph();
-						Program.frmtankcapacitygraph.Left = 0;
-						Program.frmtankcapacitygraph.Top = 0;
-						Program.frmtankcapacitygraph.MdiParent = Program.frm;
-						Program.frmtankcapacitygraph.Show();
-					}
-					else
-					{
-						if(Program.frmtankcapacitygraph.Visible == false)
-						{
-							Program.frmtankcapacitygraph = new frmTankCapacityGraph();
-							Program.frmtankcapacitygraph.Left = 0;
-							Program.frmtankcapacitygraph.Top = 0;
-							Program.frmtankcapacitygraph.MdiParent = Program.frm;
-							Program.frmtankcapacitygraph.Show();
-						}
-					}
-					break;
+			this.components = new System.ComponentModel.Container();
+            Infragistics.Win.UltraWinToolbars.UltraToolbar utmTnkCapTab = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utmTnkCapTab");
+            Infragistics.Win.UltraWinToolbars.ButtonTool btnMain = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnMain");
+            Infragistics.Win.UltraWinToolbars.ButtonTool btnNew = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnNew");
+            Infragistics.Win.UltraWinToolbars.ButtonTool btnAdd = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnAdd");
+            Infragistics.Win.UltraWinToolbars.ButtonTool btnInsert = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnInsert");
+            Infragistics.Win.UltraWinToolbars.ButtonTool btnDel = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnDel");
+            Infragistics.Win.UltraWinToolbars.ButtonTool btnCheckData = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnCheckData");
+            Infragistics.Win.UltraWinToolbars.ButtonTool Graph1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("Graph");
+            Infragistics.Win.UltraWinToolbars.ButtonTool btnAuto = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnAuto");
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnMain = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnMain");
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnAdd = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnAdd");
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnInsert = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnInsert");
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnDel = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnDel");
+            Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnClose = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnClose");
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnNew = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnNew");
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolGraph = new Infragistics.Win.UltraWinToolbars.ButtonTool("Graph");
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnCheckData = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnCheckData");
+            Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.ButtonTool boolBtnAuto = new Infragistics.Win.UltraWinToolbars.ButtonTool("btnAuto");
+            Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinTree.UltraTreeNode ultraTreeNode1 = new Infragistics.Win.UltraWinTree.UltraTreeNode();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTankCapacityTable));
+            this.ultraToolbarsManager1 = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
+            this.frmTankCapacityTable_Fill_Panel = new System.Windows.Forms.Panel();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.utreeTnkCap = new Infragistics.Win.UltraWinTree.UltraTree();
+            this.fpsTnkCapTab = new FarPoint.Win.Spread.FpSpread();
+            this.fpsTnkCapTab_Sheet1 = new FarPoint.Win.Spread.SheetView();
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).BeginInit();
+            this.frmTankCapacityTable_Fill_Panel.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utreeTnkCap)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fpsTnkCapTab)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fpsTnkCapTab_Sheet1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ultraToolbarsManager1
+            // 
+            appearance4.ImageBackground = global::ShipEditor.Properties.Resources.Top_BG;
+            this.ultraToolbarsManager1.Appearance = appearance4;
+            this.ultraToolbarsManager1.DesignerFlags = 1;
+            this.ultraToolbarsManager1.DockWithinContainer = this;
+            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(System.Windows.Forms.Form);
+            this.ultraToolbarsManager1.LockToolbars = true;
+            this.ultraToolbarsManager1.MdiMergeable = false;
+            this.ultraToolbarsManager1.ShowFullMenusDelay = 500;
+            this.ultraToolbarsManager1.ShowQuickCustomizeButton = false;
+            this.ultraToolbarsManager1.Style = Infragistics.Win.UltraWinToolbars.ToolbarStyle.Office2003;
+            utmTnkCapTab.DockedColumn = 0;
+            utmTnkCapTab.DockedRow = 0;
+            utmTnkCapTab.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            btnMain,
+            btnNew,
+            btnAdd,
+            btnInsert,
+            btnDel,
+            btnCheckData,
+            Graph1,
+            btnAuto});
+            utmTnkCapTab.Text = "utmTnkCapTab";
+            this.ultraToolbarsManager1.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
+            utmTnkCapTab});
+            appearance5.Image = global::ShipEditor.Properties.Resources.Searchicon;
+            boolBtnMain.SharedProps.AppearancesSmall.Appearance = appearance5;
+            boolBtnMain.SharedProps.Caption = "Main";
+            appearance6.Image = global::ShipEditor.Properties.Resources.add;
+            boolBtnAdd.SharedProps.AppearancesSmall.Appearance = appearance6;
+            boolBtnAdd.SharedProps.Caption = "Add";
+            appearance7.Image = global::ShipEditor.Properties.Resources.insert16;
+            boolBtnInsert.SharedProps.AppearancesSmall.Appearance = appearance7;
+            boolBtnInsert.SharedProps.Caption = "Insert";
+            appearance2.Image = global::ShipEditor.Properties.Resources.del_copy;
+            boolBtnDel.SharedProps.AppearancesSmall.Appearance = appearance2;
+            boolBtnDel.SharedProps.Caption = "Del";
+            appearance1.Image = global::ShipEditor.Properties.Resources.close_select;
+            boolBtnClose.SharedProps.AppearancesSmall.Appearance = appearance1;
+            boolBtnClose.SharedProps.Caption = "Close";
+            appearance3.Image = global::ShipEditor.Properties.Resources.New;
+            boolBtnNew.SharedProps.AppearancesSmall.Appearance = appearance3;
+            boolBtnNew.SharedProps.Caption = "New";
+            appearance8.Image = global::ShipEditor.Properties.Resources.sort16;
+            boolGraph.SharedProps.AppearancesSmall.Appearance = appearance8;
+            boolGraph.SharedProps.Caption = "Graph";
+            appearance9.Image = global::ShipEditor.Properties.Resources.Check;
+            boolBtnCheckData.SharedProps.AppearancesSmall.Appearance = appearance9;
+            boolBtnCheckData.SharedProps.Caption = "CheckData";
+            appearance10.Image = global::ShipEditor.Properties.Resources.calculator;
+            boolBtnAuto.SharedProps.AppearancesSmall.Appearance = appearance10;
+            boolBtnAuto.SharedProps.Caption = "Auto";
+            this.ultraToolbarsManager1.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            boolBtnMain,
+            boolBtnAdd,
+            boolBtnInsert,
+            boolBtnDel,
+            boolBtnClose,
+            boolBtnNew,
+            boolGraph,
+            boolBtnCheckData,
+            boolBtnAuto});
+            this.ultraToolbarsManager1.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraToolbarsManager1_ToolClick);
+            // 
+            // frmTankCapacityTable_Fill_Panel
+            // 
+            this.frmTankCapacityTable_Fill_Panel.Controls.Add(this.splitContainer1);
+            this.frmTankCapacityTable_Fill_Panel.Cursor = System.Windows.Forms.Cursors.Default;
+            this.frmTankCapacityTable_Fill_Panel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.frmTankCapacityTable_Fill_Panel.Location = new System.Drawing.Point(0, 26);
+            this.frmTankCapacityTable_Fill_Panel.Name = "frmTankCapacityTable_Fill_Panel";
+            this.frmTankCapacityTable_Fill_Panel.Size = new System.Drawing.Size(1092, 466);
+            this.frmTankCapacityTable_Fill_Panel.TabIndex = 0;
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer1.Location = new System.Drawing.Point(0, 0);
+            this.splitContainer1.Name = "splitContainer1";
+            // 
+            // splitContainer1.Panel1
+            // 
+            this.splitContainer1.Panel1.Controls.Add(this.utreeTnkCap);
+            // 
+            // splitContainer1.Panel2
+            // 
+            this.splitContainer1.Panel2.Controls.Add(this.fpsTnkCapTab);
+            this.splitContainer1.Size = new System.Drawing.Size(1092, 466);
+            this.splitContainer1.SplitterDistance = 181;
+            this.splitContainer1.TabIndex = 1;
+            // 
+            // utreeTnkCap
+            // 
+            this.utreeTnkCap.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.utreeTnkCap.HideSelection = false;
+            this.utreeTnkCap.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.utreeTnkCap.Location = new System.Drawing.Point(0, 0);
+            this.utreeTnkCap.Name = "utreeTnkCap";
+            this.utreeTnkCap.NodeConnectorColor = System.Drawing.SystemColors.ControlDark;
+            ultraTreeNode1.Key = "Main";
+            ultraTreeNode1.Text = "Tank Capacity Plan";
+            this.utreeTnkCap.Nodes.AddRange(new Infragistics.Win.UltraWinTree.UltraTreeNode[] {
+            ultraTreeNode1});
+            this.utreeTnkCap.Size = new System.Drawing.Size(181, 466);
+            this.utreeTnkCap.TabIndex = 0;
+            this.utreeTnkCap.AfterActivate += new Infragistics.Win.UltraWinTree.AfterNodeChangedEventHandler(this.utreeTnkCap_AfterActivate);
+            // 
+            // fpsTnkCapTab
+            // 
+            this.fpsTnkCapTab.AccessibleDescription = "";
+            this.fpsTnkCapTab.BackColor = System.Drawing.SystemColors.Control;
+            this.fpsTnkCapTab.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fpsTnkCapTab.EditModeReplace = true;
+            this.fpsTnkCapTab.HorizontalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.AsNeeded;
+            this.fpsTnkCapTab.Location = new System.Drawing.Point(0, 0);
+            this.fpsTnkCapTab.Name = "fpsTnkCapTab";
+            this.fpsTnkCapTab.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.fpsTnkCapTab.ScrollBarTrackPolicy = FarPoint.Win.Spread.ScrollBarTrackPolicy.Vertical;
+            this.fpsTnkCapTab.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
+            this.fpsTnkCapTab_Sheet1});
+            this.fpsTnkCapTab.Size = new System.Drawing.Size(907, 466);
+            this.fpsTnkCapTab.TabIndex = 1;
+            this.fpsTnkCapTab.KeyUp += new System.Windows.Forms.KeyEventHandler(this.fpsTnkCapTab_KeyUp);
+            this.fpsTnkCapTab.Change += new FarPoint.Win.Spread.ChangeEventHandler(this.fpsTnkCapTab_Change);
+            this.fpsTnkCapTab.EnterCell += new FarPoint.Win.Spread.EnterCellEventHandler(this.fpsTnkCapTab_EnterCell);
+            // 
+            // fpsTnkCapTab_Sheet1
+            // 
+            this.fpsTnkCapTab_Sheet1.Reset();
+            this.fpsTnkCapTab_Sheet1.SheetName = "Sheet1";
+            // Formulas and custom names must be loaded with R1C1 reference style
+            this.fpsTnkCapTab_Sheet1.ReferenceStyle = FarPoint.Win.Spread.Model.ReferenceStyle.R1C1;
+            fpsTnkCapTab_Sheet1.ActiveSkin = new FarPoint.Win.Spread.SheetSkin("CustomSkin6", System.Drawing.SystemColors.Control, System.Drawing.Color.Empty, System.Drawing.Color.Empty, System.Drawing.Color.LightGray, FarPoint.Win.Spread.GridLines.Both, System.Drawing.Color.Empty, System.Drawing.Color.Empty, System.Drawing.Color.Empty, System.Drawing.Color.Empty, System.Drawing.Color.Empty, System.Drawing.Color.Azure, false, false, false, true, true, "ColumnHeaderEnhanced", "RowHeaderEnhanced", "DataAreaDefault", "CornerEnhanced");
+            this.fpsTnkCapTab_Sheet1.ColumnHeader.Columns.Default.VisualStyles = FarPoint.Win.VisualStyles.Off;
+            this.fpsTnkCapTab_Sheet1.ColumnHeader.DefaultStyle.NoteIndicatorColor = System.Drawing.Color.Red;
+            this.fpsTnkCapTab_Sheet1.ColumnHeader.DefaultStyle.Parent = "ColumnHeaderEnhanced";
+            this.fpsTnkCapTab_Sheet1.ColumnHeader.Rows.Default.VisualStyles = FarPoint.Win.VisualStyles.Off;
+            this.fpsTnkCapTab_Sheet1.RowHeader.Columns.Default.Resizable = false;
+            this.fpsTnkCapTab_Sheet1.RowHeader.Columns.Default.VisualStyles = FarPoint.Win.VisualStyles.Off;
+            this.fpsTnkCapTab_Sheet1.RowHeader.DefaultStyle.NoteIndicatorColor = System.Drawing.Color.Red;
+            this.fpsTnkCapTab_Sheet1.RowHeader.DefaultStyle.Parent = "RowHeaderEnhanced";
+            this.fpsTnkCapTab_Sheet1.RowHeader.Rows.Default.VisualStyles = FarPoint.Win.VisualStyles.Off;
+            this.fpsTnkCapTab_Sheet1.SheetCornerStyle.NoteIndicatorColor = System.Drawing.Color.Red;
+            this.fpsTnkCapTab_Sheet1.SheetCornerStyle.Parent = "CornerEnhanced";
+            this.fpsTnkCapTab_Sheet1.ReferenceStyle = FarPoint.Win.Spread.Model.ReferenceStyle.A1;
+            // 
+            // _frmTankCapacityTable_Toolbars_Dock_Area_Left
+            // 
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(215)))));
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.ForeColor = System.Drawing.SystemColors.ControlText;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.Location = new System.Drawing.Point(0, 26);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.Name = "_frmTankCapacityTable_Toolbars_Dock_Area_Left";
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.Size = new System.Drawing.Size(0, 466);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Left.ToolbarsManager = this.ultraToolbarsManager1;
+            // 
+            // _frmTankCapacityTable_Toolbars_Dock_Area_Right
+            // 
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(215)))));
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.ForeColor = System.Drawing.SystemColors.ControlText;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.Location = new System.Drawing.Point(1092, 26);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.Name = "_frmTankCapacityTable_Toolbars_Dock_Area_Right";
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.Size = new System.Drawing.Size(0, 466);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Right.ToolbarsManager = this.ultraToolbarsManager1;
+            // 
+            // _frmTankCapacityTable_Toolbars_Dock_Area_Top
+            // 
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(215)))));
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.ForeColor = System.Drawing.SystemColors.ControlText;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.Location = new System.Drawing.Point(0, 0);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.Name = "_frmTankCapacityTable_Toolbars_Dock_Area_Top";
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.Size = new System.Drawing.Size(1092, 26);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Top.ToolbarsManager = this.ultraToolbarsManager1;
+            // 
+            // _frmTankCapacityTable_Toolbars_Dock_Area_Bottom
+            // 
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(229)))), ((int)(((byte)(229)))), ((int)(((byte)(215)))));
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.ForeColor = System.Drawing.SystemColors.ControlText;
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.Location = new System.Drawing.Point(0, 492);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.Name = "_frmTankCapacityTable_Toolbars_Dock_Area_Bottom";
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.Size = new System.Drawing.Size(1092, 0);
+            this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom.ToolbarsManager = this.ultraToolbarsManager1;
+            // 
+            // frmTankCapacityTable
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 11F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1092, 492);
+            this.Controls.Add(this.frmTankCapacityTable_Fill_Panel);
+            this.Controls.Add(this._frmTankCapacityTable_Toolbars_Dock_Area_Left);
+            this.Controls.Add(this._frmTankCapacityTable_Toolbars_Dock_Area_Right);
+            this.Controls.Add(this._frmTankCapacityTable_Toolbars_Dock_Area_Top);
+            this.Controls.Add(this._frmTankCapacityTable_Toolbars_Dock_Area_Bottom);
+            this.Font = new System.Drawing.Font("굴림", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "frmTankCapacityTable";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Text = "Tank Capacity Table";
+            this.Enter += new System.EventHandler(this.frmTankCapacityTable_Enter);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmTankCapacityTable_FormClosed);
+            ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).EndInit();
+            this.frmTankCapacityTable_Fill_Panel.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.utreeTnkCap)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fpsTnkCapTab)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fpsTnkCapTab_Sheet1)).EndInit();
+            this.ResumeLayout(false);
 
-			}
-		}
-
-		private void utreeTnkCap_AfterActivate(object sender, Infragistics.Win.UltraWinTree.NodeEventArgs e)
-		{
-			selTreeKey = e.TreeNode.Key;
-			preRNo = 0;
-			if(e.TreeNode.Key != "Main")
-			{
-				cNo =  int.Parse(e.TreeNode.Key.Substring(10));
-			}
-			switch (e.TreeNode.Key)
-			{
-				case "Main":
-					frmTnkCapDisp();
-					break;
-				default :
-					chdFrmTnkCapDisp(cNo);
-					break;
-			}
-		}
-
-		private void fpsTnkCapTab_EnterCell(object sender, FarPoint.Win.Spread.EnterCellEventArgs e)
-		{
-			preRNo = e.Row;
-		}
-
-		private void fpsTnkCapTab_Change(object sender, FarPoint.Win.Spread.ChangeEventArgs e)
-		{
-			if (selTreeKey == "Main")
-			{
-				switch(e.Column)
-				{
-					case 0 :
-						Program.gTank[e.Row].tankNo = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 1 :
-						Program.gTank[e.Row].sTkname = this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text;
-						nodeAdd();
-						break;
-					case 2 :
-						Program.gTank[e.Row].sTkType = this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text;
-						break;
-					case 3 :
-						Program.gTank[e.Row].fCapacity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 4 :
-						Program.gTank[e.Row].fDensity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 5 :
-						Program.gTank[e.Row].fAfFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 6 :
-						Program.gTank[e.Row].fFrFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 7 :
-						Program.gTank[e.Row].iNoTkVol = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 8 :
-						Program.gTank[e.Row].fMidBtm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 9 :
-						Program.gTank[e.Row].fMidTop = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 10 :
-						Program.gTank[e.Row].fMidPrt = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 11 :
-						Program.gTank[e.Row].fMidStb = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 12 :
-						Program.gTank[e.Row].fMxLcg = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 13 :
-						Program.gTank[e.Row].fMxVcg = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 14 :
-						Program.gTank[e.Row].fMxTcg = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 15 :
-						Program.gTank[e.Row].fMxFsm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-				}
-			}
-			else
-			{
-				switch(e.Column)
-				{
-					case 0 :
-						Program.gTank[cNo].fLevel[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 1 :
-						Program.gTank[cNo].fVolume[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 2 :
-						Program.gTank[cNo].fLcg[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 3 :
-						Program.gTank[cNo].fVcg[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 4 :
-						Program.gTank[cNo].fTcg[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-					case 5 :
-						Program.gTank[cNo].fFsm[e.Row] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[e.Row, e.Column].Text);
-						break;
-				}
-			}
-			if(Program.frmtankcapacitygraph != null)
-			{
-				Program.frmtankcapacitygraph.chdFrmSpaceDisp2(cNo);
-				Program.frmtankcapacitygraph.Refresh();
-			}
-		}
-
-		//This is a MANUAL INPUT interface
-		public static DialogResult tnkCapInputBox(string tnkCapTitle, ref int valNoTnk)
-		{
-			Form form = new Form();
-			System.Windows.Forms.Label label = new System.Windows.Forms.Label();
-			System.Windows.Forms.TextBox textBox = new System.Windows.Forms.TextBox();
-			System.Windows.Forms.Button buttonOk = new System.Windows.Forms.Button();
-			System.Windows.Forms.Button buttonCancel = new System.Windows.Forms.Button();
-
-			form.Text = tnkCapTitle;
-			label.Text = "Number of Tank:";
-			textBox.Text = "0";
-			buttonOk.Text = "OK";
-			buttonCancel.Text = "Cancel";
-			buttonOk.DialogResult = DialogResult.OK;
-			buttonCancel.DialogResult = DialogResult.Cancel;
-
-			label.SetBounds(9, 20, 100, 20); 
-			textBox.SetBounds(130, 20, 200, 20); 
-			buttonOk.SetBounds(175, 55, 75, 23); 
-			buttonCancel.SetBounds(255, 55, 75, 23);
-
-			label.AutoSize = false;
-			label.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			textBox.Anchor = textBox.Anchor | AnchorStyles.Right;
-			buttonOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-
-			form.ClientSize = new System.Drawing.Size(340, 85);
-			form.Controls.AddRange(new System.Windows.Forms.Control[] {label, textBox, buttonOk, buttonCancel});
-			form.ClientSize = new System.Drawing.Size(System.Math.Max(300, label.Right + 10), form.ClientSize.Height); 
-			form.FormBorderStyle = FormBorderStyle.FixedDialog;
-			form.StartPosition = FormStartPosition.CenterScreen;
-			form.MinimizeBox = false;
-			form.MaximizeBox = false;
-			form.AcceptButton = buttonOk;
-			form.CancelButton = buttonCancel;
-
-			DialogResult dialogResult = form.ShowDialog();
-			if(!int.TryParse(textBox.Text, out valNoTnk))
-			{
-				valNoTnk = -1;
-			}
-
-			return dialogResult;
-		}
-		public static DialogResult tnkChdTnkInputBox(string tnkChdTitle, ref float valStart, ref float valEnd, ref float valInterval)
-		{
-			Form form = new Form();
-			System.Windows.Forms.Label labelStr = new System.Windows.Forms.Label();
-			System.Windows.Forms.Label labelEnd = new System.Windows.Forms.Label();
-			System.Windows.Forms.Label labelInterval = new System.Windows.Forms.Label();
-			System.Windows.Forms.TextBox textBoxStr = new System.Windows.Forms.TextBox();
-			System.Windows.Forms.TextBox textBoxEnd = new System.Windows.Forms.TextBox();
-			System.Windows.Forms.TextBox textBoxInterval = new System.Windows.Forms.TextBox();
-			System.Windows.Forms.Button buttonOk = new System.Windows.Forms.Button();
-			System.Windows.Forms.Button buttonCancel = new System.Windows.Forms.Button();
-
-			form.Text = tnkChdTitle;
-			labelStr.Text = "Start Level :";
-			labelEnd.Text = "End Level :";
-			labelInterval.Text = "Interval Level :";
-			textBoxStr.Text = "0";
-			textBoxEnd.Text = "0";
-			textBoxInterval.Text = "0";
-			buttonOk.Text = "OK";
-			buttonCancel.Text = "Cancel";
-			buttonOk.DialogResult = DialogResult.OK;
-			buttonCancel.DialogResult = DialogResult.Cancel;
-
-			labelStr.SetBounds(9, 20, 100, 20); 
-			labelEnd.SetBounds(9, 50, 100, 20);
-			labelInterval.SetBounds(9, 80, 100, 20);
-			textBoxStr.SetBounds(130, 20, 200, 20); 
-			textBoxEnd.SetBounds(130, 50, 200, 20); 
-			textBoxInterval.SetBounds(130, 80, 200, 20); 
-			buttonOk.SetBounds(175, 110, 75, 23); 
-			buttonCancel.SetBounds(255, 110, 75, 23);
-
-			labelStr.AutoSize = false;
-			labelEnd.AutoSize = false;
-			labelInterval.AutoSize = false;
-			labelStr.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			labelEnd.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			labelInterval.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			textBoxStr.Anchor = textBoxStr.Anchor | AnchorStyles.Right;
-			textBoxEnd.Anchor = textBoxEnd.Anchor | AnchorStyles.Right;
-			textBoxInterval.Anchor = textBoxEnd.Anchor | AnchorStyles.Right;
-			buttonOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-
-			form.ClientSize = new System.Drawing.Size(340, 135);
-			form.Controls.AddRange(new System.Windows.Forms.Control[] {labelStr, labelEnd, labelInterval, textBoxStr, textBoxEnd, textBoxInterval, buttonOk, buttonCancel});
-			form.ClientSize = new System.Drawing.Size(System.Math.Max(300, labelStr.Right + 10), form.ClientSize.Height); 
-			form.FormBorderStyle = FormBorderStyle.FixedDialog;
-			form.StartPosition = FormStartPosition.CenterScreen;
-			form.MinimizeBox = false;
-			form.MaximizeBox = false;
-			form.AcceptButton = buttonOk;
-			form.CancelButton = buttonCancel;
-
-			DialogResult dialogResult = form.ShowDialog();
-			float.TryParse(textBoxStr.Text, out valStart);
-			float.TryParse(textBoxEnd.Text, out valEnd);
-			float.TryParse(textBoxInterval.Text, out valInterval);
-			
-			return dialogResult;
-		}
-		//Open 후 Active를 시켰을 때 Refresh
-		private void frmTnkCapRefresh()
-		{
-			System.Collections.ArrayList arrTank = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLevel = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVolume = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrLcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrVcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrTcg = new System.Collections.ArrayList();
-			System.Collections.ArrayList arrFsm = new System.Collections.ArrayList();
-
-			arrTank.Clear();
-			arrLevel.Clear();
-			arrVolume.Clear();
-			arrLcg.Clear();
-			arrVcg.Clear();
-			arrTcg.Clear();
-			arrFsm.Clear();
-
-			if(this.fpsTnkCapTab.Sheets[0].Rows.Count > 0)
-			{
-				if(selTreeKey == "Main" || selTreeKey == null)
-				{
-					for(int i=0; i<Program.gShip.iNoTanks; i++)
-					{
-						arrTank.Add(Program.gTank[i]);
-					}
-						
-					Program.gTank = new ShipEditor.Classes.TankInfo[Program.gShip.iNoTanks];
-
-					for(int j=0; j<Program.gShip.iNoTanks; j++)
-					{
-						Program.gTank[j] = (ShipEditor.Classes.TankInfo)arrTank[j];
-					}
-					nodeAdd();
-					frmTnkCapDisp();
-					if(Program.frmtankcapacitygraph != null)
-					{
-						Program.frmtankcapacitygraph.nodeAdd();
-						Program.frmtankcapacitygraph.Refresh();
-					}
-
-				}
-				else
-				{
-					for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-					{
-						arrLevel.Add(Program.gTank[cNo].fLevel[j]);
-						arrVolume.Add(Program.gTank[cNo].fVolume[j]);
-						arrLcg.Add(Program.gTank[cNo].fLcg[j]);
-						arrVcg.Add(Program.gTank[cNo].fVcg[j]);
-						arrTcg.Add(Program.gTank[cNo].fTcg[j]);
-						arrFsm.Add(Program.gTank[cNo].fFsm[j]);
-					}
-
-					Program.gTank[cNo].fLevel = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fVolume = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fLcg = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fVcg = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fTcg = new float[Program.gTank[cNo].iNoTkVol];
-					Program.gTank[cNo].fFsm = new float[Program.gTank[cNo].iNoTkVol];
-
-					for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-					{
-						Program.gTank[cNo].fLevel[j] = (float) arrLevel[j];
-						Program.gTank[cNo].fVolume[j] = (float) arrVolume[j];
-						Program.gTank[cNo].fLcg[j] = (float) arrLcg[j];
-						Program.gTank[cNo].fVcg[j] = (float) arrVcg[j];
-						Program.gTank[cNo].fTcg[j] = (float) arrTcg[j];
-						Program.gTank[cNo].fFsm[j] = (float) arrFsm[j];
-					}
-
-					chdFrmTnkCapDisp(cNo);
-				}
-			}
-		}
-
-		private void frmTankCapacityTable_Enter(object sender, System.EventArgs e)
-		{
-			frmTnkCapRefresh();
-		}
-
-		//이상 유무 Check
-		private void chkTankData(int selNo)
-		{
-			string chkString = "";
-
-			for(int j=1; j<Program.gTank[selNo].iNoTkVol; j++)
-			{
-				if(Program.gTank[selNo].fLevel[j] < Program.gTank[selNo].fLevel[j-1])
-				{
-					chkString = "  Level ";
-				}
-				if(Program.gTank[selNo].fVolume[j] < Program.gTank[selNo].fVolume[j-1])
-				{
-					chkString = chkString + " Volume#";
-				}
-				if(Program.gTank[selNo].fVcg[j] < Program.gTank[selNo].fVcg[j-1])
-				{
-					chkString = chkString + "  VCG ";
-				}
-			}
-			if(chkString != "")
-			{
-				chkString = "#" + (selNo+1).ToString() + ": Tank Name = (" + Program.gTank[selNo].sTkname.Trim()+ ") Error";
-				Program.arrErrWin.Add(chkString);
-			}
-			for(int j=1; j<Program.gTank[selNo].iNoTkVol; j++)
-			{
-				chkString = "";
-				if(Program.gTank[selNo].fLevel[j] < Program.gTank[selNo].fLevel[j-1])
-				{
-					chkString = "  Level#";
-				}
-				if(Program.gTank[selNo].fVolume[j] < Program.gTank[selNo].fVolume[j-1])
-				{
-					chkString = chkString + " Volume#";
-				}
-				if(Program.gTank[selNo].fVcg[j] < Program.gTank[selNo].fVcg[j-1])
-				{
-					chkString = chkString + " VCG";
-				}
-				if(chkString != "")
-				{
-					chkString = (j+1).ToString() + ": Level=" + Program.gTank[selNo].fLevel[j].ToString() + " Volume=" + Program.gTank[selNo].fVolume[j].ToString() + " VCG=" + Program.gTank[selNo].fVcg[j].ToString() + chkString + " Error";
-					Program.arrErrWin.Add(chkString);
-				}
-			}
-			if(selTreeKey !="Main" && Program.arrErrWin.Count == 0)
-			{
-				chkString = "#" + (selNo+1).ToString() + ": Tank Name = (" + Program.gTank[selNo].sTkname.Trim()+ ") Check";
-				Program.arrErrWin.Add(chkString);
-				chkString = "O.K.";
-				Program.arrErrWin.Add(chkString);									
-			}
-		}
-		private void chkAllData()
-		{
-			string chkString;
-			bool boolAfFlag, boolFrFlag;
-
-			for(int i=0; i<Program.gShip.iNoTanks; i++)
-			{
-				chkString = "";
-				if(Program.gTank[i].fAfFrame > Program.gTank[i].fFrFrame)
-				{
-					chkString = "  Frame No#";
-				}
-				boolAfFlag = false;
-				boolFrFlag = false;
-				for(int j=0; j<Program.gShip.iNoFrame; j++)
-				{
-					if(Program.gTank[i].fAfFrame == Program.gFrame[j].fFmNo)
-					{
-						boolAfFlag = true;
-					}
-					if(Program.gTank[i].fFrFrame == Program.gFrame[j].fFmNo)
-					{
-						boolFrFlag = true;
-					}
-					if(boolAfFlag&&boolFrFlag)
-					{
-						break;
-					}
-				}
-				if(boolAfFlag == false)
-				{
-					chkString = chkString + " Not Exist Af Fr#";
-				}
-				if(boolFrFlag == false)
-				{
-					chkString = chkString + " Not Exist Fr Fr";
-				}
-				if(chkString != "")
-				{
-					chkString = (i+1).ToString() + ": Tank Name= (" + Program.gTank[i].sTkname.Trim() + chkString +") Error";
-					Program.arrErrWin.Add(chkString);
-				}
-			}
-
-			for(int i=0; i<Program.gShip.iNoTanks; i++)
-			{
-				chkTankData(i);
-			}
-			if(Program.arrErrWin.Count == 0)
-			{
-				chkString = "Tank Capacity Table";
-				Program.arrErrWin.Add(chkString);
-				chkString = "O.K.";
-				Program.arrErrWin.Add(chkString);
-			}
-		}
-
-		private void frmTankCapacityTable_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
-		{
-			if (Program.frmErWin != null && Program.frmErWin.Visible == true)
-			{
-				Program.frmErWin.Dispose();
-			}
-		}
-
-		//Tank 최대값 자동계산
-		private void funcAuto()
-		{
-			int iNoTank = Program.gShip.iNoTanks;
-			int iTnkVol = 0;
-			float fMaxLcg, fMaxVcg, fMaxTcg,fMaxFsm;
-
-			for(int i=0; i<iNoTank; i++)
-			{
-				iTnkVol = Program.gTank[i].iNoTkVol;
-				fMaxLcg = 0;
-				fMaxVcg = 0;
-				fMaxTcg = 0;
-				fMaxFsm = 0;
-				for(int j=0; j<iTnkVol; j++)
-				{
-					if(Program.gTank[i].fLcg[j] >= fMaxLcg)
-					{
-						fMaxLcg = Program.gTank[i].fLcg[j];
-					}
-					if(Program.gTank[i].fVcg[j] >= fMaxVcg)
-					{
-						fMaxVcg = Program.gTank[i].fVcg[j];
-					}
-					if(Program.gTank[i].fTcg[j] >= fMaxTcg)
-					{
-						fMaxTcg = Program.gTank[i].fTcg[j];
-					}
-					if(Program.gTank[i].fFsm[j] >= fMaxFsm)
-					{
-						fMaxFsm = Program.gTank[i].fFsm[j];
-					}
-				}
-				Program.gTank[i].fMxLcg = fMaxLcg;
-				Program.gTank[i].fMxVcg = fMaxVcg;
-				Program.gTank[i].fMxTcg = fMaxTcg;
-				Program.gTank[i].fMxFsm = fMaxFsm;
-			}
-		}
-
-		private void fpsTnkCapTab_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
-		{
-			if(e.Control &&  e.KeyCode == Keys.V)
-			{
-				if(selTreeKey == "Main")
-				{
-					for(int i=0; i<Program.gShip.iNoTanks; i++)
-					{
-						Program.gTank[i].tankNo = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 0].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 0].Text);
-						Program.gTank[i].sTkname = this.fpsTnkCapTab.Sheets[0].Cells[i, 1].Text;
-						Program.gTank[i].sTkType = this.fpsTnkCapTab.Sheets[0].Cells[i, 2].Text;
-						Program.gTank[i].fCapacity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 3].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 3].Text);
-						Program.gTank[i].fDensity = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 4].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 4].Text);
-						Program.gTank[i].fAfFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 5].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 5].Text);
-						Program.gTank[i].fFrFrame = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 6].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 6].Text);
-						Program.gTank[i].iNoTkVol = int.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 7].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 7].Text);
-						Program.gTank[i].fMidBtm = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 8].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 8].Text);
-						Program.gTank[i].fMidTop = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 9].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 9].Text);
-						Program.gTank[i].fMidPrt = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 10].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 10].Text);
-						Program.gTank[i].fMidStb = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[i, 11].Text == ""?"0":this.fpsTnkCapTab.Sheets[0].Cells[i, 11].Text);
-					}
-				}
-				else
-				{
-					for(int j=0; j<Program.gTank[cNo].iNoTkVol; j++)
-					{
-						Program.gTank[cNo].fLevel[j] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[j, 0].Text);
-						Program.gTank[cNo].fVolume[j] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[j, 1].Text);
-						Program.gTank[cNo].fLcg[j] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[j, 2].Text);
-						Program.gTank[cNo].fVcg[j] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[j, 3].Text);
-						Program.gTank[cNo].fTcg[j] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[j, 4].Text);
-						Program.gTank[cNo].fFsm[j] = float.Parse(this.fpsTnkCapTab.Sheets[0].Cells[j, 5].Text);
-					}
-				}
-			}
 		}
 	}
+	#endregion
 }
