@@ -116,7 +116,7 @@ namespace StowagePlanner.Controls
             // Shifts the origin so that x + p*Dist lands on x0 for the first frame, even when that
             // frame's Dist is negative. For example, with x0 = 50, p = 2 and a first Dist of -5, x
             // = 60 and frame 0 maps to 50.
-            float x = x0 - (float)(Program.gStability.gFrame[0].Dist) * p;
+            float x = x0 - Program.gStability.gFrame[0].Dist * p;
             // Zero line in the vertical middle of the plot. Positive values go up, negative values
             // go down.
             float y = y0 + GraphHgt / 2f;
@@ -245,11 +245,11 @@ namespace StowagePlanner.Controls
                             // matching frame leaves its distance at 0.
                             if (frmStart[frmCnt] == Program.gStability.gFrame[frm].FmNo)
                             {
-                                frmDist[frmCnt] = (float)Program.gStability.gFrame[frm].Dist;
+                                frmDist[frmCnt] = Program.gStability.gFrame[frm].Dist;
                             }
                             if (frmwgtEnd[frmCnt] == Program.gStability.gFrame[frm].FmNo)
                             {
-                                frmDist2[frmCnt] = (float)Program.gStability.gFrame[frm].Dist;
+                                frmDist2[frmCnt] = Program.gStability.gFrame[frm].Dist;
                             }
                         }
                     }
@@ -285,17 +285,17 @@ namespace StowagePlanner.Controls
 
                     for (int i = 0; i < Program.gGeneral.NoTanks; i++)
                     {
-                        p1[i] = (float)Program.gTank[i].x1;
-                        p2[i] = (float)Program.gTank[i].x2;
-                        p3[i] = (float)Program.gTank[i].y1;
-                        p4[i] = (float)Program.gTank[i].y2;
+                        p1[i] = Program.gTank[i].x1;
+                        p2[i] = Program.gTank[i].x2;
+                        p3[i] = Program.gTank[i].y1;
+                        p4[i] = Program.gTank[i].y2;
                         p5[i] = p2[i] - p1[i];
                         p6[i] = (this.Height - (2f * AngleY)) * ((float)Program.gTank[i].MidPrt - (float)Program.gTank[i].MidStb) * 0.01f;
                         //TankView
-                        p7[i] = (float)0.01f * (float)Math.Round(Program.gTank[i].VolumeP, 0);
+                        p7[i] = 0.01f * (float)Math.Round(Program.gTank[i].VolumeP, 0);
                         p8[i] = (1f - p7[i]) * p6[i];
 
-                        float x_tv = x + ((float)p1[i] * p);
+                        float x_tv = x + (p1[i] * p);
                         // MidPrt is a percent measured from the top, with 50 at the centre line.
                         // For example, with a plot height of 400 and MidPrt = 30, the tank top
                         // sits 80 px above the centre.
@@ -336,16 +336,16 @@ namespace StowagePlanner.Controls
                         {
                             if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                             {
-                                s_dot_seax[i] = (float)Program.gStability.gFrame[j].Dist;
+                                s_dot_seax[i] = Program.gStability.gFrame[j].Dist;
                                 // Values are rounded to whole numbers before plotting. The stress
                                 // arrays are indexed by bulkhead, so each needs at least NoBlkHead
                                 // entries.
                                 s_dot_seay[i] = (float)Math.Round(seaSF[i]);
-                                s_dot_portx[i] = (float)Program.gStability.gFrame[j].Dist;
+                                s_dot_portx[i] = Program.gStability.gFrame[j].Dist;
                                 s_dot_porty[i] = (float)Math.Round(portSF[i]);
-                                bm_dot_seax[i] = (float)Program.gStability.gFrame[j].Dist;
+                                bm_dot_seax[i] = Program.gStability.gFrame[j].Dist;
                                 bm_dot_seay[i] = (float)Math.Round(seaBM[i]);
-                                bm_dot_portx[i] = (float)Program.gStability.gFrame[j].Dist;
+                                bm_dot_portx[i] = Program.gStability.gFrame[j].Dist;
                                 bm_dot_porty[i] = (float)Math.Round(portBM[i]);
                             }
                         }
@@ -382,7 +382,7 @@ namespace StowagePlanner.Controls
 
             for (int i = 0; i < 5; i++)
             {
-                b = g.MeasureString(((int)((float)SFvalue * i)).ToString(), fnt);
+                b = g.MeasureString(((int)(SFvalue * i)).ToString(), fnt);
                 if (i == 0)
                 {
                     b = g.MeasureString("0", fnt);
@@ -414,7 +414,7 @@ namespace StowagePlanner.Controls
             }
 
             //SF Sea
-            SfSeaPoint[0] = new PointF(x + p * (float)Program.gStability.gFrame[0].Dist, y);
+            SfSeaPoint[0] = new PointF(x + p * Program.gStability.gFrame[0].Dist, y);
             for (int i = 0; i < Program.gGeneral.NoBlkHead; i++)
             {
                 for (int j = 0; j < Program.gGeneral.NoFrame; j++)
@@ -424,28 +424,28 @@ namespace StowagePlanner.Controls
                     // polyline.
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                     {
-                        SfSeaPoint[i + 1] = new PointF(x + p * (float)Program.gStability.gFrame[j].Dist, y - ((float)Program.gStability.gBlkHead[i].ShrfSeaPos * q));
+                        SfSeaPoint[i + 1] = new PointF(x + p * Program.gStability.gFrame[j].Dist, y - (Program.gStability.gBlkHead[i].ShrfSeaPos * q));
                     }
                 }
             }
             // x + p*Dist0 equals x0, so adding GraphWid puts this end point on the right border.
-            SfSeaPoint[Program.gGeneral.NoBlkHead + 1] = new PointF(x + p * (float)Program.gStability.gFrame[0].Dist + GraphWid, y);
+            SfSeaPoint[Program.gGeneral.NoBlkHead + 1] = new PointF(x + p * Program.gStability.gFrame[0].Dist + GraphWid, y);
 
             g.DrawLines(SeaLine, SfSeaPoint);
 
             //SF Sea (negative)
-            SfSeaPoint[0] = new PointF(x + p * (float)Program.gStability.gFrame[0].Dist, y);
+            SfSeaPoint[0] = new PointF(x + p * Program.gStability.gFrame[0].Dist, y);
             for (int i = 0; i < Program.gGeneral.NoBlkHead; i++)
             {
                 for (int j = 0; j < Program.gGeneral.NoFrame; j++)
                 {
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                     {
-                        SfSeaPoint[i + 1] = new PointF(x + p * (float)Program.gStability.gFrame[j].Dist, y - ((float)Program.gStability.gBlkHead[i].ShrfSeaNeg * q));
+                        SfSeaPoint[i + 1] = new PointF(x + p * Program.gStability.gFrame[j].Dist, y - (Program.gStability.gBlkHead[i].ShrfSeaNeg * q));
                     }
                 }
             }
-            SfSeaPoint[Program.gGeneral.NoBlkHead + 1] = new PointF(x + p * (float)Program.gStability.gFrame[0].Dist + GraphWid, y);
+            SfSeaPoint[Program.gGeneral.NoBlkHead + 1] = new PointF(x + p * Program.gStability.gFrame[0].Dist + GraphWid, y);
 
             g.DrawLines(SeaLine, SfSeaPoint);//Sea Side SF 
 
@@ -455,7 +455,7 @@ namespace StowagePlanner.Controls
             // Slot 5 is the "Hogging" caption above the plot, not a value.
             for (int i = 0; i < 6; i++)
             {
-                b = g.MeasureString(((int)((float)SFvalue * i)).ToString(), fnt);
+                b = g.MeasureString(((int)(SFvalue * i)).ToString(), fnt);
                 if (i == 0)
                 {
                     b = g.MeasureString("0", fnt);
@@ -478,7 +478,7 @@ namespace StowagePlanner.Controls
             {
                 if (i < 4)
                 {
-                    b = g.MeasureString(((int)((float)SFvalue * -1.0f * (float)i)).ToString(), fnt);
+                    b = g.MeasureString(((int)(SFvalue * -1.0f * (float)i)).ToString(), fnt);
                     g.DrawString(((int)((float)(SFvalue * -1.0f * (float)i) * 0.001)).ToString().Trim(), fnt, System.Drawing.Brushes.Red, new Rectangle((int)(x0 + GraphWid + 5), (int)(y + (SFvalue * q * i) - (b.Height * 0.5)), 25, (int)b.Height), sf);
                     g.DrawLine(new Pen(System.Drawing.Brushes.Black), x0 + GraphWid - 3.0f, y + SFvalue * q * (float)i, x0 + GraphWid + 3f, y + SFvalue * q * (float)i);
                 }
@@ -495,7 +495,7 @@ namespace StowagePlanner.Controls
                 }
             }
             //BM Sea
-            BmSeaPoint[0] = new PointF(x + p * (float)Program.gStability.gFrame[0].Dist, y);
+            BmSeaPoint[0] = new PointF(x + p * Program.gStability.gFrame[0].Dist, y);
 
             for (int i = 0; i < Program.gGeneral.NoBlkHead; i++)
             {
@@ -503,11 +503,11 @@ namespace StowagePlanner.Controls
                 {
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                     {
-                        BmSeaPoint[i + 1] = new PointF(x + p * (float)Program.gStability.gFrame[j].Dist, y - ((float)Program.gStability.gBlkHead[i].BmSeaPos * q));
+                        BmSeaPoint[i + 1] = new PointF(x + p * Program.gStability.gFrame[j].Dist, y - (Program.gStability.gBlkHead[i].BmSeaPos * q));
                     }
                 }
             }
-            BmSeaPoint[Program.gGeneral.NoBlkHead + 1] = new PointF(x + p * (float)Program.gStability.gFrame[0].Dist + GraphWid, y);
+            BmSeaPoint[Program.gGeneral.NoBlkHead + 1] = new PointF(x + p * Program.gStability.gFrame[0].Dist + GraphWid, y);
 
             // The BM limit is drawn with the red dotted pen.
             g.DrawLines(PortLine, BmSeaPoint);
