@@ -100,8 +100,8 @@ namespace StowagePlanner.Controls
                     // comparison, so it can equal the frame table's FmNo.
                     if (Math.Round(Program.gStability.gBlkHead[bly].FmNo, 3) == Program.gStability.gFrame[fry].FmNo)
                     {
-                        AllowP.Add(Math.Abs((float)Program.gStability.gBlkHead[bly].TmSeaPos));
-                        AllowM.Add(Math.Abs((float)Program.gStability.gBlkHead[bly].TmSeaNeg));
+                        AllowP.Add(Math.Abs(Program.gStability.gBlkHead[bly].TmSeaPos));
+                        AllowM.Add(Math.Abs(Program.gStability.gBlkHead[bly].TmSeaNeg));
                     }
                 }
             }
@@ -436,9 +436,9 @@ namespace StowagePlanner.Controls
                 {
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo,3) == Program.gStability.gFrame[j].FmNo)
                     {
-                        _point[i + 1] = new PointF(GPosX + GWidScl * (float)Program.gStability.gFrame[j].Dist,
-                                            AngleY + GraphHgt / 2 - (float)Program.gStability.gBlkHead[i].TmSeaPos * GHgtScl);
-                        AllowP.Add((float)Program.gStability.gBlkHead[i].TmSeaPos);
+                        _point[i + 1] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[j].Dist,
+                                            AngleY + GraphHgt / 2 - Program.gStability.gBlkHead[i].TmSeaPos * GHgtScl);
+                        AllowP.Add(Program.gStability.gBlkHead[i].TmSeaPos);
                     }
                 }
             }
@@ -458,9 +458,9 @@ namespace StowagePlanner.Controls
                 {
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                     {
-                        _point[i + 1] = new PointF(GPosX + GWidScl * (float)Program.gStability.gFrame[j].Dist,
-                                            AngleY + GraphHgt / 2 - (float)Program.gStability.gBlkHead[i].TmSeaNeg * GHgtScl);
-                        AllowM.Add((float)Program.gStability.gBlkHead[i].TmSeaNeg);
+                        _point[i + 1] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[j].Dist,
+                                            AngleY + GraphHgt / 2 - Program.gStability.gBlkHead[i].TmSeaNeg * GHgtScl);
+                        AllowM.Add(Program.gStability.gBlkHead[i].TmSeaNeg);
                     }
                 }
             }
