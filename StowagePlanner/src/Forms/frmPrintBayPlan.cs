@@ -685,7 +685,7 @@ namespace StowagePlanner.Forms
 
                 for (int j = 0; j < Program.gCntr.Count; j++)
                 {
-                    StowagePlanner.Classes.Cntr cntr = (StowagePlanner.Classes.Cntr)Program.gCntr[j];
+                    StowagePlanner.Classes.Cntr cntr = Program.gCntr[j];
                     if (cntr.bidx == bidx)
                     {
                         // Only containers of type "FR" in the selected bays are listed. Each gets

@@ -516,7 +516,7 @@ namespace StowagePlanner.Forms
             // First pass: each container is placed by its loading port and summed into side 0.
             foreach (Classes.Cntr tmp in Program.gCntr)
             {
-                Classes.Cntr cntr = (Classes.Cntr)tmp;
+                Classes.Cntr cntr = tmp;
 
                 // Reset for each container, so a container whose POL belongs to no group adds only
                 // to the all-container total in group 6.
@@ -570,7 +570,7 @@ namespace StowagePlanner.Forms
             // tmpPOD.
             foreach (Classes.Cntr tmp in Program.gCntr)
             {
-                Classes.Cntr cntr = (Classes.Cntr)tmp;
+                Classes.Cntr cntr = tmp;
 
                 iGrp = -1;
                 for (int i = 0; i < grpPOD.Count; i++)

@@ -460,7 +460,7 @@ namespace StowagePlanner.Forms
 
 			for (int i = 0; i < Program.gCntr.Count; i++)
 			{
-				Cntr stack = (Cntr)Program.gCntr[i];
+				Cntr stack = Program.gCntr[i];
 
 				if (rbtnCurBay.Checked)
 					if (stack.Bay != curBay) continue;

@@ -60,7 +60,7 @@ namespace StowagePlanner.Forms
             {
                 for (i = 0; i < Program.gDiffSztp.Count; i++)
                 {
-                    sTpsz = (string)Program.gDiffSztp[i];
+                    sTpsz = Program.gDiffSztp[i];
                     tpSzList_Sheet1.Cells[i, 0].Text = sTpsz;
 
                     // The first gIsoClass2 entry whose Code matches fills column 1. When nothing
@@ -88,8 +88,8 @@ namespace StowagePlanner.Forms
                 ArrayList aCntrEDI = new ArrayList();
                 for (i = 0; i < Program.gCntrEDI.Count; i++)
                 {
-                    Cntr newCntr = (Cntr)Program.gCntrEDI[i];
-                    if (newCntr.ISO == (string)Program.gDiffSztp[0])
+                    Cntr newCntr = Program.gCntrEDI[i];
+                    if (newCntr.ISO == Program.gDiffSztp[0])
                     {
                         aCntrEDI.Add(newCntr);
                     }
@@ -116,10 +116,10 @@ namespace StowagePlanner.Forms
             if (Program.gCntrEDI.Count > 0)
             {
                 ArrayList aCntrEDI = new ArrayList();
-                string sTpsz = (string)Program.gDiffSztp[e.Row];
+                string sTpsz = Program.gDiffSztp[e.Row];
                 for (int i = 0; i < Program.gCntrEDI.Count; i++)
                 {
-                    Cntr newCntr = (Cntr)Program.gCntrEDI[i];
+                    Cntr newCntr = Program.gCntrEDI[i];
                     if (newCntr.ISO == sTpsz)
                     {
                         aCntrEDI.Add(newCntr);
@@ -165,14 +165,14 @@ namespace StowagePlanner.Forms
                     string sDiffTpsz = "";
                     if (sTpsz != null && sTpsz != "")
                     {
-                        sDiffTpsz = (string)Program.gDiffSztp[i];
+                        sDiffTpsz = Program.gDiffSztp[i];
                         // A null or empty code ends the whole loop, so rows after it are not
                         // processed.
                         if (sDiffTpsz == null || sDiffTpsz.Length < 1)
                             break;
                         for (int idx = 0; idx < Program.gCntrEDI.Count; idx++)
                         {
-                            Cntr newCntr = (Cntr)Program.gCntrEDI[idx];
+                            Cntr newCntr = Program.gCntrEDI[idx];
                             if (newCntr.ISO == sDiffTpsz)
                             {
                                 string sMsg;
