@@ -170,15 +170,15 @@ namespace StowagePlanner.Forms
             // Layout grid from the header bottom y. With Width 1000, Height 800 and y 100: the
             // legend sits at x 125 and the remarks at x 500, both at y 170; ship info starts at y
             // 450.
-            CellX = (int)(m_bound.Width / 8);
-            RemarkX = (int)(m_bound.Width / 2);
+            CellX = m_bound.Width / 8;
+            RemarkX = m_bound.Width / 2;
             // m_bound.Height and y are ints, so these divisions truncate before the cast.
-            CellY = y + (int)(((m_bound.Height - y) / 10));
-            RemarkY = y + (int)((m_bound.Height - y) / 10);
-            InfoX = (int)(m_bound.Width / 8);
-            PodX = (int)(m_bound.Width / 2);
-            InfoY = y + (int)((m_bound.Height - y) / 2);
-            PodY = y + (int)((m_bound.Height - y) / 2);
+            CellY = y + (m_bound.Height - y) / 10;
+            RemarkY = y + (m_bound.Height - y) / 10;
+            InfoX = m_bound.Width / 8;
+            PodX = m_bound.Width / 2;
+            InfoY = y + (m_bound.Height - y) / 2;
+            PodY = y + (m_bound.Height - y) / 2;
         }
         /// <summary>
         /// Container,Cargo Type 窒
@@ -193,7 +193,7 @@ namespace StowagePlanner.Forms
             // rows.
             float CellWidth = 150f,
                   CellHeight = 150f,
-                  CellNameHeight = (float)(CellWidth * 1.5f),
+                  CellNameHeight = CellWidth * 1.5f,
                   CellGap = CellHeight * 1.5f;
 
             float Cell1 = CellX;
@@ -209,7 +209,7 @@ namespace StowagePlanner.Forms
                  g.DrawString("HC", CellDsnFont, Brushes.Black, Cell2 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell3, CellY, CellWidth, CellHeight);
                  pnt.X = (Cell3 + CellWidth) - g.MeasureString("11", font).Width;
-                 pnt.Y = CellY + (float)(CellHeight / 10);
+                 pnt.Y = CellY + CellHeight / 10;
                  g.DrawString("11", font, Brushes.Black, pnt);
                  g.DrawString("DG", CellDsnFont, Brushes.Black, Cell3 + CellNameHeight, CellY);
             CellY += CellGap;
@@ -217,32 +217,32 @@ namespace StowagePlanner.Forms
                  // Weight classes differ only by the black bar in the bottom fifth of the box.
                  // Extra Heavy fills the full width, Heavy the right third, Medium the middle
                  // third and Light the left third; Ultra Light has an outline only.
-                 g.FillRectangle(Brushes.Black, Cell1, CellY + CellHeight * 4 / 5, CellWidth, (float)CellHeight / 5);
+                 g.FillRectangle(Brushes.Black, Cell1, CellY + CellHeight * 4 / 5, CellWidth, CellHeight / 5);
                  g.DrawString("Extra Heavy", CellDsnFont, Brushes.Black, Cell1 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell2, CellY, CellWidth, CellHeight);
                  // The ellipse is centred on the box's top-left corner, and the sweep of 0 to 90
                  // degrees keeps only the quarter that falls inside the box.
-                 g.DrawPie(Pens.Black, Cell2 - CellWidth * 2 / 5 , CellY - CellHeight * 2 / 5, (float)CellWidth * 4 / 5, (float)CellHeight * 4 / 5, 0f, 90f);
+                 g.DrawPie(Pens.Black, Cell2 - CellWidth * 2 / 5 , CellY - CellHeight * 2 / 5, CellWidth * 4 / 5, CellHeight * 4 / 5, 0f, 90f);
                  g.DrawLine(Pens.Black, Cell2 + CellWidth / 10, CellY + CellHeight / 10, Cell2 + CellWidth * 1 / 3, CellY + CellHeight * 1 / 3);
                  g.DrawLine(Pens.Black, Cell2 + CellWidth / 10, CellY + CellHeight * 1 / 3, Cell2 + CellWidth * 1 / 3, CellY + CellHeight / 10);    
                  g.DrawString("45'", CellDsnFont, Brushes.Black, Cell2 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell3, CellY, CellWidth, CellHeight);
                  pnt.X = (Cell3 + CellWidth) - g.MeasureString("R", font).Width;
-                 pnt.Y = CellY + (float)(CellHeight / 10);
+                 pnt.Y = CellY + CellHeight / 10;
                  g.DrawString("R", font, Brushes.Black, pnt);
                  g.DrawString("Reefer", CellDsnFont, Brushes.Black, Cell3 + CellNameHeight, CellY);
             CellY += CellGap;
             /*C*/g.DrawRectangle(Pens.Black, Cell1, CellY, CellWidth, CellHeight);
-                 g.FillRectangle(Brushes.Black, Cell1 + CellWidth * 2 / 3, CellY + CellHeight * 4 / 5, (float)CellWidth / 3, (float)CellHeight / 5);
+                 g.FillRectangle(Brushes.Black, Cell1 + CellWidth * 2 / 3, CellY + CellHeight * 4 / 5, CellWidth / 3, CellHeight / 5);
                  g.DrawString("Heavy", CellDsnFont, Brushes.Black , Cell1 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell3, CellY, CellWidth, CellHeight);
                  pnt.X = (Cell3 + CellWidth) - g.MeasureString("A", font).Width;
-                 pnt.Y = CellY + (float)(CellHeight / 10);
+                 pnt.Y = CellY + CellHeight / 10;
                  g.DrawString("A", font, Brushes.Black, pnt);
                  g.DrawString("Awkward", CellDsnFont, Brushes.Black, Cell3 + CellNameHeight, CellY);
             CellY += CellGap;
             /*D*/g.DrawRectangle(Pens.Black, Cell1, CellY, CellWidth, CellHeight);
-                 g.FillRectangle(Brushes.Black, Cell1 + CellWidth / 3, CellY + CellHeight * 4 / 5, (float)CellWidth / 3, (float)CellHeight / 5);
+                 g.FillRectangle(Brushes.Black, Cell1 + CellWidth / 3, CellY + CellHeight * 4 / 5, CellWidth / 3, CellHeight / 5);
                  g.DrawString("Medium", CellDsnFont, Brushes.Black, Cell1 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell2, CellY, CellWidth, CellHeight);
                  pnt.X = (Cell2 + CellWidth) - g.MeasureString("H", font).Width;
@@ -253,12 +253,12 @@ namespace StowagePlanner.Forms
                  g.DrawString("HOTD", CellDsnFont, Brushes.Black, Cell2 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell3, CellY, CellWidth, CellHeight);
                  pnt.X = (Cell3 + CellWidth) - g.MeasureString("E", font).Width;
-                 pnt.Y = CellY + (float)CellHeight / 10;
+                 pnt.Y = CellY + CellHeight / 10;
                  g.DrawString("E", font, Brushes.Black, pnt);
                  g.DrawString("Empty", CellDsnFont, Brushes.Black, Cell3 + CellNameHeight, CellY);
             CellY += CellGap;
             /*E*/g.DrawRectangle(Pens.Black, Cell1, CellY, CellWidth, CellHeight);
-                 g.FillRectangle(Brushes.Black, Cell1, CellY + CellHeight * 4 / 5, (float)CellWidth / 3, (float)CellHeight / 5);
+                 g.FillRectangle(Brushes.Black, Cell1, CellY + CellHeight * 4 / 5, CellWidth / 3, CellHeight / 5);
                  g.DrawString("Light", CellDsnFont, Brushes.Black, Cell1 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell2, CellY, CellWidth, CellHeight);
                  pnt.X = (Cell2 + CellWidth) - g.MeasureString("M", font).Width;
@@ -267,7 +267,7 @@ namespace StowagePlanner.Forms
                  g.DrawString("MLB", CellDsnFont, Brushes.Black, Cell2 + CellNameHeight, CellY);
             CellY += CellGap;
             /*F*/g.DrawRectangle(Pens.Black, Cell1, CellY, CellWidth, CellHeight);
-                 g.DrawRectangle(Pens.Black, Cell1, CellY + CellHeight * 4 / 5, CellWidth, (float)CellHeight / 5);
+                 g.DrawRectangle(Pens.Black, Cell1, CellY + CellHeight * 4 / 5, CellWidth, CellHeight / 5);
                  g.DrawString("Ultra Light", CellDsnFont, Brushes.Black, Cell1 + CellNameHeight, CellY);
                  g.DrawRectangle(Pens.Black, Cell2, CellY, CellWidth, CellHeight);
                  pnt.X = (Cell2 + CellWidth) - g.MeasureString("C", font).Width;
@@ -313,7 +313,7 @@ namespace StowagePlanner.Forms
         {
             // Integer math: with width 1000, 1000 / 6 = 166, and * 2 gives a value column at x
             // 332.
-            int nDraftX = (int)m_bound.Width / 6 * 2,
+            int nDraftX = m_bound.Width / 6 * 2,
                 nGap = 15;
 
             g.DrawString("Fore Draft", VslInfoFont, Brushes.Black, InfoX, InfoY);
