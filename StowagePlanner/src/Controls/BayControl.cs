@@ -1019,7 +1019,7 @@ namespace StowagePlanner.Controls
                 case CellDisplayMode1.WeightClass:
                     if (c.Wgt > 0)
                     {
-                        s = Program.gFunction.GetWeightClass(c.sysSize, (float)c.Wgt);
+                        s = Program.gFunction.GetWeightClass(c.sysSize, c.Wgt);
                         if (s != "")
                         {
                             b1 = Program.gFunction.GetBackBrush(GetColorMode.WeightClass, s.Trim(), Color.LightGray);
@@ -1161,7 +1161,7 @@ namespace StowagePlanner.Controls
                         case CellDisplayMode2.WeightClass:
                             if (c.Wgt > 0)
                             {
-                                s = Program.gFunction.GetWeightClass(c.sysSize, (float)c.Wgt);
+                                s = Program.gFunction.GetWeightClass(c.sysSize, c.Wgt);
                                 if (s != "")
                                 {
                                     fBackBrush = Program.gFunction.GetBackBrush(GetColorMode.WeightClass, s.Trim(), Color.LightGray);
@@ -1190,7 +1190,7 @@ namespace StowagePlanner.Controls
                     }
 
                     //POL Display
-                    float b = (float)((float)rect.Height / 2f - 0.5f);
+                    float b = (float)rect.Height / 2f - 0.5f;
                     g.FillRectangle(fBackBrush, new RectangleF(
                         rect.X, rect.Y + rect.Height - b,
                         rect.Width, b));

@@ -103,7 +103,7 @@ namespace StowagePlanner.Controls
 
                 cellWidth = (int)(cellWidth * vRate);
                 cellHeight = (int)(cellHeight * vRate);
-                cvrHeight = (float)(cvrHeight * vRate);
+                cvrHeight = cvrHeight * vRate;
                 hatchCoverGap = (int)(15 * vRate);
 
                 typeFont = new System.Drawing.Font("Tahoma", 6);
@@ -147,7 +147,7 @@ namespace StowagePlanner.Controls
                 cellWidth = (int)(18 * vRate);
                 cellHeight = (int)(18 * vRate);
                 hatchCoverGap = (int)(15 * vRate);
-                cvrHeight = (float)(5 * vRate);
+                cvrHeight = 5 * vRate;
 
                 Graphics dc = this.CreateGraphics();
 

@@ -957,7 +957,7 @@ namespace StowagePlanner.Forms
             {
                 // Each row takes CntrWidth + between = 33 units horizontally. Row 3 starts at dx +
                 // 99.
-                fRc = dx + (int)(k * (CntrWidth + between));
+                fRc = dx + k * (CntrWidth + between);
                 for (int j = 0; j < Program.gGeneral.DMaxTiers; j++)
                 {
                     // The tier is flipped so that tier 0 is at the bottom. With bTier = 8, tier 0

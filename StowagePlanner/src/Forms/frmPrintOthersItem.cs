@@ -393,7 +393,7 @@ namespace StowagePlanner.Forms
             // The total shown here is alTop.Count / 8 + 1, which is a different formula from the
             // (alTop.Count + 2) / 8 paging. With 6 or 7 top keys it prints "/1" on a job that has
             // two pages.
-            string strPageCnt = "(" + Convert.ToString(intPage + 1) + "/" + Convert.ToString((int)alTop.Count / 8 + 1) + ")";
+            string strPageCnt = "(" + Convert.ToString(intPage + 1) + "/" + Convert.ToString(alTop.Count / 8 + 1) + ")";
             pos.X = m_px + m_pw - g.MeasureString(strPageCnt, HeadFont).Width - gapY / 2;
             pos.Y = m_py;
             g.DrawString(strPageCnt, HeadFont, Brushes.Black, pos);
