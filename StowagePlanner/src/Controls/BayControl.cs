@@ -985,7 +985,7 @@ namespace StowagePlanner.Controls
 
         /// <summary>
         /// Paints one container into its cell. Null draws nothing. Fill colours come from
-        /// CellDisplayMode1, and what gets labelled depends on zoom. b1 fills the cell and b2 draws
+        /// CellDisplayMode1, and what gets labelled depends on zoom. backBrush fills the cell and foreBrush draws
         /// marks and text.
         /// </summary>
         private void DrawCntr(Graphics g, Rectangle rect, Cntr c)
@@ -996,23 +996,23 @@ namespace StowagePlanner.Controls
             StringFormat fmt = new StringFormat();
             fmt.FormatFlags = StringFormatFlags.NoWrap;
 
-            Brush b1;
+            Brush backBrush;
             Brush fBackBrush = Brushes.White;
-            Brush b2;
+            Brush foreBrush;
             Brush fBaseBrush = Brushes.Black;
             switch (Program.gOption.CellDisplayMode1)
             {
                 case CellDisplayMode1.Pol:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POL.Trim(), Color.LightGray);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POL.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POL.Trim(), Color.LightGray);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POL.Trim(), Color.Black);
                     break;
                 case CellDisplayMode1.Operator:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Operator, c.Opr.Trim(), Color.LightGray);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Operator, c.Opr.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Operator, c.Opr.Trim(), Color.LightGray);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Operator, c.Opr.Trim(), Color.Black);
                     break;
                 case CellDisplayMode1.Destination:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.White);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.White);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.Black);
                     break;
                 // The weight-class colour needs a positive weight and a non-empty class. Otherwise
                 // the colour falls back to the port of discharge.
@@ -1022,29 +1022,29 @@ namespace StowagePlanner.Controls
                         s = Program.gFunction.GetWeightClass(c.sysSize, c.Wgt);
                         if (s != "")
                         {
-                            b1 = Program.gFunction.GetBackBrush(GetColorMode.WeightClass, s.Trim(), Color.LightGray);
-                            b2 = Program.gFunction.GetForeBrush(GetColorMode.WeightClass, s.Trim(), Color.Black);
+                            backBrush = Program.gFunction.GetBackBrush(GetColorMode.WeightClass, s.Trim(), Color.LightGray);
+                            foreBrush = Program.gFunction.GetForeBrush(GetColorMode.WeightClass, s.Trim(), Color.Black);
                         }
                         else
                         {
-                            b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
-                            b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
+                            backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
+                            foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
                         }
                     }
                     else
                     {
-                        b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
-                        b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
+                        backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
+                        foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
                     }
                     break;
                 default:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
                     break;
             }
 
             // background
-            g.FillRectangle(b1, rect);
+            g.FillRectangle(backBrush, rect);
 
             //OverSlot
             if ((c.OverSlotHeight + c.OverSlotPort + c.OverSlotStarboard).Trim() != "")
@@ -1110,7 +1110,7 @@ namespace StowagePlanner.Controls
                     }
                 }
 
-                Pen p = new Pen(b1);
+                Pen p = new Pen(backBrush);
                 // The pen is 0.2 * cw wide, truncated. Below cw 5 it is 0, which GDI+ draws as a
                 // one-pixel line.
                 p.Width = (int)(0.2 * cw);
@@ -1210,14 +1210,14 @@ namespace StowagePlanner.Controls
                 {
                     if (Program.gBay[c.bidx].DCell[c.ridx, c.tidx].OverStowage == true)
                     {
-                        DrawOverStowage(g, rect, new Pen(b2));
+                        DrawOverStowage(g, rect, new Pen(foreBrush));
                     }
                 }
                 else
                 {
                     if (Program.gBay[c.bidx].HCell[c.ridx, c.tidx].OverStowage == true)
                     {
-                        DrawOverStowage(g, rect, new Pen(b2));
+                        DrawOverStowage(g, rect, new Pen(foreBrush));
                     }
                 }
             }
@@ -1233,7 +1233,7 @@ namespace StowagePlanner.Controls
                         s = "•";
                         fmt.Alignment = StringAlignment.Near;
                         fmt.LineAlignment = StringAlignment.Far;
-                        g.DrawString(s, sfont, b2, rect, fmt);
+                        g.DrawString(s, sfont, foreBrush, rect, fmt);
                     }
                 }
             }
@@ -1267,7 +1267,7 @@ namespace StowagePlanner.Controls
                 {
                     fmt.Alignment = StringAlignment.Center;
                     fmt.LineAlignment = StringAlignment.Center;
-                    g.DrawString(s, sfont, b2, rect, fmt);
+                    g.DrawString(s, sfont, foreBrush, rect, fmt);
                 }
             }
 
@@ -1284,7 +1284,7 @@ namespace StowagePlanner.Controls
                         fmt.LineAlignment = StringAlignment.Far;
                         if (Program.gOption.CellDisplayMode2 == CellDisplayMode2.None)
                         {
-                            g.DrawString(s, sfont, b2, rect, fmt);
+                            g.DrawString(s, sfont, foreBrush, rect, fmt);
                         }
                         else
                         {
@@ -1333,7 +1333,7 @@ namespace StowagePlanner.Controls
                 {
                     fmt.Alignment = StringAlignment.Near;
                     fmt.LineAlignment = StringAlignment.Near;
-                    g.DrawString(s, sfont, b2, rect, fmt);
+                    g.DrawString(s, sfont, foreBrush, rect, fmt);
                 }
 
                 //DG Class, ExtendStowageCategory
@@ -1345,11 +1345,11 @@ namespace StowagePlanner.Controls
                     // More than one IMDG entry is shown by underlining the first entry's class.
                     if (c.lstIMDG.Count > 1)
                     {
-                        g.DrawString(s, new Font(sfont, System.Drawing.FontStyle.Underline), b2, rect, fmt);
+                        g.DrawString(s, new Font(sfont, System.Drawing.FontStyle.Underline), foreBrush, rect, fmt);
                     }
                     else
                     {
-                        g.DrawString(s, sfont, b2, rect, fmt);
+                        g.DrawString(s, sfont, foreBrush, rect, fmt);
                     }
                 }
 
@@ -1394,7 +1394,7 @@ namespace StowagePlanner.Controls
                     fmt.LineAlignment = StringAlignment.Far;
                     if (Program.gOption.CellDisplayMode2 == CellDisplayMode2.None)
                     {
-                        g.DrawString(s, sfont, b2, rect, fmt);
+                        g.DrawString(s, sfont, foreBrush, rect, fmt);
                     }
                     else
                     {
@@ -1411,32 +1411,32 @@ namespace StowagePlanner.Controls
                 if (c.OverDimHeight.Trim() != "") s += "^"; else s += " ";
                 fmt.Alignment = StringAlignment.Center;
                 fmt.LineAlignment = StringAlignment.Near;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 //Remark
                 s = "";
                 if (c.Remark != null && c.Remark.Trim() != "") s += "*"; else s += " ";
                 fmt.Alignment = StringAlignment.Far;
                 fmt.LineAlignment = StringAlignment.Near;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 s = "";
                 if (c.OverDimPort.Trim() != "") s += "<"; else s += " ";
                 fmt.Alignment = StringAlignment.Near;
                 fmt.LineAlignment = StringAlignment.Center;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 s = "";
                 if (c.OverDimStarboard.Trim() != "") s += ">"; else s += " ";
                 fmt.Alignment = StringAlignment.Far;
                 fmt.LineAlignment = StringAlignment.Center;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 s = "";
                 if (c.OverDimAfter.Trim() != "" || c.OverDimFore.Trim() != "") s += "v"; else s += " ";
                 fmt.Alignment = StringAlignment.Center;
                 fmt.LineAlignment = StringAlignment.Far;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
             }
         }
 
