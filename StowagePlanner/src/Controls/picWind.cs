@@ -103,10 +103,10 @@ namespace StowagePlanner.Controls
             Pen pd = new Pen(System.Drawing.Color.Black, 0.5F);
             pd.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
-            int i3 = 0;
-            int i4 = 0;
-            int i5 = 0;
-            int i6 = 0;
+            int curveClipIdx = 0;
+            int mirrorClipIdx = 0;
+            int areaBCutIdx = 0;
+            int areaACutIdx = 0;
 
             string strr;
 
@@ -148,8 +148,8 @@ namespace StowagePlanner.Controls
                 }
                 else
                 {
-                    if (cll == 0) { i3 = i; cll = cll + 1; }
-                    PTS[i] = PTS[i3 - 1];
+                    if (cll == 0) { curveClipIdx = i; cll = cll + 1; }
+                    PTS[i] = PTS[curveClipIdx - 1];
                 }
 
                 if (cn - defX * ddx > this.AngleX && rn + defY * ddy < this.AngleY + GraphHgt)
@@ -158,8 +158,8 @@ namespace StowagePlanner.Controls
                 }
                 else
                 {
-                    if (sll == 0) { i4 = i; sll = sll + 1; }
-                    PTS2[i] = PTS2[i4 - 1];
+                    if (sll == 0) { mirrorClipIdx = i; sll = sll + 1; }
+                    PTS2[i] = PTS2[mirrorClipIdx - 1];
                 }
 
                 // PTS3 outlines area b. Points up to Angle2, measured from co, follow the curve,
@@ -171,9 +171,9 @@ namespace StowagePlanner.Controls
                 }
                 else
                 {
-                    if (srl == 0) { i5 = i; srl++; }
+                    if (srl == 0) { areaBCutIdx = i; srl++; }
                     PTS3[i] = new PointF(PTS3[i - 1].X, rn);
-                    locationB = PTS3[i5 - 1];
+                    locationB = PTS3[areaBCutIdx - 1];
                 }
 
                 // PTS4 outlines area a in the same way on the mirrored curve, cut off at Angle1
@@ -184,9 +184,9 @@ namespace StowagePlanner.Controls
                 }
                 else
                 {
-                    if (crl == 0) { i6 = i; srl++; }
-                    PTS4[i] = new PointF(PTS4[i6 - 1].X, rn);
-                    locationA = PTS4[i6 - 1];
+                    if (crl == 0) { areaACutIdx = i; srl++; }
+                    PTS4[i] = new PointF(PTS4[areaACutIdx - 1].X, rn);
+                    locationA = PTS4[areaACutIdx - 1];
                 }
 
                 // Angle2Y takes the GZ value of the last sample below Angle2 and sets the height
