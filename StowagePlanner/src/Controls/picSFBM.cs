@@ -274,39 +274,39 @@ namespace StowagePlanner.Controls
                 case 2:
                     float s = GraphHgt / ((float)Program.gGeneral.VWidth) * 0.9f;
 
-                    float[] p1 = new float[Program.gGeneral.NoTanks];
-                    float[] p2 = new float[Program.gGeneral.NoTanks];
-                    float[] p3 = new float[Program.gGeneral.NoTanks];
-                    float[] p4 = new float[Program.gGeneral.NoTanks];
-                    float[] p5 = new float[Program.gGeneral.NoTanks];
-                    float[] p6 = new float[Program.gGeneral.NoTanks];
-                    float[] p7 = new float[Program.gGeneral.NoTanks];
-                    float[] p8 = new float[Program.gGeneral.NoTanks];
+                    float[] tankX1 = new float[Program.gGeneral.NoTanks];
+                    float[] tankX2 = new float[Program.gGeneral.NoTanks];
+                    float[] tankY1 = new float[Program.gGeneral.NoTanks];
+                    float[] tankY2 = new float[Program.gGeneral.NoTanks];
+                    float[] tankLength = new float[Program.gGeneral.NoTanks];
+                    float[] tankHeight = new float[Program.gGeneral.NoTanks];
+                    float[] fillRatio = new float[Program.gGeneral.NoTanks];
+                    float[] emptyHeight = new float[Program.gGeneral.NoTanks];
 
                     for (int i = 0; i < Program.gGeneral.NoTanks; i++)
                     {
-                        p1[i] = Program.gTank[i].x1;
-                        p2[i] = Program.gTank[i].x2;
-                        p3[i] = Program.gTank[i].y1;
-                        p4[i] = Program.gTank[i].y2;
-                        p5[i] = p2[i] - p1[i];
-                        p6[i] = (this.Height - (2f * AngleY)) * ((float)Program.gTank[i].MidPrt - (float)Program.gTank[i].MidStb) * 0.01f;
+                        tankX1[i] = Program.gTank[i].x1;
+                        tankX2[i] = Program.gTank[i].x2;
+                        tankY1[i] = Program.gTank[i].y1;
+                        tankY2[i] = Program.gTank[i].y2;
+                        tankLength[i] = tankX2[i] - tankX1[i];
+                        tankHeight[i] = (this.Height - (2f * AngleY)) * ((float)Program.gTank[i].MidPrt - (float)Program.gTank[i].MidStb) * 0.01f;
                         //TankView
-                        p7[i] = 0.01f * (float)Math.Round(Program.gTank[i].VolumeP, 0);
-                        p8[i] = (1f - p7[i]) * p6[i];
+                        fillRatio[i] = 0.01f * (float)Math.Round(Program.gTank[i].VolumeP, 0);
+                        emptyHeight[i] = (1f - fillRatio[i]) * tankHeight[i];
 
-                        float x_tv = x + (p1[i] * p);
+                        float x_tv = x + (tankX1[i] * p);
                         // MidPrt is a percent measured from the top, with 50 at the centre line.
                         // For example, with a plot height of 400 and MidPrt = 30, the tank top
                         // sits 80 px above the centre.
                         float y_tv = AngleY + ((float)((this.Height - (AngleY * 2))) * ((50f - (float)Program.gTank[i].MidPrt) * 0.01f));
-                        float w_tv = (p2[i] - p1[i]) * p;
+                        float w_tv = (tankX2[i] - tankX1[i]) * p;
                         // The tank's drawn height is the span MidPrt−MidStb as a percent of the
                         // plot height.
                         float h_tv = ((float)(this.Height - (2f * AngleY))) * (((float)Program.gTank[i].MidPrt) - ((float)Program.gTank[i].MidStb)) * 0.01f;
                         // Height of the empty part. The fill is drawn below it, so tanks fill from
                         // the bottom up.
-                        float i_tv = h_tv - (h_tv * p7[i]);
+                        float i_tv = h_tv - (h_tv * fillRatio[i]);
 
 
                         // Green fill shows the filled volume, and the outline shows the whole
