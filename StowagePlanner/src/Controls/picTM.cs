@@ -496,28 +496,28 @@ namespace StowagePlanner.Controls
             }
 
 
-            Pen pen1 = new Pen(Brushes.Red, 1.5f);
-            PointF[] point1 = new PointF[Program.gGeneral.NoFrame];
+            Pen torsionPen = new Pen(Brushes.Red, 1.5f);
+            PointF[] torsionPoints = new PointF[Program.gGeneral.NoFrame];
             for (int i = 0; i < Program.gGeneral.NoFrame; i++)
             {
                 // Actual torsion is drawn in solid red, one point per frame. dTors and dHeel must
                 // hold at least NoFrame values, and DrawLines needs at least two frames.
-                point1[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
+                torsionPoints[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
                                             AngleY + GraphHgt / 2 - GHgtScl * (float)Program.gStability.dTors[i]);
 
             }
-            g.DrawLines(pen1, point1);
+            g.DrawLines(torsionPen, torsionPoints);
 
-            Pen pen2 = new Pen(Brushes.Blue, 1.5f);
-            PointF[] point2 = new PointF[Program.gGeneral.NoFrame];
+            Pen heelPen = new Pen(Brushes.Blue, 1.5f);
+            PointF[] heelPoints = new PointF[Program.gGeneral.NoFrame];
             for (int i = 0; i < Program.gGeneral.NoFrame; i++)
             {
                 // The heeling moment is drawn in blue on the same scale as torsion.
-                point2[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
+                heelPoints[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
                                             AngleY + GraphHgt / 2 - GHgtScl * (float)Program.gStability.dHeel[i]);
 
             }
-            g.DrawLines(pen2, point2);
+            g.DrawLines(heelPen, heelPoints);
 
         }
 
