@@ -157,8 +157,8 @@ namespace StowagePlanner.Forms
                     {
                         if (bc.BayIndex >= 0)
                         {
-                            ComboBoxTool combo1 = (ComboBoxTool)Program.gFrmMain.utmStability.Tools["BAY"];
-                            combo1.SelectedIndex = bc.BayIndex;
+                            ComboBoxTool bayCombo = (ComboBoxTool)Program.gFrmMain.utmStability.Tools["BAY"];
+                            bayCombo.SelectedIndex = bc.BayIndex;
 
                             Program.CheckLoadForm<frmBayView>();
                         }
@@ -172,15 +172,15 @@ namespace StowagePlanner.Forms
 
                         if (bc.BayIndex2 >= 0)
                         {
-                            ComboBoxTool combo1 = (ComboBoxTool)Program.gFrmMain.utmStability.Tools["BAY"];
-                            combo1.SelectedIndex = bc.BayIndex2;
+                            ComboBoxTool bayCombo = (ComboBoxTool)Program.gFrmMain.utmStability.Tools["BAY"];
+                            bayCombo.SelectedIndex = bc.BayIndex2;
 
                             Program.CheckLoadForm<frmBayView>();
                         }
                         else if (bc.BayIndex >= 0)
                         {
-                            ComboBoxTool combo1 = (ComboBoxTool)Program.gFrmMain.utmStability.Tools["BAY"];
-                            combo1.SelectedIndex = bc.BayIndex;
+                            ComboBoxTool bayCombo = (ComboBoxTool)Program.gFrmMain.utmStability.Tools["BAY"];
+                            bayCombo.SelectedIndex = bc.BayIndex;
 
                             Program.CheckLoadForm<frmBayView>();
                         }
