@@ -47,9 +47,7 @@ namespace StowagePlanner.Forms
         /// </summary>
         private string ChkValueZero(double p_dValue, string p_sFormat)
         {
-            string slRtn = "";
-            slRtn = p_dValue.ToString(p_sFormat);
-            return slRtn;
+            return p_dValue.ToString(p_sFormat);
         }
 
         private void SetLashingData()

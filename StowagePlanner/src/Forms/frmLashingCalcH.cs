@@ -37,11 +37,7 @@ namespace StowagePlanner.Forms
         /// </summary>
         private string ChkValueZero(double p_dValue, string p_sFormat)
         {
-            string rValue = "";
-
-            rValue = p_dValue.ToString(p_sFormat);
-
-            return rValue;
+            return p_dValue.ToString(p_sFormat);
 
         }
         /// <summary>

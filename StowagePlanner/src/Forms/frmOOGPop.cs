@@ -273,9 +273,7 @@ namespace StowagePlanner.Forms
             iActual = iActual * 2;
          }
 
-         string[] retVal = new string[2] { iActual.ToString(), iTEU.ToString() };
-
-         return retVal;
+         return new string[2] { iActual.ToString(), iTEU.ToString() };
       }
 
       // Double Clicking Menu

@@ -139,15 +139,13 @@ namespace StowagePlanner.Forms
         //FTP 현재 디렉토리 설정함수
         private bool WINSFtpSetCurrentDir(IntPtr uSession, string sDirectory)
         {
-            bool bVal = FtpSetCurrentDirectory(uSession, sDirectory);
-            return bVal;
+            return FtpSetCurrentDirectory(uSession, sDirectory);
         }
 
         //FTP 현재 디렉토리 불러오기
         private bool WINSFtpGetCurrentDirectory(IntPtr uSession, StringBuilder buffer, ref int bufferLength)
         {
-            bool bVal = FtpGetCurrentDirectory(uSession, buffer, ref bufferLength);
-            return bVal;
+            return FtpGetCurrentDirectory(uSession, buffer, ref bufferLength);
         }
 
         //FTP 인터넷 연결 열기기능
@@ -173,8 +171,7 @@ namespace StowagePlanner.Forms
         //FTP 인터넷 닫기
         private IntPtr WINSInternetClose(IntPtr uSession)
         {
-            IntPtr lngOpen = InternetCloseHandle(uSession);
-            return lngOpen;
+            return InternetCloseHandle(uSession);
         }
 
         //WINS Down FTP 다운로드 기능
