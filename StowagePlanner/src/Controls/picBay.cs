@@ -129,10 +129,10 @@ namespace StowagePlanner.Controls
 
             this.vRate = vRate;
 
-            this.cellWidth = (int)(18 * vRate);
-            this.cellHeight = (int)(18 * vRate);
-            this.hatchCoverGap = (int)(15 * vRate);
-            cvrHeight = 5 * vRate;
+            this.cellWidth = (int)(Comm.defCellWidth * vRate);
+            this.cellHeight = (int)(Comm.defCellHeight * vRate);
+            this.hatchCoverGap = (int)(Comm.defHatchCvrGap * vRate);
+            cvrHeight = Comm.defCvrHeight * vRate;
 
             Graphics dc = this.CreateGraphics();
 

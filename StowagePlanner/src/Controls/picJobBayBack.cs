@@ -104,7 +104,7 @@ namespace StowagePlanner.Controls
                 cellWidth = (int)(cellWidth * vRate);
                 cellHeight = (int)(cellHeight * vRate);
                 cvrHeight = cvrHeight * vRate;
-                hatchCoverGap = (int)(15 * vRate);
+                hatchCoverGap = (int)(Comm.defHatchCvrGap * vRate);
 
                 typeFont = new System.Drawing.Font("Tahoma", 6);
                 snoFont = new System.Drawing.Font("Tahoma", 7);
@@ -144,10 +144,10 @@ namespace StowagePlanner.Controls
             {
                 this.vRate = vRate;
 
-                cellWidth = (int)(18 * vRate);
-                cellHeight = (int)(18 * vRate);
-                hatchCoverGap = (int)(15 * vRate);
-                cvrHeight = 5 * vRate;
+                cellWidth = (int)(Comm.defCellWidth * vRate);
+                cellHeight = (int)(Comm.defCellHeight * vRate);
+                hatchCoverGap = (int)(Comm.defHatchCvrGap * vRate);
+                cvrHeight = Comm.defCvrHeight * vRate;
 
                 Graphics dc = this.CreateGraphics();
 

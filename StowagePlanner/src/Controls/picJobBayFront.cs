@@ -175,10 +175,10 @@ namespace StowagePlanner.Controls
                 // Sizes are rebuilt from the base constants 18, 15 and 5 rather than from the
                 // current fields, so repeated calls don't compound. For example, rate 0.5 then 2.0
                 // gives cellWidth 36, not 18.
-                this.cellWidth = (int)(18 * vRate);
-                this.cellHeight = (int)(18 * vRate);
-                this.hatchCoverGap = (int)(15 * vRate);
-                this.cvrHeight = 5 * vRate;
+                this.cellWidth = (int)(Comm.defCellWidth * vRate);
+                this.cellHeight = (int)(Comm.defCellHeight * vRate);
+                this.hatchCoverGap = (int)(Comm.defHatchCvrGap * vRate);
+                this.cvrHeight = Comm.defCvrHeight * vRate;
 
                 #region 뷰어 사이즈 결정.
                 Graphics dc = this.CreateGraphics();
