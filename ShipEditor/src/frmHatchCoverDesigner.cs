@@ -142,17 +142,17 @@ namespace ShipEditor
             this.setData();
             // The form is sized from the border widths of form, panel and picture box so the whole
             // drawing fits.
-            int num1 = base.Width - base.ClientRectangle.Width;
-            int num2 = this.panel1.Width - this.panel1.ClientRectangle.Width;
-            int num3 = this.picDraw.Width - this.picDraw.ClientRectangle.Width;
-            base.Width = num1 + num2 + this.picDraw.Width + num3;
+            int formFrameWidth = base.Width - base.ClientRectangle.Width;
+            int panelFrameWidth = this.panel1.Width - this.panel1.ClientRectangle.Width;
+            int picFrameWidth = this.picDraw.Width - this.picDraw.ClientRectangle.Width;
+            base.Width = formFrameWidth + panelFrameWidth + this.picDraw.Width + picFrameWidth;
             base.PointToClient(new Point(this.panel1.Left, this.panel1.Top));
             base.PointToClient(new Point(base.Left, base.Top));
-            int num4 = base.Height - base.ClientRectangle.Height;
-            int num5 = this.panel1.Height - this.panel1.ClientRectangle.Height;
+            int formFrameHeight = base.Height - base.ClientRectangle.Height;
+            int panelFrameHeight = this.panel1.Height - this.panel1.ClientRectangle.Height;
             int height = this.picDraw.Height;
-            int num7 = this.picDraw.ClientRectangle.Height;
-            base.Height = ((num4 + num5) + this.picDraw.Height) + this.utmHatchCoverDesigner.Toolbars[0].Height + 10;
+            int picClientHeight = this.picDraw.ClientRectangle.Height;
+            base.Height = ((formFrameHeight + panelFrameHeight) + this.picDraw.Height) + this.utmHatchCoverDesigner.Toolbars[0].Height + 10;
             // iRowSet[j] is the label of row j, taken from the last bay (highest index) that names
             // that row. Rows that no bay names stay 0, and int.Parse throws on a non-numeric
             // label.
