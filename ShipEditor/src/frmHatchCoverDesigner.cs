@@ -220,12 +220,12 @@ namespace ShipEditor
         /// </summary>
         public void setCoverStartEnd()
         {
-            ArrayList list = new ArrayList();
-            ArrayList list2 = new ArrayList();
-            ArrayList list3 = new ArrayList();
-            // num walks Program.gBay in the order setData used to fill hatchWiseBayinfo, hatch by
+            ArrayList starts = new ArrayList();
+            ArrayList ends = new ArrayList();
+            ArrayList types = new ArrayList();
+            // bayIdx walks Program.gBay in the order setData used to fill hatchWiseBayinfo, hatch by
             // hatch and bay by bay, so the i/j position and the gBay index stay in step.
-            int num = 0;
+            int bayIdx = 0;
             for (int i = 0; i < this.iNoHatchs; i++)
             {
                 for (int j = 0; j < this.hatchBayCount[i]; j++)
@@ -234,66 +234,66 @@ namespace ShipEditor
                     // its start is recorded here.
                     if (this.defCoverinf[i][j][0] == "H")
                     {
-                        list.Add("0");
-                        list3.Add("O");
+                        starts.Add("0");
+                        types.Add("O");
                     }
                     if (this.defCoverinf[i][j][0] == "F")
                     {
-                        list.Add("0");
-                        list3.Add("F");
+                        starts.Add("0");
+                        types.Add("F");
                     }
                     for (int k = 1; k < this.defCoverinf[i][j].Length; k++)
                     {
                         if (((this.defCoverinf[i][j][k - 1] == "O") && (this.defCoverinf[i][j][k] == "H")) || ((this.defCoverinf[i][j][k - 1] == "F") && (this.defCoverinf[i][j][k] == "H")))
                         {
-                            list.Add(k.ToString());
-                            list3.Add("O");
+                            starts.Add(k.ToString());
+                            types.Add("O");
                         }
                         if (((this.defCoverinf[i][j][k - 1] == "H") && (this.defCoverinf[i][j][k] == "O")) || ((this.defCoverinf[i][j][k - 1] == "H") && (this.defCoverinf[i][j][k] == "F")))
                         {
-                            list2.Add(k.ToString());
+                            ends.Add(k.ToString());
                         }
                         if (((this.defCoverinf[i][j][k - 1] == "O") && (this.defCoverinf[i][j][k] == "F")) || ((this.defCoverinf[i][j][k - 1] == "H") && (this.defCoverinf[i][j][k] == "F")))
                         {
-                            list.Add(k.ToString());
-                            list3.Add("F");
+                            starts.Add(k.ToString());
+                            types.Add("F");
                         }
                         if (((this.defCoverinf[i][j][k - 1] == "F") && (this.defCoverinf[i][j][k] == "O")) || ((this.defCoverinf[i][j][k - 1] == "F") && (this.defCoverinf[i][j][k] == "H")))
                         {
-                            list2.Add(k.ToString());
+                            ends.Add(k.ToString());
                         }
                     }
                     // A run that reaches the last cell is closed at Length, one past the last
                     // index.
                     if (this.defCoverinf[i][j][this.defCoverinf[i][j].Length - 1] == "H")
                     {
-                        list2.Add(this.defCoverinf[i][j].Length.ToString());
+                        ends.Add(this.defCoverinf[i][j].Length.ToString());
                     }
                     if (this.defCoverinf[i][j][this.defCoverinf[i][j].Length - 1] == "F")
                     {
-                        list2.Add(this.defCoverinf[i][j].Length.ToString());
+                        ends.Add(this.defCoverinf[i][j].Length.ToString());
                     }
                     // Starts and ends are paired by position. The bay's Cover array is replaced
                     // only when both lists have the same count; otherwise the bay keeps its
                     // previous covers.
-                    if (list.Count == list2.Count)
+                    if (starts.Count == ends.Count)
                     {
-                        Program.gBay[num].iNoCovers = list.Count;
-                        Program.gBay[num].Cover = new Classes.HatchCover[list.Count];
-                        for (int m = 0; m < list.Count; m++)
+                        Program.gBay[bayIdx].iNoCovers = starts.Count;
+                        Program.gBay[bayIdx].Cover = new Classes.HatchCover[starts.Count];
+                        for (int m = 0; m < starts.Count; m++)
                         {
-                            Program.gBay[num].Cover[m] = new Classes.HatchCover();
-                            Program.gBay[num].Cover[m].sHtype = list3[m].ToString();
-                            Program.gBay[num].Cover[m].fSt = float.Parse(list[m].ToString()) / 4f;
-                            Program.gBay[num].Cover[m].fFn = float.Parse(list2[m].ToString()) / 4f;
+                            Program.gBay[bayIdx].Cover[m] = new Classes.HatchCover();
+                            Program.gBay[bayIdx].Cover[m].sHtype = types[m].ToString();
+                            Program.gBay[bayIdx].Cover[m].fSt = float.Parse(starts[m].ToString()) / 4f;
+                            Program.gBay[bayIdx].Cover[m].fFn = float.Parse(ends[m].ToString()) / 4f;
                         }
                     }
                     // The three lists are shared by all bays and must be emptied before the next
                     // bay.
-                    list.Clear();
-                    list2.Clear();
-                    list3.Clear();
-                    num++;
+                    starts.Clear();
+                    ends.Clear();
+                    types.Clear();
+                    bayIdx++;
                 }
             }
         }
