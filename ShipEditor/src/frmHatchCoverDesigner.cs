@@ -310,11 +310,11 @@ namespace ShipEditor
             this.drawBayCount = new int[this.iNoHatchs];
             for (int i = 0; i < this.iNoHatchs; i++)
             {
-                string str = (i + 1).ToString("00");
+                string hatchNo = (i + 1).ToString("00");
                 this.hatchBayCount[i] = 0;
                 for (int m = 0; m < this.iNoBays; m++)
                 {
-                    if (Program.gBay[m].sHatchNo == str)
+                    if (Program.gBay[m].sHatchNo == hatchNo)
                     {
                         this.hatchBayCount[i]++;
                     }
@@ -331,7 +331,7 @@ namespace ShipEditor
             this.hatchWiseBayinfo = new Classes.BayInfo[this.iNoHatchs][];
             this.coverinf = new string[this.iNoHatchs][][];
             this.defCoverinf = new string[this.iNoHatchs][][];
-            int index = 0;
+            int bayIdx = 0;
             for (int j = 0; j < this.iNoHatchs; j++)
             {
                 this.hatchWiseBayinfo[j] = new Classes.BayInfo[this.hatchBayCount[j]];
@@ -339,7 +339,7 @@ namespace ShipEditor
                 this.defCoverinf[j] = new string[this.hatchBayCount[j]][];
                 for (int m = 0; m < this.hatchBayCount[j]; m++)
                 {
-                    this.hatchWiseBayinfo[j][m] = Program.gBay[index++];
+                    this.hatchWiseBayinfo[j][m] = Program.gBay[bayIdx++];
                     // Snap cells, 1/sRate per row. Example: 10 rows at 50% give 20 cells here,
                     // while defCoverinf always has 4 per row, which is 40.
                     this.coverinf[j][m] = new string[this.idMaxRow * ((int)(1f / this.sRate))];
