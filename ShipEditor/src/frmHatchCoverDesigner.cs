@@ -355,8 +355,8 @@ namespace ShipEditor
         /// </summary>
         private void drawHatchCvr(System.Drawing.Graphics dc)
         {
-            int num = 0;
-            int num2 = (int)(1f / this.sRate);
+            int coverCount = 0;
+            int cellsPerRow = (int)(1f / this.sRate);
             string sHtype = "";
             this.coverEnd = new int[this.iNoHatchs][][];
             this.coverStart = new int[this.iNoHatchs][][];
@@ -381,47 +381,47 @@ namespace ShipEditor
                     {
                         this.coverinf[i][m][n] = "O";
                     }
-                    num = this.hcvr[i][m].Length;
-                    for (int num6 = 0; num6 < num; num6++)
+                    coverCount = this.hcvr[i][m].Length;
+                    for (int cvr = 0; cvr < coverCount; cvr++)
                     {
                         // Covers are stored in rows. Multiplying by 1/sRate turns them into snap
                         // cells and truncates. Example: fSt 1.25 is cell 5 at 25% (4 cells per
                         // row) but cell 1 at 100%.
-                        this.coverStart[i][m][num6] = (int)(this.hcvr[i][m][num6].fSt * ((1f / this.sRate)));
-                        this.coverEnd[i][m][num6] = (int)(this.hcvr[i][m][num6].fFn * ((1f / this.sRate)));
-                        sHtype = this.hcvr[i][m][num6].sHtype;
-                        for (int num7 = this.coverStart[i][m][num6]; num7 < this.coverEnd[i][m][num6]; num7++)
+                        this.coverStart[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fSt * ((1f / this.sRate)));
+                        this.coverEnd[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fFn * ((1f / this.sRate)));
+                        sHtype = this.hcvr[i][m][cvr].sHtype;
+                        for (int cell = this.coverStart[i][m][cvr]; cell < this.coverEnd[i][m][cvr]; cell++)
                         {
                             if (sHtype == "O")
                             {
-                                this.coverinf[i][m][num7] = "H";
+                                this.coverinf[i][m][cell] = "H";
                             }
                             else
                             {
-                                this.coverinf[i][m][num7] = "F";
+                                this.coverinf[i][m][cell] = "F";
                             }
                         }
                     }
-                    for (int num8 = 0; num8 < this.defCoverinf[i][m].Length; num8++)
+                    for (int cell = 0; cell < this.defCoverinf[i][m].Length; cell++)
                     {
-                        this.defCoverinf[i][m][num8] = "O";
+                        this.defCoverinf[i][m][cell] = "O";
                     }
                     // coverStart and coverEnd are overwritten here at the fixed quarter-row scale.
                     // After this method they hold quarter-row indexes, not snap indexes.
-                    for (int num9 = 0; num9 < num; num9++)
+                    for (int cvr = 0; cvr < coverCount; cvr++)
                     {
-                        this.coverStart[i][m][num9] = (int)(this.hcvr[i][m][num9].fSt * 4f);
-                        this.coverEnd[i][m][num9] = (int)(this.hcvr[i][m][num9].fFn * 4f);
-                        sHtype = this.hcvr[i][m][num9].sHtype;
-                        for (int num10 = this.coverStart[i][m][num9]; num10 < this.coverEnd[i][m][num9]; num10++)
+                        this.coverStart[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fSt * 4f);
+                        this.coverEnd[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fFn * 4f);
+                        sHtype = this.hcvr[i][m][cvr].sHtype;
+                        for (int cell = this.coverStart[i][m][cvr]; cell < this.coverEnd[i][m][cvr]; cell++)
                         {
                             if (sHtype == "O")
                             {
-                                this.defCoverinf[i][m][num10] = "H";
+                                this.defCoverinf[i][m][cell] = "H";
                             }
                             else
                             {
-                                this.defCoverinf[i][m][num10] = "F";
+                                this.defCoverinf[i][m][cell] = "F";
                             }
                         }
                     }
@@ -436,296 +436,293 @@ namespace ShipEditor
             this.cvrGap = 2f;
             this.cvrHeight = 32f / (1f / this.sRate);
             this.defcvrHeight = 8f;
-            int num11 = 0;
-            bool flag = false;
+            int colBay = 0;
+            bool blankSlot = false;
             // Hatches are placed from the highest index down, so the last hatch sits leftmost at
             // startX.
             for (int j = this.iNoHatchs - 1; j >= 0; j--)
             {
-                int num50;
-                int num54;
-                int num55;
-                int num56;
-                int num57;
-                int num58;
+                int colX;
+                int cellY;
+                int tier;
                 // Hatches whose number is above iBgHatch are packed from startX in 42 px steps.
                 // The others are shifted right by another 100 px plus one 2 px gap. Example with
                 // the default startX 72, three hatches and iBgHatch 1: indexes 2, 1 and 0 start at
                 // 72, 114 and 258.
                 if ((j + 1) > Program.gShip.iBgHatch)
                 {
-                    num50 = this.startX + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                    colX = this.startX + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                 }
                 else
                 {
-                    num50 = (this.startX + 100) + ((this.iNoHatchs - j) * ((int)this.cvrGap)) + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrWidth * 2f));
+                    colX = (this.startX + 100) + ((this.iNoHatchs - j) * ((int)this.cvrGap)) + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrWidth * 2f));
                 }
                 // With three bays only bays 2 and 0 get a column (bay 2 left, bay 0 right). Bay 1
                 // has no column of its own and is derived from the other two when cells are drawn
                 // or trimmed.
                 if (this.hatchBayCount[j] == 3)
                 {
-                    for (int num60 = 0; num60 < 2; num60++)
+                    for (int col = 0; col < 2; col++)
                     {
-                        if (num60 == 0)
+                        if (col == 0)
                         {
-                            num11 = 2;
+                            colBay = 2;
                         }
-                        else if (num60 == 1)
+                        else if (col == 1)
                         {
-                            num11 = 0;
+                            colBay = 0;
                         }
                         // Adds nothing on the first pass and one column width on the second.
-                        num50 += ((int)this.cvrWidth) * num60;
-                        for (int num61 = 0; num61 < this.coverinf[j][num60].Length; num61++)
+                        colX += ((int)this.cvrWidth) * col;
+                        for (int cell = 0; cell < this.coverinf[j][col].Length; cell++)
                         {
-                            num54 = this.startY + ((int)(num61 * this.cvrHeight));
-                            // flag turns true as soon as one tier of the row has a blank slot, so
-                            // green marks rows where every tier has a slot. num61 / num2 maps a
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            // blankSlot turns true as soon as one tier of the row has a blank slot, so
+                            // green marks rows where every tier has a slot. cell / cellsPerRow maps a
                             // snap cell to its row; for example, cell 9 at 25% is row 2.
-                            for (num56 = 0; num56 < this.idMaxTier; num56++)
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num11].dCell[num61 / num2, num56].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][colBay].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!blankSlot)
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.cvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num62 = 0; num62 < this.defCoverinf[j][num11].Length; num62++)
+                        for (int cell = 0; cell < this.defCoverinf[j][colBay].Length; cell++)
                         {
-                            num54 = this.startY + ((int)(num62 * this.defcvrHeight));
-                            for (num56 = 0; num56 < this.idMaxTier; num56++)
+                            cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num11].dCell[num62 / 4, num56].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][colBay].dCell[cell / 4, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
                             // Cover cell colours: purple when every tier of the row has a slot.
                             // Otherwise lavender inside a cover set, and outside any set gray for
                             // H and salmon for F.
-                            if ((this.defCoverinf[j][num11][num62] == "H") || (this.defCoverinf[j][num11][num62] == "F"))
+                            if ((this.defCoverinf[j][colBay][cell] == "H") || (this.defCoverinf[j][colBay][cell] == "F"))
                             {
-                                if (flag)
+                                if (blankSlot)
                                 {
-                                    if (this.isSet(num62, int.Parse(this.hatchWiseBayinfo[j][num11].sBayNo)))
+                                    if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][colBay].sBayNo)))
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num11][num62] == "H")
+                                    else if (this.defCoverinf[j][colBay][cell] == "H")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num11][num62] == "F")
+                                    else if (this.defCoverinf[j][colBay][cell] == "F")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                     }
                                 }
                                 else
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                 }
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num63 = 0; num63 < this.coverinf[j][num60].Length; num63++)
+                        for (int cell = 0; cell < this.coverinf[j][col].Length; cell++)
                         {
-                            num54 = this.startY + ((int)(num63 * this.cvrHeight));
-                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num54, (float)this.cvrWidth, (float)this.cvrHeight);
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
                         }
                     }
                 }
                 else if (this.hatchBayCount[j] == 2)
                 {
                     // With two bays, bay 1 takes the left column and bay 0 the right.
-                    for (int num64 = 1; num64 >= 0; num64--)
+                    for (int bay = 1; bay >= 0; bay--)
                     {
-                        num50 += ((int)this.cvrWidth) * (1 - num64);
-                        for (int num65 = 0; num65 < this.coverinf[j][num64].Length; num65++)
+                        colX += ((int)this.cvrWidth) * (1 - bay);
+                        for (int cell = 0; cell < this.coverinf[j][bay].Length; cell++)
                         {
-                            num55 = this.startY + ((int)(num65 * this.cvrHeight));
-                            for (num57 = 0; num57 < this.idMaxTier; num57++)
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num64].dCell[num65 / num2, num57].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][bay].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!blankSlot)
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.cvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num66 = 0; num66 < this.defCoverinf[j][num64].Length; num66++)
+                        for (int cell = 0; cell < this.defCoverinf[j][bay].Length; cell++)
                         {
-                            num55 = this.startY + ((int)(num66 * this.defcvrHeight));
-                            for (num57 = 0; num57 < this.idMaxTier; num57++)
+                            cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num64].dCell[num66 / 4, num57].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][bay].dCell[cell / 4, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
-                            if ((this.defCoverinf[j][num64][num66] == "H") || (this.defCoverinf[j][num64][num66] == "F"))
+                            if ((this.defCoverinf[j][bay][cell] == "H") || (this.defCoverinf[j][bay][cell] == "F"))
                             {
-                                if (flag)
+                                if (blankSlot)
                                 {
-                                    if (this.isSet(num66, int.Parse(this.hatchWiseBayinfo[j][num64].sBayNo)))
+                                    if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][bay].sBayNo)))
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num64][num66] == "H")
+                                    else if (this.defCoverinf[j][bay][cell] == "H")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num64][num66] == "F")
+                                    else if (this.defCoverinf[j][bay][cell] == "F")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                     }
                                 }
                                 else
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                 }
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num67 = 0; num67 < this.coverinf[j][num64].Length; num67++)
+                        for (int cell = 0; cell < this.coverinf[j][bay].Length; cell++)
                         {
-                            num55 = this.startY + ((int)(num67 * this.cvrHeight));
-                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num55, (float)this.cvrWidth, (float)this.cvrHeight);
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
                         }
                     }
                 }
                 else if (this.hatchWiseBayinfo[j][0].sSize == "2")
                 {
-                    num50 += (int)this.cvrWidth;
-                    for (int num68 = 0; num68 < this.coverinf[j][0].Length; num68++)
+                    colX += (int)this.cvrWidth;
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num68 * this.cvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num68 / num2, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!blankSlot)
                         {
-                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.cvrHeight);
+                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num69 = 0; num69 < this.defCoverinf[j][0].Length; num69++)
+                    for (int cell = 0; cell < this.defCoverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num69 * this.defcvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num69 / 4, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / 4, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if ((this.defCoverinf[j][0][num69] == "H") || (this.defCoverinf[j][0][num69] == "F"))
+                        if ((this.defCoverinf[j][0][cell] == "H") || (this.defCoverinf[j][0][cell] == "F"))
                         {
-                            if (flag)
+                            if (blankSlot)
                             {
-                                if (this.isSet(num69, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
+                                if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num69] == "H")
+                                else if (this.defCoverinf[j][0][cell] == "H")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num69] == "F")
+                                else if (this.defCoverinf[j][0][cell] == "F")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                                 }
                             }
                             else
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
                             }
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num70 = 0; num70 < this.coverinf[j][0].Length; num70++)
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num70 * this.cvrHeight));
-                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num56, (float)this.cvrWidth, (float)this.cvrHeight);
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
                     }
                 }
                 else
                 {
-                    for (int num71 = 0; num71 < this.coverinf[j][0].Length; num71++)
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num71 * this.cvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num71 / num2, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!blankSlot)
                         {
-                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num72 = 0; num72 < this.defCoverinf[j][0].Length; num72++)
+                    for (int cell = 0; cell < this.defCoverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num72 * this.defcvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num72 / 4, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / 4, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if ((this.defCoverinf[j][0][num72] == "H") || (this.defCoverinf[j][0][num72] == "F"))
+                        if ((this.defCoverinf[j][0][cell] == "H") || (this.defCoverinf[j][0][cell] == "F"))
                         {
-                            if (flag)
+                            if (blankSlot)
                             {
-                                if (this.isSet(num72, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
+                                if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num72] == "H")
+                                else if (this.defCoverinf[j][0][cell] == "H")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num72] == "F")
+                                else if (this.defCoverinf[j][0][cell] == "F")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
                                 }
                             }
                             else
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
                             }
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num73 = 0; num73 < this.coverinf[j][0].Length; num73++)
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num73 * this.cvrHeight));
-                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.cvrHeight);
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.cvrHeight);
                     }
                 }
             }
@@ -736,25 +733,25 @@ namespace ShipEditor
             // startY + 6 * 8 = startY + 48.
             for (int i = 0; i < Program.gCoverStat.iNoCoverSet; i++)
             {
-                int num15 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
-                int num16 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
-                int num17 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4f)) * ((int)this.defcvrHeight));
-                int num18 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4f)) * ((int)this.defcvrHeight));
+                int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
+                int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
+                int topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4f)) * ((int)this.defcvrHeight));
+                int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4f)) * ((int)this.defcvrHeight));
                 string sSetName = Program.gCoverStat.hchCoverSet[i].sSetName;
                 // The rectangle is inset by half the pen width on each side so the 2.5 px stroke
                 // stays inside the set's area.
-                dc.DrawRectangle(this.setPen, num16 + (width / 2f), num17 + (width / 2f), (num15 - num16) - width, (num18 - num17) - width);
+                dc.DrawRectangle(this.setPen, leftX + (width / 2f), topY + (width / 2f), (rightX - leftX) - width, (bottomY - topY) - width);
                 // After the 90° rotation the text's Height runs along x and its Width along y.
-                // num19 centres it across the set and num20 centres it along the set.
-                float num19 = num15 - (((num15 - num16) / 2) - (dc.MeasureString(sSetName, font).Height / 2f));
-                float num20 = num17 + (((num18 - num17) - dc.MeasureString(sSetName, font).Width) / 2f);
+                // textX centres it across the set and textY centres it along the set.
+                float textX = rightX - (((rightX - leftX) / 2) - (dc.MeasureString(sSetName, font).Height / 2f));
+                float textY = topY + (((bottomY - topY) - dc.MeasureString(sSetName, font).Width) / 2f);
                 // The transform is undone in reverse order, rotating back and then translating
                 // back, so later sets are not drawn shifted.
-                dc.TranslateTransform(num19, num20);
+                dc.TranslateTransform(textX, textY);
                 dc.RotateTransform(90f);
                 dc.DrawString(sSetName, font, System.Drawing.Brushes.OrangeRed, 0f, 0f);
                 dc.RotateTransform(-90f);
-                dc.TranslateTransform(-num19, -num20);
+                dc.TranslateTransform(-textX, -textY);
             }
         }
 
