@@ -764,34 +764,34 @@ namespace ShipEditor
         /// </summary>
         private int calcBayPosFrom(string sBayNo)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int hatch = 0;
+            int bay = 0;
+            int x = 0;
             for (int i = this.iNoHatchs - 1; i >= 0; i--)
             {
                 for (int j = 0; j < this.hatchWiseBayinfo[i].Length; j++)
                 {
                     if (this.hatchWiseBayinfo[i][j].sBayNo == sBayNo)
                     {
-                        num = i;
-                        num2 = j;
+                        hatch = i;
+                        bay = j;
                         break;
                     }
                 }
             }
-            if ((num + 1) > Program.gShip.iBgHatch)
+            if ((hatch + 1) > Program.gShip.iBgHatch)
             {
-                num3 = this.startX + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f))) + ((int)this.cvrWidth);
+                x = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f))) + ((int)this.cvrWidth);
             }
             else
             {
-                num3 = (this.startX + 100) + ((this.iNoHatchs - num) * ((int)this.cvrGap)) + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrWidth * 2f)) + ((int)this.cvrWidth);
+                x = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f)) + ((int)this.cvrWidth);
             }
-            if (num2 == 0)
+            if (bay == 0)
             {
-                num3 += (int)this.cvrWidth;
+                x += (int)this.cvrWidth;
             }
-            return num3;
+            return x;
         }
 
         /// <summary>
@@ -800,21 +800,21 @@ namespace ShipEditor
         /// </summary>
         private string getBayIdx(string sBayNo)
         {
-            int num = 0;
-            int num2 = 0;
+            int hatch = 0;
+            int bay = 0;
             for (int i = this.iNoHatchs - 1; i >= 0; i--)
             {
                 for (int j = 0; j < this.hatchWiseBayinfo[i].Length; j++)
                 {
                     if (this.hatchWiseBayinfo[i][j].sBayNo == sBayNo)
                     {
-                        num = i;
-                        num2 = j;
+                        hatch = i;
+                        bay = j;
                         break;
                     }
                 }
             }
-            return (num.ToString() + "," + num2.ToString());
+            return (hatch.ToString() + "," + bay.ToString());
         }
 
         /// <summary>
@@ -823,34 +823,34 @@ namespace ShipEditor
         /// </summary>
         private int calcBayPosTo(string sBayNo)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int hatch = 0;
+            int bay = 0;
+            int x = 0;
             for (int i = this.iNoHatchs - 1; i >= 0; i--)
             {
                 for (int j = 0; j < this.hatchWiseBayinfo[i].Length; j++)
                 {
                     if (this.hatchWiseBayinfo[i][j].sBayNo == sBayNo)
                     {
-                        num = i;
-                        num2 = j;
+                        hatch = i;
+                        bay = j;
                         break;
                     }
                 }
             }
-            if ((num + 1) > Program.gShip.iBgHatch)
+            if ((hatch + 1) > Program.gShip.iBgHatch)
             {
-                num3 = this.startX + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                x = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
             }
             else
             {
-                num3 = (this.startX + 100) + ((this.iNoHatchs - num) * ((int)this.cvrGap)) + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrWidth * 2f));
+                x = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
             }
-            if ((num2 == 0) && (this.hatchWiseBayinfo[num][num2].sSize != "4"))
+            if ((bay == 0) && (this.hatchWiseBayinfo[hatch][bay].sSize != "4"))
             {
-                num3 += (int)this.cvrWidth;
+                x += (int)this.cvrWidth;
             }
-            return num3;
+            return x;
         }
 
         /// <summary>
