@@ -962,9 +962,9 @@ namespace ShipEditor
                 dc.DrawString(this.strRow[n], this.strFont, System.Drawing.Brushes.Black, (float)x, (float)y);
             }
             // iDMaxRows + 1 lines, so both the top and bottom boundaries are drawn.
-            for (int num2 = 0; num2 < (Program.gShip.iDMaxRows + 1); num2++)
+            for (int boundary = 0; boundary < (Program.gShip.iDMaxRows + 1); boundary++)
             {
-                y = this.startY + ((((int)this.cvrHeight) * ((int)(1.0 / this.sRate))) * num2);
+                y = this.startY + ((((int)this.cvrHeight) * ((int)(1.0 / this.sRate))) * boundary);
                 dc.DrawLine(pen, 0, y, this.picDraw.Width, y);
             }
         }
@@ -994,28 +994,28 @@ namespace ShipEditor
         /// </summary>
         private string getRowNo(float rowSt, string bayNo)
         {
-            string str = "";
-            string s = "";
-            string str3 = "";
+            string label = "";
+            string rowPart = "";
+            string fraction = "";
             if (rowSt.ToString().Split(new char[] { '.' }).Length == 1)
             {
-                s = rowSt.ToString().Split(new char[] { '.' })[0];
-                str3 = "0";
+                rowPart = rowSt.ToString().Split(new char[] { '.' })[0];
+                fraction = "0";
             }
             else
             {
-                s = rowSt.ToString().Split(new char[] { '.' })[0];
-                str3 = rowSt.ToString().Split(new char[] { '.' })[1];
+                rowPart = rowSt.ToString().Split(new char[] { '.' })[0];
+                fraction = rowSt.ToString().Split(new char[] { '.' })[1];
             }
-            if (this.iRowSet.Length <= int.Parse(s))
+            if (this.iRowSet.Length <= int.Parse(rowPart))
             {
-                str = (this.iRowSet[this.iRowSet.Length - 1] + 2).ToString("00") + "." + str3;
+                label = (this.iRowSet[this.iRowSet.Length - 1] + 2).ToString("00") + "." + fraction;
             }
             else
             {
-                str = this.iRowSet[int.Parse(s)].ToString("00") + "." + str3;
+                label = this.iRowSet[int.Parse(rowPart)].ToString("00") + "." + fraction;
             }
-            return str;
+            return label;
         }
 
         /// <summary>
