@@ -1822,19 +1822,19 @@ namespace ShipEditor
         /// </summary>
         private bool isSet(int cvrIdx, int bayNo)
         {
-            bool flag = false;
+            bool inSet = false;
             for (int i = 0; i < Program.gCoverStat.iNoCoverSet; i++)
             {
-                int num2 = (int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4L);
-                int num3 = (int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4L);
+                int firstCell = (int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4L);
+                int endCell = (int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4L);
                 string sBaySt = Program.gCoverStat.hchCoverSet[i].sBaySt;
                 string sBayFn = Program.gCoverStat.hchCoverSet[i].sBayFn;
-                if (((bayNo >= int.Parse(sBaySt)) && (bayNo <= int.Parse(sBayFn))) && ((cvrIdx >= num2) && (cvrIdx <= (num3 - 1))))
+                if (((bayNo >= int.Parse(sBaySt)) && (bayNo <= int.Parse(sBayFn))) && ((cvrIdx >= firstCell) && (cvrIdx <= (endCell - 1))))
                 {
                     return true;
                 }
             }
-            return flag;
+            return inSet;
         }
 
         private void picDraw_MouseDown(object sender, MouseEventArgs e)
@@ -1861,47 +1861,47 @@ namespace ShipEditor
                 this.theRectangle = new Rectangle(this.startPoint, new Size(1, 1));
                 if (Program.cvrdmode == Program.cvrDesigndmodeconst.Draw)
                 {
-                    int num2 = 0;
+                    int setIdx = 0;
                     Rectangle rectangle = new Rectangle();
-                    bool flag = false;
+                    bool hit = false;
                     this.dialogPos = control.PointToScreen(new Point(e.X, e.Y));
                     for (int i = 0; i < Program.gCoverStat.iNoCoverSet; i++)
                     {
-                        int num3 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
-                        int num4 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
-                        int num5 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        int num6 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num4, num5, num3 - num4, num6 - num5));
+                        int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
+                        int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
+                        int topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(leftX, topY, rightX - leftX, bottomY - topY));
                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                         {
-                            flag = true;
-                            num2 = i;
+                            hit = true;
+                            setIdx = i;
                             break;
                         }
                     }
-                    if (flag)
+                    if (hit)
                     {
                         // A visible editor is reused; a new one is placed at the click.
                         if ((Program.frmInputHch == null) || !Program.frmInputHch.Visible)
                         {
-                            Program.frmInputHch = new frmInputHchCvrInfo(num2, "");
+                            Program.frmInputHch = new frmInputHchCvrInfo(setIdx, "");
                             Program.frmInputHch.Left = this.dialogPos.X;
                             Program.frmInputHch.Top = this.dialogPos.Y;
                             Program.frmInputHch.Width = 370;
                             Program.frmInputHch.Height = 160;
                         }
-                        float fSt = Program.gCoverStat.hchCoverSet[num2].fRowSt;
-                        float fFn = Program.gCoverStat.hchCoverSet[num2].fRowFn;
-                        string sBaySt = Program.gCoverStat.hchCoverSet[num2].sBaySt;
-                        string sBayFn = Program.gCoverStat.hchCoverSet[num2].sBayFn;
+                        float fSt = Program.gCoverStat.hchCoverSet[setIdx].fRowSt;
+                        float fFn = Program.gCoverStat.hchCoverSet[setIdx].fRowFn;
+                        string sBaySt = Program.gCoverStat.hchCoverSet[setIdx].sBaySt;
+                        string sBayFn = Program.gCoverStat.hchCoverSet[setIdx].sBayFn;
                         string rowNo = this.getRowNo(fSt, sBaySt);
-                        string str3 = this.getRowNo(fFn, sBaySt);
+                        string rowFnNo = this.getRowNo(fFn, sBaySt);
                         Program.frmInputHch.txtRowSt.Text = rowNo;
-                        Program.frmInputHch.txtRowFn.Text = str3;
+                        Program.frmInputHch.txtRowFn.Text = rowFnNo;
                         Program.frmInputHch.txtBaySt.Text = sBaySt;
                         Program.frmInputHch.txtBayFn.Text = sBayFn;
                         Program.frmInputHch.cboType.SelectedIndex = 0;
-                        Program.frmInputHch.txtName.Text = Program.gCoverStat.hchCoverSet[num2].sSetName;
+                        Program.frmInputHch.txtName.Text = Program.gCoverStat.hchCoverSet[setIdx].sSetName;
                         Program.frmInputHch.txtName.SelectAll();
                         Program.frmInputHch.ShowDialog(this);
                     }
