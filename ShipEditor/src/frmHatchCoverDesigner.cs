@@ -2442,60 +2442,53 @@ namespace ShipEditor
                 else if (Program.cvrdmode == Program.cvrDesigndmodeconst.Trimming)
                 {
                     Rectangle rectangle;
-                    int num20;
-                    int num32;
-                    int num33;
-                    int num35;
-                    int num36;
-                    int num37;
-                    int num38;
-                    int num39;
-                    int num40;
-                    int num53;
-                    int num57;
-                    int num61;
+                    int colX;
+                    int cell;
+                    int cellY;
+                    int quarter;
+                    int bay;
                     // Trimming rewrites each quarter cell under the drag: H where the cell lies
                     // inside a cover set for that bay, O elsewhere. A Folding cell inside a set
                     // therefore becomes H.
-                    int num18 = 0;
-                    for (int num17 = this.iNoHatchs - 1; num17 >= 0; num17--)
+                    int colBay = 0;
+                    for (int hatch = this.iNoHatchs - 1; hatch >= 0; hatch--)
                     {
-                        if ((num17 + 1) > Program.gShip.iBgHatch)
+                        if ((hatch + 1) > Program.gShip.iBgHatch)
                         {
-                            num20 = this.startX + ((this.iNoHatchs - num17) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                            colX = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                         }
                         else
                         {
-                            num20 = (this.startX + 100) + ((this.iNoHatchs - num17) * ((int)this.cvrGap)) + ((this.iNoHatchs - num17) - 1) * ((int)(this.cvrWidth * 2f));
+                            colX = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
                         }
-                        if (this.hatchBayCount[num17] == 3)
+                        if (this.hatchBayCount[hatch] == 3)
                         {
-                            for (int num27 = 0; num27 < 2; num27++)
+                            for (int col = 0; col < 2; col++)
                             {
-                                if (num27 == 0)
+                                if (col == 0)
                                 {
-                                    num18 = 2;
+                                    colBay = 2;
                                 }
-                                else if (num27 == 1)
+                                else if (col == 1)
                                 {
-                                    num18 = 0;
+                                    colBay = 0;
                                 }
-                                num20 += ((int)this.cvrWidth) * num27;
-                                for (int num28 = 0; num28 < this.coverinf[num17][num27].Length; num28++)
+                                colX += ((int)this.cvrWidth) * col;
+                                for (cell = 0; cell < this.coverinf[hatch][col].Length; cell++)
                                 {
-                                    int num29 = this.startY + ((int)(num28 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num29, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (int num30 = 0; num30 < ((int)(this.sRate * 4f)); num30++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
-                                            if (this.isSet((num28 * ((int)(this.sRate * 4f))) + num30, int.Parse(this.hatchWiseBayinfo[num17][num18].sBayNo)))
+                                            if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][colBay].sBayNo)))
                                             {
-                                                this.defCoverinf[num17][num18][(num28 * ((int)(this.sRate * 4f))) + num30] = "H";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else
                                             {
-                                                this.defCoverinf[num17][num18][(num28 * ((int)(this.sRate * 4f))) + num30] = "O";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                             }
                                         }
                                     }
@@ -2503,64 +2496,64 @@ namespace ShipEditor
                             }
                             // The middle bay is recomputed as in Draw mode but only from H. Where
                             // the outer bays hold only F or O, the middle cell becomes O.
-                            num36 = 0;
-                            while (num36 < this.defCoverinf[num17][1].Length)
+                            cell = 0;
+                            while (cell < this.defCoverinf[hatch][1].Length)
                             {
-                                if ((this.defCoverinf[num17][0][num36] == "H") || (this.defCoverinf[num17][2][num36] == "H"))
+                                if ((this.defCoverinf[hatch][0][cell] == "H") || (this.defCoverinf[hatch][2][cell] == "H"))
                                 {
-                                    this.defCoverinf[num17][1][num36] = "H";
+                                    this.defCoverinf[hatch][1][cell] = "H";
                                 }
                                 else
                                 {
-                                    this.defCoverinf[num17][1][num36] = "O";
+                                    this.defCoverinf[hatch][1][cell] = "O";
                                 }
-                                num36++;
+                                cell++;
                             }
                         }
-                        else if (this.hatchBayCount[num17] == 2)
+                        else if (this.hatchBayCount[hatch] == 2)
                         {
-                            for (num37 = 1; num37 >= 0; num37--)
+                            for (bay = 1; bay >= 0; bay--)
                             {
-                                num20 += ((int)this.cvrWidth) * (1 - num37);
-                                for (num38 = 0; num38 < this.coverinf[num17][num37].Length; num38++)
+                                colX += ((int)this.cvrWidth) * (1 - bay);
+                                for (cell = 0; cell < this.coverinf[hatch][bay].Length; cell++)
                                 {
-                                    num39 = this.startY + ((int)(num38 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num39, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (num40 = 0; num40 < ((int)(this.sRate * 4f)); num40++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
-                                            if (this.isSet((num38 * ((int)(this.sRate * 4f))) + num40, int.Parse(this.hatchWiseBayinfo[num17][num37].sBayNo)))
+                                            if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][bay].sBayNo)))
                                             {
-                                                this.defCoverinf[num17][num37][(num38 * ((int)(this.sRate * 4f))) + num40] = "H";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else
                                             {
-                                                this.defCoverinf[num17][num37][(num38 * ((int)(this.sRate * 4f))) + num40] = "O";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                             }
                                         }
                                     }
                                 }
                             }
                         }
-                        else if (this.hatchWiseBayinfo[num17][0].sSize == "2")
+                        else if (this.hatchWiseBayinfo[hatch][0].sSize == "2")
                         {
-                            num20 += (int)this.cvrWidth;
-                            for (num53 = 0; num53 < this.coverinf[num17][0].Length; num53++)
+                            colX += (int)this.cvrWidth;
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num57 = this.startY + ((int)(num53 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num57, (int)this.cvrWidth, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num61 = 0; num61 < ((int)(this.sRate * 4f)); num61++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
-                                        if (this.isSet((num53 * ((int)(this.sRate * 4f))) + num61, int.Parse(this.hatchWiseBayinfo[num17][0].sBayNo)))
+                                        if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][0].sBayNo)))
                                         {
-                                            this.defCoverinf[num17][0][(num53 * ((int)(this.sRate * 4f))) + num61] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else
                                         {
-                                            this.defCoverinf[num17][0][(num53 * ((int)(this.sRate * 4f))) + num61] = "O";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                         }
                                     }
                                 }
@@ -2568,21 +2561,21 @@ namespace ShipEditor
                         }
                         else
                         {
-                            for (num32 = 0; num32 < this.coverinf[num17][0].Length; num32++)
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num33 = this.startY + ((int)(num32 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num33, (int)this.cvrWidth * 2, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth * 2, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num35 = 0; num35 < ((int)(this.sRate * 4f)); num35++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
-                                        if (this.isSet((num32 * ((int)(this.sRate * 4f))) + num35, int.Parse(this.hatchWiseBayinfo[num17][0].sBayNo)))
+                                        if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][0].sBayNo)))
                                         {
-                                            this.defCoverinf[num17][0][(num32 * ((int)(this.sRate * 4f))) + num35] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else
                                         {
-                                            this.defCoverinf[num17][0][(num32 * ((int)(this.sRate * 4f))) + num35] = "O";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                         }
                                     }
                                 }
