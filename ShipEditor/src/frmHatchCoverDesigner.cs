@@ -2358,80 +2358,80 @@ namespace ShipEditor
                 else if (Program.cvrdmode == Program.cvrDesigndmodeconst.Erase)
                 {
                     Rectangle rectangle;
-                    int num32;
-                    int num33;
-                    int num34;
-                    int num35;
-                    int num36;
-                    int num37;
-                    int num38;
-                    Control control2 = (Control)sender;
-                    this.startPoint = control2.PointToScreen(new Point(e.X, e.Y));
+                    int fnHatch;
+                    int fnBay;
+                    int firstCell;
+                    int endCell;
+                    int hatch;
+                    int bay;
+                    int cell;
+                    Control control = (Control)sender;
+                    this.startPoint = control.PointToScreen(new Point(e.X, e.Y));
                     // Erase removes every cover set the drag touches and clears its cells. These
                     // rectangles use the quarter-row scale, as drawHatchCvr draws them.
-                    for (int num7 = 0; num7 < Program.gCoverStat.iNoCoverSet; num7++)
+                    for (int setIdx = 0; setIdx < Program.gCoverStat.iNoCoverSet; setIdx++)
                     {
-                        int num9 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[num7].sBaySt);
-                        int num12 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[num7].sBayFn);
-                        int num16 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num7].fRowSt * 4L)) * ((int)this.defcvrHeight));
-                        int num20 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num7].fRowFn * 4L)) * ((int)this.defcvrHeight));
-                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num12, num16, num9 - num12, num20 - num16));
+                        int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[setIdx].sBaySt);
+                        int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[setIdx].sBayFn);
+                        int topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowSt * 4L)) * ((int)this.defcvrHeight));
+                        int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowFn * 4L)) * ((int)this.defcvrHeight));
+                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(leftX, topY, rightX - leftX, bottomY - topY));
                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                         {
-                            int num21 = 0;
-                            int num26 = 0;
-                            float fRowSt = Program.gCoverStat.hchCoverSet[num7].fRowSt;
-                            float fRowFn = Program.gCoverStat.hchCoverSet[num7].fRowFn;
-                            string sBaySt = this.getBayIdx(Program.gCoverStat.hchCoverSet[num7].sBaySt);
-                            string rowNo = this.getBayIdx(Program.gCoverStat.hchCoverSet[num7].sBayFn);
-                            num21 = int.Parse(sBaySt.Split(new char[] { ',' })[0]);
-                            num26 = int.Parse(sBaySt.Split(new char[] { ',' })[1]);
-                            num32 = int.Parse(rowNo.Split(new char[] { ',' })[0]);
-                            num33 = int.Parse(rowNo.Split(new char[] { ',' })[1]);
-                            num34 = (int)(fRowSt * 4L);
-                            num35 = (int)(fRowFn * 4L);
+                            int stHatch = 0;
+                            int stBay = 0;
+                            float fRowSt = Program.gCoverStat.hchCoverSet[setIdx].fRowSt;
+                            float fRowFn = Program.gCoverStat.hchCoverSet[setIdx].fRowFn;
+                            string stIdx = this.getBayIdx(Program.gCoverStat.hchCoverSet[setIdx].sBaySt);
+                            string fnIdx = this.getBayIdx(Program.gCoverStat.hchCoverSet[setIdx].sBayFn);
+                            stHatch = int.Parse(stIdx.Split(new char[] { ',' })[0]);
+                            stBay = int.Parse(stIdx.Split(new char[] { ',' })[1]);
+                            fnHatch = int.Parse(fnIdx.Split(new char[] { ',' })[0]);
+                            fnBay = int.Parse(fnIdx.Split(new char[] { ',' })[1]);
+                            firstCell = (int)(fRowSt * 4L);
+                            endCell = (int)(fRowFn * 4L);
                             // Clears rows fRowSt*4 up to fRowFn*4 (end excluded) in three places.
                             // In the start hatch it clears bays from the start bay's index on (up
                             // to the end bay's index when it is also the end hatch), in
                             // hatches strictly between it clears every bay, and in a later end hatch
                             // it clears bays up to the end bay's index. Nothing is cleared when
                             // the start hatch index is above the end hatch index.
-                            for (num36 = num21; num36 <= num32; num36++)
+                            for (hatch = stHatch; hatch <= fnHatch; hatch++)
                             {
-                                for (num37 = 0; num37 < this.hatchBayCount[num36]; num37++)
+                                for (bay = 0; bay < this.hatchBayCount[hatch]; bay++)
                                 {
-                                    for (num38 = num34; num38 < num35; num38++)
+                                    for (cell = firstCell; cell < endCell; cell++)
                                     {
-                                        if (((num37 >= num26) && (num36 == num21) && ((num36 < num32) || (num37 <= num33))) || ((num36 > num21) && (num36 < num32)))
+                                        if (((bay >= stBay) && (hatch == stHatch) && ((hatch < fnHatch) || (bay <= fnBay))) || ((hatch > stHatch) && (hatch < fnHatch)))
                                         {
-                                            this.defCoverinf[num36][num37][num38] = "O";
+                                            this.defCoverinf[hatch][bay][cell] = "O";
                                         }
-                                        else if ((num36 == num32) && (num37 <= num33) && (num36 > num21))
+                                        else if ((hatch == fnHatch) && (bay <= fnBay) && (hatch > stHatch))
                                         {
-                                            this.defCoverinf[num36][num37][num38] = "O";
+                                            this.defCoverinf[hatch][bay][cell] = "O";
                                         }
                                     }
                                 }
                             }
                             // The entry is set to null instead of removed, so the indexes of later
                             // sets stay valid while this loop runs. Compaction follows.
-                            Array.Clear(Program.gCoverStat.hchCoverSet, num7, 1);
+                            Array.Clear(Program.gCoverStat.hchCoverSet, setIdx, 1);
                         }
                     }
                     // Moves the surviving sets to the front, then shrinks the array so iNoCoverSet
                     // again equals its length.
-                    ArrayList list2 = new ArrayList();
-                    for (int num9 = 0; num9 < Program.gCoverStat.iNoCoverSet; num9++)
+                    ArrayList kept = new ArrayList();
+                    for (int setIdx = 0; setIdx < Program.gCoverStat.iNoCoverSet; setIdx++)
                     {
-                        if (Program.gCoverStat.hchCoverSet[num9] != null)
+                        if (Program.gCoverStat.hchCoverSet[setIdx] != null)
                         {
-                            list2.Add(num9);
+                            kept.Add(setIdx);
                         }
                     }
-                    Program.gCoverStat.iNoCoverSet = list2.Count;
-                    for (int num11 = 0; num11 < list2.Count; num11++)
+                    Program.gCoverStat.iNoCoverSet = kept.Count;
+                    for (int newIdx = 0; newIdx < kept.Count; newIdx++)
                     {
-                        Program.gCoverStat.hchCoverSet[num11] = (Classes.HatchCoverSet)Program.gCoverStat.hchCoverSet[int.Parse(list2[num11].ToString())].Clone();
+                        Program.gCoverStat.hchCoverSet[newIdx] = (Classes.HatchCoverSet)Program.gCoverStat.hchCoverSet[int.Parse(kept[newIdx].ToString())].Clone();
                     }
                     Array.Resize<Classes.HatchCoverSet>(ref Program.gCoverStat.hchCoverSet, Program.gCoverStat.iNoCoverSet);
                     // Erase commits without confirmation, writing the cleared cells to the bays
