@@ -1988,167 +1988,161 @@ namespace ShipEditor
                 if (Program.cvrdmode == Program.cvrDesigndmodeconst.Draw)
                 {
                     Rectangle rectangle;
-                    int num6;
-                    int num7;
-                    bool flag;
+                    int setIdx;
+                    int hatch;
+                    bool hit;
                     bool isChecked;
-                    int num11;
-                    int num15;
-                    int num19;
-                    int num25;
-                    int num32;
-                    int num33;
-                    int num34;
-                    int num35;
-                    int num36;
-                    int num37;
-                    int num38;
-                    int num39;
-                    int num40;
-                    int num50;
-                    int num53;
-                    int num57;
-                    int num61;
-                    int num67;
-                    int num68;
-                    int index = 0;
-                    ArrayList list = new ArrayList();
-                    flag = false;
+                    int topY;
+                    int colX;
+                    int col;
+                    int cell;
+                    int cellY;
+                    int bay;
+                    int stHatch;
+                    int stBay;
+                    int fnHatch;
+                    int fnBay;
+                    int fnCell;
+                    int swapBay;
+                    int quarter;
+                    int colBay = 0;
+                    ArrayList hitCells = new ArrayList();
+                    hit = false;
                     isChecked = (this.utmHatchCoverDesigner.Tools["sBtnSmart"] as Infragistics.Win.UltraWinToolbars.StateButtonTool).Checked;
-                    // A drag that touches an existing cover set creates no new set, because list
+                    // A drag that touches an existing cover set creates no new set, because hitCells
                     // stays empty and no editor opens. The cell-marking loop further down still
                     // runs.
-                    for (num6 = 0; num6 < Program.gCoverStat.iNoCoverSet; num6++)
+                    for (setIdx = 0; setIdx < Program.gCoverStat.iNoCoverSet; setIdx++)
                     {
-                        int num8 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[num6].sBaySt);
-                        int num10 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[num6].sBayFn);
-                        num11 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num6].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        int num14 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num6].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num10, num11, num8 - num10, num14 - num11));
+                        int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[setIdx].sBaySt);
+                        int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[setIdx].sBayFn);
+                        topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(leftX, topY, rightX - leftX, bottomY - topY));
                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                         {
-                            flag = true;
+                            hit = true;
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!hit)
                     {
                         // Collects the snap cells under the drag as "hatch,bay,cell" strings.
                         // Hatches are scanned from the highest index down and cells top to bottom.
-                        // So list[0] is the first cell of the highest hatch, and the last entry is
+                        // So hitCells[0] is the first cell of the highest hatch, and the last entry is
                         // the last cell of the lowest hatch.
-                        for (num7 = this.iNoHatchs - 1; num7 >= 0; num7--)
+                        for (hatch = this.iNoHatchs - 1; hatch >= 0; hatch--)
                         {
-                            if ((num7 + 1) > Program.gShip.iBgHatch)
+                            if ((hatch + 1) > Program.gShip.iBgHatch)
                             {
-                                num15 = this.startX + ((this.iNoHatchs - num7) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                                colX = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                             }
                             else
                             {
-                                num15 = (this.startX + 100) + ((this.iNoHatchs - num7) * ((int)this.cvrGap)) + ((this.iNoHatchs - num7) - 1) * ((int)(this.cvrWidth * 2f));
+                                colX = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
                             }
-                            if (this.hatchBayCount[num7] == 3)
+                            if (this.hatchBayCount[hatch] == 3)
                             {
-                                for (num19 = 0; num19 < 2; num19++)
+                                for (col = 0; col < 2; col++)
                                 {
-                                    if (num19 == 0)
+                                    if (col == 0)
                                     {
-                                        index = 2;
+                                        colBay = 2;
                                     }
-                                    else if (num19 == 1)
+                                    else if (col == 1)
                                     {
-                                        index = 0;
+                                        colBay = 0;
                                     }
-                                    num15 += ((int)this.cvrWidth) * num19;
-                                    for (num25 = 0; num25 < this.coverinf[num7][num19].Length; num25++)
+                                    colX += ((int)this.cvrWidth) * col;
+                                    for (cell = 0; cell < this.coverinf[hatch][col].Length; cell++)
                                     {
-                                        num32 = this.startY + ((int)(num25 * this.cvrHeight));
-                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num32, (int)this.cvrWidth, (int)this.cvrHeight));
+                                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                         {
                                             // For a three-bay hatch the stored bay is the real
                                             // index (2 or 0), not the column number.
-                                            list.Add(num7.ToString() + "," + index.ToString() + "," + num25.ToString());
+                                            hitCells.Add(hatch.ToString() + "," + colBay.ToString() + "," + cell.ToString());
                                         }
                                     }
                                 }
                             }
-                            else if (this.hatchBayCount[num7] == 2)
+                            else if (this.hatchBayCount[hatch] == 2)
                             {
-                                for (num33 = 1; num33 >= 0; num33--)
+                                for (bay = 1; bay >= 0; bay--)
                                 {
-                                    num15 += ((int)this.cvrWidth) * (1 - num33);
-                                    for (num34 = 0; num34 < this.coverinf[num7][num33].Length; num34++)
+                                    colX += ((int)this.cvrWidth) * (1 - bay);
+                                    for (cell = 0; cell < this.coverinf[hatch][bay].Length; cell++)
                                     {
-                                        num35 = this.startY + ((int)(num34 * this.cvrHeight));
-                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num35, (int)this.cvrWidth, (int)this.cvrHeight));
+                                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                         {
-                                            list.Add(num7.ToString() + "," + num33.ToString() + "," + num34.ToString());
+                                            hitCells.Add(hatch.ToString() + "," + bay.ToString() + "," + cell.ToString());
                                         }
                                     }
                                 }
                             }
-                            else if (this.hatchWiseBayinfo[num7][0].sSize == "2")
+                            else if (this.hatchWiseBayinfo[hatch][0].sSize == "2")
                             {
-                                num15 += (int)this.cvrWidth;
-                                for (num36 = 0; num36 < this.coverinf[num7][0].Length; num36++)
+                                colX += (int)this.cvrWidth;
+                                for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                                 {
-                                    num37 = this.startY + ((int)(num36 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num37, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        list.Add(num7.ToString() + ",0," + num36.ToString());
+                                        hitCells.Add(hatch.ToString() + ",0," + cell.ToString());
                                     }
                                 }
                             }
                             else
                             {
-                                for (num38 = 0; num38 < this.coverinf[num7][0].Length; num38++)
+                                for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                                 {
-                                    num39 = this.startY + ((int)(num38 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num39, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        list.Add(num7.ToString() + ",0," + num38.ToString());
+                                        hitCells.Add(hatch.ToString() + ",0," + cell.ToString());
                                     }
                                 }
                             }
                         }
                     }
-                    if (list.Count > 0)
+                    if (hitCells.Count > 0)
                     {
                         Control control = (Control)sender;
                         this.dialogPos = control.PointToScreen(new Point(e.X, e.Y));
                         // A new set is created only when no editor is showing.
                         if ((Program.frmInputHch == null) || !Program.frmInputHch.Visible)
                         {
-                            num40 = int.Parse(list[0].ToString().Split(new char[] { ',' })[0]);
-                            num50 = int.Parse(list[0].ToString().Split(new char[] { ',' })[1]);
-                            num53 = int.Parse(list[list.Count - 1].ToString().Split(new char[] { ',' })[0]);
-                            num57 = int.Parse(list[list.Count - 1].ToString().Split(new char[] { ',' })[1]);
-                            int num62 = int.Parse(list[0].ToString().Split(new char[] { ',' })[2]);
-                            num61 = int.Parse(list[list.Count - 1].ToString().Split(new char[] { ',' })[2]);
-                            int num64 = int.Parse(this.hatchWiseBayinfo[num40][num50].sBayNo);
-                            int num65 = int.Parse(this.hatchWiseBayinfo[num53][num57].sBayNo);
+                            stHatch = int.Parse(hitCells[0].ToString().Split(new char[] { ',' })[0]);
+                            stBay = int.Parse(hitCells[0].ToString().Split(new char[] { ',' })[1]);
+                            fnHatch = int.Parse(hitCells[hitCells.Count - 1].ToString().Split(new char[] { ',' })[0]);
+                            fnBay = int.Parse(hitCells[hitCells.Count - 1].ToString().Split(new char[] { ',' })[1]);
+                            int stCell = int.Parse(hitCells[0].ToString().Split(new char[] { ',' })[2]);
+                            fnCell = int.Parse(hitCells[hitCells.Count - 1].ToString().Split(new char[] { ',' })[2]);
+                            int bayStNo = int.Parse(this.hatchWiseBayinfo[stHatch][stBay].sBayNo);
+                            int bayFnNo = int.Parse(this.hatchWiseBayinfo[fnHatch][fnBay].sBayNo);
                             // Converts snap cells back to rows: the start is the top of the first
                             // cell and the end is the bottom of the last. Example at 25%: cells 3
                             // to 9 give fRowSt 0.75 and fRowFn 2.5.
-                            float num66 = num62 / ((float)(1f / this.sRate));
-                            float num69 = (((float)(num61 + 1)) / (1f / this.sRate));
+                            float rowSt = stCell / ((float)(1f / this.sRate));
+                            float rowFn = (((float)(fnCell + 1)) / (1f / this.sRate));
                             // Orders bays and rows so sBaySt <= sBayFn and fRowSt <= fRowFn,
                             // whichever way the rectangle was dragged.
-                            if (num64 > num65)
+                            if (bayStNo > bayFnNo)
                             {
-                                num67 = num64;
-                                num64 = num65;
-                                num65 = num67;
+                                swapBay = bayStNo;
+                                bayStNo = bayFnNo;
+                                bayFnNo = swapBay;
                             }
-                            if (num66 > num69)
+                            if (rowSt > rowFn)
                             {
-                                float num70 = num66;
-                                num66 = num69;
-                                num69 = num70;
+                                float swapRow = rowSt;
+                                rowSt = rowFn;
+                                rowFn = swapRow;
                             }
                             // The set is added before the editor opens, and the editor gets its
                             // index. iNoCoverSet must stay equal to the array length: the first
@@ -2163,10 +2157,10 @@ namespace ShipEditor
                                 Program.gCoverStat.hchCoverSet = new Classes.HatchCoverSet[Program.gCoverStat.iNoCoverSet];
                             }
                             Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1] = new Classes.HatchCoverSet();
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBaySt = num64.ToString("00");
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBayFn = num65.ToString("00");
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowSt = num66;
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowFn = num69;
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBaySt = bayStNo.ToString("00");
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBayFn = bayFnNo.ToString("00");
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowSt = rowSt;
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowFn = rowFn;
                             Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sHtype = this.cboTypeTool.Text;
                             // The default name numbers the set by its new count; the fifth set is
                             // "Cover 05".
@@ -2187,12 +2181,12 @@ namespace ShipEditor
                                 Program.frmInputHch.Width = 370;
                                 Program.frmInputHch.Height = 160;
                             }
-                            string str3 = this.getRowNo(num66, num64.ToString("00"));
-                            string str4 = this.getRowNo(num69, num65.ToString("00"));
-                            Program.frmInputHch.txtRowSt.Text = str3;
-                            Program.frmInputHch.txtRowFn.Text = str4;
-                            Program.frmInputHch.txtBaySt.Text = num64.ToString("00");
-                            Program.frmInputHch.txtBayFn.Text = num65.ToString("00");
+                            string rowStNo = this.getRowNo(rowSt, bayStNo.ToString("00"));
+                            string rowFnNo = this.getRowNo(rowFn, bayFnNo.ToString("00"));
+                            Program.frmInputHch.txtRowSt.Text = rowStNo;
+                            Program.frmInputHch.txtRowFn.Text = rowFnNo;
+                            Program.frmInputHch.txtBaySt.Text = bayStNo.ToString("00");
+                            Program.frmInputHch.txtBayFn.Text = bayFnNo.ToString("00");
                             Program.frmInputHch.cboType.SelectedIndex = 0;
                             Program.frmInputHch.txtName.Text = Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sSetName;
                             Program.frmInputHch.txtName.SelectAll();
@@ -2205,44 +2199,44 @@ namespace ShipEditor
                     // (int)(sRate * 4) quarter cells: 1 at 25%, 2 at 50%, 4 at 100%. For example,
                     // snap cell 3 at 50% writes quarter cells 6 and 7. "Open" (index 0) writes H
                     // and "Folding" (index 1) writes F.
-                    for (num11 = this.iNoHatchs - 1; num11 >= 0; num11--)
+                    for (hatch = this.iNoHatchs - 1; hatch >= 0; hatch--)
                     {
-                        if ((num11 + 1) > Program.gShip.iBgHatch)
+                        if ((hatch + 1) > Program.gShip.iBgHatch)
                         {
-                            num19 = this.startX + ((this.iNoHatchs - num11) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                            colX = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                         }
                         else
                         {
-                            num19 = (this.startX + 100) + ((this.iNoHatchs - num11) * ((int)this.cvrGap)) + ((this.iNoHatchs - num11) - 1) * ((int)(this.cvrWidth * 2f));
+                            colX = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
                         }
-                        if (this.hatchBayCount[num11] == 3)
+                        if (this.hatchBayCount[hatch] == 3)
                         {
-                            for (num25 = 0; num25 < 2; num25++)
+                            for (col = 0; col < 2; col++)
                             {
-                                if (num25 == 0)
+                                if (col == 0)
                                 {
-                                    index = 2;
+                                    colBay = 2;
                                 }
-                                else if (num25 == 1)
+                                else if (col == 1)
                                 {
-                                    index = 0;
+                                    colBay = 0;
                                 }
-                                num19 += ((int)this.cvrWidth) * num25;
-                                for (num32 = 0; num32 < this.coverinf[num11][num25].Length; num32++)
+                                colX += ((int)this.cvrWidth) * col;
+                                for (cell = 0; cell < this.coverinf[hatch][col].Length; cell++)
                                 {
-                                    num33 = this.startY + ((int)(num32 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num33, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (num35 = 0; num35 < ((int)(this.sRate * 4f)); num35++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
                                             if (this.cboTypeTool.SelectedIndex == 0)
                                             {
-                                                this.defCoverinf[num11][index][(num32 * ((int)(this.sRate * 4f))) + num35] = "H";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else if (this.cboTypeTool.SelectedIndex == 1)
                                             {
-                                                this.defCoverinf[num11][index][(num32 * ((int)(this.sRate * 4f))) + num35] = "F";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                             }
                                         }
                                     }
@@ -2251,68 +2245,68 @@ namespace ShipEditor
                             // The middle bay of a three-bay hatch is recomputed from bays 0 and 2
                             // for every cell: H if either is H, else F if either is F, else O.
                             // Middle cells that neither outer bay covers are cleared as well.
-                            num36 = 0;
-                            while (num36 < this.defCoverinf[num11][1].Length)
+                            cell = 0;
+                            while (cell < this.defCoverinf[hatch][1].Length)
                             {
-                                if ((this.defCoverinf[num11][0][num36] == "H") || (this.defCoverinf[num11][2][num36] == "H"))
+                                if ((this.defCoverinf[hatch][0][cell] == "H") || (this.defCoverinf[hatch][2][cell] == "H"))
                                 {
-                                    this.defCoverinf[num11][1][num36] = "H";
+                                    this.defCoverinf[hatch][1][cell] = "H";
                                 }
-                                else if ((this.defCoverinf[num11][0][num36] == "F") || (this.defCoverinf[num11][2][num36] == "F"))
+                                else if ((this.defCoverinf[hatch][0][cell] == "F") || (this.defCoverinf[hatch][2][cell] == "F"))
                                 {
-                                    this.defCoverinf[num11][1][num36] = "F";
+                                    this.defCoverinf[hatch][1][cell] = "F";
                                 }
                                 else
                                 {
-                                    this.defCoverinf[num11][1][num36] = "O";
+                                    this.defCoverinf[hatch][1][cell] = "O";
                                 }
-                                num36++;
+                                cell++;
                             }
                         }
-                        else if (this.hatchBayCount[num11] == 2)
+                        else if (this.hatchBayCount[hatch] == 2)
                         {
-                            for (num38 = 1; num38 >= 0; num38--)
+                            for (bay = 1; bay >= 0; bay--)
                             {
-                                num19 += ((int)this.cvrWidth) * (1 - num38);
-                                for (num61 = 0; num61 < this.coverinf[num11][num38].Length; num61++)
+                                colX += ((int)this.cvrWidth) * (1 - bay);
+                                for (cell = 0; cell < this.coverinf[hatch][bay].Length; cell++)
                                 {
-                                    num67 = this.startY + ((int)(num61 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num67, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (num68 = 0; num68 < ((int)(this.sRate * 4f)); num68++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
                                             if (this.cboTypeTool.SelectedIndex == 0)
                                             {
-                                                this.defCoverinf[num11][num38][(num61 * ((int)(this.sRate * 4f))) + num68] = "H";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else if (this.cboTypeTool.SelectedIndex == 1)
                                             {
-                                                this.defCoverinf[num11][num38][(num61 * ((int)(this.sRate * 4f))) + num68] = "F";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                             }
                                         }
                                     }
                                 }
                             }
                         }
-                        else if (this.hatchWiseBayinfo[num11][0].sSize == "2")
+                        else if (this.hatchWiseBayinfo[hatch][0].sSize == "2")
                         {
-                            num19 += (int)this.cvrWidth;
-                            for (num50 = 0; num50 < this.coverinf[num11][0].Length; num50++)
+                            colX += (int)this.cvrWidth;
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num53 = this.startY + ((int)(num50 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num53, (int)this.cvrWidth, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num57 = 0; num57 < ((int)(this.sRate * 4f)); num57++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
                                         if (this.cboTypeTool.SelectedIndex == 0)
                                         {
-                                            this.defCoverinf[num11][0][(num50 * ((int)(this.sRate * 4f))) + num57] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else if (this.cboTypeTool.SelectedIndex == 1)
                                         {
-                                            this.defCoverinf[num11][0][(num50 * ((int)(this.sRate * 4f))) + num57] = "F";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                         }
                                     }
                                 }
@@ -2322,21 +2316,21 @@ namespace ShipEditor
                         {
                             // A single bay not of size "2" is hit-tested across both columns, as
                             // it is drawn.
-                            for (num25 = 0; num25 < this.coverinf[num11][0].Length; num25++)
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num32 = this.startY + ((int)(num25 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num32, (int)this.cvrWidth * 2, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth * 2, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num33 = 0; num33 < ((int)(this.sRate * 4f)); num33++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
                                         if (this.cboTypeTool.SelectedIndex == 0)
                                         {
-                                            this.defCoverinf[num11][0][(num25 * ((int)(this.sRate * 4f))) + num33] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else if (this.cboTypeTool.SelectedIndex == 1)
                                         {
-                                            this.defCoverinf[num11][0][(num25 * ((int)(this.sRate * 4f))) + num33] = "F";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                         }
                                     }
                                 }
