@@ -490,7 +490,7 @@ namespace ShipEditor
                             }
                             if (!blankSlot)
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                             }
                             blankSlot = false;
                         }
@@ -514,20 +514,20 @@ namespace ShipEditor
                                 {
                                     if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][colBay].sBayNo)))
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                     else if (this.defCoverinf[j][colBay][cell] == "H")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                     else if (this.defCoverinf[j][colBay][cell] == "F")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                 }
                                 else
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                             }
                             blankSlot = false;
@@ -535,7 +535,7 @@ namespace ShipEditor
                         for (int cell = 0; cell < this.coverinf[j][col].Length; cell++)
                         {
                             cellY = this.startY + ((int)(cell * this.cvrHeight));
-                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
+                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                         }
                     }
                 }
@@ -558,7 +558,7 @@ namespace ShipEditor
                             }
                             if (!blankSlot)
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                             }
                             blankSlot = false;
                         }
@@ -579,20 +579,20 @@ namespace ShipEditor
                                 {
                                     if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][bay].sBayNo)))
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                     else if (this.defCoverinf[j][bay][cell] == "H")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                     else if (this.defCoverinf[j][bay][cell] == "F")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                 }
                                 else
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                             }
                             blankSlot = false;
@@ -600,7 +600,7 @@ namespace ShipEditor
                         for (int cell = 0; cell < this.coverinf[j][bay].Length; cell++)
                         {
                             cellY = this.startY + ((int)(cell * this.cvrHeight));
-                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
+                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                         }
                     }
                 }
@@ -620,7 +620,7 @@ namespace ShipEditor
                         }
                         if (!blankSlot)
                         {
-                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
+                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                         }
                         blankSlot = false;
                     }
@@ -641,20 +641,20 @@ namespace ShipEditor
                             {
                                 if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                                 else if (this.defCoverinf[j][0][cell] == "H")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                                 else if (this.defCoverinf[j][0][cell] == "F")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                             }
                             else
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                             }
                         }
                         blankSlot = false;
@@ -662,7 +662,7 @@ namespace ShipEditor
                     for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
                         cellY = this.startY + ((int)(cell * this.cvrHeight));
-                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)this.cvrWidth, (float)this.cvrHeight);
+                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                     }
                 }
                 else
@@ -680,7 +680,7 @@ namespace ShipEditor
                         }
                         if (!blankSlot)
                         {
-                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                         }
                         blankSlot = false;
                     }
@@ -701,20 +701,20 @@ namespace ShipEditor
                             {
                                 if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                                 }
                                 else if (this.defCoverinf[j][0][cell] == "H")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                                 }
                                 else if (this.defCoverinf[j][0][cell] == "F")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                                 }
                             }
                             else
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                             }
                         }
                         blankSlot = false;
@@ -722,7 +722,7 @@ namespace ShipEditor
                     for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
                         cellY = this.startY + ((int)(cell * this.cvrHeight));
-                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (float)(this.cvrWidth * 2f), (float)this.cvrHeight);
+                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (this.cvrWidth * 2f), this.cvrHeight);
                     }
                 }
             }
@@ -2128,7 +2128,7 @@ namespace ShipEditor
                             // Converts snap cells back to rows: the start is the top of the first
                             // cell and the end is the bottom of the last. Example at 25%: cells 3
                             // to 9 give fRowSt 0.75 and fRowFn 2.5.
-                            float rowSt = stCell / ((float)(1f / this.sRate));
+                            float rowSt = stCell / (1f / this.sRate);
                             float rowFn = (((float)(fnCell + 1)) / (1f / this.sRate));
                             // Orders bays and rows so sBaySt <= sBayFn and fRowSt <= fRowFn,
                             // whichever way the rectangle was dragged.
