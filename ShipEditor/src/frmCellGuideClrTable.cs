@@ -63,27 +63,27 @@ namespace ShipEditor
                 index++;
             }
             this.fpsCellClr.Sheets[0].Columns[0].Locked = true;
-            int num3 = 0;
-            while (num3 < iNoBays)
+            int bay = 0;
+            while (bay < iNoBays)
             {
-                this.fpsCellClr.Sheets[0].RowHeader.Cells[num3, 0].Text = Program.gBay[num3].sBayNo;
-                int num4 = 1;
-                while (num4 < count)
+                this.fpsCellClr.Sheets[0].RowHeader.Cells[bay, 0].Text = Program.gBay[bay].sBayNo;
+                int row = 1;
+                while (row < count)
                 {
                     // A zero clearance shows as a blank cell. The Change handlers turn a blank
                     // back into 0, so a round trip keeps the value.
-                    if (Program.gBay[num3].hRowInf[num4].fCgclear == 0f)
+                    if (Program.gBay[bay].hRowInf[row].fCgclear == 0f)
                     {
-                        this.fpsCellClr.Sheets[0].Cells[num3, num4].Text = "";
+                        this.fpsCellClr.Sheets[0].Cells[bay, row].Text = "";
                     }
                     else
                     {
-                        this.fpsCellClr.Sheets[0].Cells[num3, num4].Text = Program.gBay[num3].hRowInf[num4].fCgclear.ToString();
+                        this.fpsCellClr.Sheets[0].Cells[bay, row].Text = Program.gBay[bay].hRowInf[row].fCgclear.ToString();
                     }
-                    num4++;
+                    row++;
                 }
-                this.fpsCellClr.Sheets[0].Cells[num3, 0].Text = "";
-                num3++;
+                this.fpsCellClr.Sheets[0].Cells[bay, 0].Text = "";
+                bay++;
             }
         }
 
