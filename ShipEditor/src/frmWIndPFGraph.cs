@@ -476,9 +476,9 @@ namespace ShipEditor
             }
             if (Math.Min(this.maxY, this.minY) < 0f)
             {
-                for (int num5 = 0; num5 < (this.unitMinY / this.unitY); num5++)
+                for (int tick = 0; tick < (this.unitMinY / this.unitY); tick++)
                 {
-                    dc.DrawLine(pen, (float) (this.left - 3), this.originYPoint + (((num5 + 1) * this.variableYGap) * this.unitY), (float) (this.left + this.XaxisLength), this.originYPoint + (((num5 + 1) * this.variableYGap) * this.unitY));
+                    dc.DrawLine(pen, (float) (this.left - 3), this.originYPoint + (((tick + 1) * this.variableYGap) * this.unitY), (float) (this.left + this.XaxisLength), this.originYPoint + (((tick + 1) * this.variableYGap) * this.unitY));
                 }
             }
             // The 2 px frame is drawn after the grid, so it covers the grid line ends.
