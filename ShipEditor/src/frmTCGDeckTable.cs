@@ -337,10 +337,10 @@ namespace ShipEditor
 
         private void utmTCGDeck_ToolClick(object sender, ToolClickEventArgs e)
         {
-            string str;
-            if ((str = e.Tool.Key) != null)
+            string key;
+            if ((key = e.Tool.Key) != null)
             {
-                if (str == "btnCheckData")
+                if (key == "btnCheckData")
                 {
                     // The list is cleared before each check so that results from earlier checks do
                     // not pile up.
@@ -359,7 +359,7 @@ namespace ShipEditor
                     Program.frmErWin.Focus();
                     Program.frmErWin.Refresh();
                 }
-                else if (str == "btnGraph")
+                else if (key == "btnGraph")
                 {
                     // The graph needs a non-zero LOA and at least one frame, and otherwise the
                     // missing items are reported.
@@ -385,16 +385,16 @@ namespace ShipEditor
                     }
                     else
                     {
-                        string str2 = "";
+                        string strErrMsg = "";
                         if (Program.gShip.fLoa == 0f)
                         {
-                            str2 = "#LOA ";
+                            strErrMsg = "#LOA ";
                         }
                         if (Program.gShip.iNoFrame == 0)
                         {
-                            str2 = str2 + "#Frame ";
+                            strErrMsg = strErrMsg + "#Frame ";
                         }
-                        MessageBox.Show(str2 + " information is not exist.", "TCG Graph Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(strErrMsg + " information is not exist.", "TCG Graph Error!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
             }
