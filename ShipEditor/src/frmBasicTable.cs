@@ -117,22 +117,22 @@ namespace ShipEditor
                 {
                     case 5:
                         // An empty cell is stored as 0 rather than left at its old value.
-                        Program.gBay[e.Row].fLcgdeck = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text);
+                        Program.gBay[e.Row].fLcgdeck = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                     case 6:
-                        Program.gBay[e.Row].fLcghold = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text);
+                        Program.gBay[e.Row].fLcghold = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                     case 7:
-                        Program.gBay[e.Row].fDAfFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text);
+                        Program.gBay[e.Row].fDAfFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                     case 8:
-                        Program.gBay[e.Row].fDFrFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text);
+                        Program.gBay[e.Row].fDFrFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                     case 9:
-                        Program.gBay[e.Row].fHAfFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text);
+                        Program.gBay[e.Row].fHAfFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                     case 10:
-                        Program.gBay[e.Row].fHFrFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, (int)e.Column].Text);
+                        Program.gBay[e.Row].fHFrFrame = float.Parse(fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsBasic.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                 }
             }
