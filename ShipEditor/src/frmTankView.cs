@@ -35,7 +35,7 @@ namespace ShipEditor
             dc.DrawLine(new Pen(Color.LightGray), 0, this.picTank.Height / 2, this.picTank.Width, this.picTank.Height / 2); //BaseLine
 
             float dWidthRate = (vesselWidth + arcWidth - gapX) / Program.gShip.fLoa;
-            float dHieghtRate = vesselHeight / (float)Program.gShip.fVWidth;
+            float dHieghtRate = vesselHeight / Program.gShip.fVWidth;
             Pen pnTank = new Pen(Color.Blue);
             Font fnt = new Font("Tahoma", 8);
             for (int i = 0; i < Program.gShip.iNoTanks; i++)

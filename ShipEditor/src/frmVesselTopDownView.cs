@@ -123,7 +123,7 @@ namespace ShipEditor
 
                 // Pixels per unit of ship length, mapping the span from gapX to Width - gapX onto
                 // fLoa. With the sizes above this is (677 + 174 - 21) / fLoa = 830 / fLoa.
-                dRate = (this.vesselWidth + this.arcWidth - this.gapX) / (float)Program.gShip.fLoa;
+                dRate = (this.vesselWidth + this.arcWidth - this.gapX) / Program.gShip.fLoa;
 
                 // Positions are measured from the first frame so that it lands on gapX. gFrame
                 // must hold at least one entry whenever this overlay is on.
@@ -164,7 +164,7 @@ namespace ShipEditor
                 float dWidthRate, dHieghtRate;
 
                 dWidthRate = (this.vesselWidth + this.arcWidth - this.gapX) / Program.gShip.fLoa;
-                dHieghtRate = this.vesselHeight / (float)Program.gShip.fVWidth;
+                dHieghtRate = this.vesselHeight / Program.gShip.fVWidth;
 
                 for (int i = 0; i < Program.gShip.iNoTanks; i++)
                 {
@@ -208,7 +208,7 @@ namespace ShipEditor
                 float dBaseFrm = Program.gFrame[0].fDist;
 
                 dWidthRate = (this.vesselWidth + this.arcWidth - this.gapX) / Program.gShip.fLoa;
-                dHieghtRate = this.vesselHeight / (float)Program.gShip.fVWidth;
+                dHieghtRate = this.vesselHeight / Program.gShip.fVWidth;
 
                 for (int i = 0; i < Program.gShip.iNoDeadWgt; i++)
                 {
@@ -234,7 +234,7 @@ namespace ShipEditor
                     // Each later area is 20 px shorter and stays centred on the centreline, so
                     // overlapping areas show as nested boxes. At vesselHeight 403, area 0 is 201.5
                     // px tall and area 1 is 181.5 px.
-                    dDeadWgtHeight = (float)this.vesselHeight / 2 - 20 * i;
+                    dDeadWgtHeight = this.vesselHeight / 2 - 20 * i;
                     dDeadWgtY = this.gapY + this.vesselHeight / 2 - dDeadWgtHeight / 2;
 
                     dc.DrawRectangle(pn, dDeadWgtX[i] * dWidthRate + this.gapX, dDeadWgtY, dDeadWgtWidth[i] * dWidthRate, dDeadWgtHeight);
@@ -267,10 +267,10 @@ namespace ShipEditor
                 float dBaseFrm = Program.gFrame[0].fDist;
 
                 dWidthRate = (this.vesselWidth + this.arcWidth - this.gapX) / Program.gShip.fLoa;
-                dHieghtRate = this.vesselHeight / (float)Program.gShip.fVWidth;
+                dHieghtRate = this.vesselHeight / Program.gShip.fVWidth;
                 // All bays share one height, 4/5 of the on-screen breadth. That is taller than any
                 // deadweight box, which is at most half.
-                dBayHeight = (float)this.vesselHeight * 4 / 5;
+                dBayHeight = this.vesselHeight * 4 / 5;
 
                 for (int i = 0; i < Program.gShip.iNoBays; i++)
                 {
@@ -316,7 +316,7 @@ namespace ShipEditor
                 float dRate;
                 float dFrameX, dFrameY, dTempStrLen;
 
-                dRate = (this.vesselWidth + this.arcWidth - this.gapX) / (float)Program.gShip.fLoa;
+                dRate = (this.vesselWidth + this.arcWidth - this.gapX) / Program.gShip.fLoa;
 
                 float dBaseFrm = Program.gFrame[0].fDist;
 
@@ -375,7 +375,7 @@ namespace ShipEditor
                 this.vesselWidth = this.picVslTDV.Width - this.arcWidth - this.gapX;
                 this.vesselHeight = this.picVslTDV.Height - this.gapY * 2;
 
-                dRate = (float)(this.vesselWidth + this.arcWidth - this.gapX) / (float)Program.gShip.fLoa;
+                dRate = (this.vesselWidth + this.arcWidth - this.gapX) / Program.gShip.fLoa;
 
                 float dBaseFrm = Program.gFrame[0].fDist;
 
