@@ -230,10 +230,10 @@ namespace ShipEditor
 		{
 			// The first element seeds min and max, so both lists need at least one entry; on empty
 			// lists this indexing throws.
-			minY = (float)float.Parse((tempVariable[0].ToString()));
-			maxY = (float)float.Parse((tempVariable[0].ToString()));
-			minX = (float)float.Parse((tempXvar[0].ToString()));
-			maxX = (float)float.Parse((tempXvar[0].ToString()));
+			minY = float.Parse((tempVariable[0].ToString()));
+			maxY = float.Parse((tempVariable[0].ToString()));
+			minX = float.Parse((tempXvar[0].ToString()));
+			maxX = float.Parse((tempXvar[0].ToString()));
 			for(int ww = 0; ww < (int)tempVariable.Count; ww++)
 			{
 				if(float.Parse(tempVariable[ww].ToString()) < minY)
@@ -299,13 +299,13 @@ namespace ShipEditor
 				textLength = varText.Length;
 				// The range is rounded up to whole steps, e.g. 1234.5/500=2.47, ceiling 3, so
 				// unitMaxX=1500.
-				ftextLength = (float)Math.Abs(maxX)/unitX;
+				ftextLength = Math.Abs(maxX)/unitX;
 				unitMaxX = (float)Math.Ceiling(ftextLength);
 				unitMaxX = unitMaxX*unitX;
 							
 				varText = Math.Abs(minX).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)Math.Abs(minX)/unitX;
+				ftextLength = Math.Abs(minX)/unitX;
 				unitMinX = (float)Math.Ceiling(ftextLength);
 				unitMinX = unitMinX*unitX;
 			}
@@ -346,13 +346,13 @@ namespace ShipEditor
 			{	
 				varText = Math.Abs(maxY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)Math.Abs(maxY)/unitY;
+				ftextLength = Math.Abs(maxY)/unitY;
 				unitMaxY = (float)Math.Ceiling(ftextLength);
 				unitMaxY = unitMaxY*unitY;
 							
 				varText = Math.Abs(minY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)Math.Abs(minY)/unitY;
+				ftextLength = Math.Abs(minY)/unitY;
 				unitMinY = (float)Math.Ceiling(ftextLength);
 				unitMinY = unitMinY*unitY;
 			}
@@ -370,22 +370,22 @@ namespace ShipEditor
 				else if(maxX>=0 && minX<0)
 				{
 					// With mixed signs, the frame spans the negative and positive ranges together.
-					variableXGap = XaxisLength/((float)unitMaxX+(float)unitMinX);		
+					variableXGap = XaxisLength/(unitMaxX+unitMinX);		
 				}
 				else if(maxX<0 && minX<0)
 				{
-					variableXGap = XaxisLength/(float)unitMinX;
+					variableXGap = XaxisLength/unitMinX;
 				}
 			}	
 			else
 			{
 				if(maxX>=0 && minX>=0)
 				{
-					variableXGap = XaxisLength/(float)unitMaxX;		
+					variableXGap = XaxisLength/unitMaxX;		
 				}
 				else if(maxX<0 && minX<0)
 				{
-					variableXGap = XaxisLength/(float)unitMinX;
+					variableXGap = XaxisLength/unitMinX;
 				}
 			}
 				
@@ -393,16 +393,16 @@ namespace ShipEditor
 			{
 				if(maxY>=0 && minY>=0)
 				{
-					variableYGap = (float)YaxisLength/(float)unitMaxY;			
+					variableYGap = (float)YaxisLength/unitMaxY;			
 				}
 				else if(maxY>=0 && minY<0)
 				{
-					variableYGap = (float)YaxisLength/((float)unitMaxY+(float)unitMinY);	
+					variableYGap = (float)YaxisLength/(unitMaxY+unitMinY);	
 					return;
 				}
 				else if(maxY<0 && minY<0)
 				{
-					variableYGap = (float)YaxisLength/(float)unitMinY;
+					variableYGap = (float)YaxisLength/unitMinY;
 					return;
 				}
 			}	
@@ -410,12 +410,12 @@ namespace ShipEditor
 			{
 				if(maxY>=0 && minY>=0)
 				{
-					variableYGap = (float)YaxisLength/(float)unitMaxY;	
+					variableYGap = (float)YaxisLength/unitMaxY;	
 					return;
 				}
 				else if(maxY<0 && minY<0)
 				{
-					variableYGap = (float)YaxisLength/(float)unitMinY;
+					variableYGap = (float)YaxisLength/unitMinY;
 				}
 			}		
 		
