@@ -517,14 +517,14 @@ namespace ShipEditor
 				varText = (Math.Abs(maxX)).ToString();
 				textLength = varText.Length;
 
-				ftextLength = (float)Math.Abs(maxX)/(float)unitX;
+				ftextLength = Math.Abs(maxX)/(float)unitX;
 				unitMaxX=(float)Math.Ceiling(ftextLength);
 				unitMaxX = unitMaxX*unitX;
 
 				varText =(Math.Abs(minX)).ToString();
 				textLength = varText.Length;
 
-				ftextLength = (float)Math.Abs(minX)/(float)unitX;
+				ftextLength = Math.Abs(minX)/(float)unitX;
 			
 				unitMinX=(float)Math.Ceiling(ftextLength);
 				unitMinX = unitMinX*unitX;
@@ -576,7 +576,7 @@ namespace ShipEditor
 				varText = (Math.Abs(maxY)).ToString();
 				textLength = varText.Length;
 
-				ftextLength = (float)Math.Abs(maxY)/(float)unitY;
+				ftextLength = Math.Abs(maxY)/unitY;
 				// Y gets one extra tick of headroom above the data; X does not. For example, maxY
 				// 123 gives unitY 50, then ceil(2.46)+1 = 4, so unitMaxY is 200.
 				unitMaxY=(float)Math.Ceiling(ftextLength) + 1;
@@ -585,7 +585,7 @@ namespace ShipEditor
 				varText =(Math.Abs(minY)).ToString();
 				textLength = varText.Length;
 
-				ftextLength = (float)Math.Abs(minY)/(float)unitY;
+				ftextLength = Math.Abs(minY)/unitY;
 				unitMinY=(float)Math.Ceiling(ftextLength) + 1;
 				unitMinY = unitMinY*unitY;
 			}
