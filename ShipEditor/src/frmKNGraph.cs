@@ -174,7 +174,7 @@ namespace ShipEditor
 			// X ticks start at i = 0, so the first one sits on the origin. For example, 13000 /
 			// 1000 gives ticks 0 to 12000, and 13000 itself is the right edge of the box with no
 			// label.
-			for(int i = 0; i < (float)unitMaxX / (float)unitX; i++)
+			for(int i = 0; i < unitMaxX / (float)unitX; i++)
 			{
 				objSize = dc.MeasureString((i * unitX).ToString(), SF2, int.MaxValue, StringFormat.GenericTypographic);
 				dc.DrawLine(LPen1,originXPoint + i * variableXGap * unitX, originYPoint - 5,originXPoint + i * variableXGap * unitX, originYPoint + 5);
@@ -183,7 +183,7 @@ namespace ShipEditor
 
 			// Y ticks start at (i + 1) because 0 is already drawn at the origin. For example,
 			// unitMaxY 9 with unitY 1 labels 1 to 9, and the last label falls on the top edge.
-			for(int i = 0; i < (float)unitMaxY / (float)unitY; i++)
+			for(int i = 0; i < unitMaxY / (float)unitY; i++)
 			{
 				objSize = dc.MeasureString(((i + 1) * unitY).ToString(), SF2, int.MaxValue, StringFormat.GenericTypographic);
 				dc.DrawLine(LPen1,originXPoint - 5, originYPoint - (i + 1) * variableYGap * unitY, originXPoint + 5, originYPoint - (i + 1) * variableYGap * unitY);
@@ -192,7 +192,7 @@ namespace ShipEditor
 
 			if(Math.Min(maxX,minX) < 0)
 			{
-				for(int j = 0; j < ((float)unitMinX / (float)unitX) - 1; j++)
+				for(int j = 0; j < (unitMinX / (float)unitX) - 1; j++)
 				{
 					dc.DrawLine(LPen1,originXPoint - (j + 1) * variableXGap * unitX, top + YaxisLength - 5, originXPoint - (j + 1) * variableXGap * unitX, top + YaxisLength + 5);
 					dc.DrawString((-(j + 1) * unitX).ToString(),SF2,Brushes.Black,originXPoint - (j + 1) * variableXGap * unitX, top + YaxisLength + 5);
@@ -200,7 +200,7 @@ namespace ShipEditor
 			}
 			if(Math.Min(maxY,minY) < 0)
 			{
-				for(int j = 0; j < (float)unitMinY / (float)unitY; j++)
+				for(int j = 0; j < unitMinY / (float)unitY; j++)
 				{
 					objSize = dc.MeasureString((-(j + 1) * unitY).ToString(), SF2, int.MaxValue, StringFormat.GenericTypographic);
 					dc.DrawLine(LPen1,originXPoint - 5, originYPoint + (j + 1) * variableYGap * unitY, originXPoint + 5, originYPoint + (j + 1) * variableYGap * unitY);
@@ -217,13 +217,13 @@ namespace ShipEditor
 			LPen1.Color = Color.LightGray;
 			// A dotted grid line is drawn at every positive Y tick, from 3 px left of the box to
 			// its right edge.
-			for(int i = 0; i < (float)unitMaxY / (float)unitY; i++)
+			for(int i = 0; i < unitMaxY / (float)unitY; i++)
 			{
 				dc.DrawLine(LPen1,left - 3,originYPoint - (i + 1) * variableYGap * unitY, left + XaxisLength, originYPoint - (i + 1) * variableYGap * unitY);
 			}
 			if(Math.Min(maxY,minY) < 0)
 			{
-				for(int i = 0; i < (float)unitMinY / (float)unitY; i++)
+				for(int i = 0; i < unitMinY / (float)unitY; i++)
 				{
 					dc.DrawLine(LPen1,left - 3,originYPoint + (i + 1) * variableYGap * unitY, left + XaxisLength, originYPoint + (i + 1) * variableYGap * unitY);
 				}
