@@ -186,7 +186,7 @@ namespace ShipEditor
                     if (Program.gBay[i].fDAfFrame == Program.gFrame[j].fFmNo)
                     {
                         // Any size other than "2" goes to the red row.
-                        if (Program.gBay[i].sSize == (string)"2")
+                        if (Program.gBay[i].sSize == "2")
                         {
                             oriList.Add(Program.gFrame[j].fDist);
                             lcgdList.Add(Program.gBay[i].fLcgdeck);
@@ -202,7 +202,7 @@ namespace ShipEditor
 
                     if (Program.gBay[i].fDFrFrame == Program.gFrame[j].fFmNo)
                     {
-                        if (Program.gBay[i].sSize == (string)"2")
+                        if (Program.gBay[i].sSize == "2")
                         {
                             endList.Add(Program.gFrame[j].fDist);
                         }
