@@ -366,14 +366,14 @@ namespace ShipEditor
 			{
 				varText = Math.Abs(maxX).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(maxX)/(float)unitX);
+				ftextLength = Math.Abs(maxX)/(float)unitX;
 				// The extreme is rounded up to a whole number of steps. For example, maxX = 12345
 				// gives unitX 1000 and unitMaxX = ceil(12.345) * 1000 = 13000.
 				unitMaxX = (float)Math.Ceiling(ftextLength); //set max size - min size
 				unitMaxX *= unitX;
 				varText = Math.Abs(minX).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(minX)/(float)unitX);
+				ftextLength = Math.Abs(minX)/(float)unitX;
 				unitMinX = (float)Math.Ceiling(ftextLength); //set max size - min size
 				unitMinX *= unitX;
 			}
@@ -387,14 +387,14 @@ namespace ShipEditor
 			{
 				varText = Math.Abs(maxY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(maxY)/(float)unitY);
+				ftextLength = Math.Abs(maxY)/(float)unitY;
 				// Y gets one extra step of headroom that X does not. For example, maxY = 12.3
 				// gives unitY 10 and ceil(1.23) + 1 = 3, so unitMaxY = 30.
 				unitMaxY = (float)Math.Ceiling(ftextLength) + 1; //set max size - min size
 				unitMaxY *= unitY;
 				varText = Math.Abs(minY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(minY)/(float)unitY);
+				ftextLength = Math.Abs(minY)/(float)unitY;
 				unitMinY = (float)Math.Ceiling(ftextLength) + 1; //set max size - min size
 				unitMinY *= unitY;
 			}
@@ -407,17 +407,17 @@ namespace ShipEditor
 				{													  
 					// With the designer panel of 743 x 552 the X axis is 583 px long, so an extent
 					// of 13000 gives about 0.045 px per data unit.
-					variableXGap = (float)(XaxisLength / (float)(unitMaxX));
+					variableXGap = XaxisLength / unitMaxX;
 				}
 				else if((maxX >= 0) && (minX < 0))					//(+,-)
 				{
 					// With mixed signs the axis length is shared by both extents, and the negative
 					// part lies left of the origin.
-					variableXGap = (float)(XaxisLength /(float)(unitMaxX + unitMinX));				 
+					variableXGap = XaxisLength /(unitMaxX + unitMinX);				 
 				}
 				else if((maxX < 0) && (minX < 0))					//(-,-)
 				{
-					variableXGap = (float)(XaxisLength /(float)(unitMinX));	
+					variableXGap = XaxisLength /unitMinX;	
 				}
 			}
 			else if(maxX == minX)
@@ -425,11 +425,11 @@ namespace ShipEditor
 				// Equal extremes share one sign, so this branch has no mixed case.
 				if((maxX >= 0) && (minX >= 0))					//(+,+)
 				{
-					variableXGap = (float)(XaxisLength / (float)(unitMaxX));
+					variableXGap = XaxisLength / unitMaxX;
 				}
 				else if((maxX < 0) && (minX < 0))					//(-,-)
 				{
-					variableXGap = (float)(XaxisLength /(float)(unitMinX));	
+					variableXGap = XaxisLength /unitMinX;	
 				}
 			}
 		
@@ -439,26 +439,26 @@ namespace ShipEditor
 				if((maxY >= 0) && (minY >= 0))					//(+,+)
 				{											  
 					// For example, a Y axis of 432 px and unitMaxY of 9 give 48 px per data unit.
-					variableYGap = (float)(YaxisLength / (float)(unitMaxY));
+					variableYGap = YaxisLength / unitMaxY;
 				}
 				else if((maxY >= 0) && (minY < 0))					//(+,-)
 				{
-					variableYGap = (float)(YaxisLength /(float)(unitMaxY + unitMinY));				 
+					variableYGap = YaxisLength /(unitMaxY + unitMinY);				 
 				}
 				else if((maxY < 0) && (minY < 0))					//(-,-)
 				{
-					variableYGap = (float)(YaxisLength /(float)(unitMinY));	
+					variableYGap = YaxisLength /unitMinY;	
 				}
 			}
 			else if(maxY == minY)
 			{
 				if((maxY >= 0) && (minY >= 0))					//(+,+)
 				{
-					variableYGap = (float)(YaxisLength / (float)(unitMaxY));
+					variableYGap = YaxisLength / unitMaxY;
 				}
 				else if((maxY < 0) && (minY < 0))					//(-,-)
 				{
-					variableYGap = (float)(YaxisLength /(float)(unitMinY));	
+					variableYGap = YaxisLength /unitMinY;	
 				}
 			}
 		}
