@@ -416,7 +416,7 @@ namespace ShipEditor
             {
                 varText = Math.Abs(maxX).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(maxX) / unitX);
+                ftextLength = Math.Abs(maxX) / unitX;
                 // One extra tick unit of headroom keeps the largest value inside the frame. For
                 // example, maxX 152.3 with unitX 10 gives ceil(15.23) + 1 = 17 units, so unitMaxX
                 // is 170.
@@ -425,7 +425,7 @@ namespace ShipEditor
 
                 varText = Math.Abs(minX).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(minX) / unitX);
+                ftextLength = Math.Abs(minX) / unitX;
                 unitMinX = (float)Math.Ceiling(ftextLength) + 1;
                 unitMinX *= unitX;
 
@@ -472,13 +472,13 @@ namespace ShipEditor
             {
                 varText = Math.Abs(maxY).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(maxY) / unitY);
+                ftextLength = Math.Abs(maxY) / unitY;
                 unitMaxY = (float)Math.Ceiling(ftextLength) + 1;
                 unitMaxY *= unitY;
 
                 varText = Math.Abs(minY).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(minY) / unitY);
+                ftextLength = Math.Abs(minY) / unitY;
                 unitMinY = (float)Math.Ceiling(ftextLength) + 1;
                 unitMinY *= unitY;
 

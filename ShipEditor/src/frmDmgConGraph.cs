@@ -373,16 +373,16 @@ namespace ShipEditor
 				textLength = varText.Length;
 				// Rounds the axis end up to whole steps: maxX 12300 with unitX 5000 gives
 				// ceil(2.46) = 3, so 15000.
-				ftextLength = (float)(Math.Abs(maxX) / unitX);
+				ftextLength = Math.Abs(maxX) / unitX;
 				unitMaxX = (float)Math.Ceiling(ftextLength);
-				unitMaxX = (float)(unitMaxX * unitX); // decide grid
+				unitMaxX = unitMaxX * unitX; // decide grid
 
 				#region Y min
 				varText = Math.Abs(minX).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(minX) / unitX);
+				ftextLength = Math.Abs(minX) / unitX;
 				unitMinX = (float)Math.Ceiling(ftextLength);
-				unitMinX = (float)(unitMinX * unitX);
+				unitMinX = unitMinX * unitX;
 				#endregion
 			}
 
@@ -402,17 +402,17 @@ namespace ShipEditor
 			{
 				varText = Math.Abs(maxY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(maxY) / unitY);
+				ftextLength = Math.Abs(maxY) / unitY;
 				// Y gets one extra step of headroom above the data: maxY 45 with unitY 1 gives 46.
 				unitMaxY = (float)Math.Ceiling(ftextLength) + 1;
-				unitMaxY = (float)(unitMaxY * unitY);
+				unitMaxY = unitMaxY * unitY;
 
 				#region Y min
 				varText = Math.Abs(minY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(minY) / unitY);
+				ftextLength = Math.Abs(minY) / unitY;
 				unitMinY = (float)Math.Ceiling(ftextLength) + 1;
-				unitMinY = (float)(unitMinY * unitY);
+				unitMinY = unitMinY * unitY;
 				#endregion
 			}
 

@@ -423,7 +423,7 @@ namespace ShipEditor
             {
                 varText = Math.Abs(maxX).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(maxX) / unitX);
+                ftextLength = Math.Abs(maxX) / unitX;
                 // Rounds the X extent up to a whole multiple of unitX, with no extra headroom. For
                 // maxX 123.4 and unitX 10: 12.34 rounds up to 13, so unitMaxX is 130.
                 unitMaxX = (float)Math.Ceiling(ftextLength);
@@ -431,7 +431,7 @@ namespace ShipEditor
 
                 varText = Math.Abs(minX).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(minX) / unitX);
+                ftextLength = Math.Abs(minX) / unitX;
                 unitMinX = (float)Math.Ceiling(ftextLength);
                 unitMinX *= unitX;
             }
@@ -484,7 +484,7 @@ namespace ShipEditor
             {
                 varText = Math.Abs(maxY).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(maxY) / unitY);
+                ftextLength = Math.Abs(maxY) / unitY;
                 // Y gets one extra unit of headroom above the rounded-up maximum, so the highest
                 // point sits below the top of the frame. For maxY 5432 and unitY 100: 5432 / 100 =
                 // 54.32, which rounds up to 55, plus 1 gives 56, so unitMaxY is 5600.
@@ -493,7 +493,7 @@ namespace ShipEditor
 
                 varText = Math.Abs(minY).ToString();
                 textLength = varText.Length;
-                ftextLength = (float)(Math.Abs(minY) / unitY);
+                ftextLength = Math.Abs(minY) / unitY;
                 unitMinY = (float)Math.Ceiling(ftextLength) + 1;
                 unitMinY *= unitY;
             }
