@@ -169,12 +169,12 @@ namespace ShipEditor
                 this.textLength = this.varText.Length;
                 // Rounds the extent up to a whole number of steps. Example: maxX 12.3 with unitX 1
                 // gives 13. maxX 456 with unitX 10 gives ceil(45.6) = 46, so 460.
-                this.ftextLength = (float) (Math.Abs(this.maxX) / this.unitX);
+                this.ftextLength = Math.Abs(this.maxX) / this.unitX;
                 this.unitMaxX = System.Convert.ToSingle(Math.Ceiling((double) this.ftextLength));
                 this.unitMaxX *= this.unitX;
                 this.varText = Math.Abs(this.minX).ToString();
                 this.textLength = this.varText.Length;
-                this.ftextLength = (float) (Math.Abs(this.minX) / this.unitX);
+                this.ftextLength = Math.Abs(this.minX) / this.unitX;
                 this.unitMinX = System.Convert.ToSingle(Math.Ceiling((double) this.ftextLength));
                 this.unitMinX *= this.unitX;
             }
@@ -222,14 +222,14 @@ namespace ShipEditor
             {
                 this.varText = Math.Abs(this.maxY).ToString();
                 this.textLength = this.varText.Length;
-                this.ftextLength = (float) (Math.Abs(this.maxY) / this.unitY);
+                this.ftextLength = Math.Abs(this.maxY) / this.unitY;
                 // Y gets one extra step of headroom above the data, which X does not. Example:
                 // maxY 1234.5 with unitY 100 gives (ceil(12.345) + 1) * 100 = 1400.
                 this.unitMaxY = System.Convert.ToSingle(Math.Ceiling((double) this.ftextLength)) + 1f;
                 this.unitMaxY *= this.unitY;
                 this.varText = Math.Abs(this.minY).ToString();
                 this.textLength = this.varText.Length;
-                this.ftextLength = (float) (Math.Abs(this.minY) / this.unitY);
+                this.ftextLength = Math.Abs(this.minY) / this.unitY;
                 this.unitMinY = System.Convert.ToSingle(Math.Ceiling((double) this.ftextLength)) + 1f;
                 this.unitMinY *= this.unitY;
             }
@@ -442,7 +442,7 @@ namespace ShipEditor
             {
                 ef = dc.MeasureString(((j + 1) * this.unitY).ToString(), font, 0x7fffffff, StringFormat.GenericTypographic);
                 dc.DrawLine(pen, this.originXPoint - 5f, this.originYPoint - (((j + 1) * this.variableYGap) * this.unitY), this.originXPoint + 5f, this.originYPoint - (((j + 1) * this.variableYGap) * this.unitY));
-                dc.DrawString(((j + 1) * this.unitY).ToString(), font, Brushes.Black, ((float) (this.left - ef.Width)) - 7f, (this.originYPoint - (((j + 1) * this.variableYGap) * this.unitY)) - (font.Height / 2));
+                dc.DrawString(((j + 1) * this.unitY).ToString(), font, Brushes.Black, (this.left - ef.Width) - 7f, (this.originYPoint - (((j + 1) * this.variableYGap) * this.unitY)) - (font.Height / 2));
             }
             if (Math.Min(this.maxX, this.minX) < 0f)
             {
@@ -461,7 +461,7 @@ namespace ShipEditor
                     ef = dc.MeasureString((-(m + 1) * this.unitY).ToString(), font, 0x7fffffff, StringFormat.GenericTypographic);
                     // Negative Y ticks are added to originYPoint because they lie below the axis.
                     dc.DrawLine(pen, this.originXPoint - 5f, this.originYPoint + (((m + 1) * this.variableYGap) * this.unitY), this.originXPoint + 5f, this.originYPoint + (((m + 1) * this.variableYGap) * this.unitY));
-                    dc.DrawString((-(m + 1) * this.unitY).ToString(), font, Brushes.Black, ((float) (this.left - ef.Width)) - 7f, (this.originYPoint + (((m + 1) * this.variableYGap) * this.unitY)) - (font.Height / 2));
+                    dc.DrawString((-(m + 1) * this.unitY).ToString(), font, Brushes.Black, (this.left - ef.Width) - 7f, (this.originYPoint + (((m + 1) * this.variableYGap) * this.unitY)) - (font.Height / 2));
                 }
             }
             ef = dc.MeasureString(this.YaxisLabel, font, 0x7fffffff, StringFormat.GenericTypographic);
@@ -487,7 +487,7 @@ namespace ShipEditor
             pen.Color = System.Drawing.Color.Black;
             dc.DrawRectangle(pen, this.left, this.top, this.XaxisLength, this.YaxisLength);
             ef = dc.MeasureString(this.graphLabel, font, 0x7fffffff, StringFormat.GenericTypographic);
-            dc.DrawString(this.graphLabel, new Font(family, 12f, FontStyle.Bold), Brushes.Black, (((float) (this.pnlGraph.Width - ef.Width)) / 2f) / 1f, (float) (this.top / 3));
+            dc.DrawString(this.graphLabel, new Font(family, 12f, FontStyle.Bold), Brushes.Black, ((this.pnlGraph.Width - ef.Width) / 2f) / 1f, (float) (this.top / 3));
         }
 
         /// <summary>
