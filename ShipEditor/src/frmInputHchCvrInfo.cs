@@ -373,7 +373,7 @@ namespace ShipEditor
 			{
 				if(iRowSet[i] == int.Parse(strRow))
 				{
-					res = (float)(i + tmpRow);
+					res = i + tmpRow;
 					break;
 				}
 			}
