@@ -726,8 +726,8 @@ namespace ShipEditor
 				for(int i = 0 ; i < arraylist3.Count ; i++)
 				{
 					Program.newBay.Cover[i] = new HatchCover();
-					Program.newBay.Cover[i].fSt = (float)(float.Parse(arraylist3[i].ToString()) / (1 / Program.frmwizard.newsRate));
-					Program.newBay.Cover[i].fFn = (float)(float.Parse(arraylist4[i].ToString()) / (1 / Program.frmwizard.newsRate));
+					Program.newBay.Cover[i].fSt = float.Parse(arraylist3[i].ToString()) / (1 / Program.frmwizard.newsRate);
+					Program.newBay.Cover[i].fFn = float.Parse(arraylist4[i].ToString()) / (1 / Program.frmwizard.newsRate);
 				}
 			}
 		}
