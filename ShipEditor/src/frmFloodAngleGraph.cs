@@ -234,7 +234,7 @@ namespace ShipEditor
 			maxY = float.Parse((tempVariable[0].ToString()));
 			minX = float.Parse((tempXvar[0].ToString()));
 			maxX = float.Parse((tempXvar[0].ToString()));
-			for(int ww = 0; ww < (int)tempVariable.Count; ww++)
+			for(int ww = 0; ww < tempVariable.Count; ww++)
 			{
 				if(float.Parse(tempVariable[ww].ToString()) < minY)
 				{
@@ -245,7 +245,7 @@ namespace ShipEditor
 					maxY = float.Parse(tempVariable[ww].ToString());
 				}
 			}
-			for(int xx = 0; xx < (int)tempXvar.Count; xx++)
+			for(int xx = 0; xx < tempXvar.Count; xx++)
 			{
 				if(float.Parse(tempXvar[xx].ToString()) < minX)
 				{
