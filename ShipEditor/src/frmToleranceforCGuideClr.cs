@@ -41,24 +41,24 @@ namespace ShipEditor
 
         private int getDotCount(string strValue)
         {
-            int num = 0;
+            int dotCount = 0;
             for (int index = 0; index < strValue.Length; ++index)
             {
                 if ((int)strValue.ToCharArray()[index] == 46)
-                    ++num;
+                    ++dotCount;
             }
-            return num;
+            return dotCount;
         }
 
         private int getMinusCount(string strValue)
         {
-            int num = 0;
+            int minusCount = 0;
             for (int index = 0; index < strValue.Length; ++index)
             {
                 if ((int)strValue.ToCharArray()[index] == 45)
-                    ++num;
+                    ++minusCount;
             }
-            return num;
+            return minusCount;
         }
 
         private void txtfTolcgclr_KeyPress(object sender, KeyPressEventArgs e)
