@@ -879,27 +879,27 @@ namespace ShipEditor{
 		//-------------------------
 		public void deleteHatch(){
 			string temHatchno=fpsHtchBayName_Sheet1.Cells[currentSelection, 0].Text;
-			int strTemSelCount=0;
-			int strTemSelfirstCount=0;
+			int iHatchBayCount=0;
+			int iFirstBayIdx=0;
 			for(int i=0; i<alBayinfo.Count; i++){
 				if(temHatchno==((BayInfo)alBayinfo[i]).sHatchNo){
-					strTemSelfirstCount=i;
+					iFirstBayIdx=i;
 					break;
 				}
 			}
 			for(int i=0; i<alBayinfo.Count; i++){
 				if(temHatchno==((BayInfo)alBayinfo[i]).sHatchNo){
-					strTemSelCount=strTemSelCount+1;
+					iHatchBayCount=iHatchBayCount+1;
 				}
 			}
 			lblDisp.Text="Delete Hatch No."+((BayInfo)alBayinfo[currentSelection]).sHatchNo;
 			// Removes the hatch's bays as one block from its first row, so they must be next to
 			// each other in the list.
-			alBayinfo.RemoveRange(strTemSelfirstCount, strTemSelCount);
+			alBayinfo.RemoveRange(iFirstBayIdx, iHatchBayCount);
 			alHatchInfo.RemoveAt(int.Parse(temHatchno)-1);
 			// Later bays move down one hatch and four bay numbers, the span of a 20/40/20 hatch:
 			// 09 becomes 05.
-			for(int i=strTemSelfirstCount; i<alBayinfo.Count; i++){
+			for(int i=iFirstBayIdx; i<alBayinfo.Count; i++){
 				((BayInfo)alBayinfo[i]).sHatchNo=(int.Parse(((BayInfo)alBayinfo[i]).sHatchNo)-1).ToString("00");
 				((BayInfo)alBayinfo[i]).sBayNo=(int.Parse(((BayInfo)alBayinfo[i]).sBayNo)-4).ToString("00");
 			}
