@@ -697,37 +697,37 @@ namespace ShipEditor
 		//Cover배열 시작과 끝 지점 변수값을 구하는 method
 		public void setCoverStartEnd()
 		{
-			ArrayList arraylist3 = new ArrayList();
-			ArrayList arraylist4 = new ArrayList();
+			ArrayList starts = new ArrayList();
+			ArrayList ends = new ArrayList();
 			if(coverinf[0] == "H")
 			{
-				arraylist3.Add("0");
+				starts.Add("0");
 			}
 			//Cover 배열에 있는 시작과 끝지점 변수값셋팅.
 			for(int i = 1 ; i <coverinf.Length ; i++)
 			{
 				if(coverinf[i - 1] == "O" && coverinf[i] == "H")
 				{
-					arraylist3.Add(i.ToString());
+					starts.Add(i.ToString());
 				}
 				if(coverinf[i - 1] == "H" && coverinf[i] == "O")
 				{
-					arraylist4.Add(i.ToString());
+					ends.Add(i.ToString());
 				}
 			}
 			if(coverinf[(coverinf.Length - 1)] == "H")
 			{
-				arraylist4.Add(coverinf.Length.ToString());
+				ends.Add(coverinf.Length.ToString());
 			}
-			if(arraylist4.Count == arraylist3.Count)
+			if(ends.Count == starts.Count)
 			{
-				Program.newBay.iNoCovers = arraylist3.Count;
-				Program.newBay.Cover = new HatchCover[arraylist3.Count];
-				for(int i = 0 ; i < arraylist3.Count ; i++)
+				Program.newBay.iNoCovers = starts.Count;
+				Program.newBay.Cover = new HatchCover[starts.Count];
+				for(int i = 0 ; i < starts.Count ; i++)
 				{
 					Program.newBay.Cover[i] = new HatchCover();
-					Program.newBay.Cover[i].fSt = float.Parse(arraylist3[i].ToString()) / (1 / Program.frmwizard.newsRate);
-					Program.newBay.Cover[i].fFn = float.Parse(arraylist4[i].ToString()) / (1 / Program.frmwizard.newsRate);
+					Program.newBay.Cover[i].fSt = float.Parse(starts[i].ToString()) / (1 / Program.frmwizard.newsRate);
+					Program.newBay.Cover[i].fFn = float.Parse(ends[i].ToString()) / (1 / Program.frmwizard.newsRate);
 				}
 			}
 		}
