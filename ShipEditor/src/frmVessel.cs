@@ -113,13 +113,13 @@ namespace ShipEditor
 
         public  void bayViewInitAllBay()
         {
-            string temp  = cboViewRate.Text;
-            string temp2 = cboSRate.SelectedItem.ToString();
+            string vRateText = cboViewRate.Text;
+            string sRateText = cboSRate.SelectedItem.ToString();
 
             // Strips the trailing percent sign and scales it. "75%" gives 0.75, and "25%" gives
             // 0.25.
-            vRate = float.Parse(temp.Substring(0, temp.Length - 1)) / 100f;
-            sRate = int.Parse(temp2.Substring(0, temp2.Length - 1)) / 100f;
+            vRate = float.Parse(vRateText.Substring(0, vRateText.Length - 1)) / 100f;
+            sRate = int.Parse(sRateText.Substring(0, sRateText.Length - 1)) / 100f;
 
             bayView = new picBay[Program.gShip.iNoBays];
             for (int i = 0; i < Program.gShip.iNoBays; i++)
@@ -785,10 +785,10 @@ namespace ShipEditor
             // then let it skip all work.
             if (cboSRate.SelectedItem != null && cboViewRate.SelectedItem != null)
             {
-                string temp2 = cboSRate.SelectedItem.ToString();
-                string temp  = cboViewRate.SelectedItem.ToString();
-                vRate        = float.Parse(temp.Substring(0, temp.Length - 1)) / 100f;
-                sRate        = float.Parse(temp2.Substring(0, temp2.Length - 1)) / 100f;
+                string sRateText = cboSRate.SelectedItem.ToString();
+                string vRateText = cboViewRate.SelectedItem.ToString();
+                vRate        = float.Parse(vRateText.Substring(0, vRateText.Length - 1)) / 100f;
+                sRate        = float.Parse(sRateText.Substring(0, sRateText.Length - 1)) / 100f;
 
                 // Only views still on the panel are rescaled. After a dispose they are off the
                 // panel, because disposing a control removes it from its parent.
@@ -821,10 +821,10 @@ namespace ShipEditor
             {
                 if (cboSRate.SelectedItem != null)
                 {
-                    string temp2 = cboSRate.SelectedItem.ToString();
-                    string temp = cboViewRate.Text;
-                    vRate = float.Parse(temp.Substring(0, temp.Length - 1)) / 100f;
-                    sRate = float.Parse(temp2.Substring(0, temp2.Length - 1)) / 100f;
+                    string sRateText = cboSRate.SelectedItem.ToString();
+                    string vRateText = cboViewRate.Text;
+                    vRate = float.Parse(vRateText.Substring(0, vRateText.Length - 1)) / 100f;
+                    sRate = float.Parse(sRateText.Substring(0, sRateText.Length - 1)) / 100f;
 
                     if (bayView != null)
                     {
@@ -849,10 +849,10 @@ namespace ShipEditor
             {
                 if (cboSRate.SelectedItem != null && cboViewRate.SelectedItem != null)
                 {
-                    string temp2 = cboSRate.SelectedItem.ToString();
-                    string temp  = cboViewRate.SelectedItem.ToString();
-                    vRate        = float.Parse(temp.Substring(0, temp.Length - 1)) / 100f;
-                    sRate        = float.Parse(temp2.Substring(0, temp2.Length - 1)) / 100f;
+                    string sRateText = cboSRate.SelectedItem.ToString();
+                    string vRateText = cboViewRate.SelectedItem.ToString();
+                    vRate        = float.Parse(vRateText.Substring(0, vRateText.Length - 1)) / 100f;
+                    sRate        = float.Parse(sRateText.Substring(0, sRateText.Length - 1)) / 100f;
 
                     if (bayView != null)
                     {
@@ -898,15 +898,15 @@ namespace ShipEditor
                 pnlVessel.HorizontalScroll.Value = 0;
                 pnlVessel.VerticalScroll.Value   = 0;
 
-                string temp2 = cboSRate.SelectedItem.ToString();
-                string temp = cboViewRate.Text;
-                if (temp.Substring(temp.Length - 1) != "%")
+                string sRateText = cboSRate.SelectedItem.ToString();
+                string vRateText = cboViewRate.Text;
+                if (vRateText.Substring(vRateText.Length - 1) != "%")
                 {
-                    temp = temp + "%";
+                    vRateText = vRateText + "%";
                 }
 
-                vRate = float.Parse(temp.Substring(0, temp.Length - 1)) / 100f;
-                sRate = float.Parse(temp2.Substring(0, temp2.Length - 1)) / 100f;
+                vRate = float.Parse(vRateText.Substring(0, vRateText.Length - 1)) / 100f;
+                sRate = float.Parse(sRateText.Substring(0, sRateText.Length - 1)) / 100f;
 
                 if (bayView != null)
                 {
@@ -919,7 +919,7 @@ namespace ShipEditor
 
                 // The box is written back with the percent sign so later parses, which drop the
                 // last character, still work.
-                cboViewRate.Text = temp;
+                cboViewRate.Text = vRateText;
 
                 if (Program.viewtypemode == Program.viewtypemodeConst.AllBay)
                 {
