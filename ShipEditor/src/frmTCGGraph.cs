@@ -568,7 +568,7 @@ namespace ShipEditor
 			ArrayList posTCG = new ArrayList();
 			if (cboDeckHold.SelectedIndex == 0)
 			{
-				string[] strBayNo1 = new string[Program.gShip.iDMaxRows];
+				string[] strRowNo = new string[Program.gShip.iDMaxRows];
 				for (int j = 0; j < Program.gShip.iDMaxRows; j++)
 				{
 					TCGCont.Clear();
@@ -576,13 +576,13 @@ namespace ShipEditor
 
 					// Points are collected in gBay order, skipping bays where this row is blank,
 					// so the line goes straight from one bay that has the row to the next.
-					// strBayNo1[j] ends as the number from the last such bay, and int.Parse below
+					// strRowNo[j] ends as the number from the last such bay, and int.Parse below
 					// needs at least one bay with a numeric row number.
 					for (int m = 0; m < iNoBays; m++)
 					{
 						if (Program.gBay[m].dRowInf[j].sNo.Trim() != "")
 						{
-							strBayNo1[j] = Program.gBay[m].dRowInf[j].sNo;
+							strRowNo[j] = Program.gBay[m].dRowInf[j].sNo;
 							TCGCont.Add((bayPosX[m] + iElipseWidth / 2).ToString());
 							posTCG.Add((zeroPos - ((Program.gBay[m].dRowInf[j].fTcg / 2.5f) * hatchHeight)).ToString());
 						}
@@ -590,37 +590,37 @@ namespace ShipEditor
 					// Even row numbers are labelled one text height above their end points, and
 					// odd ones level with them. The label at the last point ends at its left, and
 					// the one at the first point starts at it.
-					if (int.Parse(strBayNo1[j]) % 2 == 0)
+					if (int.Parse(strRowNo[j]) % 2 == 0)
 					{
 						// "00" is centred on the last point instead of ending at it.
-						if (strBayNo1[j] == "00")
+						if (strRowNo[j] == "00")
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo1[0], drawFont).Width / 2);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[0], drawFont).Width / 2);
 							y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
 							y = float.Parse(posTCG[0].ToString());
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 						else
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Width);
-							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Height;
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
+							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
-							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Height;
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 
 					}
 					else
 					{
-						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Width);
+						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
 						y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-						dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						x = float.Parse(TCGCont[0].ToString());
 						y = float.Parse(posTCG[0].ToString());
-						dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 					}
 					for (int m = 0; m < TCGCont.Count - 1; m++)
 					{
@@ -630,7 +630,7 @@ namespace ShipEditor
 			}
 			else
 			{
-				string[] strBayNo = new string[Program.gShip.iHMaxRows + 1];
+				string[] strRowNo = new string[Program.gShip.iHMaxRows + 1];
 				for (int j = 1; j < Program.gShip.iHMaxRows + 1; j++)
 				{
 					TCGCont.Clear();
@@ -639,40 +639,40 @@ namespace ShipEditor
 					{
 						if (Program.gBay[m].hRowInf[j].sNo.Trim() != "")
 						{
-							strBayNo[j] = Program.gBay[m].hRowInf[j].sNo;
+							strRowNo[j] = Program.gBay[m].hRowInf[j].sNo;
 							TCGCont.Add((bayPosX[m] + iElipseWidth / 2).ToString());
 							posTCG.Add((zeroPos - ((Program.gBay[m].hRowInf[j].fTcg / 2.5f) * hatchHeight)).ToString());
 						}
 					}
-					if (int.Parse(strBayNo[j]) % 2 == 0)
+					if (int.Parse(strRowNo[j]) % 2 == 0)
 					{
-						if (strBayNo[j] == "00")
+						if (strRowNo[j] == "00")
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo[0], drawFont).Width / 2);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[0], drawFont).Width / 2);
 							y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
 							y = float.Parse(posTCG[0].ToString());
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 						else
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Width);
-							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Height;
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
+							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
-							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Height;
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 					}
 					else
 					{
-						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Width);
+						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
 						y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-						dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						x = float.Parse(TCGCont[0].ToString());
 						y = float.Parse(posTCG[0].ToString());
-						dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 					}
 					for (int m = 0; m < TCGCont.Count - 1; m++)
 					{
