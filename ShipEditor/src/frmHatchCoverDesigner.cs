@@ -186,8 +186,8 @@ namespace ShipEditor
         /// </summary>
         private void cboSRate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string str = this.cboSRate.SelectedItem.ToString();
-            this.sRate = float.Parse(str.Substring(0, str.Length - 1)) / 100f;
+            string sRateText = this.cboSRate.SelectedItem.ToString();
+            this.sRate = float.Parse(sRateText.Substring(0, sRateText.Length - 1)) / 100f;
             this.setData();
             this.picDraw.Refresh();
         }
