@@ -119,16 +119,16 @@ namespace ShipEditor
         /// </summary>
         private void frmSpaceDisp()
         {
-            NumberCellType num = new NumberCellType();
-            num.DecimalPlaces = 3;
+            NumberCellType cellType = new NumberCellType();
+            cellType.DecimalPlaces = 3;
             fpsFrmSpcTab.Sheets[0].Columns.Count = 3;
             fpsFrmSpcTab.Sheets[0].Rows.Count = Program.gShip.iNoFrame;
             fpsFrmSpcTab.Sheets[0].ColumnHeader.Cells[0, 0].Text = "Frame No.";
             fpsFrmSpcTab.Sheets[0].ColumnHeader.Cells[0, 1].Text = "Distance(m)";
             fpsFrmSpcTab.Sheets[0].ColumnHeader.Cells[0, 2].Text = "No. Bonjean";
 
-            fpsFrmSpcTab.Sheets[0].Columns[0].CellType = num;
-            fpsFrmSpcTab.Sheets[0].Columns[1].CellType = num ;
+            fpsFrmSpcTab.Sheets[0].Columns[0].CellType = cellType;
+            fpsFrmSpcTab.Sheets[0].Columns[1].CellType = cellType ;
             for (int j = 0; j < 3; j++)
             {
                 fpsFrmSpcTab.Sheets[0].Columns[j].Width = 80f;
@@ -148,15 +148,15 @@ namespace ShipEditor
         public void chdFrmSpaceDisp(int bonNo)
         {
             int[] iBonNo = new int[Program.gShip.iNoFrame];
-            NumberCellType num = new NumberCellType();
-            num.DecimalPlaces = 3;
+            NumberCellType cellType = new NumberCellType();
+            cellType.DecimalPlaces = 3;
             fpsFrmSpcTab.Sheets[0].Columns.Count = 2;
             fpsFrmSpcTab.Sheets[0].ColumnHeader.Cells[0, 0].Text = "Draft(m)";
             fpsFrmSpcTab.Sheets[0].ColumnHeader.Cells[0, 1].Text = "Area";
 
             for (int j = 0; j < 2; j++)
             {
-                fpsFrmSpcTab.Sheets[0].Columns[j].CellType = num;
+                fpsFrmSpcTab.Sheets[0].Columns[j].CellType = cellType;
                 fpsFrmSpcTab.Sheets[0].Columns[j].Width = 80f;
             }
             for (int k = 0; k < Program.gShip.iNoFrame; k++)
