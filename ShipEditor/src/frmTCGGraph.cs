@@ -899,7 +899,7 @@ namespace ShipEditor
 
 			// Number of whole 10 m spans. A 287 m run gives 28, hence 56 ticks every 5 m and 27
 			// labels every 10 m.
-			int num = (int)((proPos - appPos) / 10);
+			int spanCount = (int)((proPos - appPos) / 10);
 			float a = 0, b = 0;
 			// a is the first multiple of 10 at or after (int)appPos, and b the first multiple of
 			// 5; 12.7 gives a = 20 and b = 15. Each search ends within 10 or 5 steps, and a
@@ -922,14 +922,14 @@ namespace ShipEditor
 			}
 
 			float x1;
-			for (int k = 0; k < num * 2; k++)
+			for (int k = 0; k < spanCount * 2; k++)
 			{
 				x1 = startX + (b + 5 * k - zeroFrDis) * fCont;
 				dc.DrawLine(new Pen(Brushes.DarkGray), x1, yValC - 4, x1, yValC + 4);
 			}
 			string str;
 			int l;
-			for (l = 0; l < num - 1; l++)
+			for (l = 0; l < spanCount - 1; l++)
 			{
 				x1 = startX + (a + 10 * l - zeroFrDis) * fCont;
 				dc.DrawLine(new Pen(Brushes.Black), x1, yValC - 5, x1, yValC + 5);
