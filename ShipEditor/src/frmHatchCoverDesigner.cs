@@ -142,17 +142,17 @@ namespace ShipEditor
             this.setData();
             // The form is sized from the border widths of form, panel and picture box so the whole
             // drawing fits.
-            int num1 = base.Width - base.ClientRectangle.Width;
-            int num2 = this.panel1.Width - this.panel1.ClientRectangle.Width;
-            int num3 = this.picDraw.Width - this.picDraw.ClientRectangle.Width;
-            base.Width = num1 + num2 + this.picDraw.Width + num3;
+            int formFrameWidth = base.Width - base.ClientRectangle.Width;
+            int panelFrameWidth = this.panel1.Width - this.panel1.ClientRectangle.Width;
+            int picFrameWidth = this.picDraw.Width - this.picDraw.ClientRectangle.Width;
+            base.Width = formFrameWidth + panelFrameWidth + this.picDraw.Width + picFrameWidth;
             base.PointToClient(new Point(this.panel1.Left, this.panel1.Top));
             base.PointToClient(new Point(base.Left, base.Top));
-            int num4 = base.Height - base.ClientRectangle.Height;
-            int num5 = this.panel1.Height - this.panel1.ClientRectangle.Height;
+            int formFrameHeight = base.Height - base.ClientRectangle.Height;
+            int panelFrameHeight = this.panel1.Height - this.panel1.ClientRectangle.Height;
             int height = this.picDraw.Height;
-            int num7 = this.picDraw.ClientRectangle.Height;
-            base.Height = ((num4 + num5) + this.picDraw.Height) + this.utmHatchCoverDesigner.Toolbars[0].Height + 10;
+            int picClientHeight = this.picDraw.ClientRectangle.Height;
+            base.Height = ((formFrameHeight + panelFrameHeight) + this.picDraw.Height) + this.utmHatchCoverDesigner.Toolbars[0].Height + 10;
             // iRowSet[j] is the label of row j, taken from the last bay (highest index) that names
             // that row. Rows that no bay names stay 0, and int.Parse throws on a non-numeric
             // label.
@@ -186,8 +186,8 @@ namespace ShipEditor
         /// </summary>
         private void cboSRate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string str = this.cboSRate.SelectedItem.ToString();
-            this.sRate = float.Parse(str.Substring(0, str.Length - 1)) / 100f;
+            string sRateText = this.cboSRate.SelectedItem.ToString();
+            this.sRate = float.Parse(sRateText.Substring(0, sRateText.Length - 1)) / 100f;
             this.setData();
             this.picDraw.Refresh();
         }
@@ -220,12 +220,12 @@ namespace ShipEditor
         /// </summary>
         public void setCoverStartEnd()
         {
-            ArrayList list = new ArrayList();
-            ArrayList list2 = new ArrayList();
-            ArrayList list3 = new ArrayList();
-            // num walks Program.gBay in the order setData used to fill hatchWiseBayinfo, hatch by
+            ArrayList starts = new ArrayList();
+            ArrayList ends = new ArrayList();
+            ArrayList types = new ArrayList();
+            // bayIdx walks Program.gBay in the order setData used to fill hatchWiseBayinfo, hatch by
             // hatch and bay by bay, so the i/j position and the gBay index stay in step.
-            int num = 0;
+            int bayIdx = 0;
             for (int i = 0; i < this.iNoHatchs; i++)
             {
                 for (int j = 0; j < this.hatchBayCount[i]; j++)
@@ -234,66 +234,66 @@ namespace ShipEditor
                     // its start is recorded here.
                     if (this.defCoverinf[i][j][0] == "H")
                     {
-                        list.Add("0");
-                        list3.Add("O");
+                        starts.Add("0");
+                        types.Add("O");
                     }
                     if (this.defCoverinf[i][j][0] == "F")
                     {
-                        list.Add("0");
-                        list3.Add("F");
+                        starts.Add("0");
+                        types.Add("F");
                     }
                     for (int k = 1; k < this.defCoverinf[i][j].Length; k++)
                     {
                         if (((this.defCoverinf[i][j][k - 1] == "O") && (this.defCoverinf[i][j][k] == "H")) || ((this.defCoverinf[i][j][k - 1] == "F") && (this.defCoverinf[i][j][k] == "H")))
                         {
-                            list.Add(k.ToString());
-                            list3.Add("O");
+                            starts.Add(k.ToString());
+                            types.Add("O");
                         }
                         if (((this.defCoverinf[i][j][k - 1] == "H") && (this.defCoverinf[i][j][k] == "O")) || ((this.defCoverinf[i][j][k - 1] == "H") && (this.defCoverinf[i][j][k] == "F")))
                         {
-                            list2.Add(k.ToString());
+                            ends.Add(k.ToString());
                         }
                         if (((this.defCoverinf[i][j][k - 1] == "O") && (this.defCoverinf[i][j][k] == "F")) || ((this.defCoverinf[i][j][k - 1] == "H") && (this.defCoverinf[i][j][k] == "F")))
                         {
-                            list.Add(k.ToString());
-                            list3.Add("F");
+                            starts.Add(k.ToString());
+                            types.Add("F");
                         }
                         if (((this.defCoverinf[i][j][k - 1] == "F") && (this.defCoverinf[i][j][k] == "O")) || ((this.defCoverinf[i][j][k - 1] == "F") && (this.defCoverinf[i][j][k] == "H")))
                         {
-                            list2.Add(k.ToString());
+                            ends.Add(k.ToString());
                         }
                     }
                     // A run that reaches the last cell is closed at Length, one past the last
                     // index.
                     if (this.defCoverinf[i][j][this.defCoverinf[i][j].Length - 1] == "H")
                     {
-                        list2.Add(this.defCoverinf[i][j].Length.ToString());
+                        ends.Add(this.defCoverinf[i][j].Length.ToString());
                     }
                     if (this.defCoverinf[i][j][this.defCoverinf[i][j].Length - 1] == "F")
                     {
-                        list2.Add(this.defCoverinf[i][j].Length.ToString());
+                        ends.Add(this.defCoverinf[i][j].Length.ToString());
                     }
                     // Starts and ends are paired by position. The bay's Cover array is replaced
                     // only when both lists have the same count; otherwise the bay keeps its
                     // previous covers.
-                    if (list.Count == list2.Count)
+                    if (starts.Count == ends.Count)
                     {
-                        Program.gBay[num].iNoCovers = list.Count;
-                        Program.gBay[num].Cover = new Classes.HatchCover[list.Count];
-                        for (int m = 0; m < list.Count; m++)
+                        Program.gBay[bayIdx].iNoCovers = starts.Count;
+                        Program.gBay[bayIdx].Cover = new Classes.HatchCover[starts.Count];
+                        for (int m = 0; m < starts.Count; m++)
                         {
-                            Program.gBay[num].Cover[m] = new Classes.HatchCover();
-                            Program.gBay[num].Cover[m].sHtype = list3[m].ToString();
-                            Program.gBay[num].Cover[m].fSt = float.Parse(list[m].ToString()) / 4f;
-                            Program.gBay[num].Cover[m].fFn = float.Parse(list2[m].ToString()) / 4f;
+                            Program.gBay[bayIdx].Cover[m] = new Classes.HatchCover();
+                            Program.gBay[bayIdx].Cover[m].sHtype = types[m].ToString();
+                            Program.gBay[bayIdx].Cover[m].fSt = float.Parse(starts[m].ToString()) / 4f;
+                            Program.gBay[bayIdx].Cover[m].fFn = float.Parse(ends[m].ToString()) / 4f;
                         }
                     }
                     // The three lists are shared by all bays and must be emptied before the next
                     // bay.
-                    list.Clear();
-                    list2.Clear();
-                    list3.Clear();
-                    num++;
+                    starts.Clear();
+                    ends.Clear();
+                    types.Clear();
+                    bayIdx++;
                 }
             }
         }
@@ -310,11 +310,11 @@ namespace ShipEditor
             this.drawBayCount = new int[this.iNoHatchs];
             for (int i = 0; i < this.iNoHatchs; i++)
             {
-                string str = (i + 1).ToString("00");
+                string hatchNo = (i + 1).ToString("00");
                 this.hatchBayCount[i] = 0;
                 for (int m = 0; m < this.iNoBays; m++)
                 {
-                    if (Program.gBay[m].sHatchNo == str)
+                    if (Program.gBay[m].sHatchNo == hatchNo)
                     {
                         this.hatchBayCount[i]++;
                     }
@@ -331,7 +331,7 @@ namespace ShipEditor
             this.hatchWiseBayinfo = new Classes.BayInfo[this.iNoHatchs][];
             this.coverinf = new string[this.iNoHatchs][][];
             this.defCoverinf = new string[this.iNoHatchs][][];
-            int index = 0;
+            int bayIdx = 0;
             for (int j = 0; j < this.iNoHatchs; j++)
             {
                 this.hatchWiseBayinfo[j] = new Classes.BayInfo[this.hatchBayCount[j]];
@@ -339,7 +339,7 @@ namespace ShipEditor
                 this.defCoverinf[j] = new string[this.hatchBayCount[j]][];
                 for (int m = 0; m < this.hatchBayCount[j]; m++)
                 {
-                    this.hatchWiseBayinfo[j][m] = Program.gBay[index++];
+                    this.hatchWiseBayinfo[j][m] = Program.gBay[bayIdx++];
                     // Snap cells, 1/sRate per row. Example: 10 rows at 50% give 20 cells here,
                     // while defCoverinf always has 4 per row, which is 40.
                     this.coverinf[j][m] = new string[this.idMaxRow * ((int)(1f / this.sRate))];
@@ -355,8 +355,8 @@ namespace ShipEditor
         /// </summary>
         private void drawHatchCvr(System.Drawing.Graphics dc)
         {
-            int num = 0;
-            int num2 = (int)(1f / this.sRate);
+            int coverCount = 0;
+            int cellsPerRow = (int)(1f / this.sRate);
             string sHtype = "";
             this.coverEnd = new int[this.iNoHatchs][][];
             this.coverStart = new int[this.iNoHatchs][][];
@@ -381,47 +381,47 @@ namespace ShipEditor
                     {
                         this.coverinf[i][m][n] = "O";
                     }
-                    num = this.hcvr[i][m].Length;
-                    for (int num6 = 0; num6 < num; num6++)
+                    coverCount = this.hcvr[i][m].Length;
+                    for (int cvr = 0; cvr < coverCount; cvr++)
                     {
                         // Covers are stored in rows. Multiplying by 1/sRate turns them into snap
                         // cells and truncates. Example: fSt 1.25 is cell 5 at 25% (4 cells per
                         // row) but cell 1 at 100%.
-                        this.coverStart[i][m][num6] = (int)(this.hcvr[i][m][num6].fSt * ((1f / this.sRate)));
-                        this.coverEnd[i][m][num6] = (int)(this.hcvr[i][m][num6].fFn * ((1f / this.sRate)));
-                        sHtype = this.hcvr[i][m][num6].sHtype;
-                        for (int num7 = this.coverStart[i][m][num6]; num7 < this.coverEnd[i][m][num6]; num7++)
+                        this.coverStart[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fSt * ((1f / this.sRate)));
+                        this.coverEnd[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fFn * ((1f / this.sRate)));
+                        sHtype = this.hcvr[i][m][cvr].sHtype;
+                        for (int cell = this.coverStart[i][m][cvr]; cell < this.coverEnd[i][m][cvr]; cell++)
                         {
                             if (sHtype == "O")
                             {
-                                this.coverinf[i][m][num7] = "H";
+                                this.coverinf[i][m][cell] = "H";
                             }
                             else
                             {
-                                this.coverinf[i][m][num7] = "F";
+                                this.coverinf[i][m][cell] = "F";
                             }
                         }
                     }
-                    for (int num8 = 0; num8 < this.defCoverinf[i][m].Length; num8++)
+                    for (int cell = 0; cell < this.defCoverinf[i][m].Length; cell++)
                     {
-                        this.defCoverinf[i][m][num8] = "O";
+                        this.defCoverinf[i][m][cell] = "O";
                     }
                     // coverStart and coverEnd are overwritten here at the fixed quarter-row scale.
                     // After this method they hold quarter-row indexes, not snap indexes.
-                    for (int num9 = 0; num9 < num; num9++)
+                    for (int cvr = 0; cvr < coverCount; cvr++)
                     {
-                        this.coverStart[i][m][num9] = (int)(this.hcvr[i][m][num9].fSt * 4f);
-                        this.coverEnd[i][m][num9] = (int)(this.hcvr[i][m][num9].fFn * 4f);
-                        sHtype = this.hcvr[i][m][num9].sHtype;
-                        for (int num10 = this.coverStart[i][m][num9]; num10 < this.coverEnd[i][m][num9]; num10++)
+                        this.coverStart[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fSt * 4f);
+                        this.coverEnd[i][m][cvr] = (int)(this.hcvr[i][m][cvr].fFn * 4f);
+                        sHtype = this.hcvr[i][m][cvr].sHtype;
+                        for (int cell = this.coverStart[i][m][cvr]; cell < this.coverEnd[i][m][cvr]; cell++)
                         {
                             if (sHtype == "O")
                             {
-                                this.defCoverinf[i][m][num10] = "H";
+                                this.defCoverinf[i][m][cell] = "H";
                             }
                             else
                             {
-                                this.defCoverinf[i][m][num10] = "F";
+                                this.defCoverinf[i][m][cell] = "F";
                             }
                         }
                     }
@@ -436,296 +436,293 @@ namespace ShipEditor
             this.cvrGap = 2f;
             this.cvrHeight = 32f / (1f / this.sRate);
             this.defcvrHeight = 8f;
-            int num11 = 0;
-            bool flag = false;
+            int colBay = 0;
+            bool blankSlot = false;
             // Hatches are placed from the highest index down, so the last hatch sits leftmost at
             // startX.
             for (int j = this.iNoHatchs - 1; j >= 0; j--)
             {
-                int num50;
-                int num54;
-                int num55;
-                int num56;
-                int num57;
-                int num58;
+                int colX;
+                int cellY;
+                int tier;
                 // Hatches whose number is above iBgHatch are packed from startX in 42 px steps.
                 // The others are shifted right by another 100 px plus one 2 px gap. Example with
                 // the default startX 72, three hatches and iBgHatch 1: indexes 2, 1 and 0 start at
                 // 72, 114 and 258.
                 if ((j + 1) > Program.gShip.iBgHatch)
                 {
-                    num50 = this.startX + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                    colX = this.startX + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                 }
                 else
                 {
-                    num50 = (this.startX + 100) + ((this.iNoHatchs - j) * ((int)this.cvrGap)) + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrWidth * 2f));
+                    colX = (this.startX + 100) + ((this.iNoHatchs - j) * ((int)this.cvrGap)) + ((this.iNoHatchs - j) - 1) * ((int)(this.cvrWidth * 2f));
                 }
                 // With three bays only bays 2 and 0 get a column (bay 2 left, bay 0 right). Bay 1
                 // has no column of its own and is derived from the other two when cells are drawn
                 // or trimmed.
                 if (this.hatchBayCount[j] == 3)
                 {
-                    for (int num60 = 0; num60 < 2; num60++)
+                    for (int col = 0; col < 2; col++)
                     {
-                        if (num60 == 0)
+                        if (col == 0)
                         {
-                            num11 = 2;
+                            colBay = 2;
                         }
-                        else if (num60 == 1)
+                        else if (col == 1)
                         {
-                            num11 = 0;
+                            colBay = 0;
                         }
                         // Adds nothing on the first pass and one column width on the second.
-                        num50 += ((int)this.cvrWidth) * num60;
-                        for (int num61 = 0; num61 < this.coverinf[j][num60].Length; num61++)
+                        colX += ((int)this.cvrWidth) * col;
+                        for (int cell = 0; cell < this.coverinf[j][col].Length; cell++)
                         {
-                            num54 = this.startY + ((int)(num61 * this.cvrHeight));
-                            // flag turns true as soon as one tier of the row has a blank slot, so
-                            // green marks rows where every tier has a slot. num61 / num2 maps a
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            // blankSlot turns true as soon as one tier of the row has a blank slot, so
+                            // green marks rows where every tier has a slot. cell / cellsPerRow maps a
                             // snap cell to its row; for example, cell 9 at 25% is row 2.
-                            for (num56 = 0; num56 < this.idMaxTier; num56++)
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num11].dCell[num61 / num2, num56].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][colBay].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!blankSlot)
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.cvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num62 = 0; num62 < this.defCoverinf[j][num11].Length; num62++)
+                        for (int cell = 0; cell < this.defCoverinf[j][colBay].Length; cell++)
                         {
-                            num54 = this.startY + ((int)(num62 * this.defcvrHeight));
-                            for (num56 = 0; num56 < this.idMaxTier; num56++)
+                            cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num11].dCell[num62 / 4, num56].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][colBay].dCell[cell / 4, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
                             // Cover cell colours: purple when every tier of the row has a slot.
                             // Otherwise lavender inside a cover set, and outside any set gray for
                             // H and salmon for F.
-                            if ((this.defCoverinf[j][num11][num62] == "H") || (this.defCoverinf[j][num11][num62] == "F"))
+                            if ((this.defCoverinf[j][colBay][cell] == "H") || (this.defCoverinf[j][colBay][cell] == "F"))
                             {
-                                if (flag)
+                                if (blankSlot)
                                 {
-                                    if (this.isSet(num62, int.Parse(this.hatchWiseBayinfo[j][num11].sBayNo)))
+                                    if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][colBay].sBayNo)))
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num11][num62] == "H")
+                                    else if (this.defCoverinf[j][colBay][cell] == "H")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num11][num62] == "F")
+                                    else if (this.defCoverinf[j][colBay][cell] == "F")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                 }
                                 else
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num54, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num63 = 0; num63 < this.coverinf[j][num60].Length; num63++)
+                        for (int cell = 0; cell < this.coverinf[j][col].Length; cell++)
                         {
-                            num54 = this.startY + ((int)(num63 * this.cvrHeight));
-                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num54, (float)this.cvrWidth, (float)this.cvrHeight);
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                         }
                     }
                 }
                 else if (this.hatchBayCount[j] == 2)
                 {
                     // With two bays, bay 1 takes the left column and bay 0 the right.
-                    for (int num64 = 1; num64 >= 0; num64--)
+                    for (int bay = 1; bay >= 0; bay--)
                     {
-                        num50 += ((int)this.cvrWidth) * (1 - num64);
-                        for (int num65 = 0; num65 < this.coverinf[j][num64].Length; num65++)
+                        colX += ((int)this.cvrWidth) * (1 - bay);
+                        for (int cell = 0; cell < this.coverinf[j][bay].Length; cell++)
                         {
-                            num55 = this.startY + ((int)(num65 * this.cvrHeight));
-                            for (num57 = 0; num57 < this.idMaxTier; num57++)
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num64].dCell[num65 / num2, num57].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][bay].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!blankSlot)
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.cvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num66 = 0; num66 < this.defCoverinf[j][num64].Length; num66++)
+                        for (int cell = 0; cell < this.defCoverinf[j][bay].Length; cell++)
                         {
-                            num55 = this.startY + ((int)(num66 * this.defcvrHeight));
-                            for (num57 = 0; num57 < this.idMaxTier; num57++)
+                            cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                            for (tier = 0; tier < this.idMaxTier; tier++)
                             {
-                                if (this.hatchWiseBayinfo[j][num64].dCell[num66 / 4, num57].sSlot.Trim() == "")
+                                if (this.hatchWiseBayinfo[j][bay].dCell[cell / 4, tier].sSlot.Trim() == "")
                                 {
-                                    flag = true;
+                                    blankSlot = true;
                                     break;
                                 }
                             }
-                            if ((this.defCoverinf[j][num64][num66] == "H") || (this.defCoverinf[j][num64][num66] == "F"))
+                            if ((this.defCoverinf[j][bay][cell] == "H") || (this.defCoverinf[j][bay][cell] == "F"))
                             {
-                                if (flag)
+                                if (blankSlot)
                                 {
-                                    if (this.isSet(num66, int.Parse(this.hatchWiseBayinfo[j][num64].sBayNo)))
+                                    if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][bay].sBayNo)))
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num64][num66] == "H")
+                                    else if (this.defCoverinf[j][bay][cell] == "H")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
-                                    else if (this.defCoverinf[j][num64][num66] == "F")
+                                    else if (this.defCoverinf[j][bay][cell] == "F")
                                     {
-                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                        dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                     }
                                 }
                                 else
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num55, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                             }
-                            flag = false;
+                            blankSlot = false;
                         }
-                        for (int num67 = 0; num67 < this.coverinf[j][num64].Length; num67++)
+                        for (int cell = 0; cell < this.coverinf[j][bay].Length; cell++)
                         {
-                            num55 = this.startY + ((int)(num67 * this.cvrHeight));
-                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num55, (float)this.cvrWidth, (float)this.cvrHeight);
+                            cellY = this.startY + ((int)(cell * this.cvrHeight));
+                            dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                         }
                     }
                 }
                 else if (this.hatchWiseBayinfo[j][0].sSize == "2")
                 {
-                    num50 += (int)this.cvrWidth;
-                    for (int num68 = 0; num68 < this.coverinf[j][0].Length; num68++)
+                    colX += (int)this.cvrWidth;
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num68 * this.cvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num68 / num2, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!blankSlot)
                         {
-                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.cvrHeight);
+                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num69 = 0; num69 < this.defCoverinf[j][0].Length; num69++)
+                    for (int cell = 0; cell < this.defCoverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num69 * this.defcvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num69 / 4, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / 4, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if ((this.defCoverinf[j][0][num69] == "H") || (this.defCoverinf[j][0][num69] == "F"))
+                        if ((this.defCoverinf[j][0][cell] == "H") || (this.defCoverinf[j][0][cell] == "F"))
                         {
-                            if (flag)
+                            if (blankSlot)
                             {
-                                if (this.isSet(num69, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
+                                if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num69] == "H")
+                                else if (this.defCoverinf[j][0][cell] == "H")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num69] == "F")
+                                else if (this.defCoverinf[j][0][cell] == "F")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                                 }
                             }
                             else
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num56, (float)this.cvrWidth, (float)this.defcvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, this.cvrWidth, this.defcvrHeight);
                             }
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num70 = 0; num70 < this.coverinf[j][0].Length; num70++)
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num70 * this.cvrHeight));
-                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num56, (float)this.cvrWidth, (float)this.cvrHeight);
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, this.cvrWidth, this.cvrHeight);
                     }
                 }
                 else
                 {
-                    for (int num71 = 0; num71 < this.coverinf[j][0].Length; num71++)
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num71 * this.cvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num71 / num2, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / cellsPerRow, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!blankSlot)
                         {
-                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                            dc.FillRectangle(System.Drawing.Brushes.Green, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num72 = 0; num72 < this.defCoverinf[j][0].Length; num72++)
+                    for (int cell = 0; cell < this.defCoverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num72 * this.defcvrHeight));
-                        for (num58 = 0; num58 < this.idMaxTier; num58++)
+                        cellY = this.startY + ((int)(cell * this.defcvrHeight));
+                        for (tier = 0; tier < this.idMaxTier; tier++)
                         {
-                            if (this.hatchWiseBayinfo[j][0].dCell[num72 / 4, num58].sSlot.Trim() == "")
+                            if (this.hatchWiseBayinfo[j][0].dCell[cell / 4, tier].sSlot.Trim() == "")
                             {
-                                flag = true;
+                                blankSlot = true;
                                 break;
                             }
                         }
-                        if ((this.defCoverinf[j][0][num72] == "H") || (this.defCoverinf[j][0][num72] == "F"))
+                        if ((this.defCoverinf[j][0][cell] == "H") || (this.defCoverinf[j][0][cell] == "F"))
                         {
-                            if (flag)
+                            if (blankSlot)
                             {
-                                if (this.isSet(num72, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
+                                if (this.isSet(cell, int.Parse(this.hatchWiseBayinfo[j][0].sBayNo)))
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Lavender, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num72] == "H")
+                                else if (this.defCoverinf[j][0][cell] == "H")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Gray, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                                 }
-                                else if (this.defCoverinf[j][0][num72] == "F")
+                                else if (this.defCoverinf[j][0][cell] == "F")
                                 {
-                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                    dc.FillRectangle(System.Drawing.Brushes.Salmon, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                                 }
                             }
                             else
                             {
-                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.defcvrHeight);
+                                dc.FillRectangle(System.Drawing.Brushes.Purple, (float)colX, (float)cellY, (this.cvrWidth * 2f), this.defcvrHeight);
                             }
                         }
-                        flag = false;
+                        blankSlot = false;
                     }
-                    for (int num73 = 0; num73 < this.coverinf[j][0].Length; num73++)
+                    for (int cell = 0; cell < this.coverinf[j][0].Length; cell++)
                     {
-                        num56 = this.startY + ((int)(num73 * this.cvrHeight));
-                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)num50, (float)num56, (float)(this.cvrWidth * 2f), (float)this.cvrHeight);
+                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                        dc.DrawRectangle(new System.Drawing.Pen(System.Drawing.Brushes.Black), (float)colX, (float)cellY, (this.cvrWidth * 2f), this.cvrHeight);
                     }
                 }
             }
@@ -736,25 +733,25 @@ namespace ShipEditor
             // startY + 6 * 8 = startY + 48.
             for (int i = 0; i < Program.gCoverStat.iNoCoverSet; i++)
             {
-                int num15 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
-                int num16 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
-                int num17 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4f)) * ((int)this.defcvrHeight));
-                int num18 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4f)) * ((int)this.defcvrHeight));
+                int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
+                int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
+                int topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4f)) * ((int)this.defcvrHeight));
+                int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4f)) * ((int)this.defcvrHeight));
                 string sSetName = Program.gCoverStat.hchCoverSet[i].sSetName;
                 // The rectangle is inset by half the pen width on each side so the 2.5 px stroke
                 // stays inside the set's area.
-                dc.DrawRectangle(this.setPen, num16 + (width / 2f), num17 + (width / 2f), (num15 - num16) - width, (num18 - num17) - width);
+                dc.DrawRectangle(this.setPen, leftX + (width / 2f), topY + (width / 2f), (rightX - leftX) - width, (bottomY - topY) - width);
                 // After the 90° rotation the text's Height runs along x and its Width along y.
-                // num19 centres it across the set and num20 centres it along the set.
-                float num19 = num15 - (((num15 - num16) / 2) - (dc.MeasureString(sSetName, font).Height / 2f));
-                float num20 = num17 + (((num18 - num17) - dc.MeasureString(sSetName, font).Width) / 2f);
+                // textX centres it across the set and textY centres it along the set.
+                float textX = rightX - (((rightX - leftX) / 2) - (dc.MeasureString(sSetName, font).Height / 2f));
+                float textY = topY + (((bottomY - topY) - dc.MeasureString(sSetName, font).Width) / 2f);
                 // The transform is undone in reverse order, rotating back and then translating
                 // back, so later sets are not drawn shifted.
-                dc.TranslateTransform(num19, num20);
+                dc.TranslateTransform(textX, textY);
                 dc.RotateTransform(90f);
                 dc.DrawString(sSetName, font, System.Drawing.Brushes.OrangeRed, 0f, 0f);
                 dc.RotateTransform(-90f);
-                dc.TranslateTransform(-num19, -num20);
+                dc.TranslateTransform(-textX, -textY);
             }
         }
 
@@ -767,34 +764,34 @@ namespace ShipEditor
         /// </summary>
         private int calcBayPosFrom(string sBayNo)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int hatch = 0;
+            int bay = 0;
+            int x = 0;
             for (int i = this.iNoHatchs - 1; i >= 0; i--)
             {
                 for (int j = 0; j < this.hatchWiseBayinfo[i].Length; j++)
                 {
                     if (this.hatchWiseBayinfo[i][j].sBayNo == sBayNo)
                     {
-                        num = i;
-                        num2 = j;
+                        hatch = i;
+                        bay = j;
                         break;
                     }
                 }
             }
-            if ((num + 1) > Program.gShip.iBgHatch)
+            if ((hatch + 1) > Program.gShip.iBgHatch)
             {
-                num3 = this.startX + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f))) + ((int)this.cvrWidth);
+                x = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f))) + ((int)this.cvrWidth);
             }
             else
             {
-                num3 = (this.startX + 100) + ((this.iNoHatchs - num) * ((int)this.cvrGap)) + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrWidth * 2f)) + ((int)this.cvrWidth);
+                x = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f)) + ((int)this.cvrWidth);
             }
-            if (num2 == 0)
+            if (bay == 0)
             {
-                num3 += (int)this.cvrWidth;
+                x += (int)this.cvrWidth;
             }
-            return num3;
+            return x;
         }
 
         /// <summary>
@@ -803,21 +800,21 @@ namespace ShipEditor
         /// </summary>
         private string getBayIdx(string sBayNo)
         {
-            int num = 0;
-            int num2 = 0;
+            int hatch = 0;
+            int bay = 0;
             for (int i = this.iNoHatchs - 1; i >= 0; i--)
             {
                 for (int j = 0; j < this.hatchWiseBayinfo[i].Length; j++)
                 {
                     if (this.hatchWiseBayinfo[i][j].sBayNo == sBayNo)
                     {
-                        num = i;
-                        num2 = j;
+                        hatch = i;
+                        bay = j;
                         break;
                     }
                 }
             }
-            return (num.ToString() + "," + num2.ToString());
+            return (hatch.ToString() + "," + bay.ToString());
         }
 
         /// <summary>
@@ -826,34 +823,34 @@ namespace ShipEditor
         /// </summary>
         private int calcBayPosTo(string sBayNo)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int hatch = 0;
+            int bay = 0;
+            int x = 0;
             for (int i = this.iNoHatchs - 1; i >= 0; i--)
             {
                 for (int j = 0; j < this.hatchWiseBayinfo[i].Length; j++)
                 {
                     if (this.hatchWiseBayinfo[i][j].sBayNo == sBayNo)
                     {
-                        num = i;
-                        num2 = j;
+                        hatch = i;
+                        bay = j;
                         break;
                     }
                 }
             }
-            if ((num + 1) > Program.gShip.iBgHatch)
+            if ((hatch + 1) > Program.gShip.iBgHatch)
             {
-                num3 = this.startX + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                x = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
             }
             else
             {
-                num3 = (this.startX + 100) + ((this.iNoHatchs - num) * ((int)this.cvrGap)) + ((this.iNoHatchs - num) - 1) * ((int)(this.cvrWidth * 2f));
+                x = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
             }
-            if ((num2 == 0) && (this.hatchWiseBayinfo[num][num2].sSize != "4"))
+            if ((bay == 0) && (this.hatchWiseBayinfo[hatch][bay].sSize != "4"))
             {
-                num3 += (int)this.cvrWidth;
+                x += (int)this.cvrWidth;
             }
-            return num3;
+            return x;
         }
 
         /// <summary>
@@ -965,9 +962,9 @@ namespace ShipEditor
                 dc.DrawString(this.strRow[n], this.strFont, System.Drawing.Brushes.Black, (float)x, (float)y);
             }
             // iDMaxRows + 1 lines, so both the top and bottom boundaries are drawn.
-            for (int num2 = 0; num2 < (Program.gShip.iDMaxRows + 1); num2++)
+            for (int boundary = 0; boundary < (Program.gShip.iDMaxRows + 1); boundary++)
             {
-                y = this.startY + ((((int)this.cvrHeight) * ((int)(1.0 / this.sRate))) * num2);
+                y = this.startY + ((((int)this.cvrHeight) * ((int)(1.0 / this.sRate))) * boundary);
                 dc.DrawLine(pen, 0, y, this.picDraw.Width, y);
             }
         }
@@ -997,28 +994,28 @@ namespace ShipEditor
         /// </summary>
         private string getRowNo(float rowSt, string bayNo)
         {
-            string str = "";
-            string s = "";
-            string str3 = "";
+            string label = "";
+            string rowPart = "";
+            string fraction = "";
             if (rowSt.ToString().Split(new char[] { '.' }).Length == 1)
             {
-                s = rowSt.ToString().Split(new char[] { '.' })[0];
-                str3 = "0";
+                rowPart = rowSt.ToString().Split(new char[] { '.' })[0];
+                fraction = "0";
             }
             else
             {
-                s = rowSt.ToString().Split(new char[] { '.' })[0];
-                str3 = rowSt.ToString().Split(new char[] { '.' })[1];
+                rowPart = rowSt.ToString().Split(new char[] { '.' })[0];
+                fraction = rowSt.ToString().Split(new char[] { '.' })[1];
             }
-            if (this.iRowSet.Length <= int.Parse(s))
+            if (this.iRowSet.Length <= int.Parse(rowPart))
             {
-                str = (this.iRowSet[this.iRowSet.Length - 1] + 2).ToString("00") + "." + str3;
+                label = (this.iRowSet[this.iRowSet.Length - 1] + 2).ToString("00") + "." + fraction;
             }
             else
             {
-                str = this.iRowSet[int.Parse(s)].ToString("00") + "." + str3;
+                label = this.iRowSet[int.Parse(rowPart)].ToString("00") + "." + fraction;
             }
-            return str;
+            return label;
         }
 
         /// <summary>
@@ -1825,19 +1822,19 @@ namespace ShipEditor
         /// </summary>
         private bool isSet(int cvrIdx, int bayNo)
         {
-            bool flag = false;
+            bool inSet = false;
             for (int i = 0; i < Program.gCoverStat.iNoCoverSet; i++)
             {
-                int num2 = (int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4L);
-                int num3 = (int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4L);
+                int firstCell = (int)(Program.gCoverStat.hchCoverSet[i].fRowSt * 4L);
+                int endCell = (int)(Program.gCoverStat.hchCoverSet[i].fRowFn * 4L);
                 string sBaySt = Program.gCoverStat.hchCoverSet[i].sBaySt;
                 string sBayFn = Program.gCoverStat.hchCoverSet[i].sBayFn;
-                if (((bayNo >= int.Parse(sBaySt)) && (bayNo <= int.Parse(sBayFn))) && ((cvrIdx >= num2) && (cvrIdx <= (num3 - 1))))
+                if (((bayNo >= int.Parse(sBaySt)) && (bayNo <= int.Parse(sBayFn))) && ((cvrIdx >= firstCell) && (cvrIdx <= (endCell - 1))))
                 {
                     return true;
                 }
             }
-            return flag;
+            return inSet;
         }
 
         private void picDraw_MouseDown(object sender, MouseEventArgs e)
@@ -1864,47 +1861,47 @@ namespace ShipEditor
                 this.theRectangle = new Rectangle(this.startPoint, new Size(1, 1));
                 if (Program.cvrdmode == Program.cvrDesigndmodeconst.Draw)
                 {
-                    int num2 = 0;
+                    int setIdx = 0;
                     Rectangle rectangle = new Rectangle();
-                    bool flag = false;
+                    bool hit = false;
                     this.dialogPos = control.PointToScreen(new Point(e.X, e.Y));
                     for (int i = 0; i < Program.gCoverStat.iNoCoverSet; i++)
                     {
-                        int num3 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
-                        int num4 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
-                        int num5 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        int num6 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num4, num5, num3 - num4, num6 - num5));
+                        int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[i].sBaySt);
+                        int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[i].sBayFn);
+                        int topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[i].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(leftX, topY, rightX - leftX, bottomY - topY));
                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                         {
-                            flag = true;
-                            num2 = i;
+                            hit = true;
+                            setIdx = i;
                             break;
                         }
                     }
-                    if (flag)
+                    if (hit)
                     {
                         // A visible editor is reused; a new one is placed at the click.
                         if ((Program.frmInputHch == null) || !Program.frmInputHch.Visible)
                         {
-                            Program.frmInputHch = new frmInputHchCvrInfo(num2, "");
+                            Program.frmInputHch = new frmInputHchCvrInfo(setIdx, "");
                             Program.frmInputHch.Left = this.dialogPos.X;
                             Program.frmInputHch.Top = this.dialogPos.Y;
                             Program.frmInputHch.Width = 370;
                             Program.frmInputHch.Height = 160;
                         }
-                        float fSt = Program.gCoverStat.hchCoverSet[num2].fRowSt;
-                        float fFn = Program.gCoverStat.hchCoverSet[num2].fRowFn;
-                        string sBaySt = Program.gCoverStat.hchCoverSet[num2].sBaySt;
-                        string sBayFn = Program.gCoverStat.hchCoverSet[num2].sBayFn;
+                        float fSt = Program.gCoverStat.hchCoverSet[setIdx].fRowSt;
+                        float fFn = Program.gCoverStat.hchCoverSet[setIdx].fRowFn;
+                        string sBaySt = Program.gCoverStat.hchCoverSet[setIdx].sBaySt;
+                        string sBayFn = Program.gCoverStat.hchCoverSet[setIdx].sBayFn;
                         string rowNo = this.getRowNo(fSt, sBaySt);
-                        string str3 = this.getRowNo(fFn, sBaySt);
+                        string rowFnNo = this.getRowNo(fFn, sBaySt);
                         Program.frmInputHch.txtRowSt.Text = rowNo;
-                        Program.frmInputHch.txtRowFn.Text = str3;
+                        Program.frmInputHch.txtRowFn.Text = rowFnNo;
                         Program.frmInputHch.txtBaySt.Text = sBaySt;
                         Program.frmInputHch.txtBayFn.Text = sBayFn;
                         Program.frmInputHch.cboType.SelectedIndex = 0;
-                        Program.frmInputHch.txtName.Text = Program.gCoverStat.hchCoverSet[num2].sSetName;
+                        Program.frmInputHch.txtName.Text = Program.gCoverStat.hchCoverSet[setIdx].sSetName;
                         Program.frmInputHch.txtName.SelectAll();
                         Program.frmInputHch.ShowDialog(this);
                     }
@@ -1991,167 +1988,161 @@ namespace ShipEditor
                 if (Program.cvrdmode == Program.cvrDesigndmodeconst.Draw)
                 {
                     Rectangle rectangle;
-                    int num6;
-                    int num7;
-                    bool flag;
+                    int setIdx;
+                    int hatch;
+                    bool hit;
                     bool isChecked;
-                    int num11;
-                    int num15;
-                    int num19;
-                    int num25;
-                    int num32;
-                    int num33;
-                    int num34;
-                    int num35;
-                    int num36;
-                    int num37;
-                    int num38;
-                    int num39;
-                    int num40;
-                    int num50;
-                    int num53;
-                    int num57;
-                    int num61;
-                    int num67;
-                    int num68;
-                    int index = 0;
-                    ArrayList list = new ArrayList();
-                    flag = false;
+                    int topY;
+                    int colX;
+                    int col;
+                    int cell;
+                    int cellY;
+                    int bay;
+                    int stHatch;
+                    int stBay;
+                    int fnHatch;
+                    int fnBay;
+                    int fnCell;
+                    int swapBay;
+                    int quarter;
+                    int colBay = 0;
+                    ArrayList hitCells = new ArrayList();
+                    hit = false;
                     isChecked = (this.utmHatchCoverDesigner.Tools["sBtnSmart"] as Infragistics.Win.UltraWinToolbars.StateButtonTool).Checked;
-                    // A drag that touches an existing cover set creates no new set, because list
+                    // A drag that touches an existing cover set creates no new set, because hitCells
                     // stays empty and no editor opens. The cell-marking loop further down still
                     // runs.
-                    for (num6 = 0; num6 < Program.gCoverStat.iNoCoverSet; num6++)
+                    for (setIdx = 0; setIdx < Program.gCoverStat.iNoCoverSet; setIdx++)
                     {
-                        int num8 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[num6].sBaySt);
-                        int num10 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[num6].sBayFn);
-                        num11 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num6].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        int num14 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num6].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
-                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num10, num11, num8 - num10, num14 - num11));
+                        int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[setIdx].sBaySt);
+                        int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[setIdx].sBayFn);
+                        topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowSt * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowFn * ((1f / this.sRate)))) * ((int)this.cvrHeight));
+                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(leftX, topY, rightX - leftX, bottomY - topY));
                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                         {
-                            flag = true;
+                            hit = true;
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!hit)
                     {
                         // Collects the snap cells under the drag as "hatch,bay,cell" strings.
                         // Hatches are scanned from the highest index down and cells top to bottom.
-                        // So list[0] is the first cell of the highest hatch, and the last entry is
+                        // So hitCells[0] is the first cell of the highest hatch, and the last entry is
                         // the last cell of the lowest hatch.
-                        for (num7 = this.iNoHatchs - 1; num7 >= 0; num7--)
+                        for (hatch = this.iNoHatchs - 1; hatch >= 0; hatch--)
                         {
-                            if ((num7 + 1) > Program.gShip.iBgHatch)
+                            if ((hatch + 1) > Program.gShip.iBgHatch)
                             {
-                                num15 = this.startX + ((this.iNoHatchs - num7) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                                colX = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                             }
                             else
                             {
-                                num15 = (this.startX + 100) + ((this.iNoHatchs - num7) * ((int)this.cvrGap)) + ((this.iNoHatchs - num7) - 1) * ((int)(this.cvrWidth * 2f));
+                                colX = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
                             }
-                            if (this.hatchBayCount[num7] == 3)
+                            if (this.hatchBayCount[hatch] == 3)
                             {
-                                for (num19 = 0; num19 < 2; num19++)
+                                for (col = 0; col < 2; col++)
                                 {
-                                    if (num19 == 0)
+                                    if (col == 0)
                                     {
-                                        index = 2;
+                                        colBay = 2;
                                     }
-                                    else if (num19 == 1)
+                                    else if (col == 1)
                                     {
-                                        index = 0;
+                                        colBay = 0;
                                     }
-                                    num15 += ((int)this.cvrWidth) * num19;
-                                    for (num25 = 0; num25 < this.coverinf[num7][num19].Length; num25++)
+                                    colX += ((int)this.cvrWidth) * col;
+                                    for (cell = 0; cell < this.coverinf[hatch][col].Length; cell++)
                                     {
-                                        num32 = this.startY + ((int)(num25 * this.cvrHeight));
-                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num32, (int)this.cvrWidth, (int)this.cvrHeight));
+                                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                         {
                                             // For a three-bay hatch the stored bay is the real
                                             // index (2 or 0), not the column number.
-                                            list.Add(num7.ToString() + "," + index.ToString() + "," + num25.ToString());
+                                            hitCells.Add(hatch.ToString() + "," + colBay.ToString() + "," + cell.ToString());
                                         }
                                     }
                                 }
                             }
-                            else if (this.hatchBayCount[num7] == 2)
+                            else if (this.hatchBayCount[hatch] == 2)
                             {
-                                for (num33 = 1; num33 >= 0; num33--)
+                                for (bay = 1; bay >= 0; bay--)
                                 {
-                                    num15 += ((int)this.cvrWidth) * (1 - num33);
-                                    for (num34 = 0; num34 < this.coverinf[num7][num33].Length; num34++)
+                                    colX += ((int)this.cvrWidth) * (1 - bay);
+                                    for (cell = 0; cell < this.coverinf[hatch][bay].Length; cell++)
                                     {
-                                        num35 = this.startY + ((int)(num34 * this.cvrHeight));
-                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num35, (int)this.cvrWidth, (int)this.cvrHeight));
+                                        cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                         {
-                                            list.Add(num7.ToString() + "," + num33.ToString() + "," + num34.ToString());
+                                            hitCells.Add(hatch.ToString() + "," + bay.ToString() + "," + cell.ToString());
                                         }
                                     }
                                 }
                             }
-                            else if (this.hatchWiseBayinfo[num7][0].sSize == "2")
+                            else if (this.hatchWiseBayinfo[hatch][0].sSize == "2")
                             {
-                                num15 += (int)this.cvrWidth;
-                                for (num36 = 0; num36 < this.coverinf[num7][0].Length; num36++)
+                                colX += (int)this.cvrWidth;
+                                for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                                 {
-                                    num37 = this.startY + ((int)(num36 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num37, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        list.Add(num7.ToString() + ",0," + num36.ToString());
+                                        hitCells.Add(hatch.ToString() + ",0," + cell.ToString());
                                     }
                                 }
                             }
                             else
                             {
-                                for (num38 = 0; num38 < this.coverinf[num7][0].Length; num38++)
+                                for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                                 {
-                                    num39 = this.startY + ((int)(num38 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num15, num39, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        list.Add(num7.ToString() + ",0," + num38.ToString());
+                                        hitCells.Add(hatch.ToString() + ",0," + cell.ToString());
                                     }
                                 }
                             }
                         }
                     }
-                    if (list.Count > 0)
+                    if (hitCells.Count > 0)
                     {
                         Control control = (Control)sender;
                         this.dialogPos = control.PointToScreen(new Point(e.X, e.Y));
                         // A new set is created only when no editor is showing.
                         if ((Program.frmInputHch == null) || !Program.frmInputHch.Visible)
                         {
-                            num40 = int.Parse(list[0].ToString().Split(new char[] { ',' })[0]);
-                            num50 = int.Parse(list[0].ToString().Split(new char[] { ',' })[1]);
-                            num53 = int.Parse(list[list.Count - 1].ToString().Split(new char[] { ',' })[0]);
-                            num57 = int.Parse(list[list.Count - 1].ToString().Split(new char[] { ',' })[1]);
-                            int num62 = int.Parse(list[0].ToString().Split(new char[] { ',' })[2]);
-                            num61 = int.Parse(list[list.Count - 1].ToString().Split(new char[] { ',' })[2]);
-                            int num64 = int.Parse(this.hatchWiseBayinfo[num40][num50].sBayNo);
-                            int num65 = int.Parse(this.hatchWiseBayinfo[num53][num57].sBayNo);
+                            stHatch = int.Parse(hitCells[0].ToString().Split(new char[] { ',' })[0]);
+                            stBay = int.Parse(hitCells[0].ToString().Split(new char[] { ',' })[1]);
+                            fnHatch = int.Parse(hitCells[hitCells.Count - 1].ToString().Split(new char[] { ',' })[0]);
+                            fnBay = int.Parse(hitCells[hitCells.Count - 1].ToString().Split(new char[] { ',' })[1]);
+                            int stCell = int.Parse(hitCells[0].ToString().Split(new char[] { ',' })[2]);
+                            fnCell = int.Parse(hitCells[hitCells.Count - 1].ToString().Split(new char[] { ',' })[2]);
+                            int bayStNo = int.Parse(this.hatchWiseBayinfo[stHatch][stBay].sBayNo);
+                            int bayFnNo = int.Parse(this.hatchWiseBayinfo[fnHatch][fnBay].sBayNo);
                             // Converts snap cells back to rows: the start is the top of the first
                             // cell and the end is the bottom of the last. Example at 25%: cells 3
                             // to 9 give fRowSt 0.75 and fRowFn 2.5.
-                            float num66 = num62 / ((float)(1f / this.sRate));
-                            float num69 = (((float)(num61 + 1)) / (1f / this.sRate));
+                            float rowSt = stCell / (1f / this.sRate);
+                            float rowFn = (((float)(fnCell + 1)) / (1f / this.sRate));
                             // Orders bays and rows so sBaySt <= sBayFn and fRowSt <= fRowFn,
                             // whichever way the rectangle was dragged.
-                            if (num64 > num65)
+                            if (bayStNo > bayFnNo)
                             {
-                                num67 = num64;
-                                num64 = num65;
-                                num65 = num67;
+                                swapBay = bayStNo;
+                                bayStNo = bayFnNo;
+                                bayFnNo = swapBay;
                             }
-                            if (num66 > num69)
+                            if (rowSt > rowFn)
                             {
-                                float num70 = num66;
-                                num66 = num69;
-                                num69 = num70;
+                                float swapRow = rowSt;
+                                rowSt = rowFn;
+                                rowFn = swapRow;
                             }
                             // The set is added before the editor opens, and the editor gets its
                             // index. iNoCoverSet must stay equal to the array length: the first
@@ -2166,10 +2157,10 @@ namespace ShipEditor
                                 Program.gCoverStat.hchCoverSet = new Classes.HatchCoverSet[Program.gCoverStat.iNoCoverSet];
                             }
                             Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1] = new Classes.HatchCoverSet();
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBaySt = num64.ToString("00");
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBayFn = num65.ToString("00");
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowSt = num66;
-                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowFn = num69;
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBaySt = bayStNo.ToString("00");
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sBayFn = bayFnNo.ToString("00");
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowSt = rowSt;
+                            Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].fRowFn = rowFn;
                             Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sHtype = this.cboTypeTool.Text;
                             // The default name numbers the set by its new count; the fifth set is
                             // "Cover 05".
@@ -2190,12 +2181,12 @@ namespace ShipEditor
                                 Program.frmInputHch.Width = 370;
                                 Program.frmInputHch.Height = 160;
                             }
-                            string str3 = this.getRowNo(num66, num64.ToString("00"));
-                            string str4 = this.getRowNo(num69, num65.ToString("00"));
-                            Program.frmInputHch.txtRowSt.Text = str3;
-                            Program.frmInputHch.txtRowFn.Text = str4;
-                            Program.frmInputHch.txtBaySt.Text = num64.ToString("00");
-                            Program.frmInputHch.txtBayFn.Text = num65.ToString("00");
+                            string rowStNo = this.getRowNo(rowSt, bayStNo.ToString("00"));
+                            string rowFnNo = this.getRowNo(rowFn, bayFnNo.ToString("00"));
+                            Program.frmInputHch.txtRowSt.Text = rowStNo;
+                            Program.frmInputHch.txtRowFn.Text = rowFnNo;
+                            Program.frmInputHch.txtBaySt.Text = bayStNo.ToString("00");
+                            Program.frmInputHch.txtBayFn.Text = bayFnNo.ToString("00");
                             Program.frmInputHch.cboType.SelectedIndex = 0;
                             Program.frmInputHch.txtName.Text = Program.gCoverStat.hchCoverSet[Program.gCoverStat.iNoCoverSet - 1].sSetName;
                             Program.frmInputHch.txtName.SelectAll();
@@ -2208,44 +2199,44 @@ namespace ShipEditor
                     // (int)(sRate * 4) quarter cells: 1 at 25%, 2 at 50%, 4 at 100%. For example,
                     // snap cell 3 at 50% writes quarter cells 6 and 7. "Open" (index 0) writes H
                     // and "Folding" (index 1) writes F.
-                    for (num11 = this.iNoHatchs - 1; num11 >= 0; num11--)
+                    for (hatch = this.iNoHatchs - 1; hatch >= 0; hatch--)
                     {
-                        if ((num11 + 1) > Program.gShip.iBgHatch)
+                        if ((hatch + 1) > Program.gShip.iBgHatch)
                         {
-                            num19 = this.startX + ((this.iNoHatchs - num11) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                            colX = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                         }
                         else
                         {
-                            num19 = (this.startX + 100) + ((this.iNoHatchs - num11) * ((int)this.cvrGap)) + ((this.iNoHatchs - num11) - 1) * ((int)(this.cvrWidth * 2f));
+                            colX = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
                         }
-                        if (this.hatchBayCount[num11] == 3)
+                        if (this.hatchBayCount[hatch] == 3)
                         {
-                            for (num25 = 0; num25 < 2; num25++)
+                            for (col = 0; col < 2; col++)
                             {
-                                if (num25 == 0)
+                                if (col == 0)
                                 {
-                                    index = 2;
+                                    colBay = 2;
                                 }
-                                else if (num25 == 1)
+                                else if (col == 1)
                                 {
-                                    index = 0;
+                                    colBay = 0;
                                 }
-                                num19 += ((int)this.cvrWidth) * num25;
-                                for (num32 = 0; num32 < this.coverinf[num11][num25].Length; num32++)
+                                colX += ((int)this.cvrWidth) * col;
+                                for (cell = 0; cell < this.coverinf[hatch][col].Length; cell++)
                                 {
-                                    num33 = this.startY + ((int)(num32 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num33, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (num35 = 0; num35 < ((int)(this.sRate * 4f)); num35++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
                                             if (this.cboTypeTool.SelectedIndex == 0)
                                             {
-                                                this.defCoverinf[num11][index][(num32 * ((int)(this.sRate * 4f))) + num35] = "H";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else if (this.cboTypeTool.SelectedIndex == 1)
                                             {
-                                                this.defCoverinf[num11][index][(num32 * ((int)(this.sRate * 4f))) + num35] = "F";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                             }
                                         }
                                     }
@@ -2254,68 +2245,68 @@ namespace ShipEditor
                             // The middle bay of a three-bay hatch is recomputed from bays 0 and 2
                             // for every cell: H if either is H, else F if either is F, else O.
                             // Middle cells that neither outer bay covers are cleared as well.
-                            num36 = 0;
-                            while (num36 < this.defCoverinf[num11][1].Length)
+                            cell = 0;
+                            while (cell < this.defCoverinf[hatch][1].Length)
                             {
-                                if ((this.defCoverinf[num11][0][num36] == "H") || (this.defCoverinf[num11][2][num36] == "H"))
+                                if ((this.defCoverinf[hatch][0][cell] == "H") || (this.defCoverinf[hatch][2][cell] == "H"))
                                 {
-                                    this.defCoverinf[num11][1][num36] = "H";
+                                    this.defCoverinf[hatch][1][cell] = "H";
                                 }
-                                else if ((this.defCoverinf[num11][0][num36] == "F") || (this.defCoverinf[num11][2][num36] == "F"))
+                                else if ((this.defCoverinf[hatch][0][cell] == "F") || (this.defCoverinf[hatch][2][cell] == "F"))
                                 {
-                                    this.defCoverinf[num11][1][num36] = "F";
+                                    this.defCoverinf[hatch][1][cell] = "F";
                                 }
                                 else
                                 {
-                                    this.defCoverinf[num11][1][num36] = "O";
+                                    this.defCoverinf[hatch][1][cell] = "O";
                                 }
-                                num36++;
+                                cell++;
                             }
                         }
-                        else if (this.hatchBayCount[num11] == 2)
+                        else if (this.hatchBayCount[hatch] == 2)
                         {
-                            for (num38 = 1; num38 >= 0; num38--)
+                            for (bay = 1; bay >= 0; bay--)
                             {
-                                num19 += ((int)this.cvrWidth) * (1 - num38);
-                                for (num61 = 0; num61 < this.coverinf[num11][num38].Length; num61++)
+                                colX += ((int)this.cvrWidth) * (1 - bay);
+                                for (cell = 0; cell < this.coverinf[hatch][bay].Length; cell++)
                                 {
-                                    num67 = this.startY + ((int)(num61 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num67, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (num68 = 0; num68 < ((int)(this.sRate * 4f)); num68++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
                                             if (this.cboTypeTool.SelectedIndex == 0)
                                             {
-                                                this.defCoverinf[num11][num38][(num61 * ((int)(this.sRate * 4f))) + num68] = "H";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else if (this.cboTypeTool.SelectedIndex == 1)
                                             {
-                                                this.defCoverinf[num11][num38][(num61 * ((int)(this.sRate * 4f))) + num68] = "F";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                             }
                                         }
                                     }
                                 }
                             }
                         }
-                        else if (this.hatchWiseBayinfo[num11][0].sSize == "2")
+                        else if (this.hatchWiseBayinfo[hatch][0].sSize == "2")
                         {
-                            num19 += (int)this.cvrWidth;
-                            for (num50 = 0; num50 < this.coverinf[num11][0].Length; num50++)
+                            colX += (int)this.cvrWidth;
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num53 = this.startY + ((int)(num50 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num53, (int)this.cvrWidth, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num57 = 0; num57 < ((int)(this.sRate * 4f)); num57++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
                                         if (this.cboTypeTool.SelectedIndex == 0)
                                         {
-                                            this.defCoverinf[num11][0][(num50 * ((int)(this.sRate * 4f))) + num57] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else if (this.cboTypeTool.SelectedIndex == 1)
                                         {
-                                            this.defCoverinf[num11][0][(num50 * ((int)(this.sRate * 4f))) + num57] = "F";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                         }
                                     }
                                 }
@@ -2325,21 +2316,21 @@ namespace ShipEditor
                         {
                             // A single bay not of size "2" is hit-tested across both columns, as
                             // it is drawn.
-                            for (num25 = 0; num25 < this.coverinf[num11][0].Length; num25++)
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num32 = this.startY + ((int)(num25 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num19, num32, (int)this.cvrWidth * 2, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth * 2, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num33 = 0; num33 < ((int)(this.sRate * 4f)); num33++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
                                         if (this.cboTypeTool.SelectedIndex == 0)
                                         {
-                                            this.defCoverinf[num11][0][(num25 * ((int)(this.sRate * 4f))) + num33] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else if (this.cboTypeTool.SelectedIndex == 1)
                                         {
-                                            this.defCoverinf[num11][0][(num25 * ((int)(this.sRate * 4f))) + num33] = "F";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "F";
                                         }
                                     }
                                 }
@@ -2361,80 +2352,80 @@ namespace ShipEditor
                 else if (Program.cvrdmode == Program.cvrDesigndmodeconst.Erase)
                 {
                     Rectangle rectangle;
-                    int num32;
-                    int num33;
-                    int num34;
-                    int num35;
-                    int num36;
-                    int num37;
-                    int num38;
-                    Control control2 = (Control)sender;
-                    this.startPoint = control2.PointToScreen(new Point(e.X, e.Y));
+                    int fnHatch;
+                    int fnBay;
+                    int firstCell;
+                    int endCell;
+                    int hatch;
+                    int bay;
+                    int cell;
+                    Control control = (Control)sender;
+                    this.startPoint = control.PointToScreen(new Point(e.X, e.Y));
                     // Erase removes every cover set the drag touches and clears its cells. These
                     // rectangles use the quarter-row scale, as drawHatchCvr draws them.
-                    for (int num7 = 0; num7 < Program.gCoverStat.iNoCoverSet; num7++)
+                    for (int setIdx = 0; setIdx < Program.gCoverStat.iNoCoverSet; setIdx++)
                     {
-                        int num9 = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[num7].sBaySt);
-                        int num12 = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[num7].sBayFn);
-                        int num16 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num7].fRowSt * 4L)) * ((int)this.defcvrHeight));
-                        int num20 = this.startY + (((int)(Program.gCoverStat.hchCoverSet[num7].fRowFn * 4L)) * ((int)this.defcvrHeight));
-                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(num12, num16, num9 - num12, num20 - num16));
+                        int rightX = this.calcBayPosFrom(Program.gCoverStat.hchCoverSet[setIdx].sBaySt);
+                        int leftX = this.calcBayPosTo(Program.gCoverStat.hchCoverSet[setIdx].sBayFn);
+                        int topY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowSt * 4L)) * ((int)this.defcvrHeight));
+                        int bottomY = this.startY + (((int)(Program.gCoverStat.hchCoverSet[setIdx].fRowFn * 4L)) * ((int)this.defcvrHeight));
+                        rectangle = this.picDraw.RectangleToScreen(new Rectangle(leftX, topY, rightX - leftX, bottomY - topY));
                         if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                         {
-                            int num21 = 0;
-                            int num26 = 0;
-                            float fRowSt = Program.gCoverStat.hchCoverSet[num7].fRowSt;
-                            float fRowFn = Program.gCoverStat.hchCoverSet[num7].fRowFn;
-                            string sBaySt = this.getBayIdx(Program.gCoverStat.hchCoverSet[num7].sBaySt);
-                            string rowNo = this.getBayIdx(Program.gCoverStat.hchCoverSet[num7].sBayFn);
-                            num21 = int.Parse(sBaySt.Split(new char[] { ',' })[0]);
-                            num26 = int.Parse(sBaySt.Split(new char[] { ',' })[1]);
-                            num32 = int.Parse(rowNo.Split(new char[] { ',' })[0]);
-                            num33 = int.Parse(rowNo.Split(new char[] { ',' })[1]);
-                            num34 = (int)(fRowSt * 4L);
-                            num35 = (int)(fRowFn * 4L);
+                            int stHatch = 0;
+                            int stBay = 0;
+                            float fRowSt = Program.gCoverStat.hchCoverSet[setIdx].fRowSt;
+                            float fRowFn = Program.gCoverStat.hchCoverSet[setIdx].fRowFn;
+                            string stIdx = this.getBayIdx(Program.gCoverStat.hchCoverSet[setIdx].sBaySt);
+                            string fnIdx = this.getBayIdx(Program.gCoverStat.hchCoverSet[setIdx].sBayFn);
+                            stHatch = int.Parse(stIdx.Split(new char[] { ',' })[0]);
+                            stBay = int.Parse(stIdx.Split(new char[] { ',' })[1]);
+                            fnHatch = int.Parse(fnIdx.Split(new char[] { ',' })[0]);
+                            fnBay = int.Parse(fnIdx.Split(new char[] { ',' })[1]);
+                            firstCell = (int)(fRowSt * 4L);
+                            endCell = (int)(fRowFn * 4L);
                             // Clears rows fRowSt*4 up to fRowFn*4 (end excluded) in three places.
                             // In the start hatch it clears bays from the start bay's index on (up
                             // to the end bay's index when it is also the end hatch), in
                             // hatches strictly between it clears every bay, and in a later end hatch
                             // it clears bays up to the end bay's index. Nothing is cleared when
                             // the start hatch index is above the end hatch index.
-                            for (num36 = num21; num36 <= num32; num36++)
+                            for (hatch = stHatch; hatch <= fnHatch; hatch++)
                             {
-                                for (num37 = 0; num37 < this.hatchBayCount[num36]; num37++)
+                                for (bay = 0; bay < this.hatchBayCount[hatch]; bay++)
                                 {
-                                    for (num38 = num34; num38 < num35; num38++)
+                                    for (cell = firstCell; cell < endCell; cell++)
                                     {
-                                        if (((num37 >= num26) && (num36 == num21) && ((num36 < num32) || (num37 <= num33))) || ((num36 > num21) && (num36 < num32)))
+                                        if (((bay >= stBay) && (hatch == stHatch) && ((hatch < fnHatch) || (bay <= fnBay))) || ((hatch > stHatch) && (hatch < fnHatch)))
                                         {
-                                            this.defCoverinf[num36][num37][num38] = "O";
+                                            this.defCoverinf[hatch][bay][cell] = "O";
                                         }
-                                        else if ((num36 == num32) && (num37 <= num33) && (num36 > num21))
+                                        else if ((hatch == fnHatch) && (bay <= fnBay) && (hatch > stHatch))
                                         {
-                                            this.defCoverinf[num36][num37][num38] = "O";
+                                            this.defCoverinf[hatch][bay][cell] = "O";
                                         }
                                     }
                                 }
                             }
                             // The entry is set to null instead of removed, so the indexes of later
                             // sets stay valid while this loop runs. Compaction follows.
-                            Array.Clear(Program.gCoverStat.hchCoverSet, num7, 1);
+                            Array.Clear(Program.gCoverStat.hchCoverSet, setIdx, 1);
                         }
                     }
                     // Moves the surviving sets to the front, then shrinks the array so iNoCoverSet
                     // again equals its length.
-                    ArrayList list2 = new ArrayList();
-                    for (int num9 = 0; num9 < Program.gCoverStat.iNoCoverSet; num9++)
+                    ArrayList kept = new ArrayList();
+                    for (int setIdx = 0; setIdx < Program.gCoverStat.iNoCoverSet; setIdx++)
                     {
-                        if (Program.gCoverStat.hchCoverSet[num9] != null)
+                        if (Program.gCoverStat.hchCoverSet[setIdx] != null)
                         {
-                            list2.Add(num9);
+                            kept.Add(setIdx);
                         }
                     }
-                    Program.gCoverStat.iNoCoverSet = list2.Count;
-                    for (int num11 = 0; num11 < list2.Count; num11++)
+                    Program.gCoverStat.iNoCoverSet = kept.Count;
+                    for (int newIdx = 0; newIdx < kept.Count; newIdx++)
                     {
-                        Program.gCoverStat.hchCoverSet[num11] = (Classes.HatchCoverSet)Program.gCoverStat.hchCoverSet[int.Parse(list2[num11].ToString())].Clone();
+                        Program.gCoverStat.hchCoverSet[newIdx] = (Classes.HatchCoverSet)Program.gCoverStat.hchCoverSet[int.Parse(kept[newIdx].ToString())].Clone();
                     }
                     Array.Resize<Classes.HatchCoverSet>(ref Program.gCoverStat.hchCoverSet, Program.gCoverStat.iNoCoverSet);
                     // Erase commits without confirmation, writing the cleared cells to the bays
@@ -2445,60 +2436,53 @@ namespace ShipEditor
                 else if (Program.cvrdmode == Program.cvrDesigndmodeconst.Trimming)
                 {
                     Rectangle rectangle;
-                    int num20;
-                    int num32;
-                    int num33;
-                    int num35;
-                    int num36;
-                    int num37;
-                    int num38;
-                    int num39;
-                    int num40;
-                    int num53;
-                    int num57;
-                    int num61;
+                    int colX;
+                    int cell;
+                    int cellY;
+                    int quarter;
+                    int bay;
                     // Trimming rewrites each quarter cell under the drag: H where the cell lies
                     // inside a cover set for that bay, O elsewhere. A Folding cell inside a set
                     // therefore becomes H.
-                    int num18 = 0;
-                    for (int num17 = this.iNoHatchs - 1; num17 >= 0; num17--)
+                    int colBay = 0;
+                    for (int hatch = this.iNoHatchs - 1; hatch >= 0; hatch--)
                     {
-                        if ((num17 + 1) > Program.gShip.iBgHatch)
+                        if ((hatch + 1) > Program.gShip.iBgHatch)
                         {
-                            num20 = this.startX + ((this.iNoHatchs - num17) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
+                            colX = this.startX + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrGap + (this.cvrWidth * 2f)));
                         }
                         else
                         {
-                            num20 = (this.startX + 100) + ((this.iNoHatchs - num17) * ((int)this.cvrGap)) + ((this.iNoHatchs - num17) - 1) * ((int)(this.cvrWidth * 2f));
+                            colX = (this.startX + 100) + ((this.iNoHatchs - hatch) * ((int)this.cvrGap)) + ((this.iNoHatchs - hatch) - 1) * ((int)(this.cvrWidth * 2f));
                         }
-                        if (this.hatchBayCount[num17] == 3)
+                        if (this.hatchBayCount[hatch] == 3)
                         {
-                            for (int num27 = 0; num27 < 2; num27++)
+                            for (int col = 0; col < 2; col++)
                             {
-                                if (num27 == 0)
+                                if (col == 0)
                                 {
-                                    num18 = 2;
+                                    colBay = 2;
                                 }
-                                else if (num27 == 1)
+                                else if (col == 1)
                                 {
-                                    num18 = 0;
+                                    colBay = 0;
                                 }
-                                num20 += ((int)this.cvrWidth) * num27;
-                                for (int num28 = 0; num28 < this.coverinf[num17][num27].Length; num28++)
+                                colX += ((int)this.cvrWidth) * col;
+                                for (cell = 0; cell < this.coverinf[hatch][col].Length; cell++)
                                 {
-                                    int num29 = this.startY + ((int)(num28 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num29, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (int num30 = 0; num30 < ((int)(this.sRate * 4f)); num30++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
-                                            if (this.isSet((num28 * ((int)(this.sRate * 4f))) + num30, int.Parse(this.hatchWiseBayinfo[num17][num18].sBayNo)))
+                                            if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][colBay].sBayNo)))
                                             {
-                                                this.defCoverinf[num17][num18][(num28 * ((int)(this.sRate * 4f))) + num30] = "H";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else
                                             {
-                                                this.defCoverinf[num17][num18][(num28 * ((int)(this.sRate * 4f))) + num30] = "O";
+                                                this.defCoverinf[hatch][colBay][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                             }
                                         }
                                     }
@@ -2506,64 +2490,64 @@ namespace ShipEditor
                             }
                             // The middle bay is recomputed as in Draw mode but only from H. Where
                             // the outer bays hold only F or O, the middle cell becomes O.
-                            num36 = 0;
-                            while (num36 < this.defCoverinf[num17][1].Length)
+                            cell = 0;
+                            while (cell < this.defCoverinf[hatch][1].Length)
                             {
-                                if ((this.defCoverinf[num17][0][num36] == "H") || (this.defCoverinf[num17][2][num36] == "H"))
+                                if ((this.defCoverinf[hatch][0][cell] == "H") || (this.defCoverinf[hatch][2][cell] == "H"))
                                 {
-                                    this.defCoverinf[num17][1][num36] = "H";
+                                    this.defCoverinf[hatch][1][cell] = "H";
                                 }
                                 else
                                 {
-                                    this.defCoverinf[num17][1][num36] = "O";
+                                    this.defCoverinf[hatch][1][cell] = "O";
                                 }
-                                num36++;
+                                cell++;
                             }
                         }
-                        else if (this.hatchBayCount[num17] == 2)
+                        else if (this.hatchBayCount[hatch] == 2)
                         {
-                            for (num37 = 1; num37 >= 0; num37--)
+                            for (bay = 1; bay >= 0; bay--)
                             {
-                                num20 += ((int)this.cvrWidth) * (1 - num37);
-                                for (num38 = 0; num38 < this.coverinf[num17][num37].Length; num38++)
+                                colX += ((int)this.cvrWidth) * (1 - bay);
+                                for (cell = 0; cell < this.coverinf[hatch][bay].Length; cell++)
                                 {
-                                    num39 = this.startY + ((int)(num38 * this.cvrHeight));
-                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num39, (int)this.cvrWidth, (int)this.cvrHeight));
+                                    cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                    rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                     if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                     {
-                                        for (num40 = 0; num40 < ((int)(this.sRate * 4f)); num40++)
+                                        for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                         {
-                                            if (this.isSet((num38 * ((int)(this.sRate * 4f))) + num40, int.Parse(this.hatchWiseBayinfo[num17][num37].sBayNo)))
+                                            if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][bay].sBayNo)))
                                             {
-                                                this.defCoverinf[num17][num37][(num38 * ((int)(this.sRate * 4f))) + num40] = "H";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                             }
                                             else
                                             {
-                                                this.defCoverinf[num17][num37][(num38 * ((int)(this.sRate * 4f))) + num40] = "O";
+                                                this.defCoverinf[hatch][bay][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                             }
                                         }
                                     }
                                 }
                             }
                         }
-                        else if (this.hatchWiseBayinfo[num17][0].sSize == "2")
+                        else if (this.hatchWiseBayinfo[hatch][0].sSize == "2")
                         {
-                            num20 += (int)this.cvrWidth;
-                            for (num53 = 0; num53 < this.coverinf[num17][0].Length; num53++)
+                            colX += (int)this.cvrWidth;
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num57 = this.startY + ((int)(num53 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num57, (int)this.cvrWidth, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num61 = 0; num61 < ((int)(this.sRate * 4f)); num61++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
-                                        if (this.isSet((num53 * ((int)(this.sRate * 4f))) + num61, int.Parse(this.hatchWiseBayinfo[num17][0].sBayNo)))
+                                        if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][0].sBayNo)))
                                         {
-                                            this.defCoverinf[num17][0][(num53 * ((int)(this.sRate * 4f))) + num61] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else
                                         {
-                                            this.defCoverinf[num17][0][(num53 * ((int)(this.sRate * 4f))) + num61] = "O";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                         }
                                     }
                                 }
@@ -2571,21 +2555,21 @@ namespace ShipEditor
                         }
                         else
                         {
-                            for (num32 = 0; num32 < this.coverinf[num17][0].Length; num32++)
+                            for (cell = 0; cell < this.coverinf[hatch][0].Length; cell++)
                             {
-                                num33 = this.startY + ((int)(num32 * this.cvrHeight));
-                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(num20, num33, (int)this.cvrWidth * 2, (int)this.cvrHeight));
+                                cellY = this.startY + ((int)(cell * this.cvrHeight));
+                                rectangle = this.picDraw.RectangleToScreen(new Rectangle(colX, cellY, (int)this.cvrWidth * 2, (int)this.cvrHeight));
                                 if (rectangle.IntersectsWith(mFixRecSize(this.theRectangle)))
                                 {
-                                    for (num35 = 0; num35 < ((int)(this.sRate * 4f)); num35++)
+                                    for (quarter = 0; quarter < ((int)(this.sRate * 4f)); quarter++)
                                     {
-                                        if (this.isSet((num32 * ((int)(this.sRate * 4f))) + num35, int.Parse(this.hatchWiseBayinfo[num17][0].sBayNo)))
+                                        if (this.isSet((cell * ((int)(this.sRate * 4f))) + quarter, int.Parse(this.hatchWiseBayinfo[hatch][0].sBayNo)))
                                         {
-                                            this.defCoverinf[num17][0][(num32 * ((int)(this.sRate * 4f))) + num35] = "H";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "H";
                                         }
                                         else
                                         {
-                                            this.defCoverinf[num17][0][(num32 * ((int)(this.sRate * 4f))) + num35] = "O";
+                                            this.defCoverinf[hatch][0][(cell * ((int)(this.sRate * 4f))) + quarter] = "O";
                                         }
                                     }
                                 }
