@@ -65,7 +65,7 @@ public class CodeEditorTests
     {
         string file = MakeLaneCode(TestRoot.Dir("EDIT"));
         Open(file);
-        using (Form1 main = new Form1())
+        using (frmMain main = new frmMain())
         {
             main.Show();
             Form[] forms = { new frmPortCode(), new frmOperatorCode(), new frmCntrPrefix(), new frmDeliveryMode(), new frmPortRotation(), new frmCntrTypeSize(), new frmAvgWgtPOD(), new frmWeightClass() };
@@ -90,11 +90,11 @@ public class CodeEditorTests
     public void PrintsTheCodesList()
     {
         Open(MakeLaneCode(TestRoot.Dir("PRINT")));
-        using (Form1 main = new Form1())
+        using (frmMain main = new frmMain())
         using (Bitmap page = new Bitmap(850, 1100))
         using (Graphics g = Graphics.FromImage(page))
         {
-            typeof(Form1).GetMethod("PaintDocument", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { g });
+            typeof(frmMain).GetMethod("PaintDocument", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { g });
             Assert.NotEqual(Color.FromArgb(0, 0, 0, 0).ToArgb(), page.GetPixel(2, 2).ToArgb());  // the page border
         }
     }

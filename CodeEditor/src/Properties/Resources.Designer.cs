@@ -1,5 +1,5 @@
 namespace CodeEditor.Properties {
-    // Stands in for the designer-generated resource class: one property per toolbar image Form1 uses
+    // Stands in for the designer-generated resource class: one property per toolbar image frmMain uses
     // (blank placeholders in Resources.resx).
     internal class Resources {
         private static global::System.Resources.ResourceManager resourceMan;

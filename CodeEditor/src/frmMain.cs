@@ -11,7 +11,7 @@ using CodeEditor.Forms.Codes;
 
 namespace CodeEditor
 {
-    public partial class Form1 : System.Windows.Forms.Form
+    public partial class frmMain : System.Windows.Forms.Form
     {
         private frmPortCode g_frmPortCode = null;
         private frmAvgWgtPOD g_frmAvgWgtPOD = null;
@@ -32,7 +32,7 @@ namespace CodeEditor
 
         #region Codes Editor Menu
 
-        public Form1()
+        public frmMain()
         {
             InitializeComponent();
             this.Icon = new Icon(Program.ICON_CODE_EDITOR_PATH);            
