@@ -127,7 +127,7 @@ namespace CodeEditor
             // keeps the right and bottom strokes inside the visible area.
             g.DrawRectangle(border, (int)g.VisibleClipBounds.X, (int)g.VisibleClipBounds.Y, (int)g.VisibleClipBounds.Width - 10, (int)g.VisibleClipBounds.Height - 10);
 
-            int leftMargin = (int)rectPrint.X;
+            int leftMargin = rectPrint.X;
             int topMargin = 600;
             float printX = (float)leftMargin;	// default GDI margin
             float printY = (float)topMargin;		// default GDI margin
@@ -165,23 +165,23 @@ namespace CodeEditor
             SizeF cTitleSize;
 
             // 제목
-            cSize = (SizeF)g.MeasureString("CODES LIST", titleFont);
+            cSize = g.MeasureString("CODES LIST", titleFont);
             // Centered on the clip width rather than offset by its X, so the title sits at the
             // page's middle only when the clip starts at 0.
-            float fTitlePosistionX = (float)(rectPrint.Width - cSize.Width) / 2;
+            float fTitlePosistionX = (rectPrint.Width - cSize.Width) / 2;
             float fTitlePosistionY = (float)topMargin;
             g.DrawString("CODES LIST", titleFont, Brushes.Black, fTitlePosistionX, fTitlePosistionY);
             printX = fTitlePosistionX;
             printY = fTitlePosistionY;
 
-            cSize = (SizeF)g.MeasureString("Codes File : " + g_sCodeName, subTitleFont);
+            cSize = g.MeasureString("Codes File : " + g_sCodeName, subTitleFont);
             // When no file has been opened or saved yet, g_sCodeName is empty and the line prints
             // with no name.
             g.DrawString("Codes File : " + g_sCodeName, subTitleFont, Brushes.Black, iHorizontalMargin, printY + cSize.Height + iIntervalTitle);
             printX = iHorizontalMargin;
             printY = printY + cSize.Height + iIntervalTitle;            
 
-            cSize = (SizeF)g.MeasureString("1) PORT CODES", CodeFont);
+            cSize = g.MeasureString("1) PORT CODES", CodeFont);
 
             itmpX = iHorizontalMargin;
             g.DrawString("1) PORT CODES", CodeFont, Brushes.Black, itmpX, printY + cSize.Height + iIntervalSubTitle);
@@ -202,7 +202,7 @@ namespace CodeEditor
                 {
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth1, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("No.", TextFont);
+                    cSize = g.MeasureString("No.", TextFont);
                     // The extra 15 moves text slightly below the exact vertical center. Only the
                     // port table adds it, the two smaller tables are centered exactly.
                     g.DrawString("No.", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth1), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
@@ -210,55 +210,55 @@ namespace CodeEditor
                     printX = printX + iDataGridCellWidth1;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth2, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("Code", TextFont);
+                    cSize = g.MeasureString("Code", TextFont);
                     g.DrawString("Code", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth2), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth2;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth3, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("Port Name", TextFont);
+                    cSize = g.MeasureString("Port Name", TextFont);
                     g.DrawString("Port Name", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth3), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth3;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth4, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("PF", TextFont);
+                    cSize = g.MeasureString("PF", TextFont);
                     g.DrawString("PF", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth4), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth4;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth5, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("RG", TextFont);
+                    cSize = g.MeasureString("RG", TextFont);
                     g.DrawString("RG", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth5), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth5;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth1, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("No.", TextFont);
+                    cSize = g.MeasureString("No.", TextFont);
                     g.DrawString("No.", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth1), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth1;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth2, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("Code", TextFont);
+                    cSize = g.MeasureString("Code", TextFont);
                     g.DrawString("Code", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth2), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth2;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth3, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("Port Name", TextFont);
+                    cSize = g.MeasureString("Port Name", TextFont);
                     g.DrawString("Port Name", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth3), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth3;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth4, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("PF", TextFont);
+                    cSize = g.MeasureString("PF", TextFont);
                     g.DrawString("PF", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth4), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth4;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth5, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("RG", TextFont);
+                    cSize = g.MeasureString("RG", TextFont);
                     g.DrawString("RG", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth5), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     // Each cell moves printX right, so it is reset to the table's left edge at the
@@ -272,7 +272,7 @@ namespace CodeEditor
                 {
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth1, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(i.ToString(), TextFont);
+                    cSize = g.MeasureString(i.ToString(), TextFont);
                     g.DrawString(i.ToString(), TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth1), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth1;
@@ -281,25 +281,25 @@ namespace CodeEditor
                     // Rows 1 to 16 print entries 0 to 15 on the left half, and the right half
                     // prints entry i + 16 - 1, so entries 16 to 31. The table therefore assumes
                     // PortCode holds at least 32 entries, and it never prints more than 32.
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[i - 1].CodeHead + Program.gCode.PortCode[i - 1].CodeBody, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[i - 1].CodeHead + Program.gCode.PortCode[i - 1].CodeBody, TextFont);
                     g.DrawString(Program.gCode.PortCode[i - 1].CodeHead + Program.gCode.PortCode[i - 1].CodeBody, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth2), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth2;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth3, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[i - 1].Name, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[i - 1].Name, TextFont);
                     g.DrawString(Program.gCode.PortCode[i - 1].Name, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth3), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth3;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth4, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[i - 1].Prefix, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[i - 1].Prefix, TextFont);
                     g.DrawString(Program.gCode.PortCode[i - 1].Prefix, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth4), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth4;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth5, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[i - 1].Region, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[i - 1].Region, TextFont);
                     g.DrawString(Program.gCode.PortCode[i - 1].Region, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth5), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth5;
@@ -308,31 +308,31 @@ namespace CodeEditor
                     int iRightIndex = i + iRowCount;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth1, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(iRightIndex.ToString(), TextFont);
+                    cSize = g.MeasureString(iRightIndex.ToString(), TextFont);
                     g.DrawString(iRightIndex.ToString(), TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth1), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth1;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth2, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].CodeHead + Program.gCode.PortCode[iRightIndex - 1].CodeBody, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].CodeHead + Program.gCode.PortCode[iRightIndex - 1].CodeBody, TextFont);
                     g.DrawString(Program.gCode.PortCode[iRightIndex - 1].CodeHead + Program.gCode.PortCode[iRightIndex - 1].CodeBody, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth2), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth2;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth3, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].Name, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].Name, TextFont);
                     g.DrawString(Program.gCode.PortCode[iRightIndex - 1].Name, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth3), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth3;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth4, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].Prefix, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].Prefix, TextFont);
                     g.DrawString(Program.gCode.PortCode[iRightIndex - 1].Prefix, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth4), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = printX + iDataGridCellWidth4;
                     g.DrawRectangle(line, printX, printY + iDataGridCellHeight * i, iDataGridCellWidth5, iDataGridCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].Region, TextFont);
+                    cSize = g.MeasureString(Program.gCode.PortCode[iRightIndex - 1].Region, TextFont);
                     g.DrawString(Program.gCode.PortCode[iRightIndex - 1].Region, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iDataGridCellWidth5), printY + iDataGridCellHeight * i + GetCenterY(cSize.Height, iDataGridCellHeight) + iTextMargin);
 
                     printX = itmpX;
@@ -358,7 +358,7 @@ namespace CodeEditor
             // next section title.
             printY = printY + iDataGridCellHeight * (iRowCount + 2) + iSubCodeTop;
 
-            cTitleSize = (SizeF)g.MeasureString("2) OPERATOR CODES", CodeFont);
+            cTitleSize = g.MeasureString("2) OPERATOR CODES", CodeFont);
             // Both lower tables hang from this title line. The operator table is on the left and
             // the prefix table is to its right.
             g.DrawString("2) OPERATOR CODES", CodeFont, Brushes.Black, printX, printY);
@@ -374,19 +374,19 @@ namespace CodeEditor
                 {
                     g.DrawRectangle(line, printX, printY + iSubCodeCellHeight * i, iSubCodeCellWidth1, iSubCodeCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("No.", TextFont);
+                    cSize = g.MeasureString("No.", TextFont);
                     g.DrawString("No.", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iSubCodeCellWidth1), printY + iSubCodeCellHeight * i + GetCenterY(cSize.Height, iSubCodeCellHeight));
 
                     printX = printX + iSubCodeCellWidth1;
                     g.DrawRectangle(line, printX, printY + iSubCodeCellHeight * i, iSubCodeCellWidth2, iSubCodeCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("Code", TextFont);
+                    cSize = g.MeasureString("Code", TextFont);
                     g.DrawString("Code", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iSubCodeCellWidth2), printY + iSubCodeCellHeight * i + GetCenterY(cSize.Height, iSubCodeCellHeight));
 
                     printX = printX + iSubCodeCellWidth2;
                     g.DrawRectangle(line, printX, printY + iSubCodeCellHeight * i, iSubCodeCellWidth3, iSubCodeCellHeight);
 
-                    cSize = (SizeF)g.MeasureString("Operator Name", TextFont);
+                    cSize = g.MeasureString("Operator Name", TextFont);
                     g.DrawString("Operator Name", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iSubCodeCellWidth3), printY + iSubCodeCellHeight * i + GetCenterY(cSize.Height, iSubCodeCellHeight));
 
                     printX = itmpX;
@@ -397,7 +397,7 @@ namespace CodeEditor
                 {
                     g.DrawRectangle(line, printX, printY + iSubCodeCellHeight * i, iSubCodeCellWidth1, iSubCodeCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(i.ToString(), TextFont);
+                    cSize = g.MeasureString(i.ToString(), TextFont);
                     g.DrawString(i.ToString(), TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iSubCodeCellWidth1), printY + iSubCodeCellHeight * i + GetCenterY(cSize.Height, iSubCodeCellHeight));
 
                     printX = printX + iSubCodeCellWidth1;
@@ -405,13 +405,13 @@ namespace CodeEditor
 
                     // The operator table reads OperatorCode[0] to [9], so at least ten entries are
                     // assumed.
-                    cSize = (SizeF)g.MeasureString(Program.gCode.OperatorCode[i - 1].Code, TextFont);
+                    cSize = g.MeasureString(Program.gCode.OperatorCode[i - 1].Code, TextFont);
                     g.DrawString(Program.gCode.OperatorCode[i - 1].Code, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iSubCodeCellWidth2), printY + iSubCodeCellHeight * i + GetCenterY(cSize.Height, iSubCodeCellHeight));
 
                     printX = printX + iSubCodeCellWidth2;
                     g.DrawRectangle(line, printX, printY + iSubCodeCellHeight * i, iSubCodeCellWidth3, iSubCodeCellHeight);
 
-                    cSize = (SizeF)g.MeasureString(Program.gCode.OperatorCode[i - 1].Name, TextFont);
+                    cSize = g.MeasureString(Program.gCode.OperatorCode[i - 1].Name, TextFont);
                     g.DrawString(Program.gCode.OperatorCode[i - 1].Name, TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iSubCodeCellWidth3), printY + iSubCodeCellHeight * i + GetCenterY(cSize.Height, iSubCodeCellHeight));
 
                     printX = itmpX;
@@ -436,7 +436,7 @@ namespace CodeEditor
             // the same baseline.
             printY = printY - (cTitleSize.Height + iCargin2CellMargin);
 
-            cSize = (SizeF)g.MeasureString("3) CONTAINER PREFIX", CodeFont);
+            cSize = g.MeasureString("3) CONTAINER PREFIX", CodeFont);
             g.DrawString("3) CONTAINER PREFIX", CodeFont, Brushes.Black, printX, printY);
 
             printX = itmpX + iSubCodeCellWidth1 + iSubCodeCellWidth2 + iSubCodeCellWidth3 + iMiddleLegnthSpace;
@@ -452,13 +452,13 @@ namespace CodeEditor
                 {
                     g.DrawRectangle(line, printX, printY + iCargin2CellHeight * i, iCargin2CellWidth1, iCargin2CellHeight);
 
-                    cSize = (SizeF)g.MeasureString("No.", TextFont);
+                    cSize = g.MeasureString("No.", TextFont);
                     g.DrawString("No.", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iCargin2CellWidth1), printY + iCargin2CellHeight * i + GetCenterY(cSize.Height, iCargin2CellHeight));
 
                     printX = printX + iCargin2CellWidth1;
                     g.DrawRectangle(line, printX, printY + iCargin2CellHeight * i, iCargin2CellWidth2, iCargin2CellHeight);
 
-                    cSize = (SizeF)g.MeasureString("Container Prefix", TextFont);
+                    cSize = g.MeasureString("Container Prefix", TextFont);
                     g.DrawString("Container Prefix", TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iCargin2CellWidth2), printY + iCargin2CellHeight * i + GetCenterY(cSize.Height, iCargin2CellHeight));
 
                     // The row start for this table is its own left edge, not itmpX, so the reset
@@ -471,7 +471,7 @@ namespace CodeEditor
                 {
                     g.DrawRectangle(line, printX, printY + iCargin2CellHeight * i, iCargin2CellWidth1, iCargin2CellHeight);
 
-                    cSize = (SizeF)g.MeasureString(i.ToString(), TextFont);
+                    cSize = g.MeasureString(i.ToString(), TextFont);
                     g.DrawString(i.ToString(), TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iCargin2CellWidth1), printY + iCargin2CellHeight * i + GetCenterY(cSize.Height, iCargin2CellHeight));
 
                     printX = printX + iCargin2CellWidth1;
@@ -479,7 +479,7 @@ namespace CodeEditor
 
                     // The prefix table reads ContainerPrefixCode[0] to [9], so at least ten
                     // entries are assumed.
-                    cSize = (SizeF)g.MeasureString(Program.gCode.ContainerPrefixCode[i - 1], TextFont);
+                    cSize = g.MeasureString(Program.gCode.ContainerPrefixCode[i - 1], TextFont);
                     g.DrawString(Program.gCode.ContainerPrefixCode[i - 1], TextFont, Brushes.Black, printX + GetCenterX(cSize.Width, iCargin2CellWidth2), printY + iCargin2CellHeight * i + GetCenterY(cSize.Height, iCargin2CellHeight));
 
                     printX = itmpX + iSubCodeCellWidth1 + iSubCodeCellWidth2 + iSubCodeCellWidth3 + iMiddleLegnthSpace;
