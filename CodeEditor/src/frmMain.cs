@@ -76,8 +76,6 @@ namespace CodeEditor
 
         private void PrintCode()
         {
-            short i = 1;
-
             PrintDocument pd = new PrintDocument();
             pd.DocumentName = "";
             if (g_PrinterSettings != null)
@@ -93,7 +91,7 @@ namespace CodeEditor
             }
             pd.EndPrint += new PrintEventHandler(pd_EndPrint);
             // One copy.
-            pd.DefaultPageSettings.PrinterSettings.Copies = i;
+            pd.DefaultPageSettings.PrinterSettings.Copies = 1;
             // Only one page is ever produced, because the page handler never sets HasMorePages.
             // Every table must fit on that page.
             PageImagePrinter.Print(pd);
@@ -493,11 +491,7 @@ namespace CodeEditor
         /// </summary>
         private float GetCenterX(float p_fTextWidth, float p_fFrameWidth)
         {
-            float fCenterPos = 0;
-
-            fCenterPos = (p_fFrameWidth - p_fTextWidth) / 2;
-
-            return fCenterPos;
+            return (p_fFrameWidth - p_fTextWidth) / 2;
         }
 
         /// <summary>
@@ -505,11 +499,7 @@ namespace CodeEditor
         /// </summary>
         private float GetCenterY(float p_fTextHeight, float p_fFrameHeight)
         {
-            float fCenterPos = 0;
-
-            fCenterPos = (p_fFrameHeight - p_fTextHeight) / 2;
-
-            return fCenterPos;
+            return (p_fFrameHeight - p_fTextHeight) / 2;
         }
 
         private void pd_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)

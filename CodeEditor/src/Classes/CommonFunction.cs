@@ -127,7 +127,6 @@ namespace CodeEditor.Classes
             int b;
             int g;
             int r;
-            System.Drawing.Color tmpcolor = new System.Drawing.Color();
 
             // Lowercasing lets "&H" and "&h" match the same prefix test.
             mTmp = mTmp.ToLower();
@@ -162,8 +161,7 @@ namespace CodeEditor.Classes
             // Color.FromArgb(int,int,int) takes red, green, blue, so the arguments are passed in
             // b, g, r order on purpose. A value of 0x0000FF yields r=0, b=255 but comes out as
             // red: the source stores blue in the high byte.
-            tmpcolor = Color.FromArgb(b, g, r);
-            return tmpcolor;
+            return Color.FromArgb(b, g, r);
         }
 
         //new form 
