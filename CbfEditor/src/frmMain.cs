@@ -44,12 +44,12 @@ namespace CbfEditor
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			Infragistics.Win.UltraWinToolbars.UltraToolbar _frmMain_Toolbars_Dock_Area_Left_Toolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbMenu");
+			Infragistics.Win.UltraWinToolbars.UltraToolbar utbMenu = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbMenu");
 			Infragistics.Win.UltraWinToolbars.PopupMenuTool File = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("File");
 			Infragistics.Win.UltraWinToolbars.PopupMenuTool Edit = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("Edit");
 			Infragistics.Win.UltraWinToolbars.PopupMenuTool Window = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("Window");
 			Infragistics.Win.UltraWinToolbars.PopupMenuTool Help = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("Help");
-			Infragistics.Win.UltraWinToolbars.UltraToolbar _frmMain_Toolbars_Dock_Area_Left_Toolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbToolbar");
+			Infragistics.Win.UltraWinToolbars.UltraToolbar utbToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbToolbar");
 			Infragistics.Win.UltraWinToolbars.ButtonTool LoadVsl = new Infragistics.Win.UltraWinToolbars.ButtonTool("LoadVsl");
 			Infragistics.Win.UltraWinToolbars.ButtonTool FileOpen = new Infragistics.Win.UltraWinToolbars.ButtonTool("FileOpen");
 			Infragistics.Win.UltraWinToolbars.ButtonTool FileSave = new Infragistics.Win.UltraWinToolbars.ButtonTool("FileSave");
@@ -61,7 +61,7 @@ namespace CbfEditor
 			Infragistics.Win.UltraWinToolbars.ButtonTool Cut = new Infragistics.Win.UltraWinToolbars.ButtonTool("Cut");
 			Infragistics.Win.UltraWinToolbars.ButtonTool Copy = new Infragistics.Win.UltraWinToolbars.ButtonTool("Copy");
 			Infragistics.Win.UltraWinToolbars.ButtonTool Paste = new Infragistics.Win.UltraWinToolbars.ButtonTool("Paste");
-			Infragistics.Win.UltraWinToolbars.UltraToolbar _frmMain_Toolbars_Dock_Area_Left_Toolbar3 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbInfo");
+			Infragistics.Win.UltraWinToolbars.UltraToolbar utbInfo = new Infragistics.Win.UltraWinToolbars.UltraToolbar("utbInfo");
 			Infragistics.Win.UltraWinToolbars.ControlContainerTool VesselCode = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("VesselCode");
 			Infragistics.Win.UltraWinToolbars.ControlContainerTool cRoute = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("cRoute");
 			Infragistics.Win.UltraWinToolbars.ControlContainerTool FileName = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("File Name");
@@ -153,21 +153,21 @@ namespace CbfEditor
 			this.utbmMain.DesignerFlags = 1;
 			this.utbmMain.DockWithinContainer = this;
 			this.utbmMain.DockWithinContainerBaseType = typeof(System.Windows.Forms.Form);
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar.DockedColumn = 0;
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar.DockedRow = 0;
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar.IsMainMenuBar = true;
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+			utbMenu.DockedColumn = 0;
+			utbMenu.DockedRow = 0;
+			utbMenu.IsMainMenuBar = true;
+			utbMenu.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 																																																													 File,
 																																																													 Edit,
 																																																													 Window,
 																																																													 Help});
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar.Text = "utbMenu";
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar2.DockedColumn = 0;
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar2.DockedRow = 1;
+			utbMenu.Text = "utbMenu";
+			utbToolbar.DockedColumn = 0;
+			utbToolbar.DockedRow = 1;
 			PrintPreview.InstanceProps.IsFirstInGroup = true;
 			CBFdetail.InstanceProps.IsFirstInGroup = true;
 			Cut.InstanceProps.IsFirstInGroup = true;
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar2.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+			utbToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 																																																														LoadVsl,
 																																																														FileOpen,
 																																																														FileSave,
@@ -179,25 +179,25 @@ namespace CbfEditor
 																																																														Cut,
 																																																														Copy,
 																																																														Paste});
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar2.Text = "utbToolbar";
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar3.DockedColumn = 0;
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar3.DockedRow = 2;
+			utbToolbar.Text = "utbToolbar";
+			utbInfo.DockedColumn = 0;
+			utbInfo.DockedRow = 2;
 			VesselCode.ControlName = "tbxVslCode";
 			VesselCode.InstanceProps.Width = 90;
 			cRoute.ControlName = "tbxRoute";
 			FileName.ControlName = "tbxFile";
 			FileName.InstanceProps.Width = 225;
 			POL.ControlName = "tbxPOL";
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar3.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+			utbInfo.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 																																																														 VesselCode,
 																																																														 cRoute,
 																																																														 FileName,
 																																																														 POL});
-			_frmMain_Toolbars_Dock_Area_Left_Toolbar3.Text = "utbInfo";
+			utbInfo.Text = "utbInfo";
 			this.utbmMain.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
-																																														 _frmMain_Toolbars_Dock_Area_Left_Toolbar,
-																																														 _frmMain_Toolbars_Dock_Area_Left_Toolbar2,
-																																														 _frmMain_Toolbars_Dock_Area_Left_Toolbar3});
+																																														 utbMenu,
+																																														 utbToolbar,
+																																														 utbInfo});
 			File2.SharedProps.Caption = "&File";
 			PrintPreview2.InstanceProps.IsFirstInGroup = true;
 			Exit.InstanceProps.IsFirstInGroup = true;
