@@ -643,7 +643,7 @@ namespace CbfEditor
 			}
 
 			TForm ofrm = new TForm();
-			ofrm.MdiParent = (Form) Program.gFrmMain;
+			ofrm.MdiParent = Program.gFrmMain;
 
 			if (blnShow)
 				ofrm.Show();
