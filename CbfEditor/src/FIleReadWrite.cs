@@ -517,7 +517,7 @@ namespace CbfEditor
                         // getChar, so each field takes exactly its width in bytes.
                         BinaryReader reader = new BinaryReader(sr.BaseStream);
                         // Skips the fixed 20-byte header before the first port record.
-                        long a = reader.BaseStream.Seek(20, SeekOrigin.Begin);
+                        reader.BaseStream.Seek(20, SeekOrigin.Begin);
 
                         cd = new Codes();
 

@@ -49,8 +49,6 @@ namespace CbfEditor
         /// </summary>
         public static Color ConvertToCSColor(String mTmp)
         {
-            Color local1;
-            local1 = new Color();
             mTmp = mTmp.ToLower();
 
             Int64 i64Color;
@@ -79,8 +77,7 @@ namespace CbfEditor
                 iR = System.Convert.ToInt32(i64Color & 0xFF);
             }
 
-            local1 = Color.FromArgb(iR, iG, iB);
-            return local1;
+            return Color.FromArgb(iR, iG, iB);
         }
 
         /// <summary>
@@ -117,7 +114,6 @@ namespace CbfEditor
         /// </summary>
         public static int getPortIndex(string Port)
         {
-            int vreturn = -1;
             for (int i = 0; i < Program.gCode.PortCode.Length; i++)
             {
                 if (Program.gCode.PortCode[i].CodeBody == Port)
@@ -125,23 +121,21 @@ namespace CbfEditor
                     return i;
                 }
             }
-            return vreturn;
+            return -1;
         }
         /// <summary>
         /// Returns an empty string when the port is not in PortCode.
         /// </summary>
         public static string getPortPrefix(string Port)
         {
-            string vreturn = "";
             for (int i = 0; i < Program.gCode.PortCode.Length; i++)
             {
                 if (Program.gCode.PortCode[i].CodeBody == Port)
                 {
-                    vreturn = Program.gCode.PortCode[i].Prefix;
-                    return vreturn;
+                    return Program.gCode.PortCode[i].Prefix;
                 }
             }
-            return vreturn;
+            return "";
         }
     }
 }

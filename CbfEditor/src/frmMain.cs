@@ -548,8 +548,7 @@ namespace CbfEditor
 							// previews.
 							if (Program.gPrint == null)
 							{
-								PrintCBF oPrintCBF = new PrintCBF();
-								Program.gPrint = oPrintCBF;
+								Program.gPrint = new PrintCBF();
 							}
 							Program.gPrint.PrintFile(true, false);
 							break;
