@@ -30,7 +30,7 @@ namespace CbfEditor
             bool blnResult = true;
             string strData;
             int index = 0;
-            string PNumber = "";
+            string sPort = "";
 
             // Opened with FileMode.Open, so a missing file throws to the caller rather than being
             // created.
@@ -46,7 +46,7 @@ namespace CbfEditor
             Cursor.Current = Cursors.WaitCursor;
             while ((strData = tr.ReadLine()) != null)
             {
-                Hashtable aa = new Hashtable();
+                Hashtable hashRecord = new Hashtable();
                 // A truly empty line ends the read, and anything after it is ignored.
                 // Whitespace-only lines are skipped by the next branch instead.
                 if (strData.Length < 1)
@@ -96,15 +96,15 @@ namespace CbfEditor
                             // Only the 3-character port code is kept; the 2-digit sequence
                             // FileWrite appends is ignored. Every following "46"/"47" record is
                             // tagged with this port until the next "13" line.
-                            PNumber = strData.Substring(2, 3);
+                            sPort = strData.Substring(2, 3);
                             break;
                         case "46":
                         case "47":
                             index = 2;
                             // A fresh table per record, because the tables are stored by reference
                             // in the lists.
-                            aa = new Hashtable();
-                            aa.Add("PORT", PNumber);
+                            hashRecord = new Hashtable();
+                            hashRecord.Add("PORT", sPort);
                             if (strData.Substring(0, 2) == "46")
                             {
                                 for (int i = 0, j = iGenLen.Length; i < j; i++)
@@ -121,80 +121,80 @@ namespace CbfEditor
                                     switch (i)
                                     {
                                         case 0:
-                                            aa.Add("OPR", sValue);
+                                            hashRecord.Add("OPR", sValue);
                                             break;
                                         case 1:
-                                            aa.Add("POR", sValue);
+                                            hashRecord.Add("POR", sValue);
                                             break;
                                         case 2:
-                                            aa.Add("POD", sValue);
+                                            hashRecord.Add("POD", sValue);
                                             break;
                                         case 3:
-                                            aa.Add("POD2", sValue);
+                                            hashRecord.Add("POD2", sValue);
                                             break;
                                         case 4:
-                                            aa.Add("DEST", sValue);
+                                            hashRecord.Add("DEST", sValue);
                                             break;
                                         case 5:
-                                            aa.Add("TPSZ", sValue);
+                                            hashRecord.Add("TPSZ", sValue);
                                             break;
                                         case 6:
-                                            aa.Add("WGG", sValue);
+                                            hashRecord.Add("WGG", sValue);
                                             break;
                                         case 7:
-                                            aa.Add("QTY", sValue);
+                                            hashRecord.Add("QTY", sValue);
                                             break;
                                         case 8:
-                                            aa.Add("WGT", sValue);
+                                            hashRecord.Add("WGT", sValue);
                                             break;
                                         case 9:
-                                            aa.Add("FOE", sValue);
+                                            hashRecord.Add("FOE", sValue);
                                             break;
                                         case 10:
-                                            aa.Add("TEMP", sValue);
+                                            hashRecord.Add("TEMP", sValue);
                                             break;
                                         case 11:
-                                            aa.Add("DG", sValue);
+                                            hashRecord.Add("DG", sValue);
                                             break;
                                         case 12:
-                                            aa.Add("UNNO", sValue);
+                                            hashRecord.Add("UNNO", sValue);
                                             break;
                                         case 13:
-                                            aa.Add("DG1", sValue);
+                                            hashRecord.Add("DG1", sValue);
                                             break;
                                         case 14:
-                                            aa.Add("DG2", sValue);
+                                            hashRecord.Add("DG2", sValue);
                                             break;
                                         case 15:
-                                            aa.Add("DG3", sValue);
+                                            hashRecord.Add("DG3", sValue);
                                             break;
                                         case 16:
-                                            aa.Add("COM_GRP", sValue);
+                                            hashRecord.Add("COM_GRP", sValue);
                                             break;
                                         case 17:
-                                            aa.Add("HANDLE", sValue);
+                                            hashRecord.Add("HANDLE", sValue);
                                             break;
                                         case 18:
-                                            aa.Add("ABS", sValue);
+                                            hashRecord.Add("ABS", sValue);
                                             break;
                                         case 19:
-                                            aa.Add("UNNO1", sValue);
+                                            hashRecord.Add("UNNO1", sValue);
                                             break;
                                         case 20:
-                                            aa.Add("UNNO2", sValue);
+                                            hashRecord.Add("UNNO2", sValue);
                                             break;
                                         case 21:
-                                            aa.Add("UNNO3", sValue);
+                                            hashRecord.Add("UNNO3", sValue);
                                             break;
                                         case 22:
-                                            aa.Add("DLV_MODE", sValue);
+                                            hashRecord.Add("DLV_MODE", sValue);
                                             break;
                                     }
                                     // Advances past this field, so each field starts where the
                                     // previous one ended.
                                     index += iGenLen[i];
                                 }
-                                Program.gGeneral.alGen.Add(aa);
+                                Program.gGeneral.alGen.Add(hashRecord);
                             }
                             else if (strData.Substring(0, 2) == "47")
                             {
@@ -210,54 +210,54 @@ namespace CbfEditor
                                     switch (i)
                                     {
                                         case 0:
-                                            aa.Add("ID", sValue);
+                                            hashRecord.Add("ID", sValue);
                                             break;
                                         case 1:
-                                            aa.Add("OPR", sValue);
+                                            hashRecord.Add("OPR", sValue);
                                             break;
                                         case 2:
-                                            aa.Add("POR", sValue);
+                                            hashRecord.Add("POR", sValue);
                                             break;
                                         case 3:
-                                            aa.Add("POD", sValue);
+                                            hashRecord.Add("POD", sValue);
                                             break;
                                         case 4:
-                                            aa.Add("POD2", sValue);
+                                            hashRecord.Add("POD2", sValue);
                                             break;
                                         case 5:
-                                            aa.Add("DEST", sValue);
+                                            hashRecord.Add("DEST", sValue);
                                             break;
                                         case 6:
-                                            aa.Add("TPSZ", sValue);
+                                            hashRecord.Add("TPSZ", sValue);
                                             break;
                                         case 7:
-                                            aa.Add("WGT", sValue);
+                                            hashRecord.Add("WGT", sValue);
                                             break;
                                         case 8:
-                                            aa.Add("OVER_LF", sValue);
+                                            hashRecord.Add("OVER_LF", sValue);
                                             break;
                                         case 9:
-                                            aa.Add("OVER_LA", sValue);
+                                            hashRecord.Add("OVER_LA", sValue);
                                             break;
                                         case 10:
-                                            aa.Add("OVER_WP", sValue);
+                                            hashRecord.Add("OVER_WP", sValue);
                                             break;
                                         case 11:
-                                            aa.Add("OVER_WS", sValue);
+                                            hashRecord.Add("OVER_WS", sValue);
                                             break;
                                         case 12:
-                                            aa.Add("OVER_H", sValue);
+                                            hashRecord.Add("OVER_H", sValue);
                                             break;
                                         case 13:
-                                            aa.Add("HANDLE", sValue);
+                                            hashRecord.Add("HANDLE", sValue);
                                             break;
                                         case 14:
-                                            aa.Add("ABS", sValue);
+                                            hashRecord.Add("ABS", sValue);
                                             break;
                                     }
                                     index += iSpcLen[i];
                                 }
-                                Program.gGeneral.alSpc.Add(aa);
+                                Program.gGeneral.alSpc.Add(hashRecord);
                             }
                             break;
                         case "80":
@@ -455,7 +455,7 @@ namespace CbfEditor
         /// and false is returned. The route code table is read only when both a vessel code and a
         /// route are present.
         /// </summary>
-        public bool readGeneral(string fileName, string Rut)
+        public bool readGeneral(string fileName, string sRoute)
         {
             bool bOK = false;
             string strData;
@@ -476,11 +476,11 @@ namespace CbfEditor
 
                     if (Program.gGeneral.VCode != null && Program.gGeneral.VCode.Trim() != "")
                     {
-                        if (Rut.Trim() != "")
+                        if (sRoute.Trim() != "")
                         {
                             // readCode replaces Program.gCode entirely, including an empty 50-slot
                             // PortRotationCode that FileRead fills.
-                            readCode(Program.filePath + "\\Code\\LANECODE." + Rut,
+                            readCode(Program.filePath + "\\Code\\LANECODE." + sRoute,
                                  ref Program.gCode);
                         }
                     }
