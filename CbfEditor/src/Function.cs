@@ -47,20 +47,20 @@ namespace CbfEditor
         /// Accepts "&amp;H" hex, in any case, or decimal text. The low byte is red, then green, and
         /// the high byte is blue. "&amp;HFF" gives red 255 and "65280" gives green 255.
         /// </summary>
-        public static Color ConvertToCSColor(String mTmp)
+        public static Color ConvertToCSColor(String sColor)
         {
-            mTmp = mTmp.ToLower();
+            sColor = sColor.ToLower();
 
             Int64 i64Color;
             // The length check keeps Substring from failing on one-character input.
-            if ((mTmp.Length > 1) && (mTmp.Substring(0, 2) == "&h"))
+            if ((sColor.Length > 1) && (sColor.Substring(0, 2) == "&h"))
             {
-                i64Color = System.Convert.ToInt32((mTmp.Replace("&h", "0x")), 16);
+                i64Color = System.Convert.ToInt32((sColor.Replace("&h", "0x")), 16);
             }
             else
             {
                 // Empty text becomes 0, which is black.
-                i64Color = (mTmp.Length>0)? System.Convert.ToInt32(mTmp):0;
+                i64Color = (sColor.Length>0)? System.Convert.ToInt32(sColor):0;
             }
             int iR, iG, iB;
             // Values outside 0 to 16777215 give black.

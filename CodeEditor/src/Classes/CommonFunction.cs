@@ -120,7 +120,7 @@ namespace CodeEditor.Classes
             return defColor;
         }
 
-        public static System.Drawing.Color ConvertToCSColor(string mTmp)
+        public static System.Drawing.Color ConvertToCSColor(string sColor)
         {
 
             long mVal;
@@ -129,19 +129,19 @@ namespace CodeEditor.Classes
             int r;
 
             // Lowercasing lets "&H" and "&h" match the same prefix test.
-            mTmp = mTmp.ToLower();
+            sColor = sColor.ToLower();
 
-            if ((mTmp.Length > 1) && (mTmp.Substring(0, 2) == "&h"))
+            if ((sColor.Length > 1) && (sColor.Substring(0, 2) == "&h"))
             {
                 // "&hFF8000" becomes "0xff8000", which Convert.ToInt32 with base 16 accepts. An
                 // empty string or a malformed value throws FormatException.
-                mVal = Convert.ToInt32(mTmp.Replace("&h", "0x"), 16);
+                mVal = Convert.ToInt32(sColor.Replace("&h", "0x"), 16);
             }
             else
             {
                 // An empty string gives 0, which is black. Any other text must be a decimal
                 // integer or Convert.ToInt32 throws.
-                mVal = ((mTmp.Length > 0) ? (Convert.ToInt32(mTmp)) : (0));
+                mVal = ((sColor.Length > 0) ? (Convert.ToInt32(sColor)) : (0));
             }
             // Values above 16777216 or below zero fall back to black instead of throwing. 16777216
             // itself passes this test and masks to black.
