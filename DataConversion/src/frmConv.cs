@@ -854,7 +854,7 @@ namespace DataConversion
 		{
 			float initFrm = 0;
 			if (Program.gShip.iNoFrame > 0)
-				initFrm = (float)Program.gFrame[0].fDist;
+				initFrm = Program.gFrame[0].fDist;
 
 			for (int i = 0; i < Program.gShip.iNoTanks; i++)
 			{
@@ -998,7 +998,7 @@ namespace DataConversion
 			temp = fn[n - 1];
 			for (int i = n - 2; i >= 0; i--)
 				temp = temp * (t - x[i]) + fn[i];
-			temp = (double)Math.Round((double)temp, 3);
+			temp = Math.Round(temp, 3);
 			return temp;
 		}
 
