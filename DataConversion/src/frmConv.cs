@@ -368,7 +368,7 @@ namespace DataConversion
                         Program.gBay[j].sHatchNo = iBayNum.ToString("00");
                         Program.gBay[j].iNoCovers = int.Parse(getChar(br, 0, 4));
                         Program.gBay[j].Cover = new HatchCover[Program.gBay[j].iNoCovers];
-                        int l = int.Parse(getChar(br, 0, 4));
+                        int.Parse(getChar(br, 0, 4));
                         // LCGs are stored in hundredths, so 12345 becomes 123.45. An Int16 limits
                         // them to ±327.67.
                         Program.gBay[j].fLcgdeck = float.Parse(getChar(br, 0, 3)) / 100f;
@@ -998,8 +998,7 @@ namespace DataConversion
 			temp = fn[n - 1];
 			for (int i = n - 2; i >= 0; i--)
 				temp = temp * (t - x[i]) + fn[i];
-			temp = Math.Round(temp, 3);
-			return temp;
+			return Math.Round(temp, 3);
 		}
 
 		private int searchNearestFrame(float dist)

@@ -1200,8 +1200,7 @@ namespace DataConversion.Classes
 
             try
             {
-                Char ch = (char)(nor);
-                return ch ;
+                return (char)(nor);
             }
             catch (Exception eo)
             {
