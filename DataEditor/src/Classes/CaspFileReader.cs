@@ -102,7 +102,7 @@ namespace DataEditor.Classes
                                 // itself: the third container with a RemarkRNo is looked up with
                                 // no = 3, giving remarkTemp[2]. A number beyond the list throws
                                 // and stops the read.
-                                int idx = int.Parse((string)remarkTemp[no - 1]);
+                                int idx = int.Parse(remarkTemp[no - 1]);
                                 if (idx < cn.Count)
                                 {
                                     cn[idx].Remark = data.Substring(5, 70).Trim();
@@ -129,7 +129,7 @@ namespace DataEditor.Classes
                                 // Same 1-based mapping as remarks, over imdgTemp, which holds only
                                 // containers with a non-blank DGRNo. Several IMDG lines with the
                                 // same number append several entries to one container.
-                                int idx = int.Parse((string)imdgTemp[no - 1]);
+                                int idx = int.Parse(imdgTemp[no - 1]);
                                 if (idx < cn.Count)
                                 {
                                     if (cn[idx].lstIMDG == null)
@@ -169,7 +169,7 @@ namespace DataEditor.Classes
                             {
                                 // Same 1-based mapping over vgmTemp; lstVgmRemark is not created
                                 // here, so it must already exist on every Cntr.
-                                int idx = int.Parse((string)vgmTemp[no - 1]);
+                                int idx = int.Parse(vgmTemp[no - 1]);
                                 if (idx < cn.Count)
                                 {
                                     cn[idx].lstVgmRemark.Add(data.Substring(4).Trim()); //50자리

@@ -90,7 +90,7 @@ namespace DataEditor.Forms.Tool
                 {
                     frmDataEditor frmConf = new frmDataEditor(lstSlave, g_sRoute);
                     frmConf.Text = "Over Lapped List(" + cmbMstBayPlan.Text + ",  " + cmbSlaveBayPlan.Text + ")";
-                    frmConf.MdiParent = (Form)_frmMain;
+                    frmConf.MdiParent = _frmMain;
                     frmConf.Show();
 
                     // The dialog closes only when an overlap window was opened. Otherwise it stays
@@ -115,7 +115,7 @@ namespace DataEditor.Forms.Tool
             {
                 frmDataEditor frmConf = new frmDataEditor(lstSlave, g_sRoute);
                 frmConf.Text = "Over Lapped List(" + cmbMstBayPlan.Text + ",  " + cmbSlaveBayPlan.Text + ")";
-                frmConf.MdiParent = (Form)_frmMain;
+                frmConf.MdiParent = _frmMain;
                 frmConf.Show();
             }
 
@@ -265,7 +265,7 @@ namespace DataEditor.Forms.Tool
             {
                 frmDataEditor frm = new frmDataEditor(lstMaster, g_sRoute);
                 frm.Text = "Merged List(" + cmbMstBayPlan.Text + ",  " + cmbSlaveBayPlan.Text + ")";
-                frm.MdiParent = (Form)_frmMain;
+                frm.MdiParent = _frmMain;
                 // The merged window takes the master's voyage description.
                 frm.g_cVoyageDesc = fMaster.g_cVoyageDesc;
                 frm.Show();
@@ -275,7 +275,7 @@ namespace DataEditor.Forms.Tool
             {
                 frmDataEditor frmConf = new frmDataEditor(lstSlave, g_sRoute);
                 frmConf.Text = "Over Lapped List(" + cmbMstBayPlan.Text + ",  " + cmbSlaveBayPlan.Text + ")";
-                frmConf.MdiParent = (Form)_frmMain;
+                frmConf.MdiParent = _frmMain;
                 frmConf.Show();
 
                 this.Close();
