@@ -479,8 +479,7 @@ namespace DataEditor.Classes
 
         private bool setIdx(Cntr c)
         {
-            bool rst = false;
-            return rst;
+            return false;
         }
         /// <summary>
         /// 지정길이 만큼 읽어온다.

@@ -334,11 +334,7 @@ namespace DataEditor.Classes
         /// </summary>
         public string SetIMDGSaveFormat(string p_sIMDG, int p_sIMDGSequence)
         {
-            string sResult = "";
-
-            sResult = p_sIMDGSequence.ToString().PadLeft(2, '0') + p_sIMDG;
-
-            return sResult.PadRight(4, ' ');
+            return (p_sIMDGSequence.ToString().PadLeft(2, '0') + p_sIMDG).PadRight(4, ' ');
         }
         /// <summary>
         /// Container-list version of the writer. Unlike the grid version it does not guard the

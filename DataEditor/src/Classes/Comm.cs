@@ -78,7 +78,6 @@ namespace DataEditor.Classes
 
         public static System.Drawing.Color ConvertToCSColor(string mTmp)
         {
-            System.Drawing.Color mRvColor = new System.Drawing.Color();
             long mTColor;
 
             mTmp = mTmp.ToLower();
@@ -107,9 +106,7 @@ namespace DataEditor.Classes
                 mR = System.Convert.ToInt32(mTColor & 0xff);
             }
 
-            mRvColor = System.Drawing.Color.FromArgb(mR, mG, mB);
-
-            return mRvColor;
+            return System.Drawing.Color.FromArgb(mR, mG, mB);
         }
     }
 }

@@ -250,8 +250,6 @@ namespace DataEditor.Classes
 
         public static string TrimZero(string p_sValue)
         {
-            string sResult = "";
-
             // Removes leading '0' characters only. An all-zero input such as "000" gives an empty
             // string, and a null input throws.
             char[] sArray = p_sValue.ToCharArray();
@@ -270,9 +268,7 @@ namespace DataEditor.Classes
                 iCount = i+1;
             }
 
-            sResult = p_sValue.Substring(iCount, p_sValue.Length - iCount);
-
-            return sResult;
+            return p_sValue.Substring(iCount, p_sValue.Length - iCount);
         }
 
 

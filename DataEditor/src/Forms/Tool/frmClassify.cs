@@ -465,7 +465,6 @@ namespace DataEditor.Forms.Tool
         /// </summary>
         private string ChkTitle(string p_sTitle)
         {
-            string sTitle = "";
             while (DataEditor.Classes.DataEditorFunction.ChkToolbarMenuExist(_frmMain, p_sTitle))
             {
                 string[] strTemp = p_sTitle.Split('_');
@@ -478,8 +477,7 @@ namespace DataEditor.Forms.Tool
                 num = num + 1;
                 p_sTitle = p_sTitle + num.ToString();
             }
-            sTitle = p_sTitle;
-            return sTitle;
+            return p_sTitle;
         }
         #endregion
 
