@@ -138,9 +138,9 @@ namespace DataEditor.Classes
                 // lstIMDGIndex, so the IMDG section below prints its lines under the same number.
                 if (p_sheet.Cells[j, 71].Text != "") //Imdg remark
                 {
-                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
                     lstIMDGIndex.Add(j);
-                    remarkIndex++;
+                    IMDGIndex++;
                 }
                 else
                 {
@@ -161,14 +161,14 @@ namespace DataEditor.Classes
                 sw.Write(cntr.OverSlotPort.PadRight(1, ' '));
                 sw.Write(cntr.OverSlotStarboard.PadRight(1, ' '));
 
-                // Columns 62, 63 or 67 being non-empty put the row into lstRemarkIndex. The
-                // counter named VGMIndex numbers the remark section, whose lines count from 1 in
-                // the same order.
+                // Columns 62, 63 or 67 being non-empty put the row into lstRemarkIndex. Its
+                // number matches the remark section below, whose lines count from 1 in the same
+                // order.
                 if (p_sheet.Cells[j, 62].Text != "" || p_sheet.Cells[j, 63].Text != "" || p_sheet.Cells[j, 67].Text != "") //Bundle
                 {
-                    sw.Write(VGMIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
                     lstRemarkIndex.Add(j);
-                    VGMIndex++;
+                    remarkIndex++;
                 }
                 else
                 {
@@ -212,13 +212,13 @@ namespace DataEditor.Classes
                     sw.Write(" ");
                 }
 
-                // A row with VGM remarks gets a number here, taken from the counter named
-                // IMDGIndex. The VGM section below numbers its lines in the same order.
+                // A row with VGM remarks gets a number here. The VGM section below numbers its
+                // lines in the same order.
                 if (cntr.lstVgmRemark.Count != 0)
                 {
-                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(VGMIndex.ToString().PadLeft(4, '0'));
                     lstVGMIndex.Add(j);
-                    IMDGIndex++;
+                    VGMIndex++;
                 }
                 else
                 {
@@ -413,9 +413,9 @@ namespace DataEditor.Classes
                 // lstIMDG being non-null for every listed index.
                 if (cntr.lstIMDG != null && cntr.lstIMDG.Count > 0)
                 {
-                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
                     lstIMDGIndex.Add(j);
-                    remarkIndex++;
+                    IMDGIndex++;
                 }
                 else
                 {
@@ -436,13 +436,13 @@ namespace DataEditor.Classes
                 sw.Write(cntr.OverSlotPort.PadRight(1, ' '));
                 sw.Write(cntr.OverSlotStarboard.PadRight(1, ' '));
 
-                // The remark section is chosen by RemarkRNo. Its number comes from the counter
-                // named IMDGIndex, while remarkIndex numbers the IMDG field above.
+                // The remark section is chosen by RemarkRNo. Its number comes from remarkIndex,
+                // while IMDGIndex numbers the IMDG field above.
                 if (cntr.RemarkRNo != null && cntr.RemarkRNo != "")
                 {
-                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
                     lstRemarkIndex.Add(j);
-                    IMDGIndex++;
+                    remarkIndex++;
                 }
                 else
                 {
