@@ -107,8 +107,8 @@ namespace DataEditor.Classes
                 // more give four digits and widen the line.
                 if (cntr.Wgt > 0)
                 {
-                    int x = Convert.ToInt32(cntr.Wgt * 10.0F);
-                    strWeight = x.ToString().PadLeft(3, '0');
+                    int tenths = Convert.ToInt32(cntr.Wgt * 10.0F);
+                    strWeight = tenths.ToString().PadLeft(3, '0');
                 }
                 else
                 {
@@ -229,8 +229,8 @@ namespace DataEditor.Classes
                 // five digits. 100 or more widens it.
                 if (cntr.Wgt > 0)
                 {
-                    int x = Convert.ToInt32(cntr.Wgt * 1000.0F);
-                    strWeight = x.ToString().PadLeft(5, '0');
+                    int kilograms = Convert.ToInt32(cntr.Wgt * 1000.0F);
+                    strWeight = kilograms.ToString().PadLeft(5, '0');
                 }
                 else
                 {
@@ -247,8 +247,8 @@ namespace DataEditor.Classes
             // in row order.
             for (int i = 0; i < lstRemarkIndex.Count; i++)
             {
-                int x = i + 1;
-                sw.Write(x.ToString().PadLeft(4, '0'));
+                int sectionNo = i + 1;
+                sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                 sw.Write(" ");
                 sw.Write(p_sheet.Cells[lstRemarkIndex[i], 62].Text.Trim().PadRight(70, ' '));
                 sw.Write("BN/");
@@ -280,8 +280,8 @@ namespace DataEditor.Classes
 
                 for (int j = 0; j < p_lstIMDG[IMDGIdx].imdgData.Count; j++)
                 {
-                    int x = i + 1;
-                    sw.Write(x.ToString().PadLeft(4, '0'));
+                    int sectionNo = i + 1;
+                    sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                     sw.Write(SetIMDGSaveFormat(p_lstIMDG[IMDGIdx].imdgData[j].DGClass, j));
                     sw.Write(p_lstIMDG[IMDGIdx].imdgData[j].UNNo.PadRight(4, ' '));
                     if (p_lstIMDG[IMDGIdx].imdgData[j].NetWeight > 0)
@@ -316,8 +316,8 @@ namespace DataEditor.Classes
 
                 for (int j = 0; j < value.Length; j++)
                 {
-                    int x = i + 1;
-                    sw.Write(x.ToString().PadLeft(4, '0'));
+                    int sectionNo = i + 1;
+                    sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                     sw.WriteLine((value[j]).Trim());
                 }
             }
@@ -483,8 +483,8 @@ namespace DataEditor.Classes
 
             for (int i = 0; i < lstRemarkIndex.Count; i++)
             {
-                int x = i + 1;
-                sw.Write(x.ToString().PadLeft(4, '0'));
+                int sectionNo = i + 1;
+                sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                 sw.Write(" ");
                 sw.Write((p_lstCntr[lstRemarkIndex[i]].Remark).Trim().PadRight(70, ' '));
                 sw.Write("BN/");
@@ -512,8 +512,8 @@ namespace DataEditor.Classes
             {
                 for (int j = 0; j < p_lstCntr[lstIMDGIndex[i]].lstIMDG.Count; j++)
                 {
-                    int x = i + 1;
-                    sw.Write(x.ToString().PadLeft(4, '0'));
+                    int sectionNo = i + 1;
+                    sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                     sw.Write(SetIMDGSaveFormat(p_lstCntr[lstIMDGIndex[i]].lstIMDG[j].DGClass, j));
                     sw.Write(p_lstCntr[lstIMDGIndex[i]].lstIMDG[j].UNNo.PadRight(4, ' '));
                     if (p_lstCntr[lstIMDGIndex[i]].lstIMDG[j].NetWeight > 0)
@@ -572,17 +572,17 @@ namespace DataEditor.Classes
 
             if (p_sTemp.Length > 0)
             {
-                int x = 0;
+                int degrees = 0;
                 if ("-".Equals(p_sTemp.Substring(0, 1)))
                 {
-                    x = (int)Convert.ToSingle(p_sTemp.Substring(1, p_sTemp.Length - 2));
-                    string sTmp = "-" + x.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
+                    degrees = (int)Convert.ToSingle(p_sTemp.Substring(1, p_sTemp.Length - 2));
+                    string sTmp = "-" + degrees.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
                     sResult = sTmp.PadLeft(5, ' ');
                 }
                 else
                 {
-                    x = (int)Convert.ToSingle(p_sTemp.Substring(0, p_sTemp.Length - 1));
-                    string sTmp = x.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
+                    degrees = (int)Convert.ToSingle(p_sTemp.Substring(0, p_sTemp.Length - 1));
+                    string sTmp = degrees.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
                     sResult = sTmp.PadLeft(5, ' ');
                 }
             }
