@@ -136,7 +136,7 @@ namespace DataEditor.Classes
 
                 // A non-empty column 71 gives the row a number in this field. The row goes into
                 // lstIMDGIndex, so the IMDG section below prints its lines under the same number.
-                if (p_sheet.Cells[j, 71].Text != "") //Imdg remark
+                if (p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.IMDG_INDEX].Text != "") //Imdg remark
                 {
                     sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
                     lstIMDGIndex.Add(j);
@@ -164,7 +164,7 @@ namespace DataEditor.Classes
                 // Columns 62, 63 or 67 being non-empty put the row into lstRemarkIndex. Its
                 // number matches the remark section below, whose lines count from 1 in the same
                 // order.
-                if (p_sheet.Cells[j, 62].Text != "" || p_sheet.Cells[j, 63].Text != "" || p_sheet.Cells[j, 67].Text != "") //Bundle
+                if (p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.SREMARK].Text != "" || p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text != "" || p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.BREAK_BULK_LENGTH].Text != "") //Bundle
                 {
                     sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
                     lstRemarkIndex.Add(j);
@@ -250,23 +250,23 @@ namespace DataEditor.Classes
                 int sectionNo = i + 1;
                 sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                 sw.Write(" ");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 62].Text.Trim().PadRight(70, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.SREMARK].Text.Trim().PadRight(70, ' '));
                 sw.Write("BN/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 63].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text.Trim().PadRight(12, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 64].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO2].Text.Trim().PadRight(12, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 65].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO3].Text.Trim().PadRight(12, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 66].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO4].Text.Trim().PadRight(12, ' '));
                 sw.Write("/*BB/LBH/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 67].Text.Trim().PadRight(4, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BREAK_BULK_LENGTH].Text.Trim().PadRight(4, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 68].Text.Trim().PadRight(4, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BREAK_BULK_BREADTH].Text.Trim().PadRight(4, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 69].Text.Trim().PadRight(4, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BREAK_BULK_HEIGHT].Text.Trim().PadRight(4, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 70].Text.Trim().PadRight(5, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.SUBSTANCE].Text.Trim().PadRight(5, ' '));
                 sw.WriteLine("".PadRight(40, ' '));
             }
 
@@ -312,7 +312,7 @@ namespace DataEditor.Classes
             for (int i = 0; i < lstVGMIndex.Count; i++)
             {
                 // The cast throws if column 73 of a listed row is not a ComboBoxCellType.
-                string[] value = ((FarPoint.Win.Spread.CellType.ComboBoxCellType)p_sheet.Cells[lstVGMIndex[i], 73].CellType).Items;
+                string[] value = ((FarPoint.Win.Spread.CellType.ComboBoxCellType)p_sheet.Cells[lstVGMIndex[i], (int)SpreadCols.SpreadColumns.VGMRemark].CellType).Items;
 
                 for (int j = 0; j < value.Length; j++)
                 {

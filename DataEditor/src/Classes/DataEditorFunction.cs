@@ -105,15 +105,15 @@ namespace DataEditor.Classes
         /// </summary>
         public static void SetSpreadCellBackColor(SheetView sheet, int p_iRow, int p_iColumn)
         {
-            if(p_iColumn == 0 || p_iColumn == 1)
+            if(p_iColumn == (int)SpreadCols.SpreadColumns.CELL || p_iColumn == (int)SpreadCols.SpreadColumns.CNO)
                 sheet.Cells[p_iRow, p_iColumn].BackColor = clrCntrNo;
-            else if(p_iColumn >= 16 && p_iColumn <= 18 )
+            else if(p_iColumn >= (int)SpreadCols.SpreadColumns.IMDG && p_iColumn <= (int)SpreadCols.SpreadColumns.UNNO )
                 sheet.Cells[p_iRow, p_iColumn].BackColor = clrIMDG;
-            else if (p_iColumn >= 19 && p_iColumn <= 25)
+            else if (p_iColumn >= (int)SpreadCols.SpreadColumns.NET_WEIGHT && p_iColumn <= (int)SpreadCols.SpreadColumns.DG_REMARK)
                 sheet.Cells[p_iRow, p_iColumn].BackColor = clrIMDGRemark;
-            else if (p_iColumn == 62)
+            else if (p_iColumn == (int)SpreadCols.SpreadColumns.SREMARK)
                 sheet.Cells[p_iRow, p_iColumn].BackColor = clrRef;
-            else if (p_iColumn >= 63 && p_iColumn <= 70)
+            else if (p_iColumn >= (int)SpreadCols.SpreadColumns.BUNDLECNO1 && p_iColumn <= (int)SpreadCols.SpreadColumns.SUBSTANCE)
                 sheet.Cells[p_iRow, p_iColumn].BackColor = clrRefRemark;
             else
                 sheet.Cells[p_iRow, p_iColumn].BackColor = Color.White;
@@ -293,15 +293,15 @@ namespace DataEditor.Classes
         //IMDG Remark control
         public static void SetIMDGCellLock(int p_iRow, bool p_bStatus, SheetView p_sheet)
         {
-            p_sheet.Cells[p_iRow, 17].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 18].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 19].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 20].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 21].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 22].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 23].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 24].Locked = p_bStatus;
-            p_sheet.Cells[p_iRow, 25].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.DG_CLASS].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.UNNO].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.NET_WEIGHT].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK1].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK2].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK3].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK4].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.ACCEPT_NO].Locked = p_bStatus;
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.DG_REMARK].Locked = p_bStatus;
         }
 
         /// <summary>
@@ -310,15 +310,15 @@ namespace DataEditor.Classes
         /// </summary>
         public static void SetImdgInfoClear(int p_iRow, SheetView p_sheet)
         {
-            p_sheet.Cells[p_iRow, 17].Text = "";
-            p_sheet.Cells[p_iRow, 18].Text = "";
-            p_sheet.Cells[p_iRow, 19].Text = "";
-            p_sheet.Cells[p_iRow, 20].Text = "";
-            p_sheet.Cells[p_iRow, 21].Text = "";
-            p_sheet.Cells[p_iRow, 22].Text = "";
-            p_sheet.Cells[p_iRow, 23].Text = "";
-            p_sheet.Cells[p_iRow, 24].Text = "";
-            p_sheet.Cells[p_iRow, 25].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.DG_CLASS].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.UNNO].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.NET_WEIGHT].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK1].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK2].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK3].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SRISK4].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.ACCEPT_NO].Text = "";
+            p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.DG_REMARK].Text = "";
         }
 
         /// <summary>
@@ -376,34 +376,34 @@ namespace DataEditor.Classes
             c.Index = -1;
             // Padding to six characters keeps the three Substring calls in range for short or
             // empty positions.
-            string sLocation = p_sheet.Cells[p_iRow, 0].Text.PadRight(6, ' ');
+            string sLocation = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.CELL].Text.PadRight(6, ' ');
             c.Bay = sLocation.Substring(0, 2);
             c.Row = sLocation.Substring(2, 2);
             c.Tier = sLocation.Substring(4, 2);
-            c.Cno = p_sheet.Cells[p_iRow, 1].Text;
-            c.Opr = p_sheet.Cells[p_iRow, 2].Text;
-            c.PLR = p_sheet.Cells[p_iRow, 3].Text;
-            c.POR = p_sheet.Cells[p_iRow, 4].Text;
-            c.POL = p_sheet.Cells[p_iRow, 5].Text;
-            c.POD = p_sheet.Cells[p_iRow, 6].Text;
-            c.FinalPOD = p_sheet.Cells[p_iRow, 7].Text;
-            c.FinalDestination = p_sheet.Cells[p_iRow, 8].Text;
-            c.POD2 = p_sheet.Cells[p_iRow, 9].Text;
+            c.Cno = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.CNO].Text;
+            c.Opr = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OPR].Text;
+            c.PLR = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.PLR].Text;
+            c.POR = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.POR].Text;
+            c.POL = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.POL].Text;
+            c.POD = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.POD].Text;
+            c.FinalPOD = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.FINAL_POD].Text;
+            c.FinalDestination = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.FINAL_DESTINATION].Text;
+            c.POD2 = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.POD2].Text;
             // Column 10 holds type then size, two characters each. Anything shorter than four
             // characters becomes two blanks for each.
-            if (p_sheet.Cells[p_iRow, 10].Text.Length >= 4)
+            if (p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SZTP].Text.Length >= 4)
             {
-                c.Type = p_sheet.Cells[p_iRow, 10].Text.Substring(0, 2);
-                c.Size = p_sheet.Cells[p_iRow, 10].Text.Substring(2, 2);
+                c.Type = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SZTP].Text.Substring(0, 2);
+                c.Size = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SZTP].Text.Substring(2, 2);
             }
             else
             {
                 c.Type = "".PadLeft(2, ' ');
                 c.Size = "".PadLeft(2, ' ');
             }
-            if (p_sheet.Cells[p_iRow, 11].Text != "")
+            if (p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.WGT].Text != "")
             {
-                c.Wgt = (float)Convert.ToDouble(p_sheet.Cells[p_iRow, 11].Text);
+                c.Wgt = (float)Convert.ToDouble(p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.WGT].Text);
             }
             else
             {
@@ -413,12 +413,12 @@ namespace DataEditor.Classes
             // Example: 12.34 gives "123" and 5.0 gives "050".
             int iWgg = (int)(c.Wgt * 10);
             c.WGG = iWgg.ToString().PadLeft(3, '0');
-            c.FullEmpty = p_sheet.Cells[p_iRow, 12].Text;
-            c.DeliveryType = p_sheet.Cells[p_iRow, 13].Text;
-            c.SpecialLable = p_sheet.Cells[p_iRow, 14].Text;
-            c.Temperature = GetTemp(p_sheet.Cells[p_iRow, 15].Text);
+            c.FullEmpty = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.FULL_EMPTY].Text;
+            c.DeliveryType = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.DELIVERY_TYPE].Text;
+            c.SpecialLable = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SPECIAL_LABEL].Text;
+            c.Temperature = GetTemp(p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.TEMPERATURE].Text);
 
-            if (p_sheet.Cells[p_iRow, 71].Text.Trim() != "")
+            if (p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.IMDG_INDEX].Text.Trim() != "")
             {
                 int idx = GetIMDGIndex(p_iRow, p_sheet, p_lstIMDG);
 
@@ -443,59 +443,59 @@ namespace DataEditor.Classes
                 }
             }
 
-            c.Voyage = p_sheet.Cells[p_iRow, 26].Text;
-            c.VesselCode2 = p_sheet.Cells[p_iRow, 27].Text;
-            c.VesselVoyage2 = p_sheet.Cells[p_iRow, 28].Text;
-            c.OverDimHeight = p_sheet.Cells[p_iRow, 29].Text;
-            c.OverDimFore = p_sheet.Cells[p_iRow, 30].Text;
-            c.OverDimAfter = p_sheet.Cells[p_iRow, 31].Text;
-            c.OverDimPort = p_sheet.Cells[p_iRow, 32].Text;
-            c.OverDimStarboard = p_sheet.Cells[p_iRow, 33].Text;
-            c.OverSlotHeight = p_sheet.Cells[p_iRow, 34].Text;
-            c.OverSlotPort = p_sheet.Cells[p_iRow, 35].Text;
-            c.OverSlotStarboard = p_sheet.Cells[p_iRow, 36].Text;
-            c.COD = p_sheet.Cells[p_iRow, 37].Text;
-            c.PrePosition = p_sheet.Cells[p_iRow, 38].Text;
-            c.POS = p_sheet.Cells[p_iRow, 39].Text;
-            c.ShiftReason = p_sheet.Cells[p_iRow, 40].Text;
-            c.ShiftAccount = p_sheet.Cells[p_iRow, 41].Text;
-            c.BLNo = p_sheet.Cells[p_iRow, 42].Text;
-            c.Sc = p_sheet.Cells[p_iRow, 43].Text;
-            c.Hi = p_sheet.Cells[p_iRow, 44].Text;
-            c.Ac = p_sheet.Cells[p_iRow, 45].Text;
-            c.Flip = p_sheet.Cells[p_iRow, 46].Text;
-            c.Door = p_sheet.Cells[p_iRow, 47].Text;
-            c.Gc = p_sheet.Cells[p_iRow, 48].Text;
-            c.Seq = p_sheet.Cells[p_iRow, 49].Text;
-            c.YBlk = p_sheet.Cells[p_iRow, 50].Text;
-            c.YBay = p_sheet.Cells[p_iRow, 51].Text;
-            c.YRow = p_sheet.Cells[p_iRow, 52].Text;
-            c.YTier = p_sheet.Cells[p_iRow, 53].Text;
-            c.Dgt = p_sheet.Cells[p_iRow, 54].Text;
-            c.CustH = p_sheet.Cells[p_iRow, 55].Text;
-            c.WkFi = p_sheet.Cells[p_iRow, 56].Text;
-            c.POLGT = p_sheet.Cells[p_iRow, 57].Text;
-            c.POLSeq = p_sheet.Cells[p_iRow, 58].Text;
-            c.PODGT = p_sheet.Cells[p_iRow, 59].Text;
-            c.PODSeq = p_sheet.Cells[p_iRow, 60].Text;
-            c.Shifts = p_sheet.Cells[p_iRow, 61].Text;
-            c.Remark = p_sheet.Cells[p_iRow, 62].Text;
-            c.BundleCno1 = p_sheet.Cells[p_iRow, 63].Text;
-            c.BundleCno2 = p_sheet.Cells[p_iRow, 64].Text;
-            c.BundleCno3 = p_sheet.Cells[p_iRow, 65].Text;
-            c.BundleCno4 = p_sheet.Cells[p_iRow, 66].Text;
-            c.BreakBulkLength = p_sheet.Cells[p_iRow, 67].Text;
-            c.BreakBulkBreadth = p_sheet.Cells[p_iRow, 68].Text;
-            c.BreakBulkHeight = p_sheet.Cells[p_iRow, 69].Text;
-            c.Substance = p_sheet.Cells[p_iRow, 70].Text;
+            c.Voyage = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VOYAGE].Text;
+            c.VesselCode2 = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VESSEL_CODE2].Text;
+            c.VesselVoyage2 = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VESSEL_VOYAGE2].Text;
+            c.OverDimHeight = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_HEIGHT].Text;
+            c.OverDimFore = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_FORE].Text;
+            c.OverDimAfter = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_AFTER].Text;
+            c.OverDimPort = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_PORT].Text;
+            c.OverDimStarboard = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_STARBOARD].Text;
+            c.OverSlotHeight = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_SLOT_HEIGHT].Text;
+            c.OverSlotPort = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_SLOT_PORT].Text;
+            c.OverSlotStarboard = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.OVER_SLOT_STARTBOARD].Text;
+            c.COD = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.COD].Text;
+            c.PrePosition = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.PRE_POSITION].Text;
+            c.POS = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.POS].Text;
+            c.ShiftReason = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SHIFT_REASON].Text;
+            c.ShiftAccount = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SHIFT_ACCOUNT].Text;
+            c.BLNo = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BL_NO].Text;
+            c.Sc = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SC].Text;
+            c.Hi = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.HI].Text;
+            c.Ac = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.AC].Text;
+            c.Flip = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.FLIP].Text;
+            c.Door = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.DOOR].Text;
+            c.Gc = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.GC].Text;
+            c.Seq = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SEQ].Text;
+            c.YBlk = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.YBLK].Text;
+            c.YBay = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.YBAY].Text;
+            c.YRow = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.YROW].Text;
+            c.YTier = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.YTIER].Text;
+            c.Dgt = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.DGT].Text;
+            c.CustH = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.CUSTH].Text;
+            c.WkFi = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.WKFI].Text;
+            c.POLGT = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.POLGT].Text;
+            c.POLSeq = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.POLSeq].Text;
+            c.PODGT = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.PODGT].Text;
+            c.PODSeq = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.PODSEQ].Text;
+            c.Shifts = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SHIFTS].Text;
+            c.Remark = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SREMARK].Text;
+            c.BundleCno1 = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text;
+            c.BundleCno2 = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO2].Text;
+            c.BundleCno3 = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO3].Text;
+            c.BundleCno4 = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO4].Text;
+            c.BreakBulkLength = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BREAK_BULK_LENGTH].Text;
+            c.BreakBulkBreadth = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BREAK_BULK_BREADTH].Text;
+            c.BreakBulkHeight = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BREAK_BULK_HEIGHT].Text;
+            c.Substance = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SUBSTANCE].Text;
 
-            string v = p_sheet.Cells[p_iRow, 72].Text;
+            string v = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGM].Text;
             // The VGM remark choices are copied from the items of the combo in column 73, when
             // that cell has a cell type. The selected text itself is not read here.
-            if (p_sheet.Cells[p_iRow, 73].CellType != null)
+            if (p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGMRemark].CellType != null)
             {
                 string[] vgmTempRemarks;
-                ComboBoxCellType temp = (ComboBoxCellType)p_sheet.Cells[p_iRow, 73].CellType;
+                ComboBoxCellType temp = (ComboBoxCellType)p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGMRemark].CellType;
                 vgmTempRemarks = temp.Items;
                 for (int ii = 0; ii < vgmTempRemarks.Length; ii++)
                 {
@@ -511,7 +511,7 @@ namespace DataEditor.Classes
             {
                 c.isVGM = false;
             }
-            c.VgmRemarkRNo = p_sheet.Cells[p_iRow, 74].Text;
+            c.VgmRemarkRNo = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGMRemarkNo].Text;
 
             return c;
         }
@@ -537,7 +537,7 @@ namespace DataEditor.Classes
             int idx = -1;
             for (int i = 0; i < p_lstIMDG.Count; i++)
             {
-                if (p_lstIMDG[i].index.ToString().Equals(p_sheet.Cells[p_iRow, 71].Text.Trim()))
+                if (p_lstIMDG[i].index.ToString().Equals(p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.IMDG_INDEX].Text.Trim()))
                 {
                     idx = i;
                     break;
@@ -563,52 +563,52 @@ namespace DataEditor.Classes
             }
             int iIndex = iAddIndex;
 
-            p_sheet.Cells[iRow, 0].Text = p_lstCntr.Bay + p_lstCntr.Row + p_lstCntr.Tier;
-            p_sheet.Cells[iRow, 1].Text = p_lstCntr.Cno;
-            p_sheet.Cells[iRow, 2].Text = p_lstCntr.Opr;
-            p_sheet.Cells[iRow, 3].Text = p_lstCntr.PLR;
-            p_sheet.Cells[iRow, 4].Text = p_lstCntr.POR;
-            p_sheet.Cells[iRow, 5].Text = p_lstCntr.POL;
-            p_sheet.Cells[iRow, 6].Text = p_lstCntr.POD;
-            p_sheet.Cells[iRow, 7].Text = p_lstCntr.FinalPOD;
-            p_sheet.Cells[iRow, 8].Text = p_lstCntr.FinalDestination;
-            p_sheet.Cells[iRow, 9].Text = p_lstCntr.POD2;
-            p_sheet.Cells[iRow, 10].Text = p_lstCntr.Type + p_lstCntr.Size;
-            p_sheet.Cells[iRow, 11].Text = p_lstCntr.Wgt.ToString("#0.0##");
-            p_sheet.Cells[iRow, 12].Text = p_lstCntr.FullEmpty;
-            p_sheet.Cells[iRow, 13].Text = p_lstCntr.DeliveryType;
-            p_sheet.Cells[iRow, 14].Text = p_lstCntr.SpecialLable;
-            p_sheet.Cells[iRow, 15].Text = SetTemp(p_lstCntr.Temperature);
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.CELL].Text = p_lstCntr.Bay + p_lstCntr.Row + p_lstCntr.Tier;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.CNO].Text = p_lstCntr.Cno;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OPR].Text = p_lstCntr.Opr;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.PLR].Text = p_lstCntr.PLR;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.POR].Text = p_lstCntr.POR;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.POL].Text = p_lstCntr.POL;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.POD].Text = p_lstCntr.POD;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.FINAL_POD].Text = p_lstCntr.FinalPOD;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.FINAL_DESTINATION].Text = p_lstCntr.FinalDestination;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.POD2].Text = p_lstCntr.POD2;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SZTP].Text = p_lstCntr.Type + p_lstCntr.Size;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.WGT].Text = p_lstCntr.Wgt.ToString("#0.0##");
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.FULL_EMPTY].Text = p_lstCntr.FullEmpty;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.DELIVERY_TYPE].Text = p_lstCntr.DeliveryType;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SPECIAL_LABEL].Text = p_lstCntr.SpecialLable;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.TEMPERATURE].Text = SetTemp(p_lstCntr.Temperature);
             if (p_lstCntr.lstIMDG != null && p_lstCntr.lstIMDG.Count > 0)
             {
                 // Passing 0 adds no blank entry. The selector shows the main entry "M" and its
                 // details.
-                p_sheet.Cells[iRow, 16].CellType = GetIMDGComboBox(ref p_lstCntr.lstIMDG, 0);
-                p_sheet.Cells[iRow, 16].Text = "M";
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.IMDG].CellType = GetIMDGComboBox(ref p_lstCntr.lstIMDG, 0);
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.IMDG].Text = "M";
                 AddIMDGInfo ai = p_lstCntr.lstIMDG[0];
                 // A class longer than two characters has its first two characters dropped before
                 // trimming and formatting.
                 if (ai.DGClass.Length > 2)
                 {
-                    p_sheet.Cells[iRow, 17].Text = CommonFunction.DGClassFormat(CommonFunction.TrimZero(ai.DGClass.Substring(2, ai.DGClass.Length - 2)));
+                    p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.DG_CLASS].Text = CommonFunction.DGClassFormat(CommonFunction.TrimZero(ai.DGClass.Substring(2, ai.DGClass.Length - 2)));
                 }
                 else
                 {
-                    p_sheet.Cells[iRow, 17].Text = CommonFunction.DGClassFormat(CommonFunction.TrimZero(ai.DGClass));
+                    p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.DG_CLASS].Text = CommonFunction.DGClassFormat(CommonFunction.TrimZero(ai.DGClass));
                 }
-                p_sheet.Cells[iRow, 18].Text = ai.UNNo;
-                p_sheet.Cells[iRow, 19].Text = ai.NetWeight.ToString();
-                p_sheet.Cells[iRow, 20].Text = ai.SRisk1;
-                p_sheet.Cells[iRow, 21].Text = ai.SRisk2;
-                p_sheet.Cells[iRow, 22].Text = ai.SRisk3;
-                p_sheet.Cells[iRow, 23].Text = ai.SRisk4;
-                p_sheet.Cells[iRow, 24].Text = ai.AcceptNo;
-                p_sheet.Cells[iRow, 25].Text = ai.Remark;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.UNNO].Text = ai.UNNo;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.NET_WEIGHT].Text = ai.NetWeight.ToString();
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SRISK1].Text = ai.SRisk1;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SRISK2].Text = ai.SRisk2;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SRISK3].Text = ai.SRisk3;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SRISK4].Text = ai.SRisk4;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.ACCEPT_NO].Text = ai.AcceptNo;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.DG_REMARK].Text = ai.Remark;
                 SetIMDGCellLock(iRow, false, p_sheet);
 
                 IMDGInfo imdgInfo = new IMDGInfo();
                 imdgInfo.index = iIndex;
-                p_sheet.Cells[iRow, 71].Text = iIndex.ToString();
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.IMDG_INDEX].Text = iIndex.ToString();
                 // The registered entry holds the container's own list object, not a copy.
                 imdgInfo.imdgData = p_lstCntr.lstIMDG;
                 p_lstIMDG.Add(imdgInfo);
@@ -620,70 +620,70 @@ namespace DataEditor.Classes
                 ComboBoxCellType result = new ComboBoxCellType();
                 string[] items = { "Add" };
                 result.Items = items;
-                p_sheet.Cells[iRow, 16].CellType = result;
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.IMDG].CellType = result;
             }
 
 
-            p_sheet.Cells[iRow, 26].Text = p_lstCntr.Voyage;
-            p_sheet.Cells[iRow, 27].Text = p_lstCntr.VesselCode2;
-            p_sheet.Cells[iRow, 28].Text = p_lstCntr.VesselVoyage2;
-            p_sheet.Cells[iRow, 29].Text = p_lstCntr.OverDimHeight ;
-            p_sheet.Cells[iRow, 30].Text = p_lstCntr.OverDimFore ;
-            p_sheet.Cells[iRow, 31].Text = p_lstCntr.OverDimAfter;
-            p_sheet.Cells[iRow, 32].Text = p_lstCntr.OverDimPort;
-            p_sheet.Cells[iRow, 33].Text = p_lstCntr.OverDimStarboard;
-            p_sheet.Cells[iRow, 34].Text = p_lstCntr.OverSlotHeight;
-            p_sheet.Cells[iRow, 35].Text = p_lstCntr.OverSlotPort;
-            p_sheet.Cells[iRow, 36].Text = p_lstCntr.OverSlotStarboard;
-            p_sheet.Cells[iRow, 37].Text = p_lstCntr.COD;
-            p_sheet.Cells[iRow, 38].Text = p_lstCntr.PrePosition;
-            p_sheet.Cells[iRow, 39].Text = p_lstCntr.POS ;
-            p_sheet.Cells[iRow, 40].Text = p_lstCntr.ShiftReason ;
-            p_sheet.Cells[iRow, 41].Text = p_lstCntr.ShiftAccount ;
-            p_sheet.Cells[iRow, 42].Text = p_lstCntr.BLNo ;
-            p_sheet.Cells[iRow, 43].Text = p_lstCntr.Sc ;
-            p_sheet.Cells[iRow, 44].Text = p_lstCntr.Hi;
-            p_sheet.Cells[iRow, 45].Text = p_lstCntr.Ac ;
-            p_sheet.Cells[iRow, 46].Text = p_lstCntr.Flip ;
-            p_sheet.Cells[iRow, 47].Text = p_lstCntr.Door ;
-            p_sheet.Cells[iRow, 48].Text = p_lstCntr.Gc ;
-            p_sheet.Cells[iRow, 49].Text = p_lstCntr.Seq;
-            p_sheet.Cells[iRow, 50].Text = p_lstCntr.YBlk;
-            p_sheet.Cells[iRow, 51].Text = p_lstCntr.YBay;
-            p_sheet.Cells[iRow, 52].Text = p_lstCntr.YRow;
-            p_sheet.Cells[iRow, 53].Text = p_lstCntr.YTier;
-            p_sheet.Cells[iRow, 54].Text = p_lstCntr.Dgt;
-            p_sheet.Cells[iRow, 55].Text = p_lstCntr.CustH;
-            p_sheet.Cells[iRow, 56].Text = p_lstCntr.WkFi;
-            p_sheet.Cells[iRow, 57].Text = p_lstCntr.POLGT;
-            p_sheet.Cells[iRow, 58].Text = p_lstCntr.POLSeq;
-            p_sheet.Cells[iRow, 59].Text = p_lstCntr.PODGT;
-            p_sheet.Cells[iRow, 60].Text = p_lstCntr.PODSeq;
-            p_sheet.Cells[iRow, 61].Text = p_lstCntr.Shifts;
-            p_sheet.Cells[iRow, 62].Text = p_lstCntr.Remark;
-            p_sheet.Cells[iRow, 63].Text = p_lstCntr.BundleCno1;
-            p_sheet.Cells[iRow, 64].Text = p_lstCntr.BundleCno2;
-            p_sheet.Cells[iRow, 65].Text = p_lstCntr.BundleCno3;
-            p_sheet.Cells[iRow, 66].Text = p_lstCntr.BundleCno4;
-            p_sheet.Cells[iRow, 67].Text = p_lstCntr.BreakBulkLength;
-            p_sheet.Cells[iRow, 68].Text = p_lstCntr.BreakBulkBreadth;
-            p_sheet.Cells[iRow, 69].Text = p_lstCntr.BreakBulkHeight;
-            p_sheet.Cells[iRow, 70].Text = p_lstCntr.Substance;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VOYAGE].Text = p_lstCntr.Voyage;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VESSEL_CODE2].Text = p_lstCntr.VesselCode2;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VESSEL_VOYAGE2].Text = p_lstCntr.VesselVoyage2;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_HEIGHT].Text = p_lstCntr.OverDimHeight ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_FORE].Text = p_lstCntr.OverDimFore ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_AFTER].Text = p_lstCntr.OverDimAfter;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_PORT].Text = p_lstCntr.OverDimPort;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_DIM_STARBOARD].Text = p_lstCntr.OverDimStarboard;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_SLOT_HEIGHT].Text = p_lstCntr.OverSlotHeight;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_SLOT_PORT].Text = p_lstCntr.OverSlotPort;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.OVER_SLOT_STARTBOARD].Text = p_lstCntr.OverSlotStarboard;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.COD].Text = p_lstCntr.COD;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.PRE_POSITION].Text = p_lstCntr.PrePosition;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.POS].Text = p_lstCntr.POS ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SHIFT_REASON].Text = p_lstCntr.ShiftReason ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SHIFT_ACCOUNT].Text = p_lstCntr.ShiftAccount ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BL_NO].Text = p_lstCntr.BLNo ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SC].Text = p_lstCntr.Sc ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.HI].Text = p_lstCntr.Hi;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.AC].Text = p_lstCntr.Ac ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.FLIP].Text = p_lstCntr.Flip ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.DOOR].Text = p_lstCntr.Door ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.GC].Text = p_lstCntr.Gc ;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SEQ].Text = p_lstCntr.Seq;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.YBLK].Text = p_lstCntr.YBlk;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.YBAY].Text = p_lstCntr.YBay;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.YROW].Text = p_lstCntr.YRow;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.YTIER].Text = p_lstCntr.YTier;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.DGT].Text = p_lstCntr.Dgt;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.CUSTH].Text = p_lstCntr.CustH;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.WKFI].Text = p_lstCntr.WkFi;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.POLGT].Text = p_lstCntr.POLGT;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.POLSeq].Text = p_lstCntr.POLSeq;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.PODGT].Text = p_lstCntr.PODGT;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.PODSEQ].Text = p_lstCntr.PODSeq;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SHIFTS].Text = p_lstCntr.Shifts;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SREMARK].Text = p_lstCntr.Remark;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text = p_lstCntr.BundleCno1;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO2].Text = p_lstCntr.BundleCno2;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO3].Text = p_lstCntr.BundleCno3;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BUNDLECNO4].Text = p_lstCntr.BundleCno4;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BREAK_BULK_LENGTH].Text = p_lstCntr.BreakBulkLength;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BREAK_BULK_BREADTH].Text = p_lstCntr.BreakBulkBreadth;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.BREAK_BULK_HEIGHT].Text = p_lstCntr.BreakBulkHeight;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.SUBSTANCE].Text = p_lstCntr.Substance;
             // Stored as "O" or "X". MakeCntrClass treats only "O" as verified.
             if (p_lstCntr.isVGM)
             {
-                p_sheet.Cells[iRow, 72].Text = "O";
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VGM].Text = "O";
             }
             else
             {
-                p_sheet.Cells[iRow, 72].Text = "X";
+                p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VGM].Text = "X";
             }
-            p_sheet.Cells[iRow, 74].Text = p_lstCntr.VgmRemarkRNo;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VGMRemarkNo].Text = p_lstCntr.VgmRemarkRNo;
             // The VGM remark lines are the items of the combo in column 73, which MakeCntrClass reads back.
             ComboBoxCellType vgmRemark = new ComboBoxCellType();
             vgmRemark.Items = p_lstCntr.lstVgmRemark.ToArray();
-            p_sheet.Cells[iRow, 73].CellType = vgmRemark;
-            p_sheet.Cells[iRow, 73].Text = (vgmRemark.Items.Length > 0) ? vgmRemark.Items[0] : "";
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VGMRemark].CellType = vgmRemark;
+            p_sheet.Cells[iRow, (int)SpreadCols.SpreadColumns.VGMRemark].Text = (vgmRemark.Items.Length > 0) ? vgmRemark.Items[0] : "";
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
+using DataEditor.Classes;
 
 namespace DataEditor.Forms
 {
@@ -76,8 +77,8 @@ namespace DataEditor.Forms
             {
                 for (int i = 0; i < _sheet.RowCount; i++)
                 {
-                    string pod = _sheet.Cells[i, 10].Text.Trim();
-                    string capacity = _sheet.Cells[i, 12].Text.Trim();
+                    string pod = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.SZTP].Text.Trim();
+                    string capacity = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.FULL_EMPTY].Text.Trim();
 
                     // Here pod holds the type code: the first two characters are the type and the
                     // next two the size. For example, "RF45" is reefer, size 45. Rows with a code
@@ -87,15 +88,15 @@ namespace DataEditor.Forms
                     {
                         string szt = pod.Substring(0, 2);
                         string szp = pod.Substring(2, 2);
-                        string port = _sheet.Cells[i, 6].Text.Trim();
+                        string port = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.POD].Text.Trim();
 
-                        if (_sheet.Cells[i, 11].Text.Trim().Length > 0)
+                        if (_sheet.Cells[i, (int)SpreadCols.SpreadColumns.WGT].Text.Trim().Length > 0)
                         {
                             // An unparsable weight is written to the console and ignored, and the
                             // row is still counted.
                             try
                             {
-                                float wgt = Convert.ToSingle(_sheet.Cells[i, 11].Text.Trim());
+                                float wgt = Convert.ToSingle(_sheet.Cells[i, (int)SpreadCols.SpreadColumns.WGT].Text.Trim());
                                 SetAddWeight(ref g_hPOD, port, "WGT", wgt);
                                 g_Wgt += wgt;
                             }
@@ -172,7 +173,7 @@ namespace DataEditor.Forms
                             g_RF++;
                         }
 
-                        if (capacity.Equals("F") && !_sheet.Cells[i, 16].Text.Trim().Equals(""))
+                        if (capacity.Equals("F") && !_sheet.Cells[i, (int)SpreadCols.SpreadColumns.IMDG].Text.Trim().Equals(""))
                         {
                             SetAddCount(ref g_hPOD, port, "DG");
                             g_DG++;
@@ -181,10 +182,10 @@ namespace DataEditor.Forms
                         if (capacity.Equals("F"))
                         {
                             // Any non-blank field among columns 63 to 66 marks break-bulk.
-                            if ((!_sheet.Cells[i, 63].Text.Trim().Equals("")) ||
-                               (!_sheet.Cells[i, 64].Text.Trim().Equals("")) || 
-                               (!_sheet.Cells[i, 65].Text.Trim().Equals("")) ||
-                               (!_sheet.Cells[i, 66].Text.Trim().Equals("")))
+                            if ((!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text.Trim().Equals("")) ||
+                               (!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO2].Text.Trim().Equals("")) || 
+                               (!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO3].Text.Trim().Equals("")) ||
+                               (!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO4].Text.Trim().Equals("")))
                             {
                                 SetAddCount(ref g_hPOD, port, "BB");
                                 g_BB++;
@@ -296,7 +297,7 @@ namespace DataEditor.Forms
 
             for (int i = 0; i < _sheet.RowCount; i++)
             {
-                string port = _sheet.Cells[i, 6].Text.Trim();
+                string port = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.POD].Text.Trim();
                 if (!hTable.ContainsKey(port))
                 {
                     Hashtable ht = new Hashtable();

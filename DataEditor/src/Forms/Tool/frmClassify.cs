@@ -332,7 +332,7 @@ namespace DataEditor.Forms.Tool
                                 // Rows whose columns 0 and 1 are both blank are skipped. Those two
                                 // columns are the keys used to find the container in
                                 // g_lstOriginCntr.
-                                if ((sheetView.Cells[r, 0].Text.Trim() + sheetView.Cells[r, 1].Text.Trim()) == "")
+                                if ((sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text.Trim() + sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text.Trim()) == "")
                                 {
                                     continue;
                                 }
@@ -348,7 +348,7 @@ namespace DataEditor.Forms.Tool
                                     // A row counts only if its location and container number
                                     // resolve to an entry in the editor's list; otherwise it is
                                     // neither added nor highlighted.
-                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, 0].Text, sheetView.Cells[r, 1].Text);
+                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text);
                                     if (nLocationNo > -1)
                                     {
                                         g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);
@@ -372,7 +372,7 @@ namespace DataEditor.Forms.Tool
                                 chk = ChkClassifyCondition(sheetView.Cells[r, nColumns[s]].Text, spsSpread.Cells[s, 2].Text, spsSpread.Cells[s, 1].Text);
                                 if (chk == true)
                                 {
-                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, 0].Text, sheetView.Cells[r, 1].Text);
+                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text);
                                     if ( nLocationNo > -1)
                                     {   
                                         g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);

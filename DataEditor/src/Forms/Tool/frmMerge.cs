@@ -221,7 +221,7 @@ namespace DataEditor.Forms.Tool
                 {
                     // IDs are matched on the text of column 0 with a case-sensitive ordinal
                     // compare, so two blank IDs also match.
-                    string id = p_sheetSlave.Cells[i, 0].Text;
+                    string id = p_sheetSlave.Cells[i, (int)SpreadCols.SpreadColumns.CELL].Text;
                     bool isNew = true;
 
                     // Slave rows are checked only against master rows, so two slave rows with the
@@ -230,7 +230,7 @@ namespace DataEditor.Forms.Tool
                     // twice, every row lands in the overlap list.
                     for (int j = 0; j < p_sheetMaster.RowCount; j++)
                     {
-                        string id2 = p_sheetMaster.Cells[j, 0].Text;
+                        string id2 = p_sheetMaster.Cells[j, (int)SpreadCols.SpreadColumns.CELL].Text;
 
                         if (id2.Equals(id))
                         {
