@@ -402,7 +402,7 @@ namespace DataEditor.Classes
         /// <param name="cmbCntrInfo"></param>
         public static void SetComboBoxSpreadColumn(FpSpread spdSpread, ref ComboBox cmbCntrInfo, bool bBlankFlag)
         {
-            SheetView activeRow = spdSpread.ActiveSheet;
+            SheetView activeSheet = spdSpread.ActiveSheet;
 
             if (bBlankFlag)
             {
@@ -410,11 +410,11 @@ namespace DataEditor.Classes
                 cmbCntrInfo.Items.Add("");
             }
 
-            for (int i = 0; i < activeRow.ColumnCount; i++)
+            for (int i = 0; i < activeSheet.ColumnCount; i++)
             {
                 // Items are appended without clearing the list first, so calling this twice on the
                 // same combo doubles the entries. Only header row 0 supplies the labels.
-                cmbCntrInfo.Items.Add(activeRow.ColumnHeader.Cells[0, i].Text);
+                cmbCntrInfo.Items.Add(activeSheet.ColumnHeader.Cells[0, i].Text);
             }
         }
 

@@ -126,18 +126,18 @@ namespace DataEditor.Classes
         /// </summary>
         public static string GetIMDGMark(int p_iIndex)
         {
-            string defaultIMDG = "";
+            string mark = "";
 
             if (p_iIndex == 0)
             {
-                defaultIMDG = "M";
+                mark = "M";
             }
             else
             {
-                defaultIMDG = "s" + p_iIndex.ToString().PadLeft(2, '0');
+                mark = "s" + p_iIndex.ToString().PadLeft(2, '0');
             }
 
-            return defaultIMDG;
+            return mark;
         }
 
         /// <summary>
@@ -146,20 +146,20 @@ namespace DataEditor.Classes
         /// </summary>
         public static int SetIMDGMark(string p_sIndex)
         {
-            int defaultIMDG = 0;
+            int index = 0;
             try 
             {
                 if (p_sIndex.Length > 0 && p_sIndex != "Add")
                 {
                     if (p_sIndex == "M")
                     {
-                        defaultIMDG = 0;
+                        index = 0;
                     }
                     else
                     {
                         // Reads the two characters after the leading letter, so labels beyond
                         // "s99" are not supported.
-                        defaultIMDG = Convert.ToInt16(p_sIndex.Substring(1, 2));
+                        index = Convert.ToInt16(p_sIndex.Substring(1, 2));
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace DataEditor.Classes
                 MessageBox.Show("IMDG Code Error", "Error");
             }
 
-            return defaultIMDG;
+            return index;
         }
 
         /// <summary>
@@ -489,21 +489,21 @@ namespace DataEditor.Classes
             c.BreakBulkHeight = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.BREAK_BULK_HEIGHT].Text;
             c.Substance = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.SUBSTANCE].Text;
 
-            string v = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGM].Text;
+            string vgmMark = p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGM].Text;
             // The VGM remark choices are copied from the items of the combo in column 73, when
             // that cell has a cell type. The selected text itself is not read here.
             if (p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGMRemark].CellType != null)
             {
                 string[] vgmTempRemarks;
-                ComboBoxCellType temp = (ComboBoxCellType)p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGMRemark].CellType;
-                vgmTempRemarks = temp.Items;
+                ComboBoxCellType vgmCombo = (ComboBoxCellType)p_sheet.Cells[p_iRow, (int)SpreadCols.SpreadColumns.VGMRemark].CellType;
+                vgmTempRemarks = vgmCombo.Items;
                 for (int ii = 0; ii < vgmTempRemarks.Length; ii++)
                 {
                     c.lstVgmRemark.Add(vgmTempRemarks[ii]);
                 }
             }
             // Only "O" marks the weight as verified; any other text counts as not verified.
-            if (v == "O")
+            if (vgmMark == "O")
             {
                 c.isVGM = true;
             }

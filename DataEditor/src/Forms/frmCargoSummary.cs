@@ -77,17 +77,17 @@ namespace DataEditor.Forms
             {
                 for (int i = 0; i < _sheet.RowCount; i++)
                 {
-                    string pod = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.SZTP].Text.Trim();
+                    string sztp = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.SZTP].Text.Trim();
                     string capacity = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.FULL_EMPTY].Text.Trim();
 
-                    // Here pod holds the type code: the first two characters are the type and the
+                    // sztp holds the type code: the first two characters are the type and the
                     // next two the size. For example, "RF45" is reefer, size 45. Rows with a code
                     // shorter than four characters or a blank capacity are skipped entirely,
                     // weight included.
-                    if (pod.Length > 3 && capacity.Length > 0)
+                    if (sztp.Length > 3 && capacity.Length > 0)
                     {
-                        string szt = pod.Substring(0, 2);
-                        string szp = pod.Substring(2, 2);
+                        string szt = sztp.Substring(0, 2);
+                        string szp = sztp.Substring(2, 2);
                         string port = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.POD].Text.Trim();
 
                         if (_sheet.Cells[i, (int)SpreadCols.SpreadColumns.WGT].Text.Trim().Length > 0)
@@ -242,28 +242,28 @@ namespace DataEditor.Forms
 
             // "T F/M" takes five characters against a port padded to four. The first column is
             // therefore padded to 6 instead of 7, keeping both at 11.
-            string str1 = "T F/M";
-            str1 += g_20.ToString().PadLeft(6, ' ') + "(";
-            str1 += g_20M.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_20H.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_20HM.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_40.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_40M.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_40H.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_40HM.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_45.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_45M.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_RF.ToString().PadLeft(5, ' ');
-            str1 += g_DG.ToString().PadLeft(5, ' ');
-            str1 += g_BB.ToString().PadLeft(5, ' ');
+            string strTotal = "T F/M";
+            strTotal += g_20.ToString().PadLeft(6, ' ') + "(";
+            strTotal += g_20M.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_20H.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_20HM.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_40.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_40M.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_40H.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_40HM.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_45.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_45M.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_RF.ToString().PadLeft(5, ' ');
+            strTotal += g_DG.ToString().PadLeft(5, ' ');
+            strTotal += g_BB.ToString().PadLeft(5, ' ');
 
-            str1 += g_TTL.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_TTLM.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_TEU.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_TEUM.ToString().PadLeft(5, ' ') + ")";
-            str1 += g_Wgt.ToString().PadLeft(10, ' ');
+            strTotal += g_TTL.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_TTLM.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_TEU.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_TEUM.ToString().PadLeft(5, ' ') + ")";
+            strTotal += g_Wgt.ToString().PadLeft(10, ' ');
 
-            lblTTL.Text = str1;
+            lblTTL.Text = strTotal;
         }
 
         /// <summary>

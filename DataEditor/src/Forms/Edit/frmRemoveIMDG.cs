@@ -73,8 +73,8 @@ namespace DataEditor.Forms.Edit
                         {
                             // The value derived from the shown IMDG text is used as the position
                             // in imdgData.
-                            int num = DataEditorFunction.SetIMDGMark(_sheet.Cells[actRow, (int)SpreadCols.SpreadColumns.IMDG].Text);
-                            dataEditor.lstIMDGInfo[index].imdgData.RemoveAt(num);
+                            int entryIndex = DataEditorFunction.SetIMDGMark(_sheet.Cells[actRow, (int)SpreadCols.SpreadColumns.IMDG].Text);
+                            dataEditor.lstIMDGInfo[index].imdgData.RemoveAt(entryIndex);
                             //Combobox Reset
                             _sheet.Cells[actRow, (int)SpreadCols.SpreadColumns.IMDG].CellType = DataEditorFunction.GetIMDGComboBox(ref dataEditor.lstIMDGInfo[index].imdgData, 0);
                             // More than one entry existed, so at least one remains. The cell shows

@@ -56,15 +56,15 @@ namespace DataEditor.Forms.Tool
             if(_frmMain.ActiveMdiChild is frmDataEditor)
             {
                 frmDataEditor frm = _frmMain.ActiveMdiChild as frmDataEditor;
-                Control[] containers = frm.Controls.Find("spdSpread", false);
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
                 // Keeps a reference to the editor's container list, which is the source of every
                 // result entry.
                 g_lstOriginCntr = frm.g_lCntrInfo;
-                if (containers.Length > 0)
+                if (ctlSpreads.Length > 0)
                 {
                     ComboBoxCellType items = new ComboBoxCellType();
 
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.ActiveSheet;
                     string[] sItems = new string[sheetView.ColumnCount];
                     for (int i = 0; i < sheetView.ColumnCount; i++)
@@ -129,10 +129,10 @@ namespace DataEditor.Forms.Tool
             if (_frmMain.ActiveMdiChild is frmDataEditor)
             {
                 frmDataEditor frm = _frmMain.ActiveMdiChild as frmDataEditor;
-                Control[] containers = frm.Controls.Find("spdSpread", false);
-                if (containers.Length > 0)
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
+                if (ctlSpreads.Length > 0)
                 {
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.ActiveSheet;
                     sheetView.ClearSelection();
                 }
@@ -294,8 +294,8 @@ namespace DataEditor.Forms.Tool
             if (_frmMain.ActiveMdiChild is frmDataEditor)
             {
                 frmDataEditor frm = _frmMain.ActiveMdiChild as frmDataEditor;
-                Control[] containers = frm.Controls.Find("spdSpread", false);
-                if (containers.Length > 0)
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
+                if (ctlSpreads.Length > 0)
                 {
                     g_sRoute = frm._sRoute;
                     // Result actions are enabled once an editor grid is found, even if nothing
@@ -303,7 +303,7 @@ namespace DataEditor.Forms.Tool
                     btnCopyCntr.Enabled = true;
                     btnNewWindow.Enabled = true;
                     btnSaveFile.Enabled = true;
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.ActiveSheet;
                     // With "Add Result" checked, earlier matches and highlights are kept and new
                     // matches are appended to them.
@@ -468,14 +468,14 @@ namespace DataEditor.Forms.Tool
             while (DataEditor.Classes.DataEditorFunction.ChkToolbarMenuExist(_frmMain, p_sTitle))
             {
                 string[] strTemp = p_sTitle.Split('_');
-                int num = int.Parse(strTemp[strTemp.Length - 1]);
+                int seqNumber = int.Parse(strTemp[strTemp.Length - 1]);
                 p_sTitle = "";
                 for (int i = 0; i < (strTemp.Length - 1); i++)
                 {
                     p_sTitle = p_sTitle + strTemp[i] + "_";
                 }
-                num = num + 1;
-                p_sTitle = p_sTitle + num.ToString();
+                seqNumber = seqNumber + 1;
+                p_sTitle = p_sTitle + seqNumber.ToString();
             }
             return p_sTitle;
         }
@@ -521,10 +521,10 @@ namespace DataEditor.Forms.Tool
                 // A separate editor is built from the results only to lay them out in its grid.
                 // The writer reads that grid, not the open plan.
                 frmDataEditor frm = new frmDataEditor(g_lstCntr, true);
-                Control[] containers = frm.Controls.Find("spdSpread", false);
-                if (containers.Length > 0)
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
+                if (ctlSpreads.Length > 0)
                 {
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.Sheets[0];
                     int nIMDGRowNum = 0;
 
