@@ -1025,9 +1025,9 @@ namespace ImdgEditor
 		private void LinkSupplement(string uri)
 		{
 			// No field tracks supplement windows, so each click opens another one.
-			Books.frmSupplement frm1=new Books.frmSupplement(uri);
-			frm1.MdiParent=this;
-			frm1.Show();
+			Books.frmSupplement fSupplement=new Books.frmSupplement(uri);
+			fSupplement.MdiParent=this;
+			fSupplement.Show();
 		}
 		private void DangerousGoods( )
 		{

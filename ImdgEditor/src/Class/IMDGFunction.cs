@@ -130,9 +130,9 @@ namespace ImdgEditor.Class
                 Adap.Fill(dtIMDG);
 
                 //SEGREGATION
-                String strSQL1 = "select * from TB_SEGREGATION order by CLASS_FIRST, CLASS_SECOND, SEGREGATION";
+                String strSegregationSQL = "select * from TB_SEGREGATION order by CLASS_FIRST, CLASS_SECOND, SEGREGATION";
 
-                Cmd.CommandText = strSQL1;
+                Cmd.CommandText = strSegregationSQL;
                 Adap.SelectCommand = Cmd;
                 dtSegregation = new DataTable("TB_SEGREGATION");
                 Adap.Fill(dtSegregation);
@@ -140,25 +140,25 @@ namespace ImdgEditor.Class
 
                 //  MIXED STOWAGE
 
-                String strSQL2 = "select * from TB_PERMITTED_MIXED_STOWAGE order by COMPATIBILITY_GROUP_FIRST, COMPATIBILITY_GROUP_SECOND";
+                String strMixedStowageSQL = "select * from TB_PERMITTED_MIXED_STOWAGE order by COMPATIBILITY_GROUP_FIRST, COMPATIBILITY_GROUP_SECOND";
 
-                Cmd.CommandText = strSQL2;
+                Cmd.CommandText = strMixedStowageSQL;
                 Adap.SelectCommand = Cmd;
                 dtMixedStowage = new DataTable("TB_PERMITTED_MIXED_STOWAGE");
                 Adap.Fill(dtMixedStowage);
 
                 //STOWAGE
-                String strSQL3 = "select * from TB_STOWAGE_CATEGORY order by CATEGORY, STOWAGE";
+                String strStowageCategorySQL = "select * from TB_STOWAGE_CATEGORY order by CATEGORY, STOWAGE";
 
-                Cmd.CommandText = strSQL3;
+                Cmd.CommandText = strStowageCategorySQL;
                 Adap.SelectCommand = Cmd;
                 dtStowageCategory = new DataTable("TB_STOWAGE_CATEGORY");
                 Adap.Fill(dtStowageCategory);
 
                 //IMAGE
-                String strSQL4 = "select * from TB_IMAGE";
+                String strImageSQL = "select * from TB_IMAGE";
 
-                Cmd.CommandText = strSQL4;
+                Cmd.CommandText = strImageSQL;
                 Adap.SelectCommand = Cmd;
                 dtImage = new DataTable("TB_IMAGE");
                 Adap.Fill(dtImage);

@@ -65,7 +65,7 @@ namespace ImdgEditor.Edit
                 return;
             }
 
-            string[] arrINDGData = GetIMDGData(cmbField.SelectedIndex);
+            string[] arrIMDGData = GetIMDGData(cmbField.SelectedIndex);
 
             List<int> liIMDG = new List<int>();
 
@@ -75,7 +75,7 @@ namespace ImdgEditor.Edit
             {
                 for (int i = 0; i < Program.cIMDGClass.Length; i++)
                 {
-                    if (arrINDGData[i].Equals(txtFindWhat.Text))
+                    if (arrIMDGData[i].Equals(txtFindWhat.Text))
                     {
                         liIMDG.Add(i);
                     }
@@ -86,7 +86,7 @@ namespace ImdgEditor.Edit
                 for (int i = 0; i < Program.cIMDGClass.Length; i++)
                 {
                     // Both sides are upper-cased so that the comparison ignores case.
-                    if (arrINDGData[i].ToUpper().Equals(txtFindWhat.Text.ToUpper()))
+                    if (arrIMDGData[i].ToUpper().Equals(txtFindWhat.Text.ToUpper()))
                     {
                         liIMDG.Add(i);
                     }
@@ -98,7 +98,7 @@ namespace ImdgEditor.Edit
                 // is true.
                 for (int i = 0; i < Program.cIMDGClass.Length; i++)
                 {
-                    if (arrINDGData[i].Contains(txtFindWhat.Text))
+                    if (arrIMDGData[i].Contains(txtFindWhat.Text))
                     {
                         liIMDG.Add(i);
                     }
@@ -108,7 +108,7 @@ namespace ImdgEditor.Edit
             {
                 for (int i = 0; i < Program.cIMDGClass.Length; i++)
                 {
-                    if (arrINDGData[i].ToUpper().Contains(txtFindWhat.Text.ToUpper()))
+                    if (arrIMDGData[i].ToUpper().Contains(txtFindWhat.Text.ToUpper()))
                     {
                         liIMDG.Add(i);
                     }
@@ -138,73 +138,73 @@ namespace ImdgEditor.Edit
         /// </summary>
         private string[] GetIMDGData(int p_iIndex)
         {
-            String[] p_sField = new String[Program.cIMDGClass.Length];
+            String[] arrField = new String[Program.cIMDGClass.Length];
 
             for (int i = 0; i < Program.cIMDGClass.Length; i++)
             {
                 switch (p_iIndex)
                 {
                     case (int)IMDGField.ClassDivision:
-                        p_sField[i] = Program.cIMDGClass[i].ClassOrDivision; break;
+                        arrField[i] = Program.cIMDGClass[i].ClassOrDivision; break;
                     case (int)IMDGField.EmS:
-                        p_sField[i] = Program.cIMDGClass[i].EMS; break;
+                        arrField[i] = Program.cIMDGClass[i].EMS; break;
                     case (int)IMDGField.GeneralRemark:
-                        p_sField[i] = Program.cIMDGClass[i].GeneralRemark; break;
+                        arrField[i] = Program.cIMDGClass[i].GeneralRemark; break;
                     case (int)IMDGField.IBCInstruction:
-                        p_sField[i] = Program.cIMDGClass[i].IBCInstruction; break;
+                        arrField[i] = Program.cIMDGClass[i].IBCInstruction; break;
                     case (int)IMDGField.IBCProvisions:
-                        p_sField[i] = Program.cIMDGClass[i].IBCProvisions; break;
+                        arrField[i] = Program.cIMDGClass[i].IBCProvisions; break;
                     case (int)IMDGField.LimitedQuantities:
-                        p_sField[i] = Program.cIMDGClass[i].LimitedQuantities; break;
+                        arrField[i] = Program.cIMDGClass[i].LimitedQuantities; break;
                     case (int)IMDGField.MarinePollutant:
-                        p_sField[i] = Program.cIMDGClass[i].MarinePollutant; break;
+                        arrField[i] = Program.cIMDGClass[i].MarinePollutant; break;
                     case (int)IMDGField.MFAG:
-                        p_sField[i] = Program.cIMDGClass[i].MFAG; break;
+                        arrField[i] = Program.cIMDGClass[i].MFAG; break;
                     case (int)IMDGField.OtherCFR49:
-                        p_sField[i] = Program.cIMDGClass[i].OtherruleCFR49; break;
+                        arrField[i] = Program.cIMDGClass[i].OtherruleCFR49; break;
                     case (int)IMDGField.OtherLPK:
-                        p_sField[i] = Program.cIMDGClass[i].OtherruleLPK; break;
+                        arrField[i] = Program.cIMDGClass[i].OtherruleLPK; break;
                     case (int)IMDGField.OtherPSA:
-                        p_sField[i] = Program.cIMDGClass[i].OtherrulePSA; break;
+                        arrField[i] = Program.cIMDGClass[i].OtherrulePSA; break;
                     case (int)IMDGField.OtherSrilanka:
-                        p_sField[i] = Program.cIMDGClass[i].OtherruleSrilanka; break;
+                        arrField[i] = Program.cIMDGClass[i].OtherruleSrilanka; break;
                     case (int)IMDGField.PackingGroup:
-                        p_sField[i] = Program.cIMDGClass[i].PackingGroup; break;
+                        arrField[i] = Program.cIMDGClass[i].PackingGroup; break;
                     case (int)IMDGField.PackingInstruction:
-                        p_sField[i] = Program.cIMDGClass[i].PackingInstruction; break;
+                        arrField[i] = Program.cIMDGClass[i].PackingInstruction; break;
                     case (int)IMDGField.PackingProvisions:
-                        p_sField[i] = Program.cIMDGClass[i].PackingProvisions; break;
+                        arrField[i] = Program.cIMDGClass[i].PackingProvisions; break;
                     case (int)IMDGField.ProperShipName:
-                        p_sField[i] = Program.cIMDGClass[i].ProperShippingName; break;
+                        arrField[i] = Program.cIMDGClass[i].ProperShippingName; break;
                     case (int)IMDGField.PropertiesObservation:
-                        p_sField[i] = Program.cIMDGClass[i].PropertiesAndObservations; break;
+                        arrField[i] = Program.cIMDGClass[i].PropertiesAndObservations; break;
                     case (int)IMDGField.RestrictionOperator:
-                        p_sField[i] = Program.cIMDGClass[i].RestrictionOperator; break;
+                        arrField[i] = Program.cIMDGClass[i].RestrictionOperator; break;
                     case (int)IMDGField.RestrictionPort:
-                        p_sField[i] = Program.cIMDGClass[i].RestrictionPort; break;
+                        arrField[i] = Program.cIMDGClass[i].RestrictionPort; break;
                     case (int)IMDGField.RestrictionVessel:
-                        p_sField[i] = Program.cIMDGClass[i].RestrictionVessel; break;
+                        arrField[i] = Program.cIMDGClass[i].RestrictionVessel; break;
                     case (int)IMDGField.SpecialProvisions:
-                        p_sField[i] = Program.cIMDGClass[i].SpecialProvisions; break;
+                        arrField[i] = Program.cIMDGClass[i].SpecialProvisions; break;
                     case (int)IMDGField.StowageSegregation:
-                        p_sField[i] = Program.cIMDGClass[i].StowageAndSegregation; break;
+                        arrField[i] = Program.cIMDGClass[i].StowageAndSegregation; break;
                     case (int)IMDGField.SubsidiaryRisk:
-                        p_sField[i] = Program.cIMDGClass[i].SubsidiaryRisk; break;
+                        arrField[i] = Program.cIMDGClass[i].SubsidiaryRisk; break;
                     case (int)IMDGField.TankIMO:
-                        p_sField[i] = Program.cIMDGClass[i].TankInstructionIMO; break;
+                        arrField[i] = Program.cIMDGClass[i].TankInstructionIMO; break;
                     case (int)IMDGField.TankProvisions:
-                        p_sField[i] = Program.cIMDGClass[i].TankInstructionProvisions; break;
+                        arrField[i] = Program.cIMDGClass[i].TankInstructionProvisions; break;
                     case (int)IMDGField.TankUN:
-                        p_sField[i] = Program.cIMDGClass[i].TankInstructionUN; break;
+                        arrField[i] = Program.cIMDGClass[i].TankInstructionUN; break;
                     case (int)IMDGField.Unno:
-                        p_sField[i] = Program.cIMDGClass[i].sUNNO; break;
+                        arrField[i] = Program.cIMDGClass[i].sUNNO; break;
                     // Any index outside the enum leaves every entry of the array null.
                     default:
                         break;
                 }
             }
 
-            return p_sField;
+            return arrField;
         }
 
         private void frmFindIMDG_Load(object sender, EventArgs e)

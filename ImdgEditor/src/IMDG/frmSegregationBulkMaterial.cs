@@ -20,12 +20,12 @@ namespace ImdgEditor.IMDG
         private void frmSegregationBulkMaterial_Load(object sender, EventArgs e)
         {
             // Bounds match the 9 by 16 code grid filled in InitializeComponent.
-            int intRowIndex = 9;
-            int intCellindex = 16;
+            int intRowCount = 9;
+            int intColumnCount = 16;
 
-            for (int i = 0; i < intRowIndex; i++)
+            for (int i = 0; i < intRowCount; i++)
             {
-                for (int j = 0; j < intCellindex; j++)
+                for (int j = 0; j < intColumnCount; j++)
                 {
                     // Column 0 holds the row titles, so the code columns start at 1.
                     IMDGFunction.SetIMDGBackColor(spsSpread.Cells[i, j + 1].Text, ref spsSpread, i, j + 1);
