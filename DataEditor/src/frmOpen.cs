@@ -27,12 +27,12 @@ namespace DataEditor
         }
 
         /// <summary>
-        /// Fills the vessel list with the distinct first four characters of each file name in st
-        /// and the route list with the distinct upper-cased extensions of files in rut. It then
-        /// preselects the codes saved in the registry. If st does not exist, neither list is
+        /// Fills the vessel list with the distinct first four characters of each file name in shipPath
+        /// and the route list with the distinct upper-cased extensions of files in routePath. It then
+        /// preselects the codes saved in the registry. If shipPath does not exist, neither list is
         /// filled.
         /// </summary>
-        public void Dir(string st, string rut)
+        public void Dir(string shipPath, string routePath)
         {
             RegistryKey rk = null;
             // CreateSubKey opens the key or creates it. A saved value that is absent reads as
@@ -41,7 +41,7 @@ namespace DataEditor
             string Scode = (string)rk.GetValue("PreviousScode");
             string Lane  = (string)rk.GetValue("PreviousLane");
 
-            DirectoryInfo d = new DirectoryInfo(st);
+            DirectoryInfo d = new DirectoryInfo(shipPath);
             
             if (d.Exists == false)                
               return;
@@ -77,7 +77,7 @@ namespace DataEditor
                 }
             }
 
-            d = new DirectoryInfo(rut);
+            d = new DirectoryInfo(routePath);
 
             if (d.Exists == false)
                 return;

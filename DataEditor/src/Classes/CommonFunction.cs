@@ -25,17 +25,17 @@ namespace DataEditor.Classes
         /// <param name="pSpdList"></param>
         public static void ExportToXLS(FpSpread pSpdList)
         {
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
 
-            saveFileDialog1.InitialDirectory = Application.StartupPath;
-            saveFileDialog1.Filter = "Excel files (*.xls)|*.xls|All files (*.*)|*.*";
-            saveFileDialog1.FilterIndex = 1;
+            saveFileDialog.InitialDirectory = Application.StartupPath;
+            saveFileDialog.Filter = "Excel files (*.xls)|*.xls|All files (*.*)|*.*";
+            saveFileDialog.FilterIndex = 1;
 
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // BothCustomOnly writes both header kinds, keeping only their custom text. A false
                 // return from SaveExcel is reported as failure, and no exception is caught here.
-                if (pSpdList.SaveExcel(saveFileDialog1.FileName, IncludeHeaders.BothCustomOnly))
+                if (pSpdList.SaveExcel(saveFileDialog.FileName, IncludeHeaders.BothCustomOnly))
                 {
                     MessageBox.Show("Save Complete!!", "Information",
                          MessageBoxButtons.OK, MessageBoxIcon.Information);

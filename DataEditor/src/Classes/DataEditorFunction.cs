@@ -850,13 +850,13 @@ namespace DataEditor.Classes
         {
             string result = "";
 
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.Title = "Save ASCII File";
-            saveFileDialog1.FileName = p_sFilename;
-            saveFileDialog1.Filter = "ASCII Files (*.ASC)|*.ASC|OBL Files (*.OBL)|*.OBL";
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK) 
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Title = "Save ASCII File";
+            saveFileDialog.FileName = p_sFilename;
+            saveFileDialog.Filter = "ASCII Files (*.ASC)|*.ASC|OBL Files (*.OBL)|*.OBL";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK) 
             {
-                result = saveFileDialog1.FileName;
+                result = saveFileDialog.FileName;
             }
 
             return result;
@@ -869,15 +869,15 @@ namespace DataEditor.Classes
         {
             string result = "";
 
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.Title = "Save EDI File";
-            saveFileDialog1.Filter = "BayPlan (*.EDI)|*.EDI|All files (*.*)|*.*";
-            saveFileDialog1.FilterIndex = 1;
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Title = "Save EDI File";
+            saveFileDialog.Filter = "BayPlan (*.EDI)|*.EDI|All files (*.*)|*.*";
+            saveFileDialog.FilterIndex = 1;
             string currDate = DateTime.Now.ToString("yyyyMMdd");
-            saveFileDialog1.FileName = p_sFilename + "_" + currDate;
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            saveFileDialog.FileName = p_sFilename + "_" + currDate;
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                result = saveFileDialog1.FileName;
+                result = saveFileDialog.FileName;
             }
 
             return result;
