@@ -107,8 +107,8 @@ namespace DataEditor.Classes
                 // more give four digits and widen the line.
                 if (cntr.Wgt > 0)
                 {
-                    int x = Convert.ToInt32(cntr.Wgt * 10.0F);
-                    strWeight = x.ToString().PadLeft(3, '0');
+                    int tenths = Convert.ToInt32(cntr.Wgt * 10.0F);
+                    strWeight = tenths.ToString().PadLeft(3, '0');
                 }
                 else
                 {
@@ -136,11 +136,11 @@ namespace DataEditor.Classes
 
                 // A non-empty column 71 gives the row a number in this field. The row goes into
                 // lstIMDGIndex, so the IMDG section below prints its lines under the same number.
-                if (p_sheet.Cells[j, 71].Text != "") //Imdg remark
+                if (p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.IMDG_INDEX].Text != "") //Imdg remark
                 {
-                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
                     lstIMDGIndex.Add(j);
-                    remarkIndex++;
+                    IMDGIndex++;
                 }
                 else
                 {
@@ -161,14 +161,14 @@ namespace DataEditor.Classes
                 sw.Write(cntr.OverSlotPort.PadRight(1, ' '));
                 sw.Write(cntr.OverSlotStarboard.PadRight(1, ' '));
 
-                // Columns 62, 63 or 67 being non-empty put the row into lstRemarkIndex. The
-                // counter named VGMIndex numbers the remark section, whose lines count from 1 in
-                // the same order.
-                if (p_sheet.Cells[j, 62].Text != "" || p_sheet.Cells[j, 63].Text != "" || p_sheet.Cells[j, 67].Text != "") //Bundle
+                // Columns 62, 63 or 67 being non-empty put the row into lstRemarkIndex. Its
+                // number matches the remark section below, whose lines count from 1 in the same
+                // order.
+                if (p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.SREMARK].Text != "" || p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text != "" || p_sheet.Cells[j, (int)SpreadCols.SpreadColumns.BREAK_BULK_LENGTH].Text != "") //Bundle
                 {
-                    sw.Write(VGMIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
                     lstRemarkIndex.Add(j);
-                    VGMIndex++;
+                    remarkIndex++;
                 }
                 else
                 {
@@ -212,13 +212,13 @@ namespace DataEditor.Classes
                     sw.Write(" ");
                 }
 
-                // A row with VGM remarks gets a number here, taken from the counter named
-                // IMDGIndex. The VGM section below numbers its lines in the same order.
+                // A row with VGM remarks gets a number here. The VGM section below numbers its
+                // lines in the same order.
                 if (cntr.lstVgmRemark.Count != 0)
                 {
-                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(VGMIndex.ToString().PadLeft(4, '0'));
                     lstVGMIndex.Add(j);
-                    IMDGIndex++;
+                    VGMIndex++;
                 }
                 else
                 {
@@ -229,8 +229,8 @@ namespace DataEditor.Classes
                 // five digits. 100 or more widens it.
                 if (cntr.Wgt > 0)
                 {
-                    int x = Convert.ToInt32(cntr.Wgt * 1000.0F);
-                    strWeight = x.ToString().PadLeft(5, '0');
+                    int kilograms = Convert.ToInt32(cntr.Wgt * 1000.0F);
+                    strWeight = kilograms.ToString().PadLeft(5, '0');
                 }
                 else
                 {
@@ -247,26 +247,26 @@ namespace DataEditor.Classes
             // in row order.
             for (int i = 0; i < lstRemarkIndex.Count; i++)
             {
-                int x = i + 1;
-                sw.Write(x.ToString().PadLeft(4, '0'));
+                int sectionNo = i + 1;
+                sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                 sw.Write(" ");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 62].Text.Trim().PadRight(70, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.SREMARK].Text.Trim().PadRight(70, ' '));
                 sw.Write("BN/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 63].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text.Trim().PadRight(12, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 64].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO2].Text.Trim().PadRight(12, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 65].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO3].Text.Trim().PadRight(12, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 66].Text.Trim().PadRight(12, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BUNDLECNO4].Text.Trim().PadRight(12, ' '));
                 sw.Write("/*BB/LBH/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 67].Text.Trim().PadRight(4, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BREAK_BULK_LENGTH].Text.Trim().PadRight(4, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 68].Text.Trim().PadRight(4, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BREAK_BULK_BREADTH].Text.Trim().PadRight(4, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 69].Text.Trim().PadRight(4, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.BREAK_BULK_HEIGHT].Text.Trim().PadRight(4, ' '));
                 sw.Write("/");
-                sw.Write(p_sheet.Cells[lstRemarkIndex[i], 70].Text.Trim().PadRight(5, ' '));
+                sw.Write(p_sheet.Cells[lstRemarkIndex[i], (int)SpreadCols.SpreadColumns.SUBSTANCE].Text.Trim().PadRight(5, ' '));
                 sw.WriteLine("".PadRight(40, ' '));
             }
 
@@ -280,8 +280,8 @@ namespace DataEditor.Classes
 
                 for (int j = 0; j < p_lstIMDG[IMDGIdx].imdgData.Count; j++)
                 {
-                    int x = i + 1;
-                    sw.Write(x.ToString().PadLeft(4, '0'));
+                    int sectionNo = i + 1;
+                    sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                     sw.Write(SetIMDGSaveFormat(p_lstIMDG[IMDGIdx].imdgData[j].DGClass, j));
                     sw.Write(p_lstIMDG[IMDGIdx].imdgData[j].UNNo.PadRight(4, ' '));
                     if (p_lstIMDG[IMDGIdx].imdgData[j].NetWeight > 0)
@@ -312,12 +312,12 @@ namespace DataEditor.Classes
             for (int i = 0; i < lstVGMIndex.Count; i++)
             {
                 // The cast throws if column 73 of a listed row is not a ComboBoxCellType.
-                string[] value = ((FarPoint.Win.Spread.CellType.ComboBoxCellType)p_sheet.Cells[lstVGMIndex[i], 73].CellType).Items;
+                string[] value = ((FarPoint.Win.Spread.CellType.ComboBoxCellType)p_sheet.Cells[lstVGMIndex[i], (int)SpreadCols.SpreadColumns.VGMRemark].CellType).Items;
 
                 for (int j = 0; j < value.Length; j++)
                 {
-                    int x = i + 1;
-                    sw.Write(x.ToString().PadLeft(4, '0'));
+                    int sectionNo = i + 1;
+                    sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                     sw.WriteLine((value[j]).Trim());
                 }
             }
@@ -334,11 +334,7 @@ namespace DataEditor.Classes
         /// </summary>
         public string SetIMDGSaveFormat(string p_sIMDG, int p_sIMDGSequence)
         {
-            string sResult = "";
-
-            sResult = p_sIMDGSequence.ToString().PadLeft(2, '0') + p_sIMDG;
-
-            return sResult.PadRight(4, ' ');
+            return (p_sIMDGSequence.ToString().PadLeft(2, '0') + p_sIMDG).PadRight(4, ' ');
         }
         /// <summary>
         /// Container-list version of the writer. Unlike the grid version it does not guard the
@@ -417,9 +413,9 @@ namespace DataEditor.Classes
                 // lstIMDG being non-null for every listed index.
                 if (cntr.lstIMDG != null && cntr.lstIMDG.Count > 0)
                 {
-                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
                     lstIMDGIndex.Add(j);
-                    remarkIndex++;
+                    IMDGIndex++;
                 }
                 else
                 {
@@ -440,13 +436,13 @@ namespace DataEditor.Classes
                 sw.Write(cntr.OverSlotPort.PadRight(1, ' '));
                 sw.Write(cntr.OverSlotStarboard.PadRight(1, ' '));
 
-                // The remark section is chosen by RemarkRNo. Its number comes from the counter
-                // named IMDGIndex, while remarkIndex numbers the IMDG field above.
+                // The remark section is chosen by RemarkRNo. Its number comes from remarkIndex,
+                // while IMDGIndex numbers the IMDG field above.
                 if (cntr.RemarkRNo != null && cntr.RemarkRNo != "")
                 {
-                    sw.Write(IMDGIndex.ToString().PadLeft(4, '0'));
+                    sw.Write(remarkIndex.ToString().PadLeft(4, '0'));
                     lstRemarkIndex.Add(j);
-                    IMDGIndex++;
+                    remarkIndex++;
                 }
                 else
                 {
@@ -487,8 +483,8 @@ namespace DataEditor.Classes
 
             for (int i = 0; i < lstRemarkIndex.Count; i++)
             {
-                int x = i + 1;
-                sw.Write(x.ToString().PadLeft(4, '0'));
+                int sectionNo = i + 1;
+                sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                 sw.Write(" ");
                 sw.Write((p_lstCntr[lstRemarkIndex[i]].Remark).Trim().PadRight(70, ' '));
                 sw.Write("BN/");
@@ -516,8 +512,8 @@ namespace DataEditor.Classes
             {
                 for (int j = 0; j < p_lstCntr[lstIMDGIndex[i]].lstIMDG.Count; j++)
                 {
-                    int x = i + 1;
-                    sw.Write(x.ToString().PadLeft(4, '0'));
+                    int sectionNo = i + 1;
+                    sw.Write(sectionNo.ToString().PadLeft(4, '0'));
                     sw.Write(SetIMDGSaveFormat(p_lstCntr[lstIMDGIndex[i]].lstIMDG[j].DGClass, j));
                     sw.Write(p_lstCntr[lstIMDGIndex[i]].lstIMDG[j].UNNo.PadRight(4, ' '));
                     if (p_lstCntr[lstIMDGIndex[i]].lstIMDG[j].NetWeight > 0)
@@ -576,17 +572,17 @@ namespace DataEditor.Classes
 
             if (p_sTemp.Length > 0)
             {
-                int x = 0;
+                int degrees = 0;
                 if ("-".Equals(p_sTemp.Substring(0, 1)))
                 {
-                    x = (int)Convert.ToSingle(p_sTemp.Substring(1, p_sTemp.Length - 2));
-                    string sTmp = "-" + x.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
+                    degrees = (int)Convert.ToSingle(p_sTemp.Substring(1, p_sTemp.Length - 2));
+                    string sTmp = "-" + degrees.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
                     sResult = sTmp.PadLeft(5, ' ');
                 }
                 else
                 {
-                    x = (int)Convert.ToSingle(p_sTemp.Substring(0, p_sTemp.Length - 1));
-                    string sTmp = x.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
+                    degrees = (int)Convert.ToSingle(p_sTemp.Substring(0, p_sTemp.Length - 1));
+                    string sTmp = degrees.ToString() + p_sTemp.Substring(p_sTemp.Length - 1, 1);
                     sResult = sTmp.PadLeft(5, ' ');
                 }
             }

@@ -25,17 +25,17 @@ namespace DataEditor.Classes
         /// <param name="pSpdList"></param>
         public static void ExportToXLS(FpSpread pSpdList)
         {
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
 
-            saveFileDialog1.InitialDirectory = Application.StartupPath;
-            saveFileDialog1.Filter = "Excel files (*.xls)|*.xls|All files (*.*)|*.*";
-            saveFileDialog1.FilterIndex = 1;
+            saveFileDialog.InitialDirectory = Application.StartupPath;
+            saveFileDialog.Filter = "Excel files (*.xls)|*.xls|All files (*.*)|*.*";
+            saveFileDialog.FilterIndex = 1;
 
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // BothCustomOnly writes both header kinds, keeping only their custom text. A false
                 // return from SaveExcel is reported as failure, and no exception is caught here.
-                if (pSpdList.SaveExcel(saveFileDialog1.FileName, IncludeHeaders.BothCustomOnly))
+                if (pSpdList.SaveExcel(saveFileDialog.FileName, IncludeHeaders.BothCustomOnly))
                 {
                     MessageBox.Show("Save Complete!!", "Information",
                          MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -250,8 +250,6 @@ namespace DataEditor.Classes
 
         public static string TrimZero(string p_sValue)
         {
-            string sResult = "";
-
             // Removes leading '0' characters only. An all-zero input such as "000" gives an empty
             // string, and a null input throws.
             char[] sArray = p_sValue.ToCharArray();
@@ -270,9 +268,7 @@ namespace DataEditor.Classes
                 iCount = i+1;
             }
 
-            sResult = p_sValue.Substring(iCount, p_sValue.Length - iCount);
-
-            return sResult;
+            return p_sValue.Substring(iCount, p_sValue.Length - iCount);
         }
 
 
@@ -406,7 +402,7 @@ namespace DataEditor.Classes
         /// <param name="cmbCntrInfo"></param>
         public static void SetComboBoxSpreadColumn(FpSpread spdSpread, ref ComboBox cmbCntrInfo, bool bBlankFlag)
         {
-            SheetView activeRow = spdSpread.ActiveSheet;
+            SheetView activeSheet = spdSpread.ActiveSheet;
 
             if (bBlankFlag)
             {
@@ -414,11 +410,11 @@ namespace DataEditor.Classes
                 cmbCntrInfo.Items.Add("");
             }
 
-            for (int i = 0; i < activeRow.ColumnCount; i++)
+            for (int i = 0; i < activeSheet.ColumnCount; i++)
             {
                 // Items are appended without clearing the list first, so calling this twice on the
                 // same combo doubles the entries. Only header row 0 supplies the labels.
-                cmbCntrInfo.Items.Add(activeRow.ColumnHeader.Cells[0, i].Text);
+                cmbCntrInfo.Items.Add(activeSheet.ColumnHeader.Cells[0, i].Text);
             }
         }
 

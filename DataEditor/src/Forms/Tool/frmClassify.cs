@@ -56,15 +56,15 @@ namespace DataEditor.Forms.Tool
             if(_frmMain.ActiveMdiChild is frmDataEditor)
             {
                 frmDataEditor frm = _frmMain.ActiveMdiChild as frmDataEditor;
-                Control[] containers = frm.Controls.Find("spdSpread", false);
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
                 // Keeps a reference to the editor's container list, which is the source of every
                 // result entry.
                 g_lstOriginCntr = frm.g_lCntrInfo;
-                if (containers.Length > 0)
+                if (ctlSpreads.Length > 0)
                 {
                     ComboBoxCellType items = new ComboBoxCellType();
 
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.ActiveSheet;
                     string[] sItems = new string[sheetView.ColumnCount];
                     for (int i = 0; i < sheetView.ColumnCount; i++)
@@ -129,10 +129,10 @@ namespace DataEditor.Forms.Tool
             if (_frmMain.ActiveMdiChild is frmDataEditor)
             {
                 frmDataEditor frm = _frmMain.ActiveMdiChild as frmDataEditor;
-                Control[] containers = frm.Controls.Find("spdSpread", false);
-                if (containers.Length > 0)
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
+                if (ctlSpreads.Length > 0)
                 {
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.ActiveSheet;
                     sheetView.ClearSelection();
                 }
@@ -294,8 +294,8 @@ namespace DataEditor.Forms.Tool
             if (_frmMain.ActiveMdiChild is frmDataEditor)
             {
                 frmDataEditor frm = _frmMain.ActiveMdiChild as frmDataEditor;
-                Control[] containers = frm.Controls.Find("spdSpread", false);
-                if (containers.Length > 0)
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
+                if (ctlSpreads.Length > 0)
                 {
                     g_sRoute = frm._sRoute;
                     // Result actions are enabled once an editor grid is found, even if nothing
@@ -303,7 +303,7 @@ namespace DataEditor.Forms.Tool
                     btnCopyCntr.Enabled = true;
                     btnNewWindow.Enabled = true;
                     btnSaveFile.Enabled = true;
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.ActiveSheet;
                     // With "Add Result" checked, earlier matches and highlights are kept and new
                     // matches are appended to them.
@@ -332,7 +332,7 @@ namespace DataEditor.Forms.Tool
                                 // Rows whose columns 0 and 1 are both blank are skipped. Those two
                                 // columns are the keys used to find the container in
                                 // g_lstOriginCntr.
-                                if ((sheetView.Cells[r, 0].Text.Trim() + sheetView.Cells[r, 1].Text.Trim()) == "")
+                                if ((sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text.Trim() + sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text.Trim()) == "")
                                 {
                                     continue;
                                 }
@@ -348,7 +348,7 @@ namespace DataEditor.Forms.Tool
                                     // A row counts only if its location and container number
                                     // resolve to an entry in the editor's list; otherwise it is
                                     // neither added nor highlighted.
-                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, 0].Text, sheetView.Cells[r, 1].Text);
+                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text);
                                     if (nLocationNo > -1)
                                     {
                                         g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);
@@ -372,7 +372,7 @@ namespace DataEditor.Forms.Tool
                                 chk = ChkClassifyCondition(sheetView.Cells[r, nColumns[s]].Text, spsSpread.Cells[s, 2].Text, spsSpread.Cells[s, 1].Text);
                                 if (chk == true)
                                 {
-                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, 0].Text, sheetView.Cells[r, 1].Text);
+                                    int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text);
                                     if ( nLocationNo > -1)
                                     {   
                                         g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);
@@ -465,21 +465,19 @@ namespace DataEditor.Forms.Tool
         /// </summary>
         private string ChkTitle(string p_sTitle)
         {
-            string sTitle = "";
             while (DataEditor.Classes.DataEditorFunction.ChkToolbarMenuExist(_frmMain, p_sTitle))
             {
                 string[] strTemp = p_sTitle.Split('_');
-                int num = int.Parse(strTemp[strTemp.Length - 1]);
+                int seqNumber = int.Parse(strTemp[strTemp.Length - 1]);
                 p_sTitle = "";
                 for (int i = 0; i < (strTemp.Length - 1); i++)
                 {
                     p_sTitle = p_sTitle + strTemp[i] + "_";
                 }
-                num = num + 1;
-                p_sTitle = p_sTitle + num.ToString();
+                seqNumber = seqNumber + 1;
+                p_sTitle = p_sTitle + seqNumber.ToString();
             }
-            sTitle = p_sTitle;
-            return sTitle;
+            return p_sTitle;
         }
         #endregion
 
@@ -523,10 +521,10 @@ namespace DataEditor.Forms.Tool
                 // A separate editor is built from the results only to lay them out in its grid.
                 // The writer reads that grid, not the open plan.
                 frmDataEditor frm = new frmDataEditor(g_lstCntr, true);
-                Control[] containers = frm.Controls.Find("spdSpread", false);
-                if (containers.Length > 0)
+                Control[] ctlSpreads = frm.Controls.Find("spdSpread", false);
+                if (ctlSpreads.Length > 0)
                 {
-                    FpSpread sheetSpd = containers[0] as FpSpread;
+                    FpSpread sheetSpd = ctlSpreads[0] as FpSpread;
                     SheetView sheetView = sheetSpd.Sheets[0];
                     int nIMDGRowNum = 0;
 
