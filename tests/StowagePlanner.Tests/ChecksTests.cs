@@ -10,7 +10,8 @@ using StowagePlanner.Classes;
 using StowagePlanner.Forms;
 using Xunit;
 
-// Issue 14 jobs 2-4 and the strength part of job 1, behind the USB check, on vessel HSTL (Data/HSTL.*):
+// Jobs of the stowage planner's lashing, irregular-stowage check, finders, summaries and strength,
+// behind the USB check, on vessel HSTL (Data/HSTL.*):
 // HSTV's hull with five deck tiers, every frame in the frame table, stacking limits of 90 t (deck) and
 // 120 t (hold), a lashing file, and a plan with one planted fault for each irregular-stowage check
 // (a 96 t stack, a reefer and a 45' unit where the cells do not allow them, class 3 beside class 5.1,
@@ -23,7 +24,7 @@ public class ChecksTests
 
     static ChecksTests()
     {
-        // Program.Main's set-up after the USB check, as the issue-12 tests do it
+        // Program.Main's set-up after the USB check, as StowagePlannerTests does it
         RuntimeHelpers.RunClassConstructor(typeof(StowagePlannerTests).TypeHandle);
         string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
         File.Copy(Path.Combine(data, "HSTL.vif"), Path.Combine(TestRoot.Dir("SHIP"), "HSTL.vif"), true);

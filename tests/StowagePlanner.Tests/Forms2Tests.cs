@@ -14,7 +14,7 @@ using Xunit;
 // The tests share the program's statics (Program.g*), so they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Issue 13-15 jobs of the stowage planner's dialogs and views, behind the USB check, on the vessel,
+// Jobs of the stowage planner's dialogs and views, behind the USB check, on the vessel,
 // plan and tanks of StowagePlannerTests (set up by its static constructor, loaded by its OpenAndLoad).
 public class Forms2Tests
 {

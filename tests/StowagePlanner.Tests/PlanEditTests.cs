@@ -10,7 +10,7 @@ using StowagePlanner.Classes;
 using StowagePlanner.Forms;
 using Xunit;
 
-// Issue 13 jobs of the stowage planner behind its USB check: the plan views, cell editing with the
+// Jobs of the stowage planner behind its USB check: the plan views, cell editing with the
 // mouse (the views hand each click to FuncPlan.CellSelectedEventHandler), discharge of a POD, the
 // booking forecast and the outbound list, on the plan of StowagePlannerTests (bay 01 hold holds
 // HDMU3456782, PUS/SHA DC20; the shift list holds HDMU6789015, DC20).

@@ -11,8 +11,8 @@ using StowagePlanner.Classes;
 using StowagePlanner.Forms;
 using Xunit;
 
-// Issue 15 jobs of the stowage planner behind its USB check: the stability printout on the
-// cups-pdf printer (its pages printed as images, issue 18), the BAPLIE and MOVINS exchange and
+// Jobs of the stowage planner behind its USB check: the stability printout on the
+// cups-pdf printer (its pages printed as images), the BAPLIE and MOVINS exchange and
 // the partner code tables, on the plan of StowagePlannerTests (set up by its static constructor,
 // loaded by its OpenAndLoad).
 public class PrintEdiTests

@@ -10,7 +10,7 @@ using StowagePlanner.Classes;
 using StowagePlanner.Forms;
 using Xunit;
 
-// Issue 12 jobs of the stowage planner, behind its USB check: the set-up Program.Main does after the
+// Jobs of the stowage planner, behind its USB check: the set-up Program.Main does after the
 // check, then the code each toolbar key runs. Data/ holds a vessel HSTV (3 bays, 2 tanks, hydrostatics),
 // the lane code file of route AEX and a plan with deck and hold units, a reefer, an IMDG unit, an
 // over-slot flat rack, its shift list (.sft) and tanks (.tks).
