@@ -325,7 +325,7 @@ namespace StowagePlanner.Controls
             rDeckRowNo.Y = rBayNo.Y + rBayNo.Height;
             // In Bay style the row-number bands are three lines high, to hold the row number, the
             // stacking weight and the lashing force or clearance. Other styles use one line.
-            rDeckRowNo.Height = ((int)style == (int)BayControlStyle.Bay ? 3 : 1) * ss.Height;
+            rDeckRowNo.Height = (style == BayControlStyle.Bay ? 3 : 1) * ss.Height;
 
             rDeck.X = rBayNo.X;
             rDeck.Y = rDeckRowNo.Y + rDeckRowNo.Height;
@@ -358,7 +358,7 @@ namespace StowagePlanner.Controls
             rDeckRowNo.Width = rDeck.Width;
 
             rHoldRowNo.X = rHold.X;
-            rHoldRowNo.Height = ((int)style == (int)BayControlStyle.Bay ? 3 : 1) * ss.Height;
+            rHoldRowNo.Height = (style == BayControlStyle.Bay ? 3 : 1) * ss.Height;
             rHoldRowNo.Y = rHold.Y + rHold.Height;
             rHoldRowNo.Width = rHold.Width;
 
@@ -713,7 +713,7 @@ namespace StowagePlanner.Controls
                     rect.Width = (int)((Program.gBay[bidx].Cover[i].Fn - Program.gBay[bidx].Cover[i].St) * cw);
                     // In Bay style with row details shown, covers are drawn gray and two pixels
                     // thicker so the clearance text drawn over them stays readable.
-                    if ((int)style == (int)BayControlStyle.Bay &&
+                    if (style == BayControlStyle.Bay &&
                         (Program.gOption.RowDisplayModeAll == true || Program.gOption.ClearanceVisible == true))
                     {
                         rect.Y = rHatchCover.Y + rHatchCover.Height / 2 - hdepth - 2;
@@ -728,7 +728,7 @@ namespace StowagePlanner.Controls
                     }
                 }
 
-                if ((int)style == (int)BayControlStyle.Bay &&
+                if (style == BayControlStyle.Bay &&
                     (Program.gOption.RowDisplayModeAll == true || Program.gOption.ClearanceVisible == true))
                 {
                     if (sfont != null)
@@ -805,7 +805,7 @@ namespace StowagePlanner.Controls
                 {
                     rect.X = rDeckRowNo.X + r * cw;
                     fmt.Alignment = StringAlignment.Center;
-                    if ((int)style != (int)BayControlStyle.Bay
+                    if (style != BayControlStyle.Bay
                         || Program.gOption.RowDisplayModeAll == true || Program.gOption.RowNoVisible == true)
                     {
                         String strRownum = Program.gBay[bidx].DRowInf[r].No.Trim();
