@@ -47,22 +47,20 @@ namespace CbfEditor
         /// Accepts "&amp;H" hex, in any case, or decimal text. The low byte is red, then green, and
         /// the high byte is blue. "&amp;HFF" gives red 255 and "65280" gives green 255.
         /// </summary>
-        public static Color ConvertToCSColor(String mTmp)
+        public static Color ConvertToCSColor(String sColor)
         {
-            Color local1;
-            local1 = new Color();
-            mTmp = mTmp.ToLower();
+            sColor = sColor.ToLower();
 
             Int64 i64Color;
             // The length check keeps Substring from failing on one-character input.
-            if ((mTmp.Length > 1) && (mTmp.Substring(0, 2) == "&h"))
+            if ((sColor.Length > 1) && (sColor.Substring(0, 2) == "&h"))
             {
-                i64Color = System.Convert.ToInt32((mTmp.Replace("&h", "0x")), 16);
+                i64Color = System.Convert.ToInt32((sColor.Replace("&h", "0x")), 16);
             }
             else
             {
                 // Empty text becomes 0, which is black.
-                i64Color = (mTmp.Length>0)? System.Convert.ToInt32(mTmp):0;
+                i64Color = (sColor.Length>0)? System.Convert.ToInt32(sColor):0;
             }
             int iR, iG, iB;
             // Values outside 0 to 16777215 give black.
@@ -79,8 +77,7 @@ namespace CbfEditor
                 iR = System.Convert.ToInt32(i64Color & 0xFF);
             }
 
-            local1 = Color.FromArgb(iR, iG, iB);
-            return local1;
+            return Color.FromArgb(iR, iG, iB);
         }
 
         /// <summary>
@@ -117,7 +114,6 @@ namespace CbfEditor
         /// </summary>
         public static int getPortIndex(string Port)
         {
-            int vreturn = -1;
             for (int i = 0; i < Program.gCode.PortCode.Length; i++)
             {
                 if (Program.gCode.PortCode[i].CodeBody == Port)
@@ -125,23 +121,21 @@ namespace CbfEditor
                     return i;
                 }
             }
-            return vreturn;
+            return -1;
         }
         /// <summary>
         /// Returns an empty string when the port is not in PortCode.
         /// </summary>
         public static string getPortPrefix(string Port)
         {
-            string vreturn = "";
             for (int i = 0; i < Program.gCode.PortCode.Length; i++)
             {
                 if (Program.gCode.PortCode[i].CodeBody == Port)
                 {
-                    vreturn = Program.gCode.PortCode[i].Prefix;
-                    return vreturn;
+                    return Program.gCode.PortCode[i].Prefix;
                 }
             }
-            return vreturn;
+            return "";
         }
     }
 }

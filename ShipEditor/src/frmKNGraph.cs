@@ -174,7 +174,7 @@ namespace ShipEditor
 			// X ticks start at i = 0, so the first one sits on the origin. For example, 13000 /
 			// 1000 gives ticks 0 to 12000, and 13000 itself is the right edge of the box with no
 			// label.
-			for(int i = 0; i < (float)unitMaxX / (float)unitX; i++)
+			for(int i = 0; i < unitMaxX / (float)unitX; i++)
 			{
 				objSize = dc.MeasureString((i * unitX).ToString(), SF2, int.MaxValue, StringFormat.GenericTypographic);
 				dc.DrawLine(LPen1,originXPoint + i * variableXGap * unitX, originYPoint - 5,originXPoint + i * variableXGap * unitX, originYPoint + 5);
@@ -183,7 +183,7 @@ namespace ShipEditor
 
 			// Y ticks start at (i + 1) because 0 is already drawn at the origin. For example,
 			// unitMaxY 9 with unitY 1 labels 1 to 9, and the last label falls on the top edge.
-			for(int i = 0; i < (float)unitMaxY / (float)unitY; i++)
+			for(int i = 0; i < unitMaxY / (float)unitY; i++)
 			{
 				objSize = dc.MeasureString(((i + 1) * unitY).ToString(), SF2, int.MaxValue, StringFormat.GenericTypographic);
 				dc.DrawLine(LPen1,originXPoint - 5, originYPoint - (i + 1) * variableYGap * unitY, originXPoint + 5, originYPoint - (i + 1) * variableYGap * unitY);
@@ -192,7 +192,7 @@ namespace ShipEditor
 
 			if(Math.Min(maxX,minX) < 0)
 			{
-				for(int j = 0; j < ((float)unitMinX / (float)unitX) - 1; j++)
+				for(int j = 0; j < (unitMinX / (float)unitX) - 1; j++)
 				{
 					dc.DrawLine(LPen1,originXPoint - (j + 1) * variableXGap * unitX, top + YaxisLength - 5, originXPoint - (j + 1) * variableXGap * unitX, top + YaxisLength + 5);
 					dc.DrawString((-(j + 1) * unitX).ToString(),SF2,Brushes.Black,originXPoint - (j + 1) * variableXGap * unitX, top + YaxisLength + 5);
@@ -200,7 +200,7 @@ namespace ShipEditor
 			}
 			if(Math.Min(maxY,minY) < 0)
 			{
-				for(int j = 0; j < (float)unitMinY / (float)unitY; j++)
+				for(int j = 0; j < unitMinY / (float)unitY; j++)
 				{
 					objSize = dc.MeasureString((-(j + 1) * unitY).ToString(), SF2, int.MaxValue, StringFormat.GenericTypographic);
 					dc.DrawLine(LPen1,originXPoint - 5, originYPoint + (j + 1) * variableYGap * unitY, originXPoint + 5, originYPoint + (j + 1) * variableYGap * unitY);
@@ -217,13 +217,13 @@ namespace ShipEditor
 			LPen1.Color = Color.LightGray;
 			// A dotted grid line is drawn at every positive Y tick, from 3 px left of the box to
 			// its right edge.
-			for(int i = 0; i < (float)unitMaxY / (float)unitY; i++)
+			for(int i = 0; i < unitMaxY / (float)unitY; i++)
 			{
 				dc.DrawLine(LPen1,left - 3,originYPoint - (i + 1) * variableYGap * unitY, left + XaxisLength, originYPoint - (i + 1) * variableYGap * unitY);
 			}
 			if(Math.Min(maxY,minY) < 0)
 			{
-				for(int i = 0; i < (float)unitMinY / (float)unitY; i++)
+				for(int i = 0; i < unitMinY / (float)unitY; i++)
 				{
 					dc.DrawLine(LPen1,left - 3,originYPoint + (i + 1) * variableYGap * unitY, left + XaxisLength, originYPoint + (i + 1) * variableYGap * unitY);
 				}
@@ -366,14 +366,14 @@ namespace ShipEditor
 			{
 				varText = Math.Abs(maxX).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(maxX)/(float)unitX);
+				ftextLength = Math.Abs(maxX)/(float)unitX;
 				// The extreme is rounded up to a whole number of steps. For example, maxX = 12345
 				// gives unitX 1000 and unitMaxX = ceil(12.345) * 1000 = 13000.
 				unitMaxX = (float)Math.Ceiling(ftextLength); //set max size - min size
 				unitMaxX *= unitX;
 				varText = Math.Abs(minX).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(minX)/(float)unitX);
+				ftextLength = Math.Abs(minX)/(float)unitX;
 				unitMinX = (float)Math.Ceiling(ftextLength); //set max size - min size
 				unitMinX *= unitX;
 			}
@@ -387,14 +387,14 @@ namespace ShipEditor
 			{
 				varText = Math.Abs(maxY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(maxY)/(float)unitY);
+				ftextLength = Math.Abs(maxY)/(float)unitY;
 				// Y gets one extra step of headroom that X does not. For example, maxY = 12.3
 				// gives unitY 10 and ceil(1.23) + 1 = 3, so unitMaxY = 30.
 				unitMaxY = (float)Math.Ceiling(ftextLength) + 1; //set max size - min size
 				unitMaxY *= unitY;
 				varText = Math.Abs(minY).ToString();
 				textLength = varText.Length;
-				ftextLength = (float)(Math.Abs(minY)/(float)unitY);
+				ftextLength = Math.Abs(minY)/(float)unitY;
 				unitMinY = (float)Math.Ceiling(ftextLength) + 1; //set max size - min size
 				unitMinY *= unitY;
 			}
@@ -407,17 +407,17 @@ namespace ShipEditor
 				{													  
 					// With the designer panel of 743 x 552 the X axis is 583 px long, so an extent
 					// of 13000 gives about 0.045 px per data unit.
-					variableXGap = (float)(XaxisLength / (float)(unitMaxX));
+					variableXGap = XaxisLength / unitMaxX;
 				}
 				else if((maxX >= 0) && (minX < 0))					//(+,-)
 				{
 					// With mixed signs the axis length is shared by both extents, and the negative
 					// part lies left of the origin.
-					variableXGap = (float)(XaxisLength /(float)(unitMaxX + unitMinX));				 
+					variableXGap = XaxisLength /(unitMaxX + unitMinX);				 
 				}
 				else if((maxX < 0) && (minX < 0))					//(-,-)
 				{
-					variableXGap = (float)(XaxisLength /(float)(unitMinX));	
+					variableXGap = XaxisLength /unitMinX;	
 				}
 			}
 			else if(maxX == minX)
@@ -425,11 +425,11 @@ namespace ShipEditor
 				// Equal extremes share one sign, so this branch has no mixed case.
 				if((maxX >= 0) && (minX >= 0))					//(+,+)
 				{
-					variableXGap = (float)(XaxisLength / (float)(unitMaxX));
+					variableXGap = XaxisLength / unitMaxX;
 				}
 				else if((maxX < 0) && (minX < 0))					//(-,-)
 				{
-					variableXGap = (float)(XaxisLength /(float)(unitMinX));	
+					variableXGap = XaxisLength /unitMinX;	
 				}
 			}
 		
@@ -439,26 +439,26 @@ namespace ShipEditor
 				if((maxY >= 0) && (minY >= 0))					//(+,+)
 				{											  
 					// For example, a Y axis of 432 px and unitMaxY of 9 give 48 px per data unit.
-					variableYGap = (float)(YaxisLength / (float)(unitMaxY));
+					variableYGap = YaxisLength / unitMaxY;
 				}
 				else if((maxY >= 0) && (minY < 0))					//(+,-)
 				{
-					variableYGap = (float)(YaxisLength /(float)(unitMaxY + unitMinY));				 
+					variableYGap = YaxisLength /(unitMaxY + unitMinY);				 
 				}
 				else if((maxY < 0) && (minY < 0))					//(-,-)
 				{
-					variableYGap = (float)(YaxisLength /(float)(unitMinY));	
+					variableYGap = YaxisLength /unitMinY;	
 				}
 			}
 			else if(maxY == minY)
 			{
 				if((maxY >= 0) && (minY >= 0))					//(+,+)
 				{
-					variableYGap = (float)(YaxisLength / (float)(unitMaxY));
+					variableYGap = YaxisLength / unitMaxY;
 				}
 				else if((maxY < 0) && (minY < 0))					//(-,-)
 				{
-					variableYGap = (float)(YaxisLength /(float)(unitMinY));	
+					variableYGap = YaxisLength /unitMinY;	
 				}
 			}
 		}

@@ -568,7 +568,7 @@ namespace ShipEditor
 			ArrayList posTCG = new ArrayList();
 			if (cboDeckHold.SelectedIndex == 0)
 			{
-				string[] strBayNo1 = new string[Program.gShip.iDMaxRows];
+				string[] strRowNo = new string[Program.gShip.iDMaxRows];
 				for (int j = 0; j < Program.gShip.iDMaxRows; j++)
 				{
 					TCGCont.Clear();
@@ -576,13 +576,13 @@ namespace ShipEditor
 
 					// Points are collected in gBay order, skipping bays where this row is blank,
 					// so the line goes straight from one bay that has the row to the next.
-					// strBayNo1[j] ends as the number from the last such bay, and int.Parse below
+					// strRowNo[j] ends as the number from the last such bay, and int.Parse below
 					// needs at least one bay with a numeric row number.
 					for (int m = 0; m < iNoBays; m++)
 					{
 						if (Program.gBay[m].dRowInf[j].sNo.Trim() != "")
 						{
-							strBayNo1[j] = Program.gBay[m].dRowInf[j].sNo;
+							strRowNo[j] = Program.gBay[m].dRowInf[j].sNo;
 							TCGCont.Add((bayPosX[m] + iElipseWidth / 2).ToString());
 							posTCG.Add((zeroPos - ((Program.gBay[m].dRowInf[j].fTcg / 2.5f) * hatchHeight)).ToString());
 						}
@@ -590,37 +590,37 @@ namespace ShipEditor
 					// Even row numbers are labelled one text height above their end points, and
 					// odd ones level with them. The label at the last point ends at its left, and
 					// the one at the first point starts at it.
-					if (int.Parse(strBayNo1[j]) % 2 == 0)
+					if (int.Parse(strRowNo[j]) % 2 == 0)
 					{
 						// "00" is centred on the last point instead of ending at it.
-						if (strBayNo1[j] == "00")
+						if (strRowNo[j] == "00")
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo1[0], drawFont).Width / 2);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[0], drawFont).Width / 2);
 							y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
 							y = float.Parse(posTCG[0].ToString());
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 						else
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Width);
-							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Height;
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
+							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
-							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Height;
-							dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 
 					}
 					else
 					{
-						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo1[j], drawFont).Width);
+						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
 						y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-						dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						x = float.Parse(TCGCont[0].ToString());
 						y = float.Parse(posTCG[0].ToString());
-						dc.DrawString(strBayNo1[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 					}
 					for (int m = 0; m < TCGCont.Count - 1; m++)
 					{
@@ -630,7 +630,7 @@ namespace ShipEditor
 			}
 			else
 			{
-				string[] strBayNo = new string[Program.gShip.iHMaxRows + 1];
+				string[] strRowNo = new string[Program.gShip.iHMaxRows + 1];
 				for (int j = 1; j < Program.gShip.iHMaxRows + 1; j++)
 				{
 					TCGCont.Clear();
@@ -639,40 +639,40 @@ namespace ShipEditor
 					{
 						if (Program.gBay[m].hRowInf[j].sNo.Trim() != "")
 						{
-							strBayNo[j] = Program.gBay[m].hRowInf[j].sNo;
+							strRowNo[j] = Program.gBay[m].hRowInf[j].sNo;
 							TCGCont.Add((bayPosX[m] + iElipseWidth / 2).ToString());
 							posTCG.Add((zeroPos - ((Program.gBay[m].hRowInf[j].fTcg / 2.5f) * hatchHeight)).ToString());
 						}
 					}
-					if (int.Parse(strBayNo[j]) % 2 == 0)
+					if (int.Parse(strRowNo[j]) % 2 == 0)
 					{
-						if (strBayNo[j] == "00")
+						if (strRowNo[j] == "00")
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo[0], drawFont).Width / 2);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[0], drawFont).Width / 2);
 							y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
 							y = float.Parse(posTCG[0].ToString());
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 						else
 						{
-							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Width);
-							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Height;
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
+							y = float.Parse(posTCG[posTCG.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 							x = float.Parse(TCGCont[0].ToString());
-							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Height;
-							dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+							y = float.Parse(posTCG[0].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Height;
+							dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						}
 					}
 					else
 					{
-						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strBayNo[j], drawFont).Width);
+						x = (float.Parse(TCGCont[TCGCont.Count - 1].ToString()) - dc.MeasureString(strRowNo[j], drawFont).Width);
 						y = float.Parse(posTCG[posTCG.Count - 1].ToString());
-						dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 						x = float.Parse(TCGCont[0].ToString());
 						y = float.Parse(posTCG[0].ToString());
-						dc.DrawString(strBayNo[j].ToString(), drawFont, Brushes.Black, x, y);
+						dc.DrawString(strRowNo[j].ToString(), drawFont, Brushes.Black, x, y);
 					}
 					for (int m = 0; m < TCGCont.Count - 1; m++)
 					{
@@ -899,7 +899,7 @@ namespace ShipEditor
 
 			// Number of whole 10 m spans. A 287 m run gives 28, hence 56 ticks every 5 m and 27
 			// labels every 10 m.
-			int num = (int)((proPos - appPos) / 10);
+			int spanCount = (int)((proPos - appPos) / 10);
 			float a = 0, b = 0;
 			// a is the first multiple of 10 at or after (int)appPos, and b the first multiple of
 			// 5; 12.7 gives a = 20 and b = 15. Each search ends within 10 or 5 steps, and a
@@ -922,14 +922,14 @@ namespace ShipEditor
 			}
 
 			float x1;
-			for (int k = 0; k < num * 2; k++)
+			for (int k = 0; k < spanCount * 2; k++)
 			{
 				x1 = startX + (b + 5 * k - zeroFrDis) * fCont;
 				dc.DrawLine(new Pen(Brushes.DarkGray), x1, yValC - 4, x1, yValC + 4);
 			}
 			string str;
 			int l;
-			for (l = 0; l < num - 1; l++)
+			for (l = 0; l < spanCount - 1; l++)
 			{
 				x1 = startX + (a + 10 * l - zeroFrDis) * fCont;
 				dc.DrawLine(new Pen(Brushes.Black), x1, yValC - 5, x1, yValC + 5);

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
+using DataEditor.Classes;
 
 namespace DataEditor.Forms
 {
@@ -76,26 +77,26 @@ namespace DataEditor.Forms
             {
                 for (int i = 0; i < _sheet.RowCount; i++)
                 {
-                    string pod = _sheet.Cells[i, 10].Text.Trim();
-                    string capacity = _sheet.Cells[i, 12].Text.Trim();
+                    string sztp = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.SZTP].Text.Trim();
+                    string capacity = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.FULL_EMPTY].Text.Trim();
 
-                    // Here pod holds the type code: the first two characters are the type and the
+                    // sztp holds the type code: the first two characters are the type and the
                     // next two the size. For example, "RF45" is reefer, size 45. Rows with a code
                     // shorter than four characters or a blank capacity are skipped entirely,
                     // weight included.
-                    if (pod.Length > 3 && capacity.Length > 0)
+                    if (sztp.Length > 3 && capacity.Length > 0)
                     {
-                        string szt = pod.Substring(0, 2);
-                        string szp = pod.Substring(2, 2);
-                        string port = _sheet.Cells[i, 6].Text.Trim();
+                        string szt = sztp.Substring(0, 2);
+                        string szp = sztp.Substring(2, 2);
+                        string port = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.POD].Text.Trim();
 
-                        if (_sheet.Cells[i, 11].Text.Trim().Length > 0)
+                        if (_sheet.Cells[i, (int)SpreadCols.SpreadColumns.WGT].Text.Trim().Length > 0)
                         {
                             // An unparsable weight is written to the console and ignored, and the
                             // row is still counted.
                             try
                             {
-                                float wgt = Convert.ToSingle(_sheet.Cells[i, 11].Text.Trim());
+                                float wgt = Convert.ToSingle(_sheet.Cells[i, (int)SpreadCols.SpreadColumns.WGT].Text.Trim());
                                 SetAddWeight(ref g_hPOD, port, "WGT", wgt);
                                 g_Wgt += wgt;
                             }
@@ -172,7 +173,7 @@ namespace DataEditor.Forms
                             g_RF++;
                         }
 
-                        if (capacity.Equals("F") && !_sheet.Cells[i, 16].Text.Trim().Equals(""))
+                        if (capacity.Equals("F") && !_sheet.Cells[i, (int)SpreadCols.SpreadColumns.IMDG].Text.Trim().Equals(""))
                         {
                             SetAddCount(ref g_hPOD, port, "DG");
                             g_DG++;
@@ -181,10 +182,10 @@ namespace DataEditor.Forms
                         if (capacity.Equals("F"))
                         {
                             // Any non-blank field among columns 63 to 66 marks break-bulk.
-                            if ((!_sheet.Cells[i, 63].Text.Trim().Equals("")) ||
-                               (!_sheet.Cells[i, 64].Text.Trim().Equals("")) || 
-                               (!_sheet.Cells[i, 65].Text.Trim().Equals("")) ||
-                               (!_sheet.Cells[i, 66].Text.Trim().Equals("")))
+                            if ((!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO1].Text.Trim().Equals("")) ||
+                               (!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO2].Text.Trim().Equals("")) || 
+                               (!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO3].Text.Trim().Equals("")) ||
+                               (!_sheet.Cells[i, (int)SpreadCols.SpreadColumns.BUNDLECNO4].Text.Trim().Equals("")))
                             {
                                 SetAddCount(ref g_hPOD, port, "BB");
                                 g_BB++;
@@ -241,28 +242,28 @@ namespace DataEditor.Forms
 
             // "T F/M" takes five characters against a port padded to four. The first column is
             // therefore padded to 6 instead of 7, keeping both at 11.
-            string str1 = "T F/M";
-            str1 += g_20.ToString().PadLeft(6, ' ') + "(";
-            str1 += g_20M.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_20H.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_20HM.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_40.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_40M.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_40H.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_40HM.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_45.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_45M.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_RF.ToString().PadLeft(5, ' ');
-            str1 += g_DG.ToString().PadLeft(5, ' ');
-            str1 += g_BB.ToString().PadLeft(5, ' ');
+            string strTotal = "T F/M";
+            strTotal += g_20.ToString().PadLeft(6, ' ') + "(";
+            strTotal += g_20M.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_20H.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_20HM.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_40.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_40M.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_40H.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_40HM.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_45.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_45M.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_RF.ToString().PadLeft(5, ' ');
+            strTotal += g_DG.ToString().PadLeft(5, ' ');
+            strTotal += g_BB.ToString().PadLeft(5, ' ');
 
-            str1 += g_TTL.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_TTLM.ToString().PadLeft(4, ' ') + ")";
-            str1 += g_TEU.ToString().PadLeft(7, ' ') + "(";
-            str1 += g_TEUM.ToString().PadLeft(5, ' ') + ")";
-            str1 += g_Wgt.ToString().PadLeft(10, ' ');
+            strTotal += g_TTL.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_TTLM.ToString().PadLeft(4, ' ') + ")";
+            strTotal += g_TEU.ToString().PadLeft(7, ' ') + "(";
+            strTotal += g_TEUM.ToString().PadLeft(5, ' ') + ")";
+            strTotal += g_Wgt.ToString().PadLeft(10, ' ');
 
-            lblTTL.Text = str1;
+            lblTTL.Text = strTotal;
         }
 
         /// <summary>
@@ -296,7 +297,7 @@ namespace DataEditor.Forms
 
             for (int i = 0; i < _sheet.RowCount; i++)
             {
-                string port = _sheet.Cells[i, 6].Text.Trim();
+                string port = _sheet.Cells[i, (int)SpreadCols.SpreadColumns.POD].Text.Trim();
                 if (!hTable.ContainsKey(port))
                 {
                     Hashtable ht = new Hashtable();

@@ -325,7 +325,7 @@ namespace StowagePlanner.Controls
             rDeckRowNo.Y = rBayNo.Y + rBayNo.Height;
             // In Bay style the row-number bands are three lines high, to hold the row number, the
             // stacking weight and the lashing force or clearance. Other styles use one line.
-            rDeckRowNo.Height = ((int)style == (int)BayControlStyle.Bay ? 3 : 1) * ss.Height;
+            rDeckRowNo.Height = (style == BayControlStyle.Bay ? 3 : 1) * ss.Height;
 
             rDeck.X = rBayNo.X;
             rDeck.Y = rDeckRowNo.Y + rDeckRowNo.Height;
@@ -358,7 +358,7 @@ namespace StowagePlanner.Controls
             rDeckRowNo.Width = rDeck.Width;
 
             rHoldRowNo.X = rHold.X;
-            rHoldRowNo.Height = ((int)style == (int)BayControlStyle.Bay ? 3 : 1) * ss.Height;
+            rHoldRowNo.Height = (style == BayControlStyle.Bay ? 3 : 1) * ss.Height;
             rHoldRowNo.Y = rHold.Y + rHold.Height;
             rHoldRowNo.Width = rHold.Width;
 
@@ -713,7 +713,7 @@ namespace StowagePlanner.Controls
                     rect.Width = (int)((Program.gBay[bidx].Cover[i].Fn - Program.gBay[bidx].Cover[i].St) * cw);
                     // In Bay style with row details shown, covers are drawn gray and two pixels
                     // thicker so the clearance text drawn over them stays readable.
-                    if ((int)style == (int)BayControlStyle.Bay &&
+                    if (style == BayControlStyle.Bay &&
                         (Program.gOption.RowDisplayModeAll == true || Program.gOption.ClearanceVisible == true))
                     {
                         rect.Y = rHatchCover.Y + rHatchCover.Height / 2 - hdepth - 2;
@@ -728,7 +728,7 @@ namespace StowagePlanner.Controls
                     }
                 }
 
-                if ((int)style == (int)BayControlStyle.Bay &&
+                if (style == BayControlStyle.Bay &&
                     (Program.gOption.RowDisplayModeAll == true || Program.gOption.ClearanceVisible == true))
                 {
                     if (sfont != null)
@@ -805,7 +805,7 @@ namespace StowagePlanner.Controls
                 {
                     rect.X = rDeckRowNo.X + r * cw;
                     fmt.Alignment = StringAlignment.Center;
-                    if ((int)style != (int)BayControlStyle.Bay
+                    if (style != BayControlStyle.Bay
                         || Program.gOption.RowDisplayModeAll == true || Program.gOption.RowNoVisible == true)
                     {
                         String strRownum = Program.gBay[bidx].DRowInf[r].No.Trim();
@@ -985,7 +985,7 @@ namespace StowagePlanner.Controls
 
         /// <summary>
         /// Paints one container into its cell. Null draws nothing. Fill colours come from
-        /// CellDisplayMode1, and what gets labelled depends on zoom. b1 fills the cell and b2 draws
+        /// CellDisplayMode1, and what gets labelled depends on zoom. backBrush fills the cell and foreBrush draws
         /// marks and text.
         /// </summary>
         private void DrawCntr(Graphics g, Rectangle rect, Cntr c)
@@ -996,55 +996,55 @@ namespace StowagePlanner.Controls
             StringFormat fmt = new StringFormat();
             fmt.FormatFlags = StringFormatFlags.NoWrap;
 
-            Brush b1;
+            Brush backBrush;
             Brush fBackBrush = Brushes.White;
-            Brush b2;
+            Brush foreBrush;
             Brush fBaseBrush = Brushes.Black;
             switch (Program.gOption.CellDisplayMode1)
             {
                 case CellDisplayMode1.Pol:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POL.Trim(), Color.LightGray);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POL.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POL.Trim(), Color.LightGray);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POL.Trim(), Color.Black);
                     break;
                 case CellDisplayMode1.Operator:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Operator, c.Opr.Trim(), Color.LightGray);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Operator, c.Opr.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Operator, c.Opr.Trim(), Color.LightGray);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Operator, c.Opr.Trim(), Color.Black);
                     break;
                 case CellDisplayMode1.Destination:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.White);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.White);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Destination, c.FinalDestination.Trim(), Color.Black);
                     break;
                 // The weight-class colour needs a positive weight and a non-empty class. Otherwise
                 // the colour falls back to the port of discharge.
                 case CellDisplayMode1.WeightClass:
                     if (c.Wgt > 0)
                     {
-                        s = Program.gFunction.GetWeightClass(c.sysSize, (float)c.Wgt);
+                        s = Program.gFunction.GetWeightClass(c.sysSize, c.Wgt);
                         if (s != "")
                         {
-                            b1 = Program.gFunction.GetBackBrush(GetColorMode.WeightClass, s.Trim(), Color.LightGray);
-                            b2 = Program.gFunction.GetForeBrush(GetColorMode.WeightClass, s.Trim(), Color.Black);
+                            backBrush = Program.gFunction.GetBackBrush(GetColorMode.WeightClass, s.Trim(), Color.LightGray);
+                            foreBrush = Program.gFunction.GetForeBrush(GetColorMode.WeightClass, s.Trim(), Color.Black);
                         }
                         else
                         {
-                            b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
-                            b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
+                            backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
+                            foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
                         }
                     }
                     else
                     {
-                        b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
-                        b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
+                        backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
+                        foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
                     }
                     break;
                 default:
-                    b1 = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
-                    b2 = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
+                    backBrush = Program.gFunction.GetBackBrush(GetColorMode.Port, c.POD.Trim(), Color.LightGray);
+                    foreBrush = Program.gFunction.GetForeBrush(GetColorMode.Port, c.POD.Trim(), Color.Black);
                     break;
             }
 
             // background
-            g.FillRectangle(b1, rect);
+            g.FillRectangle(backBrush, rect);
 
             //OverSlot
             if ((c.OverSlotHeight + c.OverSlotPort + c.OverSlotStarboard).Trim() != "")
@@ -1110,7 +1110,7 @@ namespace StowagePlanner.Controls
                     }
                 }
 
-                Pen p = new Pen(b1);
+                Pen p = new Pen(backBrush);
                 // The pen is 0.2 * cw wide, truncated. Below cw 5 it is 0, which GDI+ draws as a
                 // one-pixel line.
                 p.Width = (int)(0.2 * cw);
@@ -1161,7 +1161,7 @@ namespace StowagePlanner.Controls
                         case CellDisplayMode2.WeightClass:
                             if (c.Wgt > 0)
                             {
-                                s = Program.gFunction.GetWeightClass(c.sysSize, (float)c.Wgt);
+                                s = Program.gFunction.GetWeightClass(c.sysSize, c.Wgt);
                                 if (s != "")
                                 {
                                     fBackBrush = Program.gFunction.GetBackBrush(GetColorMode.WeightClass, s.Trim(), Color.LightGray);
@@ -1190,7 +1190,7 @@ namespace StowagePlanner.Controls
                     }
 
                     //POL Display
-                    float b = (float)((float)rect.Height / 2f - 0.5f);
+                    float b = (float)rect.Height / 2f - 0.5f;
                     g.FillRectangle(fBackBrush, new RectangleF(
                         rect.X, rect.Y + rect.Height - b,
                         rect.Width, b));
@@ -1210,14 +1210,14 @@ namespace StowagePlanner.Controls
                 {
                     if (Program.gBay[c.bidx].DCell[c.ridx, c.tidx].OverStowage == true)
                     {
-                        DrawOverStowage(g, rect, new Pen(b2));
+                        DrawOverStowage(g, rect, new Pen(foreBrush));
                     }
                 }
                 else
                 {
                     if (Program.gBay[c.bidx].HCell[c.ridx, c.tidx].OverStowage == true)
                     {
-                        DrawOverStowage(g, rect, new Pen(b2));
+                        DrawOverStowage(g, rect, new Pen(foreBrush));
                     }
                 }
             }
@@ -1233,7 +1233,7 @@ namespace StowagePlanner.Controls
                         s = "•";
                         fmt.Alignment = StringAlignment.Near;
                         fmt.LineAlignment = StringAlignment.Far;
-                        g.DrawString(s, sfont, b2, rect, fmt);
+                        g.DrawString(s, sfont, foreBrush, rect, fmt);
                     }
                 }
             }
@@ -1267,7 +1267,7 @@ namespace StowagePlanner.Controls
                 {
                     fmt.Alignment = StringAlignment.Center;
                     fmt.LineAlignment = StringAlignment.Center;
-                    g.DrawString(s, sfont, b2, rect, fmt);
+                    g.DrawString(s, sfont, foreBrush, rect, fmt);
                 }
             }
 
@@ -1284,7 +1284,7 @@ namespace StowagePlanner.Controls
                         fmt.LineAlignment = StringAlignment.Far;
                         if (Program.gOption.CellDisplayMode2 == CellDisplayMode2.None)
                         {
-                            g.DrawString(s, sfont, b2, rect, fmt);
+                            g.DrawString(s, sfont, foreBrush, rect, fmt);
                         }
                         else
                         {
@@ -1333,7 +1333,7 @@ namespace StowagePlanner.Controls
                 {
                     fmt.Alignment = StringAlignment.Near;
                     fmt.LineAlignment = StringAlignment.Near;
-                    g.DrawString(s, sfont, b2, rect, fmt);
+                    g.DrawString(s, sfont, foreBrush, rect, fmt);
                 }
 
                 //DG Class, ExtendStowageCategory
@@ -1345,11 +1345,11 @@ namespace StowagePlanner.Controls
                     // More than one IMDG entry is shown by underlining the first entry's class.
                     if (c.lstIMDG.Count > 1)
                     {
-                        g.DrawString(s, new Font(sfont, System.Drawing.FontStyle.Underline), b2, rect, fmt);
+                        g.DrawString(s, new Font(sfont, System.Drawing.FontStyle.Underline), foreBrush, rect, fmt);
                     }
                     else
                     {
-                        g.DrawString(s, sfont, b2, rect, fmt);
+                        g.DrawString(s, sfont, foreBrush, rect, fmt);
                     }
                 }
 
@@ -1394,7 +1394,7 @@ namespace StowagePlanner.Controls
                     fmt.LineAlignment = StringAlignment.Far;
                     if (Program.gOption.CellDisplayMode2 == CellDisplayMode2.None)
                     {
-                        g.DrawString(s, sfont, b2, rect, fmt);
+                        g.DrawString(s, sfont, foreBrush, rect, fmt);
                     }
                     else
                     {
@@ -1411,32 +1411,32 @@ namespace StowagePlanner.Controls
                 if (c.OverDimHeight.Trim() != "") s += "^"; else s += " ";
                 fmt.Alignment = StringAlignment.Center;
                 fmt.LineAlignment = StringAlignment.Near;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 //Remark
                 s = "";
                 if (c.Remark != null && c.Remark.Trim() != "") s += "*"; else s += " ";
                 fmt.Alignment = StringAlignment.Far;
                 fmt.LineAlignment = StringAlignment.Near;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 s = "";
                 if (c.OverDimPort.Trim() != "") s += "<"; else s += " ";
                 fmt.Alignment = StringAlignment.Near;
                 fmt.LineAlignment = StringAlignment.Center;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 s = "";
                 if (c.OverDimStarboard.Trim() != "") s += ">"; else s += " ";
                 fmt.Alignment = StringAlignment.Far;
                 fmt.LineAlignment = StringAlignment.Center;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
 
                 s = "";
                 if (c.OverDimAfter.Trim() != "" || c.OverDimFore.Trim() != "") s += "v"; else s += " ";
                 fmt.Alignment = StringAlignment.Center;
                 fmt.LineAlignment = StringAlignment.Far;
-                g.DrawString(s, sfont, b2, rect, fmt);
+                g.DrawString(s, sfont, foreBrush, rect, fmt);
             }
         }
 

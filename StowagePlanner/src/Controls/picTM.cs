@@ -100,8 +100,8 @@ namespace StowagePlanner.Controls
                     // comparison, so it can equal the frame table's FmNo.
                     if (Math.Round(Program.gStability.gBlkHead[bly].FmNo, 3) == Program.gStability.gFrame[fry].FmNo)
                     {
-                        AllowP.Add(Math.Abs((float)Program.gStability.gBlkHead[bly].TmSeaPos));
-                        AllowM.Add(Math.Abs((float)Program.gStability.gBlkHead[bly].TmSeaNeg));
+                        AllowP.Add(Math.Abs(Program.gStability.gBlkHead[bly].TmSeaPos));
+                        AllowM.Add(Math.Abs(Program.gStability.gBlkHead[bly].TmSeaNeg));
                     }
                 }
             }
@@ -436,9 +436,9 @@ namespace StowagePlanner.Controls
                 {
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo,3) == Program.gStability.gFrame[j].FmNo)
                     {
-                        _point[i + 1] = new PointF(GPosX + GWidScl * (float)Program.gStability.gFrame[j].Dist,
-                                            AngleY + GraphHgt / 2 - (float)Program.gStability.gBlkHead[i].TmSeaPos * GHgtScl);
-                        AllowP.Add((float)Program.gStability.gBlkHead[i].TmSeaPos);
+                        _point[i + 1] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[j].Dist,
+                                            AngleY + GraphHgt / 2 - Program.gStability.gBlkHead[i].TmSeaPos * GHgtScl);
+                        AllowP.Add(Program.gStability.gBlkHead[i].TmSeaPos);
                     }
                 }
             }
@@ -458,9 +458,9 @@ namespace StowagePlanner.Controls
                 {
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                     {
-                        _point[i + 1] = new PointF(GPosX + GWidScl * (float)Program.gStability.gFrame[j].Dist,
-                                            AngleY + GraphHgt / 2 - (float)Program.gStability.gBlkHead[i].TmSeaNeg * GHgtScl);
-                        AllowM.Add((float)Program.gStability.gBlkHead[i].TmSeaNeg);
+                        _point[i + 1] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[j].Dist,
+                                            AngleY + GraphHgt / 2 - Program.gStability.gBlkHead[i].TmSeaNeg * GHgtScl);
+                        AllowM.Add(Program.gStability.gBlkHead[i].TmSeaNeg);
                     }
                 }
             }
@@ -496,28 +496,28 @@ namespace StowagePlanner.Controls
             }
 
 
-            Pen pen1 = new Pen(Brushes.Red, 1.5f);
-            PointF[] point1 = new PointF[Program.gGeneral.NoFrame];
+            Pen torsionPen = new Pen(Brushes.Red, 1.5f);
+            PointF[] torsionPoints = new PointF[Program.gGeneral.NoFrame];
             for (int i = 0; i < Program.gGeneral.NoFrame; i++)
             {
                 // Actual torsion is drawn in solid red, one point per frame. dTors and dHeel must
                 // hold at least NoFrame values, and DrawLines needs at least two frames.
-                point1[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
+                torsionPoints[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
                                             AngleY + GraphHgt / 2 - GHgtScl * (float)Program.gStability.dTors[i]);
 
             }
-            g.DrawLines(pen1, point1);
+            g.DrawLines(torsionPen, torsionPoints);
 
-            Pen pen2 = new Pen(Brushes.Blue, 1.5f);
-            PointF[] point2 = new PointF[Program.gGeneral.NoFrame];
+            Pen heelPen = new Pen(Brushes.Blue, 1.5f);
+            PointF[] heelPoints = new PointF[Program.gGeneral.NoFrame];
             for (int i = 0; i < Program.gGeneral.NoFrame; i++)
             {
                 // The heeling moment is drawn in blue on the same scale as torsion.
-                point2[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
+                heelPoints[i] = new PointF(GPosX + GWidScl * Program.gStability.gFrame[i].Dist,
                                             AngleY + GraphHgt / 2 - GHgtScl * (float)Program.gStability.dHeel[i]);
 
             }
-            g.DrawLines(pen2, point2);
+            g.DrawLines(heelPen, heelPoints);
 
         }
 
