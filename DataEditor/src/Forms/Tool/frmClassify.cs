@@ -351,7 +351,7 @@ namespace DataEditor.Forms.Tool
                                     int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text);
                                     if (nLocationNo > -1)
                                     {
-                                        g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);
+                                        if (!g_lstCntr.Contains(g_lstOriginCntr[nLocationNo])) g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);
                                         sheetView.AddSelection(r, 0, 1, sheetView.ColumnCount);
                                     }
                                 }
@@ -375,7 +375,7 @@ namespace DataEditor.Forms.Tool
                                     int nLocationNo = ChkExistLocationContainerNo(g_lstOriginCntr, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CELL].Text, sheetView.Cells[r, (int)SpreadCols.SpreadColumns.CNO].Text);
                                     if ( nLocationNo > -1)
                                     {   
-                                        g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);
+                                        if (!g_lstCntr.Contains(g_lstOriginCntr[nLocationNo])) g_lstCntr.Add(g_lstOriginCntr[nLocationNo]);
                                         sheetView.AddSelection(r, 0, 1, sheetView.ColumnCount);
                                     }
                                     else
@@ -447,9 +447,9 @@ namespace DataEditor.Forms.Tool
                     return;
                 }
                 frmMain frm = Owner as frmMain;
-                // Hands the current result list to the owner; a later search that clears or
-                // extends g_lstCntr acts on the same list object.
-                frm.g_lstCopyCntr = g_lstCntr;
+                // Hands the owner a copy of the result list, so a later search, Set Initial or the
+                // owner's own copy or cut leaves the other list as it was.
+                frm.g_lstCopyCntr = new List<Cntr>(g_lstCntr);
                 MessageBox.Show(g_lstCntr.Count.ToString() + " row(s) copied");
                 
             }
