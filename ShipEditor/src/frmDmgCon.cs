@@ -53,8 +53,11 @@ namespace ShipEditor
 
 		private void model_DataModelChanged(object sender, FarPoint.Win.Spread.Model.SheetDataModelEventArgs e)
 		{
-			// Only changes tied to a single cell are written back. Negative indices are ignored.
-			if(e.Row >= 0 && e.Column >= 0) {
+			// Only changes tied to a single cell are written back. Negative indices are ignored,
+			// and so is text that is not a number, which leaves the stored value.
+			float val;
+			if(e.Row >= 0 && e.Column >= 0 && float.TryParse(
+				fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text, out val)) {
 				switch(e.Column) {
 				case 0:	// 배수량
 					// An empty cell is stored as 0. Other text goes through float.Parse with the
@@ -344,10 +347,13 @@ namespace ShipEditor
 
 		/// <summary>
 		/// Fires for user edits and writes the same fields as model_DataModelChanged, so an edit is
-		/// stored twice with the same value.
+		/// stored twice with the same value. Text that is not a number is skipped here as well.
 		/// </summary>
 		private void fpsDmgCon_Change(object sender, FarPoint.Win.Spread.ChangeEventArgs e)
 		{
+			float val;
+			if(!float.TryParse(fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text, out val))
+				return;
 			switch(e.Column) {
 				case 0:	// 배수량
 					Program.gDmgCon[e.Row].fDisp = float.Parse(

@@ -107,8 +107,9 @@ namespace ShipEditor
             oriList.Sort();
 
             int n = 0;
-            // At least one bay is required. With no bays, oriList is empty and this index throws.
-            disFrList.Add(oriList[n]);
+            // With no bays oriList is empty, so no frame line is drawn.
+            if (oriList.Count > 0)
+                disFrList.Add(oriList[n]);
 
             for (int i = 0; i < oriList.Count; i++)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ShipEditor
@@ -56,34 +57,45 @@ namespace ShipEditor
 		}
 
 		/// <summary>
-		/// Values are shown with ToString in the current culture, which matches the culture
-		/// float.Parse uses on OK. A stored fraction therefore comes back unchanged if it is not
-		/// edited.
+		/// Values are shown with a '.' decimal point, the only separator the key filters let
+		/// through, in the invariant culture that OK parses with. A stored fraction therefore comes
+		/// back unchanged if it is not edited.
 		/// </summary>
 		private void frmVisivility_Load(object sender, System.EventArgs e)
 		{
-			this.txtfVbDis.Text = Program.gShip.fVbDis.ToString();
-			this.txtfVbHgt.Text = Program.gShip.fVbHgt.ToString();
-			this.txtfVbFPFE.Text = Program.gShip.fVbFPFE.ToString();
-			this.txtfVbIMO.Text = Program.gShip.fVbIMO.ToString();
-			this.txtfVbSuez.Text = Program.gShip.fVbSuez.ToString();
-			this.txtfVbPanama.Text = Program.gShip.fVbPanama.ToString();
+			this.txtfVbDis.Text = Program.gShip.fVbDis.ToString(CultureInfo.InvariantCulture);
+			this.txtfVbHgt.Text = Program.gShip.fVbHgt.ToString(CultureInfo.InvariantCulture);
+			this.txtfVbFPFE.Text = Program.gShip.fVbFPFE.ToString(CultureInfo.InvariantCulture);
+			this.txtfVbIMO.Text = Program.gShip.fVbIMO.ToString(CultureInfo.InvariantCulture);
+			this.txtfVbSuez.Text = Program.gShip.fVbSuez.ToString(CultureInfo.InvariantCulture);
+			this.txtfVbPanama.Text = Program.gShip.fVbPanama.ToString(CultureInfo.InvariantCulture);
 		
 		}
 
 		/// <summary>
-		/// Each value is written to Program.gShip as soon as its box parses. An empty or unparsable
-		/// box makes float.Parse throw, so the earlier fields are already changed and the dialog
-		/// stays open.
+		/// All six boxes are parsed before any value is written to Program.gShip. An empty or
+		/// unparsable box, such as "1..2", shows a caution and keeps the dialog open with the ship
+		/// unchanged.
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			Program.gShip.fVbDis = float.Parse(this.txtfVbDis.Text);
-			Program.gShip.fVbHgt = float.Parse(this.txtfVbHgt.Text);
-			Program.gShip.fVbFPFE = float.Parse(this.txtfVbFPFE.Text);
-			Program.gShip.fVbIMO = float.Parse(this.txtfVbIMO.Text);
-			Program.gShip.fVbSuez = float.Parse(this.txtfVbSuez.Text);
-			Program.gShip.fVbPanama = float.Parse(this.txtfVbPanama.Text);
+			float fVbDis, fVbHgt, fVbFPFE, fVbIMO, fVbSuez, fVbPanama;
+			if(!(float.TryParse(this.txtfVbDis.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out fVbDis)
+				&& float.TryParse(this.txtfVbHgt.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out fVbHgt)
+				&& float.TryParse(this.txtfVbFPFE.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out fVbFPFE)
+				&& float.TryParse(this.txtfVbIMO.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out fVbIMO)
+				&& float.TryParse(this.txtfVbSuez.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out fVbSuez)
+				&& float.TryParse(this.txtfVbPanama.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out fVbPanama)))
+			{
+				MessageBox.Show("Please Input Only Number", "CAUTION", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			Program.gShip.fVbDis = fVbDis;
+			Program.gShip.fVbHgt = fVbHgt;
+			Program.gShip.fVbFPFE = fVbFPFE;
+			Program.gShip.fVbIMO = fVbIMO;
+			Program.gShip.fVbSuez = fVbSuez;
+			Program.gShip.fVbPanama = fVbPanama;
 
 			this.Dispose();
 		}

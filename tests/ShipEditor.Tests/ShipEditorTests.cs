@@ -371,4 +371,89 @@ public class ShipEditorTests
         Assert.Equal("X", hold[0, 0].sSlot);        // bay 01 shows its hold row 1
         f.Close();
     }
+
+    // Presses OK on every message box the code shows while the action runs, as a user would.
+    static void OkEveryMessageBox(Action action)
+    {
+        var ok = new Timer { Interval = 100 };
+        ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name.Contains("MessageBox")) { m.DialogResult = DialogResult.OK; break; } };
+        ok.Start();
+        try { action(); } finally { ok.Stop(); }
+    }
+
+    [Fact]
+    public void DamageConditionTableKeepsValueForTextThatIsNoNumber()
+    {
+        NewVessel("DMGA");
+        var f = new frmDmgCon { MdiParent = Program.frm };
+        f.Show();
+        Call(f, "clickNew", 1000f, 2000f, 250f);
+        Sheet(f, "fpsDmgCon").Cells[1, 0].Text = "abc";          // the displacement column takes any text
+        Call(f, "fpsDmgCon_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(1, 0));
+        Assert.Equal(1250f, Program.gDmgCon[1].fDisp);
+        Sheet(f, "fpsDmgCon").Cells[1, 0].Text = "1300";
+        Assert.Equal(1300f, Program.gDmgCon[1].fDisp);
+    }
+
+    static frmVisibility Visibility()
+    {
+        var f = new frmVisibility { MdiParent = Program.frm };
+        f.Show();
+        return f;
+    }
+
+    [Fact]
+    public void VisibilityOkWithAnEmptyBoxChangesNothing()
+    {
+        NewVessel("VISA");
+        Program.gShip.fVbDis = 10f;
+        var f = Visibility();
+        ((TextBox)F(f, "txtfVbDis")).Text = "20";
+        ((TextBox)F(f, "txtfVbHgt")).Text = "";
+        OkEveryMessageBox(() => Call(f, "btnOK_Click", null, EventArgs.Empty));
+        Assert.Equal(10f, Program.gShip.fVbDis);
+        Assert.False(f.IsDisposed);                // the dialog stays open for a correction
+        f.Dispose();
+    }
+
+    [Fact]
+    public void VisibilityTakesPointDecimalsUnderCommaCulture()
+    {
+        NewVessel("VISB");
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            Program.gShip.fVbHgt = 2.5f;
+            var f = Visibility();
+            ((TextBox)F(f, "txtfVbDis")).Text = "12.5";       // the key filter lets only digits and '.' through
+            OkEveryMessageBox(() => Call(f, "btnOK_Click", null, EventArgs.Empty));
+            Assert.Equal(12.5f, Program.gShip.fVbDis);
+            Assert.Equal(2.5f, Program.gShip.fVbHgt);          // an untouched box keeps its value
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
+    [Fact]
+    public void LcgGraphPaintsAVesselWithoutBays()
+    {
+        NewVessel("LCGA");
+        var t = Program.frmFrSpcTab = new frmFrameSpaceTable { MdiParent = Program.frm };
+        t.Show();
+        Call(t, "clickNew", 0f, 100f, 10f);
+        var h = new frmHtchBayName { MdiParent = Program.frm };
+        h.Show();
+        ((RadioButton)F(h, "rdoHatch")).Checked = true;
+        h.deleteHatch();
+        h.deleteHatch();
+        h.setUpdata();
+        Assert.Equal(0, Program.gShip.iNoBays);
+        var g = new frmLCGGraph { MdiParent = Program.frm };
+        g.Show();
+        var pic = (PictureBox)F(g, "picLCGG");
+        using (var bmp = new System.Drawing.Bitmap(pic.Width, pic.Height))
+        using (var dc = System.Drawing.Graphics.FromImage(bmp))
+            Call(g, "picLCGG_Paint", pic, new PaintEventArgs(dc, pic.ClientRectangle));
+        g.Close();
+    }
 }
