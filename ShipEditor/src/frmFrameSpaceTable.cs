@@ -183,6 +183,9 @@ namespace ShipEditor
             {
                 // main view
                 case "btnMainView":
+                    // The key is reset first so the refill writes back into the frame table, not
+                    // into the Bonjean table that was shown.
+                    selTreeKey = "frmSpace";
                     frmSpaceDisp();
                     ultraTree1.ActiveNode = ultraTree1.GetNodeByKey("frmSpace");
                     ultraTree1.GetNodeByKey("frmSpace").Selected = true;
@@ -653,7 +656,7 @@ namespace ShipEditor
    
         /// <summary>
         /// Same write-back as model_DataModelChanged: an empty cell becomes 0, and a new Bonjean
-        /// count resets that frame's arrays.
+        /// count resizes that frame's arrays, keeping their values.
         /// </summary>
         private void fpsFrmSpcTab_Change(object sender, FarPoint.Win.Spread.ChangeEventArgs e)
         {
@@ -669,8 +672,8 @@ namespace ShipEditor
                         break;
                     case 2:
                         Program.gFrame[e.Row].iNoBonj = int.Parse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text);
-                        Program.gFrame[e.Row].fDraft = new float[Program.gFrame[e.Row].iNoBonj];
-                        Program.gFrame[e.Row].fArea = new float[Program.gFrame[e.Row].iNoBonj];
+                        Array.Resize(ref Program.gFrame[e.Row].fDraft, Program.gFrame[e.Row].iNoBonj);
+                        Array.Resize(ref Program.gFrame[e.Row].fArea, Program.gFrame[e.Row].iNoBonj);
                         nodeAdd();
                         if (Program.frmframespacegraph != null)
                         {

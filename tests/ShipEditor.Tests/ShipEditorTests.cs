@@ -371,4 +371,49 @@ public class ShipEditorTests
         Assert.Equal("X", hold[0, 0].sSlot);        // bay 01 shows its hold row 1
         f.Close();
     }
+
+    // A frame table with frame 0 holding the Bonjean rows (1, 10) and (2, 20).
+    static frmFrameSpaceTable FrameTableWithBonjean(string vessel)
+    {
+        NewVessel(vessel);
+        var f = Program.frmFrSpcTab = new frmFrameSpaceTable { MdiParent = Program.frm };
+        f.Show();
+        Call(f, "clickNew", 0f, 100f, 10f);
+        Sheet(f, "fpsFrmSpcTab").Cells[0, 2].Text = "2";
+        Program.gFrame[0].fDraft = new[] { 1f, 2f };
+        Program.gFrame[0].fArea = new[] { 10f, 20f };
+        return f;
+    }
+
+    [Fact]
+    public void FrameTableMainViewFromBonjeanKeepsBonjean()
+    {
+        var f = FrameTableWithBonjean("FMVA");
+        Pick(f, "ultraTree1", "ultraTree1_AfterActivate", "chdFrmSpace0");
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnMainView");
+        Assert.Equal(new[] { 1f, 2f }, Program.gFrame[0].fDraft);
+        Assert.Equal(new[] { 0f, 10f }, Program.gFrame.Take(2).Select(g => g.fFmNo));
+    }
+
+    [Fact]
+    public void FrameTableBonjeanCountEditKeepsRows()
+    {
+        var f = FrameTableWithBonjean("FCEA");
+        Sheet(f, "fpsFrmSpcTab").Cells[0, 2].Text = "3";                                   // typed by the user
+        Call(f, "fpsFrmSpcTab_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(0, 2));
+        Assert.Equal(new[] { 10f, 20f, 0f }, Program.gFrame[0].fArea);
+    }
+
+    [Fact]
+    public void OpenOfCutVesselFileTellsTheUser()
+    {
+        NewVessel("CUTA");
+        File.WriteAllLines(Vif("CUTA"), File.ReadAllLines(Vif("CUTA")).Take(3));
+        string shown = "";
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().ToList()) if (m.GetType().Name.Contains("MessageBox")) { shown += m.Text; m.Close(); } };
+        timer.Start();
+        try { Open("CUTA"); } finally { timer.Stop(); }
+        Assert.Equal("Read Error", shown);
+    }
 }

@@ -16,7 +16,7 @@ namespace ShipEditor.Classes
         /// <summary>
         /// When fileName is null, the ship already in Program.gShip is kept, and readGeneral is
         /// still called with null. The StreamReader constructor then throws ArgumentNullException,
-        /// which the catch in readGeneral turns into a console message, so nothing is loaded.
+        /// which the catch in readGeneral turns into a message box, so nothing is loaded.
         /// </summary>
         public DataRead(string fileName)
         {
@@ -41,8 +41,8 @@ namespace ShipEditor.Classes
 
         /// <summary>
         /// Fills the global tables from a comma-separated text file. Any exception, such as a short
-        /// line, a bad number or running out of lines, is caught at the bottom, and only its
-        /// message is written to the console. Tables filled before the failure keep their new
+        /// line, a bad number or running out of lines, is caught at the bottom, and its message
+        /// is shown to the user. Tables filled before the failure keep their new
         /// contents and the rest keep whatever they held before, so a failed load can leave the
         /// globals in a mixed state.
         /// </summary>
@@ -903,9 +903,9 @@ namespace ShipEditor.Classes
             }
             catch (Exception ex)
             {
-                // Only the message is written. The error is not rethrown and no status is
-                // returned, so callers cannot tell that the load failed.
-                Console.WriteLine(ex.Message);
+                // The user is told in a message box. The error is not rethrown and no status is
+                // returned, so callers go on as after a good load.
+                MessageBox.Show(fileName + " : " + ex.Message, "Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
