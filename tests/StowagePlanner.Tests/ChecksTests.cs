@@ -184,6 +184,23 @@ public class ChecksTests
     }
 
     [Fact]
+    public void SolasHoldCheckReadsTheClassBetweenTheParentheses()
+    {
+        Load();
+        // a hold cell with a unit, its bay's one hold permission code having text before "("
+        var cell = (from b in Enumerable.Range(0, Program.gGeneral.NoBays)
+                    from r in Enumerable.Range(0, Program.gGeneral.HMaxRows)
+                    from t in Enumerable.Range(0, Program.gGeneral.HMaxTiers)
+                    where Program.gBay[b].HCntr[r, t] != null && Program.gBay[b].HCell[r, t].Slot.Trim() == ""
+                    select (b, r, t)).First();
+        string[] codes = Program.gImdgInfo[(int)HoldDeck.Hold, cell.b].ImdgCode;
+        for (int i = 0; i < codes.Length; i++) codes[i] = "";
+        codes[0] = "FLAM(3)";
+        Assert.Equal("", Program.gFuncTool.CheckImdgSolasClassHold2(cell.b, cell.r, cell.t, HoldDeck.Hold, "3"));
+        Assert.Equal("(HOLD) PERMISSION CLASS(3)", Program.gFuncTool.CheckImdgSolasClassHold2(cell.b, cell.r, cell.t, HoldDeck.Hold, "8"));
+    }
+
+    [Fact]
     public void FindersSkipCellsTheVesselDoesNotAllow()
     {
         Load();
@@ -231,6 +248,21 @@ public class ChecksTests
         // the SF readout: the largest shear force at the bulkheads (frames 50, 100, 150) over the 3000 t limit
         double sf = new[] { 50, 100, 150 }.Max(f => Math.Abs(Program.gStability.SFBM[f].SF) / 3000 * 100);
         Assert.Equal(Math.Round(sf) + "%", Program.gFrmMain.utmStability.Tools["inSF"].SharedProps.Caption);
+    }
+
+    [Fact]
+    public void TorsionTableKeepsEachBulkheadOnItsFrameRow()
+    {
+        Load();
+        // the middle bulkhead (frame 100) moved to frame 100.5, which the frame table lacks
+        Program.gStability.gBlkHead[1].FmNo = 100.5f;
+        frmTM f = new frmTM();
+        SheetView sh = Field<FpSpread>(f, "fpsTM").Sheets[0];
+        // the rows run from the last bulkhead: 150, 100.5, 50; frame 50's torsional moment stays on its row
+        int fr50 = Enumerable.Range(0, Program.gGeneral.NoFrame).First(j => Program.gStability.gFrame[j].FmNo == 50);
+        Assert.Equal("50", sh.RowHeader.Cells[2, 0].Text);
+        Assert.Equal(Math.Round(Program.gStability.dTors[fr50], 1).ToString("0"), sh.Cells[2, 1].Text);
+        f.Dispose();
     }
 
     [Fact]

@@ -322,4 +322,21 @@ public class Forms2Tests
         frmWINSUpDown f = new frmWINSUpDown();
         Call(f, "btnConversionDown_Click", f, EventArgs.Empty);
     }
+
+    [Fact]
+    public void WinsTankFileGivesEachTankTheLineOfItsNumber()
+    {
+        Load();
+        // the vessel's two tanks numbered 2 and 10, and a WINS tank file of HSTV listing tank 10 first,
+        // each line's six values (weight, volume %, Sg, VCG, LCG, TCG) being the tank number
+        Program.gTank[0].tankNo = 2;
+        Program.gTank[1].tankNo = 10;
+        Func<int, string> line = no => "HSTV0001PUS  OUTDOT" + no.ToString().PadLeft(4)
+            + string.Concat(Enumerable.Repeat(no.ToString("0.0").PadLeft(7), 6)) + "0".PadLeft(6) + "".PadLeft(14) + "0".PadLeft(9);
+        string file = Path.Combine(TestRoot.Root, "tanks.wins");
+        File.WriteAllLines(file, new[] { line(10), line(2) });
+        Tank[] tanks = Program.gTank;
+        Assert.True(Program.gWINSMenu.ReadTankWINSFormat(file, ref tanks));
+        Assert.Equal(new[] { 2.0, 10.0 }, tanks.Select(t => t.Vcg[0]).ToArray());
+    }
 }

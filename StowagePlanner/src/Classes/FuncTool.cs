@@ -695,7 +695,7 @@ namespace StowagePlanner.Classes
                                 if (sIdx == -1) continue;
 
                                 fIdx = str.IndexOf(')');
-                                string str_tmp = str.Substring(sIdx + 1, fIdx - 1);
+                                string str_tmp = str.Substring(sIdx + 1, fIdx - sIdx - 1);
                                 str_tmp = str_tmp.Replace(".", "");
                                 if (c_es_class != str_tmp)
                                 {
@@ -735,7 +735,7 @@ namespace StowagePlanner.Classes
                             if (sIdx == -1) continue;
 
                             fIdx = str.IndexOf(')');
-                            string str_tmp = str.Substring(sIdx + 1, fIdx - 1);
+                            string str_tmp = str.Substring(sIdx + 1, fIdx - sIdx - 1);
                             str_tmp = str_tmp.Replace(".", "");
                             if (c_es_class != str_tmp)
                             {

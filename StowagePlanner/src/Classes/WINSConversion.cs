@@ -525,14 +525,14 @@ namespace StowagePlanner.Classes
                         }
                        
                         nTankorder[i] = int.Parse(sLine.Substring(19, 4).Trim());
-                        ht.Add(sLine.Substring(19, 4).Trim(), sLine);
-                        arl.Add(sLine.Substring(19, 4).Trim());
+                        ht.Add(nTankorder[i], sLine);
+                        arl.Add(nTankorder[i]);
                     }
 
                     //ArrayList로 정렬
                     arl.Sort();
                     int i2 = 0;
-                    foreach (string o in arl)
+                    foreach (int o in arl)
                     {
                         string line = ht[o].ToString();
                         // Any non-zero value in the nine-character column at offset 85 sets the

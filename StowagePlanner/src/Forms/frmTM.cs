@@ -137,9 +137,9 @@ namespace StowagePlanner.Forms
             {
                 for (int j = 0; j < Program.gGeneral.NoFrame; j++)
                 {
-                    // A bulkhead gets a grid row only when its frame number, rounded to 3
-                    // decimals, exactly equals a frame's FmNo. Bulkheads with no match produce no
-                    // row. Several matching frames produce several rows.
+                    // A bulkhead's row is filled only when its frame number, rounded to 3
+                    // decimals, exactly equals a frame's FmNo. A bulkhead with no match leaves its
+                    // row blank.
                     if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                     {
                         //From CalcTorsion >> This Value needed 
@@ -241,10 +241,9 @@ namespace StowagePlanner.Forms
                         // in LblFillOut, while the first keeps grid order.
                         ListMaxTM.Add(Math.Abs(Program.gStability.dTors[j]));
                         ListMaxTMSort.Add(Math.Abs(Program.gStability.dTors[j]));
-
-                        fpsRow++;
                     }
                 }
+                fpsRow++;
             }
             //Compare to check for Max value of Heeling angle
             for (int j = 0; j < Program.gGeneral.NoFrame; j++)
