@@ -209,11 +209,11 @@ namespace StowagePlanner
                         bayView[bIdx].bayType = "";
 
                         // A hatch with exactly two bays marks its second bay as "20" and leaves
-                        // the hatch without advancing bIdx. Bays after it are then read from an
-                        // offset that lags by the bays it skipped.
+                        // the hatch with bIdx past both bays, on the next hatch's first bay.
                         if (hatchBayCount[i] == 2 && bIdx + 1 < bayView.Length)
                         {
                             bayView[bIdx + 1].bayType = "20";
+                            bIdx += 2;
                             break;
                         }
 
@@ -405,6 +405,11 @@ namespace StowagePlanner
         {
             if (e.KeyData == Keys.Enter)
             {
+                // Text that is no rate (blank, or no number before its "%") is left as typed and
+                // the view as it is.
+                float fRate;
+                if (!float.TryParse(cboViewRate.Text.EndsWith("%") ? cboViewRate.Text.Remove(cboViewRate.Text.Length - 1) : cboViewRate.Text, out fRate)) return;
+
                 //스크롤 값 변경할 경우 text 값이 변경되므로 
                 //변경 전 값을 변수에 넣어 두었다가 이벤트 발생 후 다시 값을 넣는다
                 int hValue = pnlStwage.HorizontalScroll.Value;
@@ -423,7 +428,7 @@ namespace StowagePlanner
                 }
                 // Enter accepts any text typed into the combo, so the rate is parsed from free
                 // text. "125" becomes "125%" and gives vRate 1.25; text that is not a number
-                // throws here.
+                // has returned above.
                 vRate = (float.Parse(vCboText.Substring(0, vCboText.Length - 1)) / 100f);
 
                 if (Program.vmode == Program.vmodeConst.All)

@@ -158,6 +158,29 @@ public class ChecksTests
         c.GetType().GetMethod("picLashingNew_" + handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { c, e });
 
     [Fact]
+    public void LashingPastePutsTheCopiedThirdTierBridgeOnTheOtherBay()
+    {
+        Load();
+        Program.gLashing.LashFA = 0;
+        int[] kept = { Program.gFrmMain.FBridge[1], Program.gFrmMain.FBridge[2] };
+        Program.gFrmLashPatternNew = new frmLashingPatternNew();
+        Form f = Program.gFrmLashPatternNew;
+        ToolStripComboBox bay = Field<ToolStripComboBox>(f, "tscBay"), bridge = Field<ToolStripComboBox>(f, "tscLashingBridge");
+        // bay 02 with its fore bridge at the 3rd tier, Copy; then bay 03 (bridge None), Paste
+        bay.SelectedIndex = 1;
+        bridge.SelectedIndex = 3;
+        Click(f, "btnCopy");
+        Program.gFrmMain.FBridge[2] = 0;
+        bay.SelectedIndex = 2;
+        Click(f, "btnPaste");
+        Assert.Equal(3, Program.gFrmMain.FBridge[2]);
+        Program.gFrmMain.FBridge[1] = kept[0];
+        Program.gFrmMain.FBridge[2] = kept[1];
+        Program.gFrmLashPatternNew.Close();
+        Program.gFrmLashPatternNew = null;
+    }
+
+    [Fact]
     public void EachIrregularStowageCheckListsItsPlantedFault()
     {
         Load();

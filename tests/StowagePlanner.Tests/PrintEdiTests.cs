@@ -147,6 +147,28 @@ public class PrintEdiTests
         Assert.NotNull(Pdf(start, 4));
     }
 
+    [Fact]
+    public void GeneralStowagePlanPrintedAgainPrintsItsPagesAgain()
+    {
+        Load();
+        // one plan printer asked twice for the general plan and the DG summary on the PDF
+        // printer, OK in the page setup each time
+        Type type = typeof(Program).Assembly.GetType("StowagePlanner.Print.PrintGeneralStowagePlan");
+        object prt = Activator.CreateInstance(type, true);
+        System.Collections.ArrayList pages = new System.Collections.ArrayList();
+        foreach (string plan in new[] { "GEN", "DGS" })
+            pages.Add(new System.Collections.Hashtable { { "PLAN", plan }, { "COLOR", false }, { "PREFIX", true }, { "REMARK", false }, { "POD", false }, { "TRANSIT", false }, { "PORT", false }, { "LOD", "D" } });
+        Timer ok = Answer();
+        for (int i = 0; i < 2; i++)
+        {
+            System.Threading.Thread.Sleep(1500); // the first printout's PDF is older than start
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            type.GetMethod("Print").Invoke(prt, new object[] { "G", pages, true, 1, "PDF" });
+            Assert.NotNull(Pdf(start, 2));
+        }
+        ok.Stop();
+    }
+
     static string Run(string program, string args)
     {
         using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true }))

@@ -270,9 +270,9 @@ namespace StowagePlanner.Forms
             }
 
             int iBridgeCopy = (tsbAF.Text == "F") ? Program.gpicLashingNew.FBridgeCopy : Program.gpicLashingNew.ABridgeCopy;
-            // The copied bridge value is applied only when it is between 0 and 2. Any other value,
-            // including index 3, leaves the current bridge setting unchanged.
-            if (iBridgeCopy >= 0 && iBridgeCopy <= 2)
+            // The copied bridge value is applied only when it is one of the picker's indexes, None
+            // to 3rd tier (0 to 3). Any other value leaves the current bridge setting unchanged.
+            if (iBridgeCopy >= 0 && iBridgeCopy <= 3)
                 tscLashingBridge.SelectedIndex = iBridgeCopy;
             // This repaints the form only. The force grid is recalculated through the bridge
             // handler only when the bridge index actually changes.

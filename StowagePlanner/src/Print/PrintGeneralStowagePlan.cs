@@ -76,6 +76,7 @@ namespace StowagePlanner.Print
             if (psd.ShowDialog() == DialogResult.OK)
             {
                 pList = aList;
+                intPage = 0;
                 PrintType = _PrintType;
 
                 short sCopies = 1;
@@ -85,8 +86,7 @@ namespace StowagePlanner.Print
 
                 pd.BeginPrint += new PrintEventHandler(pd_BeginPrint);
                 pd.QueryPageSettings += new QueryPageSettingsEventHandler(pd_QueryPageSettings);
-                // The page handler is attached only while unprinted entries remain on this
-                // instance's page counter.
+                // The page handler is attached only when the list has entries to print.
                 if (this.intPage < this.pList.Count)
                     pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
                 pd.EndPrint += new PrintEventHandler(pd_EndPrint);
