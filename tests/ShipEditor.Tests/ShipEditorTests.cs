@@ -376,7 +376,7 @@ public class ShipEditorTests
     static void OkEveryMessageBox(Action action)
     {
         var ok = new Timer { Interval = 100 };
-        ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name.Contains("MessageBox")) { m.DialogResult = DialogResult.OK; break; } };
+        ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name.Contains("MessageBox") && m.Visible) { m.DialogResult = DialogResult.OK; break; } };
         ok.Start();
         try { action(); } finally { ok.Stop(); }
     }
@@ -496,7 +496,7 @@ public class ShipEditorTests
         File.WriteAllLines(Vif("CUTA"), File.ReadAllLines(Vif("CUTA")).Take(3));
         string shown = "";
         var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().ToList()) if (m.GetType().Name.Contains("MessageBox")) { shown += m.Text; m.Close(); } };
+        timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().ToList()) if (m.GetType().Name.Contains("MessageBox") && m.Visible) { shown += m.Text; m.DialogResult = DialogResult.OK; } };
         timer.Start();
         try { Open("CUTA"); } finally { timer.Stop(); }
         Assert.Equal("Read Error", shown);
