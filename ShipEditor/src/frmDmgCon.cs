@@ -60,14 +60,11 @@ namespace ShipEditor
 				fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text, out val)) {
 				switch(e.Column) {
 				case 0:	// 배수량
-					// An empty cell is stored as 0. Other text goes through float.Parse with the
-					// current culture.
-					Program.gDmgCon[e.Row].fDisp = float.Parse(
-						fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text);
+					// An empty cell is stored as 0. Other text is parsed with the current culture.
+					Program.gDmgCon[e.Row].fDisp = val;
 					break;
 				case 1:	// Min G.M.
-					Program.gDmgCon[e.Row].fMinGM = float.Parse(
-						fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text);
+					Program.gDmgCon[e.Row].fMinGM = val;
 					break;
 				default:
 					return;
@@ -356,12 +353,10 @@ namespace ShipEditor
 				return;
 			switch(e.Column) {
 				case 0:	// 배수량
-					Program.gDmgCon[e.Row].fDisp = float.Parse(
-						fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text);
+					Program.gDmgCon[e.Row].fDisp = val;
 					break;
 				case 1:	// Min G.M.
-					Program.gDmgCon[e.Row].fMinGM = float.Parse(
-						fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsDmgCon.Sheets[0].Cells[e.Row, e.Column].Text);
+					Program.gDmgCon[e.Row].fMinGM = val;
 					break;
 			}
 		}

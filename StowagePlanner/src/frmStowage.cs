@@ -426,10 +426,9 @@ namespace StowagePlanner
                 {
                     vCboText = vCboText + "%";
                 }
-                // Enter accepts any text typed into the combo, so the rate is parsed from free
-                // text. "125" becomes "125%" and gives vRate 1.25; text that is not a number
-                // has returned above.
-                vRate = (float.Parse(vCboText.Substring(0, vCboText.Length - 1)) / 100f);
+                // Enter accepts any text typed into the combo, so the rate was parsed above from
+                // free text. "125" becomes "125%" and gives vRate 1.25.
+                vRate = fRate / 100f;
 
                 if (Program.vmode == Program.vmodeConst.All)
                 {

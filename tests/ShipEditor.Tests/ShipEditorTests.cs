@@ -372,13 +372,16 @@ public class ShipEditorTests
         f.Close();
     }
 
-    // Presses OK on every message box the code shows while the action runs, as a user would.
-    static void OkEveryMessageBox(Action action)
+    // Presses OK on every message box the code shows while the action runs, as a user would;
+    // returns their captions.
+    static string OkEveryMessageBox(Action action)
     {
+        string shown = "";
         var ok = new Timer { Interval = 100 };
-        ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name.Contains("MessageBox") && m.Visible) { m.DialogResult = DialogResult.OK; break; } };
+        ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name.Contains("MessageBox") && m.Visible) { shown += m.Text; m.DialogResult = DialogResult.OK; break; } };
         ok.Start();
         try { action(); } finally { ok.Stop(); }
+        return shown;
     }
 
     [Fact]
@@ -494,11 +497,6 @@ public class ShipEditorTests
     {
         NewVessel("CUTA");
         File.WriteAllLines(Vif("CUTA"), File.ReadAllLines(Vif("CUTA")).Take(3));
-        string shown = "";
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().ToList()) if (m.GetType().Name.Contains("MessageBox") && m.Visible) { shown += m.Text; m.DialogResult = DialogResult.OK; } };
-        timer.Start();
-        try { Open("CUTA"); } finally { timer.Stop(); }
-        Assert.Equal("Read Error", shown);
+        Assert.Equal("Read Error", OkEveryMessageBox(() => Open("CUTA")));
     }
 }
