@@ -57,7 +57,7 @@ namespace ShipEditor
         /// <summary>
         /// Writes each edited cell back into Program.gFrame. Events with a negative row or column
         /// (headers) are ignored, and an empty cell is stored as 0. Text that is not a number makes
-        /// float.Parse or int.Parse throw.
+        /// float.Parse throw in the number columns and is skipped in the Bonjean count column.
         /// </summary>
         private void model_DataModelChanged(object sender, FarPoint.Win.Spread.Model.SheetDataModelEventArgs e)
         {
@@ -75,7 +75,10 @@ namespace ShipEditor
                         Program.gFrame[e.Row].fDist = float.Parse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                     case 2:
-                        Program.gFrame[e.Row].iNoBonj = int.Parse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text);
+                        // The count column has no number cell type: text that is no count (letters,
+                        // a negative number) is skipped and keeps the stored count.
+                        if (!int.TryParse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text, out int iNoBonj) || iNoBonj < 0) break;
+                        Program.gFrame[e.Row].iNoBonj = iNoBonj;
                         // Changing the Bonjean count resizes both arrays; new entries are zero. Add,
                         // Insert and Del refill the grid with this handler attached, so an unchanged
                         // count keeps the frame's draft and area values.
@@ -656,7 +659,7 @@ namespace ShipEditor
    
         /// <summary>
         /// Same write-back as model_DataModelChanged: an empty cell becomes 0, and a new Bonjean
-        /// count resizes that frame's arrays, keeping their values.
+        /// count resizes that frame's arrays, keeping their values; text that is no count is skipped.
         /// </summary>
         private void fpsFrmSpcTab_Change(object sender, FarPoint.Win.Spread.ChangeEventArgs e)
         {
@@ -671,7 +674,8 @@ namespace ShipEditor
                         Program.gFrame[e.Row].fDist = float.Parse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text);
                         break;
                     case 2:
-                        Program.gFrame[e.Row].iNoBonj = int.Parse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text);
+                        if (!int.TryParse(fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text == "" ? "0" : fpsFrmSpcTab.Sheets[0].Cells[e.Row, e.Column].Text, out int iNoBonj) || iNoBonj < 0) break;
+                        Program.gFrame[e.Row].iNoBonj = iNoBonj;
                         Array.Resize(ref Program.gFrame[e.Row].fDraft, Program.gFrame[e.Row].iNoBonj);
                         Array.Resize(ref Program.gFrame[e.Row].fArea, Program.gFrame[e.Row].iNoBonj);
                         nodeAdd();

@@ -11,7 +11,7 @@ namespace ShipEditor
 	public class frmWindPressureForce : Form
 	{
 	    /// <summary>
-	    /// Last row the user entered. Insert and Delete act on it, and it starts at row 0.
+	    /// Last row the user entered. Insert and Delete act on it, and it starts at row 0, as after New.
 	    /// </summary>
 	    private int preRNo = 0;
 		#region struct BT Code
@@ -144,19 +144,19 @@ namespace ShipEditor
 		private void clickNew(float fStart, float fEnd, float fInterval)
 		{
 			//number of differ table
-			if( (fEnd-fStart)%fInterval == 0 )
+			if( ((decimal)fEnd-(decimal)fStart)%(decimal)fInterval == 0 )
 			{
 				// Row count for a range the interval divides evenly. For start 2, end 10, interval
 				// 2 the range is 8, 8 % 2 == 0, so 8/2 + 1 = 5 rows: 2, 4, 6, 8, 10. With start
 				// equal to end this gives a single row.
-				Program.gShip.iNoWind = (int)((fEnd-fStart)/fInterval) + 1;
+				Program.gShip.iNoWind = (int)(((decimal)fEnd-(decimal)fStart)/(decimal)fInterval) + 1;
 			}
 			else
 			{
 				// Uneven range gets one extra row for the end draft. For start 2, end 9, interval
 				// 2: 7/2 = 3.5 truncates to 3, plus 2 gives 5 rows: 2, 4, 6, 8, and a last row set
 				// to 9 below.
-				Program.gShip.iNoWind = (int)((fEnd-fStart)/fInterval) + 2;
+				Program.gShip.iNoWind = (int)(((decimal)fEnd-(decimal)fStart)/(decimal)fInterval) + 2;
 			}
 
             // New replaces the whole table; all earlier rows are dropped.
@@ -174,6 +174,7 @@ namespace ShipEditor
 
 			//disp
 			dispGrid();
+			preRNo = 0;
 		}
 
 		//Add

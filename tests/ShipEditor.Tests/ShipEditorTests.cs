@@ -492,6 +492,47 @@ public class ShipEditorTests
         Assert.Equal(new[] { 10f, 20f, 0f }, Program.gFrame[0].fArea);
     }
 
+    [Theory]
+    [InlineData("abc")]
+    [InlineData("-1")]
+    public void FrameTableBonjeanCountKeepsRowsForTextThatIsNoCount(string text)
+    {
+        var f = FrameTableWithBonjean("FCTA");
+        Sheet(f, "fpsFrmSpcTab").Cells[0, 2].Text = text;                                  // the count column takes any text
+        Call(f, "fpsFrmSpcTab_Change", null, new FarPoint.Win.Spread.ChangeEventArgs(0, 2));
+        Assert.Equal(2, Program.gFrame[0].iNoBonj);
+        Assert.Equal(new[] { 10f, 20f }, Program.gFrame[0].fArea);
+    }
+
+    static frmWindPressureForce WindTable(string vessel)
+    {
+        NewVessel(vessel);
+        var f = new frmWindPressureForce { MdiParent = Program.frm };
+        f.Show();
+        return f;
+    }
+
+    [Fact]
+    public void WindTableNewEndsOnceOnTheEndDraft()
+    {
+        var f = WindTable("WNDA");
+        Call(f, "clickNew", 0f, 1f, 0.1f);      // drafts 0, 0.1 ... 1
+        Assert.Equal(11, Program.gShip.iNoWind);
+        Assert.Equal(1f, Program.gWind[10].fDraft, 3);
+    }
+
+    [Fact]
+    public void WindTableInsertAfterNewWithFewerRows()
+    {
+        var f = WindTable("WNDB");
+        Call(f, "clickNew", 0f, 10f, 1f);
+        Call(f, "fpsWindPF_EnterCell", null, new FarPoint.Win.Spread.EnterCellEventArgs(10, 0));   // last of 11 rows
+        Call(f, "clickNew", 0f, 2f, 1f);
+        Tool(f, "ultraToolbarsManager1", "ultraToolbarsManager1_ToolClick", "btnInsert");
+        Assert.Equal(4, Program.gShip.iNoWind);
+        Assert.Equal(new[] { 0f, 0f, 1f, 2f }, Program.gWind.Select(w => w.fDraft));
+    }
+
     [Fact]
     public void OpenOfCutVesselFileTellsTheUser()
     {
