@@ -37,9 +37,13 @@ namespace StowagePlanner
         public void bayViewInitJobBay()
         {
             // The zoom factor comes from the selected item by dropping its trailing "%". For "75%"
-            // this gives 0.75.
-            string vCboText = cboViewRate.SelectedItem.ToString();
-            vRate = int.Parse(vCboText.Substring(0, vCboText.Length - 1)) / 100f;
+            // this gives 0.75. A rate typed with Enter that is not in the list selects no item, and
+            // the vRate it set stays.
+            if (cboViewRate.SelectedItem != null)
+            {
+                string vCboText = cboViewRate.SelectedItem.ToString();
+                vRate = int.Parse(vCboText.Substring(0, vCboText.Length - 1)) / 100f;
+            }
 
             bayFront = new Controls.picJobBayFront[Program.gGeneral.NoHatches];
             bayBack = new Controls.picJobBayBack[Program.gGeneral.NoHatches];
@@ -70,8 +74,11 @@ namespace StowagePlanner
 
         public void bayViewInitAllBay()
         {
-            string vCboText = cboViewRate.SelectedItem.ToString();
-            vRate = int.Parse(vCboText.Substring(0, vCboText.Length - 1)) / 100f;
+            if (cboViewRate.SelectedItem != null)
+            {
+                string vCboText = cboViewRate.SelectedItem.ToString();
+                vRate = int.Parse(vCboText.Substring(0, vCboText.Length - 1)) / 100f;
+            }
 
             bayView = new Controls.picBay[Program.gGeneral.NoBays];
             for (int i = 0; i < Program.gGeneral.NoBays; i++)
@@ -164,9 +171,9 @@ namespace StowagePlanner
                     else
                     {
                         // When the count is odd the bottom row is one hatch shorter. For 7
-                        // hatches, hatch 5 is at column (7 - 7) = 0... hatch 7 is at column -2, so
-                        // the bottom row is offset by two columns.
-                        pnlHatch[i].Left = (Program.gGeneral.NoHatches - (i + 2)) * pnlHatch[i].Width - pnlStwage.HorizontalScroll.Value;
+                        // hatches, hatch 5 is at column (7 - 4) = 3 and hatch 7 at column 1, so
+                        // the bottom row starts under hatch 1 as it does for an even count.
+                        pnlHatch[i].Left = (Program.gGeneral.NoHatches - i) * pnlHatch[i].Width - pnlStwage.HorizontalScroll.Value;
                     }
                     pnlHatch[i].Top = pnlHatch[i].Height - pnlStwage.VerticalScroll.Value;  
                 }
@@ -415,7 +422,8 @@ namespace StowagePlanner
                 int hValue = pnlStwage.HorizontalScroll.Value;
                 int vValue = pnlStwage.VerticalScroll.Value;
                 // Scroll is reset to zero before resizing because the bays are placed relative to
-                // the current scroll offset; the saved values are restored at the end.
+                // the current scroll offset; the saved values are restored at the end, within the
+                // new range.
                 pnlStwage.HorizontalScroll.Value = 0;
                 pnlStwage.VerticalScroll.Value = 0;
 
@@ -479,6 +487,8 @@ namespace StowagePlanner
                 // last character, sees the same format as the list items.
                 cboViewRate.Text = vCboText;
 
+                vValue = Math.Min(vValue, pnlStwage.VerticalScroll.Maximum);
+                hValue = Math.Min(hValue, pnlStwage.HorizontalScroll.Maximum);
                 pnlStwage.VerticalScroll.Value = vValue;
                 pnlStwage.VerticalScroll.Value = vValue;
 

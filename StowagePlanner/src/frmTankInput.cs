@@ -1057,6 +1057,7 @@ namespace StowagePlanner
             }
             else if (e.Button == MouseButtons.Right)
             {
+                bool isHit = false;
                 for (int i = 0; i < ntoltank; i++)
                 {
                     if ((e.X >= bPoint[i].X) && (e.Y >= bPoint[i].Y))
@@ -1066,6 +1067,7 @@ namespace StowagePlanner
                         if ((e.X <= x2) && (e.Y <= y2))
                         //'ok..box기준
                         {
+                            isHit = true;
                             // Right-clicking the tank that is already selected keeps the running
                             // g_iFillIndex, so repeated right clicks step through the presets in
                             // turn.
@@ -1090,6 +1092,9 @@ namespace StowagePlanner
                         }
                     }
                 }
+
+                // A right click on no tank box changes no tank.
+                if (!isHit) return;
 
                 // Example with presets 0, 50, 100: the index goes 0, 1, 2 and then wraps to 0.
                 // With an empty list the index ends at 0 and the volume is left unchanged.

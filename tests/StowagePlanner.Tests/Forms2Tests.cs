@@ -235,6 +235,19 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void VerifyYesToAllLeavesTheUnitsAnsweredNo()
+    {
+        Load();
+        Cntr a = (Cntr)Program.gCntr[0].Clone(), b = (Cntr)Program.gCntr[1].Clone();
+        string cno = a.Cno;
+        frmVerify v = new frmVerify(0, new System.Collections.ArrayList { a, b }, "ABCU");
+        Call(v, "btnNo_Click", v, EventArgs.Empty);
+        Call(v, "btnAllYes_Click", v, EventArgs.Empty);
+        Assert.Equal(cno, a.Cno);
+        Assert.StartsWith("ABCU", b.Cno);
+    }
+
+    [Fact]
     public void PanamaInfoCountsAUnitWithABlankFullEmptyFlag()
     {
         Load();
@@ -310,6 +323,22 @@ public class Forms2Tests
         Field<TextBox>(t, "txtVolCBM").Text = "-";
         Call(t, "txtVolCBM_KeyPress", t, new KeyPressEventArgs('\r'));
         Assert.Equal(w, Program.gTank[0].Weigt);
+    }
+
+    [Fact]
+    public void TankRightClickOutsideTheTankBoxesChangesNoTank()
+    {
+        Load();
+        frmTankInput t = new frmTankInput();
+        t.Show();   // loads the fill presets and draws the tank boxes
+        Application.DoEvents();
+        // a right click on a tank box steps that tank to its next preset; one left of every box steps none
+        Call(t, "picTank_MouseDown", t, new MouseEventArgs(MouseButtons.Right, 1, 50, 50, 0));
+        Tank tank = Program.gTank[Field<int>(t, "preRno")];
+        double v = tank.VolumeP;
+        Call(t, "picTank_MouseDown", t, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+        t.Close();
+        Assert.Equal(v, tank.VolumeP);
     }
 
     [Fact]

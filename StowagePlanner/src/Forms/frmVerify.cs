@@ -112,8 +112,8 @@ namespace StowagePlanner.Forms
             }
         }
         /// <summary>
-        /// Changes every container in alCntr, including ones already answered with Yes or No. The
-        /// form stays open afterwards.
+        /// Changes the container shown and every one after it, leaving those already answered with
+        /// Yes or No as they are. The form stays open afterwards.
         /// </summary>
         private void btnAllYes_Click(object sender, System.EventArgs e)
         {
@@ -121,7 +121,8 @@ namespace StowagePlanner.Forms
         }
 
         /// <summary>
-        /// A CntrIdx of -1 means every container in alCntr; any other value is an index into it.
+        /// A CntrIdx of -1 means the container at cidx and every one after it; any other value is an
+        /// index into alCntr.
         /// Both branches use the same item-to-field switch, so a change to one must be made to the
         /// other.
         /// </summary>
@@ -131,9 +132,9 @@ namespace StowagePlanner.Forms
 
             if (CntrIdx == -1)
             {
-                foreach(var cntrObj in this.alCntr)
+                for (int i = this.cidx; i < this.alCntr.Count; i++)
                 {
-                    cntrTmp = (Cntr)cntrObj;
+                    cntrTmp = (Cntr)this.alCntr[i];
                     switch (ItmIdx)
                     {
                         case 0:
