@@ -224,6 +224,73 @@ public class ChecksTests
     }
 
     [Fact]
+    public void ImdgChecksTakeTheRowOfTheGivenUnNumberAndClass()
+    {
+        Load();
+        // UN 1950 (aerosols) listed as class 2.1 and, in a later row, as class 2.2 (rows as those of
+        // UN 1075 and 1066)
+        IMDGClass[] table = Program.gIMDGClass;
+        MethodInfo copy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance);
+        IMDGClass[] rows = new[] { "1075", "1066" }.Select(u => (IMDGClass)copy.Invoke(table.Single(r => r.sUNNO == u), null)).ToArray();
+        foreach (IMDGClass r in rows) r.sUNNO = "1950";
+        Program.gIMDGClass = table.Concat(rows).ToArray();
+        Program.gImdg.dgUno.AddRange(new[] { "1950", "1950" });
+        Program.gImdg.dgCod.AddRange(new[] { "2.1", "2.2" });
+        // SOLAS: the deck of bay 01 barring class 2.2
+        string[] codes = Program.gImdgInfo[(int)HoldDeck.Deck, 0].ImdgCode;
+        for (int i = 0; i < codes.Length; i++) codes[i] = "";
+        codes[0] = "22";
+        Assert.Equal("(Deck) 22", Program.gFuncTool.CheckImdgSolas83(0, 0, 0, HoldDeck.Deck, Program.gImdg.IndexOf("1950", "22")));
+        // segregation groups: the unit of bay 01 row 01 tier 82 holding 2.2/1950; an acid (UN 1789)
+        // at 020184 beside it is refused while the 2.2 row is an alkali, or one to be separated
+        // from acids
+        AddIMDGInfo dg = Program.gBay[0].DCntr[2, 0].lstIMDG[0];
+        dg.DGClass = "22";
+        dg.UNNo = "1950";
+        rows[1].CargoType1 = "18";
+        Assert.False(Program.gFuncTool.IsLoadablePositionForImdg(1, 2, 1, HoldDeck.Deck, "8", "1789", false));
+        rows[1].CargoType1 = "";
+        rows[1].ExtendSegregation2 = "2" + new string(',', 17);
+        Assert.False(Program.gFuncTool.IsLoadablePositionForImdg(1, 2, 1, HoldDeck.Deck, "8", "1789", false));
+        Program.gImdg.dgUno.RemoveRange(table.Length, 2);
+        Program.gImdg.dgCod.RemoveRange(table.Length, 2);
+        Program.gIMDGClass = table;
+    }
+
+    [Fact]
+    public void LoadableCellIsBlockedByTheOverSlotOfTheUnitInTheNextRow()
+    {
+        Load();
+        // a deck unit whose cell in the row before it (to port) is loadable, then given a port
+        // over-slot of one row
+        var cell = (from b in Enumerable.Range(0, Program.gGeneral.NoBays)
+                    from r in Enumerable.Range(1, Program.gGeneral.DMaxRows - 1)
+                    from t in Enumerable.Range(0, Program.gGeneral.DMaxTiers)
+                    where Program.gBay[b].DCntr[r, t] != null && Program.gFuncTool.IsLoadableCell(b, r - 1, t, HoldDeck.Deck)
+                    select (b, r, t)).First();
+        Program.gBay[cell.b].DCntr[cell.r, cell.t].OverSlotPort = "1";
+        Assert.False(Program.gFuncTool.IsLoadableCell(cell.b, cell.r - 1, cell.t, HoldDeck.Deck));
+    }
+
+    [Fact]
+    public void HatchCoverClearanceOfTheAftBayCountsAFortyFootHighCubeOnItsStack()
+    {
+        Load();
+        // the planted stack of bay 03 row 03 (high cube, 20', 20') with a 40' high cube on top in
+        // place of its last 20' unit
+        string plan = Path.Combine(Path.GetDirectoryName(Plan), "HSTL_0002E.asc");
+        File.WriteAllText(plan, File.ReadAllText(Plan).Replace("030306 HDMU1000136 HMM     PUSTYO           DC20", "020306 HDMU1000136 HMM     PUSTYO           DC43"));
+        Assert.True(Program.gFuncFile.LoadStowagePlan(plan));
+        Program.gFuncPlan.ClearOccupyInfo();
+        Program.gFuncPlan.SetOccupyInfo();
+        Timer no = Answer(DialogResult.No); // list them
+        Assert.True(Program.gFuncTool.CheckIrregularStowage(IrregularStowageMode.HatchCoverClearance) > 0);
+        no.Stop();
+        Assert.Contains(Field<ListBox>(Program.gFrmIrr, "lbxList").Items.Cast<string>(), l => l.StartsWith("030304"));
+        Program.gFrmIrr.Close();
+    }
+
+    [Fact]
     public void FindersSkipCellsTheVesselDoesNotAllow()
     {
         Load();

@@ -324,6 +324,24 @@ public class Forms2Tests
     }
 
     [Fact]
+    public void WinsStowageFileReadsBackEveryPortAsItsCode()
+    {
+        Load();
+        // Conversion Up writes each port with its code head; Conversion Down reads the file back
+        Cntr c = (Cntr)Program.gCntr[0].Clone();
+        c.POL = c.POD = c.POD2 = c.FinalPOD = c.FinalDestination = c.POR = "LAX";
+        Program.gVoyageDescription.DeparturePort = "PUS";
+        string file = Path.Combine(TestRoot.Root, "stowage.wins");
+        Assert.True(Program.gWINSMenu.WriteWINSFormat(file, new System.Collections.Generic.List<Cntr> { c }, Program.gVoyageDescription, Program.gCode));
+        var cntrs = new System.Collections.Generic.List<Cntr>();
+        VoyageDescription vd = null;
+        Assert.True(Program.gWINSMenu.ReadWINSFormat(file, ref cntrs, ref vd));
+        Cntr r = cntrs.Single();
+        Assert.Equal(new[] { "LAX", "LAX", "LAX", "LAX", "LAX", "LAX" }, new[] { r.POL, r.POD, r.POD2, r.FinalPOD, r.FinalDestination, r.POR });
+        Assert.Equal("PUS", vd.DeparturePort);
+    }
+
+    [Fact]
     public void WinsTankFileGivesEachTankTheLineOfItsNumber()
     {
         Load();

@@ -493,7 +493,7 @@ namespace StowagePlanner.Classes
             string uclass = "";
             if (unoidx >= 0 && unoidx < Program.gImdg.dgUno.Count)
             {
-                uclass = GetImdgClass(Program.gIMDGClass[unoidx].sUNNO);
+                uclass = GetImdgClass(unoidx);
                 if (Program.gImdg.dgCls.IndexOf(uclass) >= 0)
                 {
                     lstok.Add(uclass);
@@ -2474,7 +2474,7 @@ namespace StowagePlanner.Classes
                                                                 {
                                                                     continue;
                                                                 }
-                                                                List<string> lstType2 = GetImdgCargoTypeList(c2.lstIMDG[k].UNNo);
+                                                                List<string> lstType2 = GetImdgCargoTypeList(c2.lstIMDG[k].UNNo, c2.lstIMDG[k].DGClass);
                                                                 if (lstType2.Count > 0)
                                                                 {
                                                                     for (int j = 0; j < lstType2.Count; j++)
@@ -2502,7 +2502,7 @@ namespace StowagePlanner.Classes
                                                 {
                                                     for (int i = 0; i < c2.lstIMDG.Count; i++)
                                                     {                                                    
-                                                        int idx = Program.gImdg.dgUno.IndexOf(c2.lstIMDG[i].UNNo);
+                                                        int idx = Program.gImdg.IndexOf(c2.lstIMDG[i].UNNo, c2.lstIMDG[i].DGClass);
                                                         string g72_2 = GetSG72(c2.lstIMDG[i].UNNo, c2.lstIMDG[i].DGClass);
                                                         if (idx < 0) continue;
                                                         if (g72.Length > 0 && g72 == g72_2)
@@ -3569,7 +3569,7 @@ namespace StowagePlanner.Classes
                             if (ci != null && ci.Slot.Trim() == "")
                             {
                                 c = dhidx == HoldDeck.Deck ? Program.gBay[bidx].DCntr[ridx + 1, i] : Program.gBay[bidx].HCntr[ridx + 1, i];
-                                if (c != null && c.OverSlotStarboard.Trim() != "")
+                                if (c != null && c.OverSlotPort.Trim() != "")
                                 {
                                     return false;
                                 }
@@ -5339,7 +5339,7 @@ namespace StowagePlanner.Classes
                                         }
                                         else if (sbidx == 2)
                                         {
-                                            chkStart = 2;
+                                            chkStart = 1;
                                         }
                                     }
 

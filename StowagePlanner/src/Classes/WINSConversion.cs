@@ -269,6 +269,7 @@ namespace StowagePlanner.Classes
                       Cntr item = new StowagePlanner.Classes.Cntr();
                       vd.Voyage = sLine.Substring(0, 8).Trim();
                       vd.DeparturePort = sLine.Substring(8, 5).Trim();
+                      if (vd.DeparturePort.Length > 3) vd.DeparturePort = vd.DeparturePort.Substring(vd.DeparturePort.Length - 3);
 
                       sPOL = sLine.Substring(13, 3).Trim();
                       item.Bay = sLine.Substring(16, 2).Trim();
@@ -288,7 +289,9 @@ namespace StowagePlanner.Classes
                       item.FinalPOD = sLine.Substring(52, 5).Trim();
                       if (item.FinalPOD.Length > 3) item.FinalPOD = item.FinalPOD.Substring(item.FinalPOD.Length - 3);
                       item.FinalDestination = sLine.Substring(57, 5).Trim();
+                      if (item.FinalDestination.Length > 3) item.FinalDestination = item.FinalDestination.Substring(item.FinalDestination.Length - 3);
                       item.POR = sLine.Substring(62, 5).Trim();
+                      if (item.POR.Length > 3) item.POR = item.POR.Substring(item.POR.Length - 3);
                       item.Type = sLine.Substring(67, 2).Trim();
                       item.Size = sLine.Substring(69, 2).Trim();
                       string sWeight = sLine.Substring(71, 6).Trim();
