@@ -327,4 +327,91 @@ public class ChecksTests
         Assert.Equal(x0 + dist(121) * p, left, 0);
         Assert.Equal(x0 + dist(135) * p, right + 1, 0);
     }
+
+    // Lashing of an even 20' bay, the lashing graph's rods, the torsion graph's weight bars and
+    // the lashing file under a decimal-comma culture.
+
+    [Fact]
+    public void HoldLashingOfAnEvenNumberedTwentyFootBayHasNoPairedBay()
+    {
+        Load();
+        // bay 03's hold unit of row 01 tier 04 moved to bay 01's hold row 03 tier 04, above tier 0
+        Program.gBay[0].HCntr[3, 1] = Program.gBay[2].HCntr[2, 1];
+        Program.gBay[2].HCntr[2, 1] = null;
+        Program.gLashing.bayNo = 2;
+        Program.gLashing.CalcLashing();
+        double[] odd = (double[])Program.gBay[2].HRowInf[3].CompressF.Clone(); // its pair, bay 02, is empty there
+        Program.gBay[2].BayNo = "04"; // the same 20' bay with an even number
+        Program.gLashing.CalcLashing();
+        Assert.Equal(odd, Program.gBay[2].HRowInf[3].CompressF);
+    }
+
+    [Fact]
+    public void LashingGraphDrawsNoRodsForARowWithNoSlotInItsTwoLowestTiers()
+    {
+        Load();
+        Program.gLashing.LashFA = 0;
+        // bay 02's last two deck rows lashed with Short 1 rods, the last (row 03) with no slot
+        // in its two lowest tiers
+        Program.gFrmMain.FLashing[1, 2, 0] = Program.gFrmMain.FLashing[1, 3, 0] = 1;
+        Program.gBay[1].DCell[3, 0].Slot = Program.gBay[1].DCell[3, 1].Slot = "X";
+        StowagePlanner.Controls.picLashingGraph pic = new StowagePlanner.Controls.picLashingGraph();
+        bool rods = false;
+        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(pic.Width, pic.Height))
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+                pic.drawCell(g);
+            // that row's column, 5 + 3 * 33 to 5 + 3 * 33 + 30
+            for (int x = 104; x < 134; x++)
+                for (int y = 0; y < b.Height; y++)
+                    rods |= b.GetPixel(x, y).ToArgb() == System.Drawing.Color.Blue.ToArgb();
+        }
+        Assert.False(rods);
+    }
+
+    [Fact]
+    public void TorsionGraphDrawsTheMomentsOnTheSameScaleUnderTheHatchWeightBars()
+    {
+        Load();
+        Form tm = Program.CheckLoadForm<frmTM>();
+        // the red allowable and torsion curves with nothing behind them, then over the hatch weights
+        Func<int, int[]> red = mode =>
+        {
+            StowagePlanner.Controls.picTM pic = new StowagePlanner.Controls.picTM { AngleX = 60, AngleY = 25, GraphWid = 600, GraphHgt = 300 };
+            pic.RadioChange(mode);
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(720, 350))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+                    pic.drawGraph(g);
+                return Enumerable.Range(0, b.Width * b.Height).Where(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb() == System.Drawing.Color.Red.ToArgb()).ToArray();
+            }
+        };
+        Assert.Equal(red(0), red(1));
+        tm.Close();
+    }
+
+    [Fact]
+    public void LashingFileKeepsItsSettingsUnderADecimalCommaCulture()
+    {
+        Load();
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            string file = Path.Combine(TestRoot.Dir("SHIP"), "LASHING", "comma.lsh");
+            Program.gLashing.l1 = 3200.5f;
+            new LashingSave(file); // the Save button
+            Program.gLashing.l1 = Program.gLashing.CntrHgt = 1;
+            Timer ok = Answer(DialogResult.OK);
+            new LashingRead(file); // the Load button
+            ok.Stop();
+            Assert.Equal(3200.5f, Program.gLashing.l1);
+            Assert.Equal(230000f, Program.gLashing.SwlL);
+            Assert.Equal(8.5f, Program.gLashing.CntrHgt);
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
 }

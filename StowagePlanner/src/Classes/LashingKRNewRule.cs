@@ -1331,15 +1331,15 @@ namespace StowagePlanner.Classes
 										tmp18 = 0.5;
 										for (int Ri2 = 0; Ri2 < Program.gGeneral.HMaxTiers-1; Ri2++)
 										{
-											// Bay numbers that are even leave adjBay at 0.
-											int adjBay = 0;
+											// Bay numbers that are even have no paired bay.
+											int adjBay = -1;
 											int bayNum = int.Parse(Program.gBay[mBay].BayNo);
 											if(bayNum%4==1) {
 												adjBay = mBay+1;
 											} else if(bayNum%4==3) {
 												adjBay = mBay-1;
 											}
-											if(Program.gBay[adjBay].HCntr[row, Ri2+1] != null) {
+											if(adjBay >= 0 && Program.gBay[adjBay].HCntr[row, Ri2+1] != null) {
 												tmp18 = 0.35;
 												break;
 											}

@@ -1721,11 +1721,11 @@ namespace StowagePlanner.Classes
                                         // inertia. This drops to 0.25 when the neighbouring 20 ft
                                         // bay (the next index for bay numbers ≡ 1 mod 4, the
                                         // previous for ≡ 3) holds a container above tier 0 in this
-                                        // row. Other bay numbers look at index 0.
+                                        // row. Other bay numbers have no such bay.
                                         double delX = 0.35;
                                         for (int cn = 0; cn < Program.gGeneral.HMaxTiers - 1; cn++)
                                         {
-                                            int sArray = 0;
+                                            int sArray = -1;
                                             int iArrasyBayNo = int.Parse(Program.gBay[shipi].BayNo);
                                             if ((iArrasyBayNo % 4) == 1)
                                             {
@@ -1735,7 +1735,7 @@ namespace StowagePlanner.Classes
                                             {
                                                 sArray = shipi - 1;
                                             }
-                                            if (Program.gBay[sArray].HCntr[k, cn + 1] != null)
+                                            if (sArray >= 0 && Program.gBay[sArray].HCntr[k, cn + 1] != null)
                                             {
                                                 delX = 0.25;
                                                 break;

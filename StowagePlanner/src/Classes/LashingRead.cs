@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 using Microsoft.VisualBasic;
 
@@ -66,32 +67,32 @@ namespace StowagePlanner.Classes
                     iArr = 0;
                     // The 26 settings are read in the exact order LashingSave writes them;
                     // reordering either side shifts every value.
-                    Program.gLashing.E2 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.E1 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.DiameterL = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.DiameterS = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.l2 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.l1 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.SwlL = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.SwlS = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.N1 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.N2 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.Racking20 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.Racking40 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.TF20 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.TF40 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.Compresive20 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.Compresive40 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.SF20 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.SF40 = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.ShipSpd = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.WindSpd = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.TwistLock = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.SimulX = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.SimulY = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.SimulZ = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.CntrWid = float.Parse(sReadLine.Split(',')[iArr++]);
-                    Program.gLashing.CntrHgt = float.Parse(sReadLine.Split(',')[iArr++]);
+                    Program.gLashing.E2 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.E1 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.DiameterL = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.DiameterS = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.l2 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.l1 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.SwlL = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.SwlS = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.N1 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.N2 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.Racking20 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.Racking40 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.TF20 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.TF40 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.Compresive20 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.Compresive40 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.SF20 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.SF40 = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.ShipSpd = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.WindSpd = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.TwistLock = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.SimulX = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.SimulY = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.SimulZ = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.CntrWid = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
+                    Program.gLashing.CntrHgt = float.Parse(sReadLine.Split(',')[iArr++], CultureInfo.InvariantCulture);
 
                     // Zero counts as missing, so these standard values fill in settings from older
                     // or blank files; a deliberate zero cannot be kept.

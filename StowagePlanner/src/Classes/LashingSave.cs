@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 using Microsoft.VisualBasic;
 
@@ -53,34 +54,33 @@ namespace StowagePlanner.Classes
                 // Writes the empty separator line that the reader skips.
                 sr.WriteLine(sWriteline);
                 sWriteline = "";
-                // Values use the current culture's number format, so the file must be read under a
-                // culture with the same decimal mark.
-                sWriteline += Program.gLashing.E2.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.E1.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.DiameterL.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.DiameterS.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.l2.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.l1.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.SwlL.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.SwlS.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.N1.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.N2.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.Racking20.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.Racking40.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.TF20.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.TF40.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.Compresive20.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.Compresive40.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.SF20.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.SF40.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.ShipSpd.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.WindSpd.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.TwistLock.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.SimulX.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.SimulY.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.SimulZ.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.CntrWid.ToString().Trim() + ",";
-                sWriteline += Program.gLashing.CntrHgt.ToString().Trim() + ",";
+                // Values use the invariant number format (decimal point), as LashingRead reads them.
+                sWriteline += Program.gLashing.E2.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.E1.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.DiameterL.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.DiameterS.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.l2.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.l1.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.SwlL.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.SwlS.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.N1.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.N2.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.Racking20.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.Racking40.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.TF20.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.TF40.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.Compresive20.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.Compresive40.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.SF20.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.SF40.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.ShipSpd.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.WindSpd.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.TwistLock.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.SimulX.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.SimulY.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.SimulZ.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.CntrWid.ToString(CultureInfo.InvariantCulture).Trim() + ",";
+                sWriteline += Program.gLashing.CntrHgt.ToString(CultureInfo.InvariantCulture).Trim() + ",";
                 // The first-tier compressive values and GearHgt are not saved.
                 sr.WriteLine(sWriteline);            
             }

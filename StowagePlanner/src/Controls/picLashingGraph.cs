@@ -163,9 +163,7 @@ namespace StowagePlanner.Controls {
 								g.DrawRectangle(Pens.Black, rect);
 
 								// The supports are drawn inside the per-cell loop, so they repeat
-								// once for every weighted occupied cell. This loop also leaves
-								// BottomPosY at the last value it computed, which the rod pass
-								// below reads.
+								// once for every weighted occupied cell.
 								for (int index = 0; index < Program.gGeneral.DMaxRows; index++) {
 									if (LashSet[index] == 1) {
 										for (int dk = 0; dk < 2; dk++) {
@@ -322,6 +320,11 @@ namespace StowagePlanner.Controls {
 
 			for (int index = 0; index < Program.gGeneral.DMaxRows; index++) {
 				if (LashSet[index] == 1) {
+					// The support of this row at tier 0, raised as the bridge raises it above, and
+					// no foot yet: a row with no slot in its two lowest tiers has no support.
+					int bridge = Program.gLashing.LashFA == 0 ? Program.gFrmMain.FBridge[BayList] : Program.gFrmMain.ABridge[BayList];
+					BottomPosY = StartY + (MaxTiers - 1) * (CellWid + CellGap) - (bridge == 0 ? 0 : bridge == 1 ? (CellHgt + CellGap) + CellGap : (CellHgt + CellGap) * 2 + CellGap);
+					LY3 = int.MinValue;
 					for (int dk = 0; dk < 2; dk++) {
 						// The rods span 10% to 90% of the cell width. Example for row 2: 5 + 2*33
 						// + 3 = 74, and 5 + 2*33 + 27 = 98.
@@ -330,9 +333,7 @@ namespace StowagePlanner.Controls {
 
 						if (dk == 0) {
 							if (Program.gBay[BayList].DCell[index, dk].Slot.Trim() == "") {
-								// LY3 is the rod foot, measured from the BottomPosY left over by
-								// the support drawing, not from this row. It keeps its value from
-								// an earlier row when neither case matches and starts at 0.
+								// LY3 is the rod foot, on the support of this row.
 								LY3 = BottomPosY + (CellHgt + CellGap);
 							}
 						} else if (dk == 1) {
@@ -343,6 +344,7 @@ namespace StowagePlanner.Controls {
 							}
 						}
 					}
+					if (LY3 == int.MinValue) continue;
 
 					// Each lashing tier dk 0, 1 and 2 gets its own top: LY1 is one cell plus five
 					// gaps above the foot, LY2 one cell above it, and LY5 one cell above LY1.

@@ -177,9 +177,9 @@ namespace StowagePlanner.Controls
                 // For example, DMaxTiers 8 and HMaxTiers 9 give (64 + 81) * 20 * 2 = 5800.
                 float MAX_TEU25 = (Program.gGeneral.DMaxTiers * Program.gGeneral.DMaxTiers +
                                Program.gGeneral.HMaxTiers * Program.gGeneral.HMaxTiers) * Max20Weight * 2;     // 모든 컨테이너 20'' 기준 해치당 최대 무게
-                // This replaces the moment scale for this mode, so the later moment curves and
-                // axis ticks are drawn with the weight scale.
-                GHgtScl = (GraphHgt / 2) / (MAX_TEU25 * 1.1f);     // 1.1f는 여분 ( y축 위아래 10% 여분을 둘 것임 ) 
+                // The bars have their own weight scale; the moment curves and axis ticks keep
+                // the moment scale.
+                float WgtScl = (GraphHgt / 2) / (MAX_TEU25 * 1.1f);     // 1.1f는 여분 ( y축 위아래 10% 여분을 둘 것임 ) 
 
                 float[] TotWgt = new float[Program.gGeneral.NoHatches];
                 float[] FBay = new float[Program.gGeneral.NoHatches];
@@ -317,9 +317,9 @@ namespace StowagePlanner.Controls
                     float sx = GPosX + LaPos[dt] * GWidScl;
                     // Bars rise upward from the zero line, with height proportional to the hatch
                     // total weight.
-                    float sy = GPosY - TotWgt[dt] * GHgtScl;
+                    float sy = GPosY - TotWgt[dt] * WgtScl;
                     float mx = (FrPos[dt] - LaPos[dt]) * GWidScl;
-                    float my = TotWgt[dt] * GHgtScl;
+                    float my = TotWgt[dt] * WgtScl;
 
                     g.FillRectangle(Brushes.RoyalBlue, sx, sy, mx, my );
 

@@ -989,9 +989,7 @@ namespace StowagePlanner.Forms
                                 g.DrawRectangle(new Pen(Brushes.Black), fctReCntr);
 
                                 // The support bars for every lashed row are drawn again for each
-                                // loaded box. The result is the same each time, but the last pass
-                                // sets BottomPosX and BottomPosY, which the lashing loop below
-                                // depends on.
+                                // loaded box. The result is the same each time.
                                 for (int row = 0; row < Program.gGeneral.DMaxRows; row++)
                                 {
                                     if (checkData[row] == 1)
@@ -1113,13 +1111,16 @@ namespace StowagePlanner.Forms
             }
 
             // Lashing lines are drawn only for rows with checkData[k] set. Their base height comes
-            // from BottomPosY as left by the drawing loop above, so this loop must run after it.
+            // from the row's own support, raised as the bridge raises it in the loop above.
             fRc = 0;
             sRc = 0;
             for (k = 0; k < Program.gGeneral.DMaxRows; k++)
             {
                 if (checkData[k] == 1)
                 {
+                    int bridge = Program.gFrmMain.FBridge[Program.gLashing.bayNo];
+                    BottomPosY = y + (bTier - 1) * (CntrWidth + between) - (bridge == 0 ? 0 : bridge == 1 ? (CntrHeight + between) + between : (CntrHeight + between) * 2 + between);
+                    bottomY = int.MinValue;
                     for (int i = 0; i < 2; i++)
                     {
                         // The lashing anchor points sit 10% and 90% across the box. With the box
@@ -1132,9 +1133,9 @@ namespace StowagePlanner.Forms
                             {
 
                                 // When tier 0 is blank, the lashings start one pitch, 33 units,
-                                // below the last computed bar. When only tier 1 is blank, they
-                                // start at the bar itself. If neither holds, bottomY keeps its
-                                // previous value, which is 0 for the first row.
+                                // below the row's tier-1 bar. When only tier 1 is blank, they
+                                // start at that bar itself. If neither holds, the row has no
+                                // support and gets no lashings.
                                 bottomY = BottomPosY + (between + CntrHeight);
                             }
                         }
@@ -1149,6 +1150,7 @@ namespace StowagePlanner.Forms
                             }
                         }
                     }
+                    if (bottomY == int.MinValue) continue;
 
                     // These are the three lashing end heights above bottomY. With bottomY = 1000,
                     // slY = 955 (one box plus 5 gaps), lY = 970 (one box) and lX = 925 (slY plus
