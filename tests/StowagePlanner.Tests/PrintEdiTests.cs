@@ -169,6 +169,55 @@ public class PrintEdiTests
         ok.Stop();
     }
 
+    // A plan print dialog (general or discharging) with the given boxes ticked, the PDF printer,
+    // OK and OK in the page setup: the PDF of its pages.
+    static string PrintPlans(Form f, int pages, params string[] boxes)
+    {
+        DateTime start = DateTime.Now.AddSeconds(-1);
+        f.Show();
+        Func<string, object> field = n => f.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        foreach (string b in boxes) field(b).GetType().GetProperty("Checked").SetValue(field(b), true);
+        ((ComboBox)field("cmbPrtName")).SelectedItem = "PDF";
+        Timer ok = Answer();
+        Call(f, "btnOK_Click", f, EventArgs.Empty);
+        ok.Stop();
+        return Pdf(start, pages);
+    }
+
+    [Fact]
+    public void QuantityByEachPodCountsEachSubBayInItsHalfUnderItsPort()
+    {
+        Load();
+        // the unit in bay 02 goes to a port the lane's port table lacks
+        Program.gCntr.Single(c => c.Cno == "HDMU1234560").POD = "HKG";
+        // General Stowage Plan and Quantity by each POD, by POD: page 2 counts per port, the upper
+        // half for bay 01 (its SHA unit), the lower half for bays 03 (LAX) and 02
+        string png = Path.Combine(TestRoot.Root, "qtypod");
+        Run("pdftoppm", "-r 300 -png -singlefile -f 2 -l 2 \"" + PrintPlans(new frmPrintGeneralStowagePlan(), 2, "cbxGeneral", "cbxQtyPOD") + "\" \"" + png + "\"");
+        string text = Run("tesseract", "\"" + png + ".png\" -");
+        string upper = text.Substring(text.IndexOf("BAY 01"), text.IndexOf("BAY 03") - text.IndexOf("BAY 01"));
+        Assert.Contains("SHA", upper);
+        Assert.DoesNotContain("LAX", upper);
+        // by POL: the one port row of the totals, last on the page, is PUS
+        Run("pdftoppm", "-r 300 -png -singlefile -f 2 -l 2 \"" + PrintPlans(new frmPrintGeneralStowagePlan(), 2, "cbxGeneral", "cbxQtyPOD", "rbtnPOL") + "\" \"" + png + "\"");
+        Assert.StartsWith("PUS ", Run("tesseract", "\"" + png + ".png\" -").Trim().Split('\n').Last());
+    }
+
+    [Fact]
+    public void DischargingPlanInColourFillsCellsInTheDeliveryCodeColour()
+    {
+        Load();
+        // Print Discharging Plan at SHA: Stowage Instruction, Print with color. The two SHA units
+        // are local (L, white in the lane code); none is filled red, the colour of port PUS.
+        Program.gProfile.POD = "SHA";
+        string png = Path.Combine(TestRoot.Root, "discharging");
+        Run("pdftoppm", "-r 50 -png -singlefile \"" + PrintPlans(new frmPrintDischargingPlan(), 1, "cbxGeneral", "cbxColor") + "\" \"" + png + "\"");
+        using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(png + ".png"))
+            for (int x = 0; x < page.Width; x++)
+                for (int y = 0; y < page.Height; y++)
+                    Assert.False(page.GetPixel(x, y).R > 200 && page.GetPixel(x, y).G < 80, "red at " + x + "," + y);
+    }
+
     static string Run(string program, string args)
     {
         using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true }))

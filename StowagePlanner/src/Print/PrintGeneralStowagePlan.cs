@@ -308,11 +308,10 @@ namespace StowagePlanner.Print
                 {
                     if (Program.gHatch.Length > 0)
                     {
-                        // The indices are [hatch, bay parity, port, full/empty]. The extra hatch
-                        // row at NoHatches holds ship-wide totals. In the second index, 0 is an
-                        // odd bay number and 1 is an even one; this pass never writes slot 2,
-                        // though the printed totals add it in. In the last index, 0 is full ("F")
-                        // and 1 is anything else.
+                        // The indices are [hatch, sub-bay, port, full/empty]. The extra hatch
+                        // row at NoHatches holds ship-wide totals. The second index is the
+                        // sub-bay: 0 is drawn in the upper half, 1 and 2 in the lower one. In the
+                        // last index, 0 is full ("F") and 1 is anything else.
                         SumCnt = new int[Program.gGeneral.NoHatches + 1, 3, Program.gCode.PortCode.Length, 2];
 
                         for (int i1 = 0; i1 < Program.gGeneral.NoHatches; i1++)
@@ -392,10 +391,14 @@ namespace StowagePlanner.Print
                                                     if (sPlan == "OPR" && cntr.Opr.Trim() == "") continue;
 
                                                     // With sLOD "D", containers are grouped by POD,
-                                                    // otherwise by POL. Each container is added both to
-                                                    // its own hatch and to the total row.
-                                                    SumCnt[i1, int.Parse(bay.BayNo) % 2 != 0 ? 0 : 1, Function.getPortIndex(sLOD == "D" ? cntr.POD : cntr.POL), cntr.FullEmpty == "F" ? 0 : 1]++;
-                                                    SumCnt[Program.gGeneral.NoHatches, int.Parse(bay.BayNo) % 2 != 0 ? 0 : 1, Function.getPortIndex(sLOD == "D" ? cntr.POD : cntr.POL), cntr.FullEmpty == "F" ? 0 : 1]++;
+                                                    // otherwise by POL; a port missing from the port code
+                                                    // table has no row and is not counted. Each container
+                                                    // is added both to its own hatch and to the total row,
+                                                    // in the slot of its sub-bay.
+                                                    int iPort = Function.getPortIndex(sLOD == "D" ? cntr.POD : cntr.POL);
+                                                    if (iPort < 0) continue;
+                                                    SumCnt[i1, i2, iPort, cntr.FullEmpty == "F" ? 0 : 1]++;
+                                                    SumCnt[Program.gGeneral.NoHatches, i2, iPort, cntr.FullEmpty == "F" ? 0 : 1]++;
                                                 }
                                             }
                                         }
@@ -437,22 +440,19 @@ namespace StowagePlanner.Print
                             if (SumCnt[Program.gGeneral.NoHatches, 0, i2, 0] == 0 &&
                                 SumCnt[Program.gGeneral.NoHatches, 0, i2, 1] == 0 &&
                                 SumCnt[Program.gGeneral.NoHatches, 1, i2, 0] == 0 &&
-                                SumCnt[Program.gGeneral.NoHatches, 1, i2, 1] == 0)
+                                SumCnt[Program.gGeneral.NoHatches, 1, i2, 1] == 0 &&
+                                SumCnt[Program.gGeneral.NoHatches, 2, i2, 0] == 0 &&
+                                SumCnt[Program.gGeneral.NoHatches, 2, i2, 1] == 0)
                             {
                             }
                             else
                             {
-                                string sTmp;
-
-                                if (i2 == Program.gGeneral.NoHatches - 1)
-                                    sTmp = "TTL";
-                                else
-                                    sTmp = Program.gCode.PortCode[i2].CodeBody;
+                                string sTmp = Program.gCode.PortCode[i2].CodeBody;
 
                                 SizeF tSize = g.MeasureString(sTmp, SumFont);
                                 g.DrawString(sTmp, SumFont, Brushes.Black, x1 - tSize.Width, y1);
 
-                                // The first full count adds parity slots 0 and 2; the second shows
+                                // The first full count adds sub-bay slots 0 and 2; the second shows
                                 // slot 1 alone. A zero prints as "-".
                                 sTmp = (SumCnt[Program.gGeneral.NoHatches, 0, i2, 0] + SumCnt[Program.gGeneral.NoHatches, 2, i2, 0]) == 0 ? "-" : Convert.ToString(SumCnt[Program.gGeneral.NoHatches, 0, i2, 0] + SumCnt[Program.gGeneral.NoHatches, 2, i2, 0]);
                                 tSize = g.MeasureString(sTmp, SumFont);
@@ -911,7 +911,7 @@ namespace StowagePlanner.Print
                     int add_b = (i > 0 ? m_bh : 0);
                     float y = y1 + add_b + m_bth + 0.5f * (m_btm - g.MeasureString("POD", this.SumFont).Height);
                     // Only sub-bays 0 and 1 decide whether a half is filled. The lower half reads
-                    // counts from parity slots 2 and 1.
+                    // counts from sub-bay slots 2 and 1.
                     if (Program.gHatch[hidx].SubBay[i] != null)
                     {
                         y += g.MeasureString("POD", this.SumFont).Height;
@@ -919,7 +919,7 @@ namespace StowagePlanner.Print
                         {
                             if (i == 0)
                             {
-                                // The upper half shows only full/empty counts of parity slot 0.
+                                // The upper half shows only full/empty counts of sub-bay slot 0.
                                 // Ports where both are zero are skipped.
                                 if (SumCnt[hidx, 0, j, 0] == 0 && SumCnt[hidx, 0, j, 1] == 0)
                                     continue;
@@ -1132,12 +1132,13 @@ namespace StowagePlanner.Print
                                                         if (bColor)
                                                         {
                                                             // With colour printing, a container without a code
-                                                            // index keeps the white/black defaults. DLV and GEN
-                                                            // take colours from the code table row at iPort;
+                                                            // index keeps the white/black defaults. DLV and the
+                                                            // discharging GEN take colours from the delivery code
+                                                            // row at iPort, the loading GEN from the port code row;
                                                             // other plans colour by POD.
                                                             if (iPort > -1)
                                                             {
-                                                                if (sPlan == "DLV")
+                                                                if (sPlan == "DLV" || PrintType == "D" && sPlan == "GEN")
                                                                 {
                                                                     tmpBrush = new SolidBrush(Program.gCode.DeliveryCode[iPort].BackColor);
                                                                     tmpFont = new SolidBrush(Program.gCode.DeliveryCode[iPort].ForeColor);
