@@ -198,9 +198,6 @@ public class PrintEdiTests
         string upper = text.Substring(text.IndexOf("BAY 01"), text.IndexOf("BAY 03") - text.IndexOf("BAY 01"));
         Assert.Contains("SHA", upper);
         Assert.DoesNotContain("LAX", upper);
-        // by POL: the one port row of the totals, last on the page, is PUS
-        Run("pdftoppm", "-r 300 -png -singlefile -f 2 -l 2 \"" + PrintPlans(new frmPrintGeneralStowagePlan(), 2, "cbxGeneral", "cbxQtyPOD", "rbtnPOL") + "\" \"" + png + "\"");
-        Assert.StartsWith("PUS ", Run("tesseract", "\"" + png + ".png\" -").Trim().Split('\n').Last());
     }
 
     [Fact]

@@ -447,7 +447,12 @@ namespace StowagePlanner.Print
                             }
                             else
                             {
-                                string sTmp = Program.gCode.PortCode[i2].CodeBody;
+                                string sTmp;
+
+                                if (i2 == Program.gGeneral.NoHatches - 1)
+                                    sTmp = "TTL";
+                                else
+                                    sTmp = Program.gCode.PortCode[i2].CodeBody;
 
                                 SizeF tSize = g.MeasureString(sTmp, SumFont);
                                 g.DrawString(sTmp, SumFont, Brushes.Black, x1 - tSize.Width, y1);
