@@ -458,6 +458,31 @@ public class ChecksTests
     }
 
     [Fact]
+    public void TorsionWindowDrawsThePositiveLimitOnThePortSideOfThePositiveTorsion()
+    {
+        Load();
+        Form tm = Program.CheckLoadForm<frmTM>();
+        // a positive (port) torsion at every frame, a positive limit of 20000 and a negative one of 0
+        // at every bulkhead: the red limit and torsion curves all lie left of the centreline (x 360)
+        foreach (BlkHeadInfo b in Program.gStability.gBlkHead)
+            b.TmSeaNeg = 0;
+        for (int i = 0; i < Program.gGeneral.NoFrame; i++)
+            Program.gStability.dTors[i] = 10000;
+        StowagePlanner.Controls.picTMNew pic = new StowagePlanner.Controls.picTMNew { AngleX = 60, AngleY = 25, GraphWid = 600, GraphHgt = 300 };
+        int right = -1;
+        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(720, 350))
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+                pic.drawGraph(g);
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < b.Height; y++)
+                    if (b.GetPixel(x, y).ToArgb() == System.Drawing.Color.Red.ToArgb()) right = x;
+        }
+        tm.Close();
+        Assert.InRange(right, 300, 361);
+    }
+
+    [Fact]
     public void LashingFileKeepsItsSettingsUnderADecimalCommaCulture()
     {
         Load();

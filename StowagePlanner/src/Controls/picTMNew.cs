@@ -382,7 +382,7 @@ namespace StowagePlanner.Controls
                             // Points are indexed by bulkhead, not by loop order, so the polyline
                             // runs in bulkhead order. A bulkhead without a matching frame leaves
                             // its slot at (0,0).
-                            Points[i + 1] = new PointF(iMaxX + Program.gStability.gBlkHead[i].TmSeaPos * vGridX, AngleY + GraphHgt - iGridY * Program.gStability.gFrame[j].Dist);
+                            Points[i + 1] = new PointF(iMaxX - Program.gStability.gBlkHead[i].TmSeaPos * vGridX, AngleY + GraphHgt - iGridY * Program.gStability.gFrame[j].Dist);
                             AllowP.Add(Program.gStability.gBlkHead[i].TmSeaPos);
                         }
                     }
@@ -399,7 +399,7 @@ namespace StowagePlanner.Controls
                     {
                         if (Math.Round(Program.gStability.gBlkHead[i].FmNo, 3) == Program.gStability.gFrame[j].FmNo)
                         {
-                            Points[i + 1] = new PointF(iMaxX + Program.gStability.gBlkHead[i].TmSeaNeg * vGridX, AngleY + GraphHgt - iGridY * Program.gStability.gFrame[j].Dist);
+                            Points[i + 1] = new PointF(iMaxX - Program.gStability.gBlkHead[i].TmSeaNeg * vGridX, AngleY + GraphHgt - iGridY * Program.gStability.gFrame[j].Dist);
                             AllowM.Add(Program.gStability.gBlkHead[i].TmSeaNeg);
                         }
                     }
