@@ -215,6 +215,22 @@ public class PrintEdiTests
                     Assert.False(page.GetPixel(x, y).R > 200 && page.GetPixel(x, y).G < 80, "red at " + x + "," + y);
     }
 
+    [Fact]
+    public void DischargingDgSummaryCountsOnlyUnitsForThePort()
+    {
+        Load();
+        // Print Discharging Plan at SHA, DG Cargo Summary: the SHA unit (20.5 t) and a LAX unit
+        // (15.5 t) share a DG number; only the SHA unit is counted
+        Program.gProfile.POD = "SHA";
+        Program.gCntr.Single(c => c.Cno == "HDMU1234560").DGRNo = "3/1203";
+        Program.gCntr.Single(c => c.Cno == "HDMU4567893").DGRNo = "3/1203";
+        string png = Path.Combine(TestRoot.Root, "dgsummary");
+        Run("pdftoppm", "-r 300 -png -singlefile \"" + PrintPlans(new frmPrintDischargingPlan(), 1, "cbxDGcargo") + "\" \"" + png + "\"");
+        string text = Run("tesseract", "\"" + png + ".png\" -");
+        Assert.Contains("20.50", text);
+        Assert.DoesNotContain("36.00", text);
+    }
+
     static string Run(string program, string args)
     {
         using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true }))

@@ -605,11 +605,13 @@ namespace StowagePlanner.Print
                     dSum[i, j] = 0;
                 }
             }
-            // Second pass: a container is counted whenever its DGRNo appears in the list from the
-            // first pass. Its POD is not checked again here.
+            // Second pass: a container bound for the profile POD is counted under its DGRNo from
+            // the first pass.
             foreach (Cntr cntr in Program.gCntr)
             {
                 if (cntr.DGRNo.Trim() == "")
+                    continue;
+                if (cntr.POD != Program.gProfile.POD)
                     continue;
                 if (alDG.IndexOf(cntr.DGRNo) < 0)
                     continue;
