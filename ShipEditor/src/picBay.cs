@@ -482,9 +482,9 @@ namespace ShipEditor {
                     }
                     if (bayType == "40") {
                         #region 40ft Bay
-                        // A "40" view shows both numbers only when the next bay shares the hatch
-                        // and is not the last bay. Otherwise it shows its own number.
-                        if (bidx + 1 < Program.gShip.iNoBays - 1) {
+                        // A "40" view shows both numbers only when there is a next bay and it
+                        // shares the hatch. Otherwise it shows its own number.
+                        if (bidx + 1 < Program.gShip.iNoBays) {
                             // Not Last Bay No
                             if (this.bay.sHatchNo == Program.gBay[bidx + 1].sHatchNo) { // X, X+1 Both 40ft Bay
                                 int xPos = (Width - (int)dc.MeasureString("Bay" + Program.gBay[bidx + 1].sBayNo + " ( " + bay.sBayNo + " ) ", this.bayNameFont).Width) / 2;
@@ -931,8 +931,8 @@ namespace ShipEditor {
                         wArray.Add(bidx);
                     }
                     // In 20ft mode a "40" view edits the next bay (bidx + 1), not this one. It
-                    // does so only when that bay shares the hatch and is not the last bay.
-                    if (Program.mode2040 == Program.dmode2040const.twenty && bayType.Trim() == "40" && bidx + 1 < Program.gShip.iNoBays - 1 && bay.sHatchNo == Program.gBay[bidx + 1].sHatchNo) {
+                    // does so only when that bay exists and shares the hatch.
+                    if (Program.mode2040 == Program.dmode2040const.twenty && bayType.Trim() == "40" && bidx + 1 < Program.gShip.iNoBays && bay.sHatchNo == Program.gBay[bidx + 1].sHatchNo) {
                         wArray.Add(bidx + 1);
                     }
                     if (Program.mode2040 == Program.dmode2040const.forty && bayType == "40") {
@@ -1219,7 +1219,7 @@ namespace ShipEditor {
                                     setCoverBlock(this.defCoverinf, covercnt, minix, maxix);
                                     #endregion
                                 }
-                                if (Program.mode2040 == Program.dmode2040const.twenty && bayType.Trim() == "40" && bidx + 1 < Program.gShip.iNoBays - 1 && bay.sHatchNo == Program.gBay[bidx + 1].sHatchNo) {
+                                if (Program.mode2040 == Program.dmode2040const.twenty && bayType.Trim() == "40" && bidx + 1 < Program.gShip.iNoBays && bay.sHatchNo == Program.gBay[bidx + 1].sHatchNo) {
                                     #region 40 Bay .. Two Bay
                                     // Reload the next bay's quarter array from its stored covers
                                     // before changing it. Otherwise the edit would apply to

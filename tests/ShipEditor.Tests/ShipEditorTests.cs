@@ -141,6 +141,25 @@ public class ShipEditorTests
     }
 
     [Fact]
+    public void FortyViewIn20ModeEditsItsPairThatIsTheLastBay()
+    {
+        NewVessel("PARA");
+        Open("PARA");       // each bay with its own cells
+        Program.frmvessel = new frmVessel { MdiParent = Program.frm };
+        Program.frmvessel.Show();
+        foreach (string key in new[] { "sBtnSyncBay", "sBtnJobBay", "sBtn20", "sBtnDM" }) Tool(Program.frmvessel, "utmVS", "utmVS_ToolClick", key);
+        picBay bay = Program.frmvessel.bayView[4];          // bay 06, paired with bay 07, the last bay
+        Assert.Equal("40", bay.bayType);
+        string before = Program.gBay[5].dCell[0, 1].sSlot;
+        var click = new MouseEventArgs(MouseButtons.Left, 1, (int)F(bay, "startDX") + 2, (int)F(bay, "startDY") + 2, 0);
+        Call(bay, "picBay_MouseDown", bay, click);      // a click on deck row 0, top tier
+        Call(bay, "picBay_MouseUp", bay, click);
+        string after = Program.gBay[5].dCell[0, 1].sSlot;
+        Program.frmvessel.Close();
+        Assert.NotEqual(before, after);
+    }
+
+    [Fact]
     public void ModifyBaySizeChangesBaySize()
     {
         NewVessel("SIZA");
