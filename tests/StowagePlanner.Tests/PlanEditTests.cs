@@ -195,4 +195,27 @@ public class PlanEditTests
         }
         Program.gOBLCntr.Clear();
     }
+
+    [Fact]
+    public void HatchViewOfAFirstBayWithoutItsLowestDeckTierNumberDrawsAsAtTheFirstTier()
+    {
+        Load();
+        // the front and back bays of hatch 01 as frmScanView draws them, and as frmStowage does at 75%
+        string[] Draw() => new Func<Control>[] { () => new StowagePlanner.Controls.picJobBayFront(0), () => new StowagePlanner.Controls.picJobBayBack(0) }
+            .SelectMany(view => new[] { 1f, 0.75f }.Select(rate =>
+            {
+                Control c = view();
+                if (rate != 1f) c.GetType().GetMethod("changeRate").Invoke(c, new object[] { rate });
+                using (Bitmap b = new Bitmap(c.Width, c.Height))
+                using (MemoryStream m = new MemoryStream())
+                {
+                    c.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
+                    b.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+                    return Convert.ToBase64String(m.ToArray());
+                }
+            })).ToArray();
+        string[] numbered = Draw();
+        Program.gBay[0].DTierInf[0].No = "";
+        Assert.Equal(numbered, Draw());
+    }
 }

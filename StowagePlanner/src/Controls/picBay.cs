@@ -99,9 +99,9 @@ namespace StowagePlanner.Controls
 
             this.startDX = marginX;
             // The deck grid is lifted half a cell for every tier its first tier number sits above
-            // Program.startTierNo. The "0" prefix makes a blank number parse as 0. Example: first
+            // Program.startTierNo, and not at all for a blank number. Example: first
             // tier "84", startTierNo 82, cellHeight 18 gives (84-82)*18/2 = 18 px higher.
-            this.startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (int.Parse("0" + bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+            this.startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (bay.DTierInf[0].No.Trim() == "" ? 0 : int.Parse(bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
             // The hold grid is centred in the width that remains after the tier-label column is
             // removed.
             this.startHX = (Width - (int)dc.MeasureString("00", snoFont).Width - 3 - ihMaxRow * (cellWidth + gap)) / 2;
@@ -142,7 +142,7 @@ namespace StowagePlanner.Controls
             this.startDX = marginX;
             // The same layout formulas as the constructor are used here; keep both copies
             // identical or hit-testing and drawing will drift apart.
-            this.startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (int.Parse("0" + bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+            this.startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (bay.DTierInf[0].No.Trim() == "" ? 0 : int.Parse(bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
             this.startHX = (Width - (int)dc.MeasureString("00", snoFont).Width - 3 - ihMaxRow * (cellWidth + gap)) / 2;
             this.startHY = startDY + idMaxTier * cellHeight + (idMaxTier - 1) * gap + hatchCoverGap;
 
@@ -279,7 +279,7 @@ namespace StowagePlanner.Controls
 				x = startDX + (cellWidth - noSize.Width) / 2 + i * (cellWidth + gap);
                 // The label row moves with the same half-cell tier offset that was subtracted in
                 // startDY, so it stays at a fixed height above the grid's reference line.
-                y = startDY - (3 + noSize.Height) + (int.Parse("0" + bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+                y = startDY - (3 + noSize.Height) + (bay.DTierInf[0].No.Trim() == "" ? 0 : int.Parse(bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
 				dc.DrawString(drowinf[i].No.Trim(), snoFont, Brushes.Black, x, y);
 			}
 		}
@@ -288,7 +288,7 @@ namespace StowagePlanner.Controls
 		{
 			hrowinf = Program.gBay[bidx].HRowInf;
 			float x, y;
-            y = startHY + ihMaxTier * (cellHeight + gap) + 3 + (int.Parse("0" + bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+            y = startHY + ihMaxTier * (cellHeight + gap) + 3 + (bay.DTierInf[0].No.Trim() == "" ? 0 : int.Parse(bay.DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
 			for (int i = 0; i < ihMaxRow; i++)
 			{				
 				noSize = dc.MeasureString(hrowinf[i].No, snoFont);

@@ -118,9 +118,8 @@ namespace StowagePlanner.Controls
                 startDX = marginX;
                 // Moves the deck grid up by half a cell for each step the hatch's lowest deck tier
                 // number sits above Program.startTierNo. This keeps deck tiers lined up across
-                // hatches that start at different tiers. The lowest tier number must parse as an
-                // integer.
-                startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (int.Parse(hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
+                // hatches that start at different tiers. A blank lowest tier number moves nothing.
+                startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : int.Parse(hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
                 // Centres the hold grid in the width that is left once the tier-number column on
                 // the right is taken away.
                 startHX = (this.Width - (int)dc.MeasureString("00", snoFont).Width - 3 - ihMaxRow * (cellWidth + gap)) / 2;
@@ -155,7 +154,7 @@ namespace StowagePlanner.Controls
                 this.Height = idMaxTier * (cellHeight + gap) + ihMaxTier * (cellHeight + gap) + hatchCoverGap + marginY * 2 + bayNameMargin + 2 * (int)dc.MeasureString("00", snoFont).Height + 6;
                 
                 startDX = marginX;
-                startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (int.Parse(hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
+                startDY = marginY + bayNameMargin + 3 + (int)dc.MeasureString("00", snoFont).Height - (hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : int.Parse(hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
                 startHX = (this.Width - (int)dc.MeasureString("00", snoFont).Width - 3 - ihMaxRow * (cellWidth + gap)) / 2;
                 startHY = startDY + (idMaxTier) * cellHeight + (idMaxTier - 1) * gap + hatchCoverGap;
                 
@@ -363,9 +362,8 @@ namespace StowagePlanner.Controls
         {
             string[] hRow = new string[Program.gGeneral.HMaxRows + 1];
             float tx, ty;
-            // The leading "0" makes the text parse as 0 when the tier number is blank. The same
-            // half-cell offset as startDY is added here.
-            ty = (this.startHY + this.ihMaxTier * (cellHeight + gap) + 3) + (int.Parse((0.ToString()) + hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
+            // The same half-cell offset as startDY is added here, none for a blank tier number.
+            ty = (this.startHY + this.ihMaxTier * (cellHeight + gap) + 3) + (hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : int.Parse(hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
 
             for (int i = 0; i < Program.gGeneral.HMaxRows; i++)
             {
@@ -419,7 +417,7 @@ namespace StowagePlanner.Controls
                 noSize = dc.MeasureString(dRow[i].Trim(), snoFont);
                 tx = (startDX + (cellWidth - noSize.Width) / 2) + (i * (cellWidth + gap));
                 // startDY already includes the tier offset, and the offset is added again here.
-                ty = this.startDY - (3 + noSize.Height) + (int.Parse((0.ToString()) + hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
+                ty = this.startDY - (3 + noSize.Height) + (hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : int.Parse(hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
 
                 dc.DrawString(dRow[i].Trim(), snoFont, Brushes.Black, tx, ty);
             }

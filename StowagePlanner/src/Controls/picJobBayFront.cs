@@ -135,12 +135,12 @@ namespace StowagePlanner.Controls
             // Deck영역에서 위쪽에 TierNumber 표시를 위해서...
             this.startDX = this.marginX;
             // Pushes the deck grid up by half a cell for each tier step between the first deck
-            // tier number and Program.startTierNo. The "0" prefix makes a blank tier number parse
-            // as 0. For example, No "84", startTierNo 82 and cellHeight 18 give (84-82)*18/2 = 18
+            // tier number and Program.startTierNo, and not at all for a blank tier number. For
+            // example, No "84", startTierNo 82 and cellHeight 18 give (84-82)*18/2 = 18
             // px up. The multiply happens before the integer divide, so odd products lose half a
             // pixel.
             this.startDY = this.marginY + this.bayNameMargin + 3 + (int)(dc.MeasureString("00", this.snoFont)).Height - 
-                    (System.Int32.Parse("0" + this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+                    (this.hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : System.Int32.Parse(this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
 
             // Centres the hold rows in the width left after removing the tier label column, so a
             // hold narrower than the deck sits in the middle.
@@ -195,7 +195,7 @@ namespace StowagePlanner.Controls
                 // offsets in drawDeckRowNo and drawHoldRowNo, or the numbers drift off their
                 // cells.
                 this.startDY = this.marginY + this.bayNameMargin + 3 + (int)(dc.MeasureString("00", this.snoFont)).Height -
-                        (System.Int32.Parse("0" + this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+                        (this.hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : System.Int32.Parse(this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
 
                 // Same centring of the hold rows as in the constructor.
                 this.startHX = (this.Width - (int)(dc.MeasureString("00", this.snoFont)).Width - 3 - this.ihMaxRow * (this.cellWidth + this.gap)) / 2;
@@ -543,7 +543,7 @@ namespace StowagePlanner.Controls
             // The hold row numbers go 3 px below the lowest hold tier, shifted by the same
             // half-cell tier offset used for the deck.
             y = this.startHY + this.ihMaxTier * (this.cellHeight + this.gap) + 3 +
-                (System.Int32.Parse("0" + this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+                (this.hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : System.Int32.Parse(this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
 
             for (int i = 0; i < Program.gGeneral.HMaxRows; i++)
             {
@@ -608,7 +608,7 @@ namespace StowagePlanner.Controls
                 // therefore sit at a fixed height just above the title space: marginY +
                 // bayNameMargin, whatever the first deck tier is.
                 y = this.startDY - (3 + this.noSize.Height) +
-                    (System.Int32.Parse("0" + this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
+                    (this.hinf.SubBay[0].DTierInf[0].No.Trim() == "" ? 0 : System.Int32.Parse(this.hinf.SubBay[0].DTierInf[0].No) - Program.startTierNo) * this.cellHeight / 2;
                 dc.DrawString(holdRowNo[i].Trim(), this.snoFont, Brushes.Black, x, y);
             }
         }

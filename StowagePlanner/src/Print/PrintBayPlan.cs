@@ -239,11 +239,11 @@ namespace StowagePlanner.Print
 			// startDY and startHY down by the height of its title block, and only after that may
 			// the cells, cover and numbers be drawn.
 			startDX = (m_bound.Width - (int)g.MeasureString("00", snoFont).Width - 3 - idMaxRow * (cellWidth + gap)) / 2;
-            // Prefixing "0" lets an empty tier number parse as 0. Each tier that the bay's lowest
+            // An empty tier number moves nothing. Each tier that the bay's lowest
             // deck tier sits above Program.startTierNo moves the deck up half a cell, with integer
             // division. The same shift is reused for the row numbers below.
             startDY = marginY + bayNameMargin + 3 + (int)g.MeasureString("00", snoFont).Height
-                - (int.Parse(0 + bay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
+                - (bay[0].DTierInf[0].No.Trim() == "" ? 0 : int.Parse(bay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
 
             startHX = (m_bound.Width - (int)g.MeasureString("00", snoFont).Width - 3 - ihMaxRow * (cellWidth + gap)) / 2;
             // The hold starts below all deck tiers and their gaps, plus the space kept for the
@@ -575,7 +575,7 @@ namespace StowagePlanner.Print
             {
                 noSize = dc.MeasureString(drowinf[row].No, snoFont);                
                 x = startDX + (cellWidth - noSize.Width) / 2 + row * (cellWidth + gap);
-                y = startDY - (3 + noSize.Height) + (int.Parse(0 + bay[0].DTierInf[0].No ) - Program.startTierNo) * cellHeight / 2;
+                y = startDY - (3 + noSize.Height) + (bay[0].DTierInf[0].No.Trim() == "" ? 0 : int.Parse(bay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
 
                 dc.DrawString(drowinf[row].No.Trim(), snoFont, Brushes.Black, x, y);
 
@@ -600,7 +600,7 @@ namespace StowagePlanner.Print
         {
             hrowinf = Program.gBay[bidx].HRowInf;
 
-            float y = startHY + ihMaxTier * (cellHeight + gap) + 3 + (int.Parse( 0 + bay[0].DTierInf[0].No ) - Program.startTierNo) * cellHeight / 2;
+            float y = startHY + ihMaxTier * (cellHeight + gap) + 3 + (bay[0].DTierInf[0].No.Trim() == "" ? 0 : int.Parse(bay[0].DTierInf[0].No) - Program.startTierNo) * cellHeight / 2;
             float y1 = y + dc.MeasureString("WGT", snoFont).Height - 1;
             float x;
             bool isZero = false;
