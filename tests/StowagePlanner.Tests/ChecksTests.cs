@@ -446,15 +446,21 @@ public class ChecksTests
         {
             StowagePlanner.Controls.picTM pic = new StowagePlanner.Controls.picTM { AngleX = 60, AngleY = 25, GraphWid = 600, GraphHgt = 300 };
             pic.RadioChange(mode);
-            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(720, 350))
-            {
-                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
-                    pic.drawGraph(g);
-                return Enumerable.Range(0, b.Width * b.Height).Where(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb() == System.Drawing.Color.Red.ToArgb()).ToArray();
-            }
+            return RedPixels(pic.drawGraph);
         };
         Assert.Equal(red(0), red(1));
         tm.Close();
+    }
+
+    // the pixels (y * 720 + x) that a torsion graph paints red in a 720 x 350 picture
+    static int[] RedPixels(Action<System.Drawing.Graphics> drawGraph)
+    {
+        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(720, 350))
+        {
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
+                drawGraph(g);
+            return Enumerable.Range(0, b.Width * b.Height).Where(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb() == System.Drawing.Color.Red.ToArgb()).ToArray();
+        }
     }
 
     [Fact]
@@ -469,15 +475,7 @@ public class ChecksTests
         for (int i = 0; i < Program.gGeneral.NoFrame; i++)
             Program.gStability.dTors[i] = 10000;
         StowagePlanner.Controls.picTMNew pic = new StowagePlanner.Controls.picTMNew { AngleX = 60, AngleY = 25, GraphWid = 600, GraphHgt = 300 };
-        int right = -1;
-        using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(720, 350))
-        {
-            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b))
-                pic.drawGraph(g);
-            for (int x = 0; x < b.Width; x++)
-                for (int y = 0; y < b.Height; y++)
-                    if (b.GetPixel(x, y).ToArgb() == System.Drawing.Color.Red.ToArgb()) right = x;
-        }
+        int right = RedPixels(pic.drawGraph).Max(i => i % 720);
         tm.Close();
         Assert.InRange(right, 300, 361);
     }
